@@ -1,0 +1,9 @@
+namespace RalvaRio.Core.Models
+{
+    public class EmployeeListItem
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+    }
+}

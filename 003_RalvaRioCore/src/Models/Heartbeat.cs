@@ -1,0 +1,7 @@
+namespace RalvaRio.Core.Models
+{
+    public class Heartbeat
+    {
+        public bool IsAuthenticated { get; set; }
+    }
+}

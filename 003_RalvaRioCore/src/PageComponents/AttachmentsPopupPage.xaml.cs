@@ -1,0 +1,41 @@
+using System.Linq;
+using RalvaRio.Core.PageModels;
+using RalvaRio.Controls.Helpers;
+using RalvaRio.Util.Attributes;
+using RalvaRio.Util.Pages;
+using RalvaRio.Util.Rendering;
+using Rg.Plugins.Popup.Animations;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace RalvaRio.Core.PageComponents
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [PopupPage]
+    public partial class AttachmentsPopupPage : BasePopupPage
+    {
+        /// <summary>
+        /// Marked as a popup page; the layout comes from the compiled XAML.
+        /// </summary>
+        public AttachmentsPopupPage()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Dispose is called with 0, where ClickToCallPage passes 100; it runs before the base
+        /// handler, and that order should be kept.
+        /// </summary>
+        protected override void OnDisappearing()
+        {
+            // Added to avoid a memory leak caused by the Page Binding Context being set to null and the 
+            // events from this page not being disposed.
+            // http://mimvp.com/article/2161.html
+            this.Dispose(0);
+
+            base.OnDisappearing();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace RalvaRio.Core.PageComponents
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class TradeInVehicleDamageList : Frame
+    {
+        /// <summary>
+        /// Layout comes entirely from the compiled XAML.
+        /// </summary>
+        public TradeInVehicleDamageList()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using RalvaRio.Controls;
+using RalvaRio.Core.Models;
+using Plugin.Iconize;
+
+namespace RalvaRio.Core.PageComponents
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class VideoClipRow : TemplatedContentView
+	{
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="VideoClipRow" /> class.
+        /// </summary>
+        public VideoClipRow()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="VideoClipRow" /> class.
+        /// </summary>
+        /// <param name="ParentViewModel">The parent view model.</param>
+        public VideoClipRow(object ParentViewModel ) : base( ParentViewModel )
+        {
+            // The parent view model goes to the base view before the XAML content is built.
+            InitializeComponent();
+        }
+        #endregion
+
+        /// <summary>
+        /// The edit button hands itself to the bound clip model, which starts trimming the clip.
+        /// </summary>
+        private void HandleEditClicked(object sender, EventArgs e)
+        {
+            var button = sender as IconButton;
+
+            // Only an IconButton sender is passed on; any other sender makes the cast yield null
+            // and the click is ignored.
+            if (null != button)
+            {
+               (this.BindingContext as CustomerVideoModel ).TrimClicked(button);
+            }
+        }
+
+
+    }
+
+
+}

@@ -1,0 +1,32 @@
+using RalvaRio.Core.Models;
+using RalvaRio.Core.PageComponents;
+using RalvaRio.Util.Helpers;
+using RalvaRio.Util.Helpers.UtilsHelper;
+using RalvaRio.Util.Helpers.WhiteListHelper;
+using RalvaRio.Util.Models;
+using RalvaRio.Util.Models.Logging;
+using RalvaRio.Util.PageModels;
+using RalvaRio.Util.ServiceInterfaces;
+using Xamarin.Forms;
+
+using Plugin.Connectivity;
+using Plugin.Connectivity.Abstractions;
+using RalvaRio.Controls;
+using RalvaRio.Core.PageComponents.RichTextAttachments;
+
+
+namespace RalvaRio.Core.PageModels
+{
+    public class RichTextEditorPageModel : RichTextBasePageModel
+    {
+        #region Constructor
+
+
+        public RichTextEditorPageModel() : base()
+        {
+        }
+
+
+        #endregion
+    }
+}

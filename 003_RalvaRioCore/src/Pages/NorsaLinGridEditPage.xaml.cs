@@ -1,0 +1,13 @@
+namespace RalvaRio.Core.Pages
+{
+    public partial class NorsaLinGridEditPage : RalvaRio.Util.Pages.BasePage
+    {
+        /// <summary>
+        /// Layout and bindings come entirely from the XAML loaded here.
+        /// </summary>
+        public NorsaLinGridEditPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Net.Http;
+
+using RalvaRio.Util.Models;
+using RalvaRio.Core.Models;
+using RalvaRio.Util.ServiceInterfaces;
+using FreshMvvm;
+using Torderia.Utilities.Measurement;
+using RalvaRio.Core.Models.QuoteTax.Interfaces;
+using RalvaRio.Core.Models.BRE.Interfaces;
+
+namespace RalvaRio.Core.Queries
+{
+    /// <summary>
+    /// No members; the file holds only using directives and this class.
+    /// </summary>
+    public class EmptyClass
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using RalvaRio.Util.Queries;
+
+namespace RalvaRio.Core.Queries
+{
+    public class MyDayShowroomQuery : BaseQuery
+    {
+        public MyDayShowroomQuery()
+        {
+            Endpoint = "MyDayShowroom";
+        }
+    }
+}

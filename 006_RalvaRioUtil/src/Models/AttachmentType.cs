@@ -1,0 +1,11 @@
+namespace RalvaRio.Util.Models
+{
+    /// <summary>
+    /// Kinds of item that can be attached.
+    /// </summary>
+    public enum AttachmentType
+    {
+        Worksheet,
+        File
+    }
+}

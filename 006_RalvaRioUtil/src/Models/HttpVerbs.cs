@@ -1,0 +1,13 @@
+namespace RalvaRio.Util.Models
+{
+    /// <summary>
+    /// Post is the default value of the enum, so an unset verb field reads as Post.
+    /// </summary>
+    public enum HttpVerbs
+    {
+        Post,
+        Get,
+        Put,
+        Delete,
+    }
+}

@@ -1,0 +1,13 @@
+namespace RalvaRio.Util.PageInterfaces
+{
+    /// <summary>
+    /// Check CanGoBack before calling GoBack.
+    /// </summary>
+    public interface IWebViewPage
+    {
+        bool CanGoBack { get; }
+
+        void GoBack();
+        void Refresh();
+    }
+}

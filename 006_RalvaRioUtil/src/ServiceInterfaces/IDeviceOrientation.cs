@@ -1,0 +1,11 @@
+using RalvaRio.Util.Models;
+
+namespace RalvaRio.Util.ServiceInterfaces
+{
+    public interface IDeviceOrientation
+    {
+        DeviceOrientations GetDeviceOrientation();
+        void SetDeviceOrientation(DeviceOrientations orientation);
+        void ResetDeviceOrientation();
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvaRio.Util.ServiceInterfaces
+{
+    public interface IPrintService
+    {
+        void Print(string text);
+    }
+}

@@ -1,0 +1,95 @@
+namespace RalvaRio.Util.ServiceInterfaces
+{
+    /// <summary>
+    /// Flags granted by the server; checked through IPermissionService for the original or
+    /// impersonated user.
+    /// </summary>
+    public enum Permissions
+    {
+        /// <summary>
+        /// Members carry default numbers by position, so inserting or reordering changes every
+        /// later value stored as a number.
+        /// </summary>
+        IsManager,
+        CanUseMobileLicenseScanner,
+        CanAdminSalesTeam,
+        CanClickToCall,
+        CanTextMessage,
+        HasMobileWorksheets,
+        CanUpdateCustomer,
+        CanDeleteCustomer,
+        ReceiveLeadsEnabled,
+        CanPerformAppraisal,
+        CanViewActivitiesDueDashboard,
+        CanViewAddProspect,
+        CanViewAddProspectWizard,
+        CanViewAllDueActivities,
+        CanViewDashboards,
+        CanViewDeskLog,
+        CanViewInventory,
+        CanViewISRDashboard,
+        CanViewNewLead,
+        CanViewOpportunityOverride,
+        CanViewOrganizer,
+        CanViewProspects,
+        CanViewSearch,
+        CanViewSwitchCompany,
+        CanViewSwitchUsers,
+        CanViewTradeInACV,
+        CanViewTradeInComments,
+        CanViewUnreadMail,
+        CanAddRemoveSelfFromSalesteam,
+        CanBackDate,
+        CanChangeAppointmentTaskType,
+        CanCompleteAppointments,
+        CanCreateInternetLeadManually,
+        CanEditAppointments,
+        CanEditAppraisalValues,
+        CanEditCustomerAddress,
+        CanEditCustomerEmail,
+        CanEditCustomerName,
+        CanEditCustomerPhone,
+        CanEditHighPriority,
+        CanInteractSalesStep,
+        CanRemoveFromShowroom,
+        CanViewHighPriority,
+        CanViewMailBox,
+        CanAddSameTypeTask,
+        /// <summary>
+        /// Kept apart from IsManager; each is checked on its own.
+        /// </summary>
+        Manager,
+        CanEditDNC,
+        CanEditCellDnt,
+        CanResetDNE,
+        CanReassignTask,
+        CanScheduleTask,
+        CanViewSoldGrosses,
+        CanViewLeadsOnOff,
+        CanCompleteOtherUserTasks,
+        CanSetDealStatus,
+        CanChangeProspectToActive,
+        CanChangeProspectToInactive,
+        CanChangeProspectToSold,
+        SalesPersonCanPullCreditScore,
+        CanPrescreenCredit,
+        ReqCommentsOnTasks,
+        Appraiser,
+        CanViewAppraisalLog,
+        CanEditAppraisalValuesOnTradeInForm,
+        LimitedQuoteModifications,
+        CanViewAllAppointments,
+        CanUploadDocuments,
+        CanViewDocuments,
+        CanDeleteDocuments,
+        AvailableForCallCenter,
+        CannotChangeQuoteTradeAllowance,
+        CanViewReports,
+        brireTecSpecialist,
+        WeblinkOnly,
+        WeblinkSpecialist,
+        CannotChangeQuoteDiscount,
+        CannotChangeQuoteNewVehPrice,
+        CannotChangeQuoteUsedVehPrice
+    }
+}
