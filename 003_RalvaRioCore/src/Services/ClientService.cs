@@ -29,7 +29,7 @@ namespace RalvaRio.Core.Services
     public class ClientService : BaseService, IClientService
     {
         // Urls **********************************************************************************
-        private static readonly string originalBaseUrl = "https://mobile.dealercrm.example/alnovia/api/";
+        private static readonly string originalBaseUrl = System.Environment.GetEnvironmentVariable("RALVARIO_API_URL") ?? "https://mobile.dealercrm.example/alnovia/api/";
         private static string signalRUrl = "https://www.dealercrm.example/rt/crmsignalr/signalr";
         private static string baseUrl = originalBaseUrl;
 
