@@ -1,0 +1,186 @@
+// Stands for the CRM server's home-page paths: the signed-in salesperson (Employees), his desk
+// log numbers, his day's appointments, the showroom's walk-ins, his organizer and lead acceptance,
+// all computed from employees.json, activities.json, desklogentries.json and customers.json.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
+
+namespace RalvaRio.Server
+{
+    public static class HomeRoutes
+    {
+        public static void Map(RouteGroupBuilder api, Store store)
+        {
+            api.MapGet("Employees", (HttpContext context) =>
+            {
+                Session session = context.Session();
+                long id = long.TryParse(context.Request.Query["Id"], out long asked) ? asked : 0;
+                if (id != 0)
+                {
+                    return Program.Json(SalesPerson(store, store.Find("employees", id), context.Request.Query["IncludePhotos"] != "False"));
+                }
+                return Program.Json(new JsonArray(Store.Matching(store.All("employees").Where(session.Sees), context.Request.Query, "IncludePhotos")
+                    .Select(employee => (JsonNode)SalesPerson(store, employee, false)).ToArray()));
+            });
+
+            api.MapGet("Employees/{id:long}", (HttpContext context, long id) =>
+                Program.Json(SalesPerson(store, store.Find("employees", id), context.Request.Query["IncludePhotos"] != "False")));
+
+            api.MapGet("EmployeesBasic", (HttpContext context) =>
+                Program.Json(new JsonArray(store.All("employees").Where(context.Session().Sees).Where(employee => Store.Flag(employee, "IsActive"))
+                    .Select(employee => (JsonNode)new JsonObject
+                    {
+                        ["id"] = Store.IdOf(employee),
+                        ["FirstName"] = Store.Text(employee, "FirstName"),
+                        ["LastName"] = Store.Text(employee, "LastName"),
+                        ["IsActive"] = true,
+                        ["Positions"] = Store.Field(employee, "Positions")?.DeepClone(),
+                    }).ToArray())));
+
+            api.MapGet("Employee/LeadAcceptance", (HttpContext context) =>
+                Program.Json(new JsonObject { ["AcceptLeads"] = Store.Flag(store.Find("employees", context.Session().CurrentUserId), "AcceptLeads") }));
+
+            api.MapGet("Employee/LeadAcceptance/Toggle", (HttpContext context) =>
+            {
+                JsonObject employee = store.Find("employees", context.Session().CurrentUserId);
+                lock (store.Gate)
+                {
+                    employee["AcceptLeads"] = !Store.Flag(employee, "AcceptLeads");
+                }
+                return Program.Json(new JsonObject { ["AcceptLeads"] = Store.Flag(employee, "AcceptLeads") });
+            });
+
+            // The salesperson's desk log numbers over the query's dates (today by default).
+            api.MapGet("DesklogStatistics", (HttpContext context) =>
+            {
+                Session session = context.Session();
+                (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
+                List<JsonObject> entries = Store.Between(store.All("desklogentries").Where(session.Sees), "DateIn", start, end)
+                    .Where(entry => Store.Number(entry, "SalespersonId") == session.CurrentUserId).ToList();
+                return Program.Json(Statistics(entries, start, end));
+            });
+
+            api.MapGet("MyDayAppointments", (HttpContext context) =>
+            {
+                Session session = context.Session();
+                (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
+                IEnumerable<JsonObject> appointments = Store.Between(store.All("activities").Where(session.Sees), "DueDate", start, end)
+                    .Where(activity => Store.Number(activity, "CurrentOwnerId") == session.CurrentUserId && IsAppointment(activity) && Store.Date(activity, "CompletedDate") == null)
+                    .OrderBy(activity => Store.Date(activity, "DueDate"));
+                return Program.Json(new JsonArray(appointments.Select(activity => (JsonNode)new JsonObject
+                {
+                    ["ID"] = Store.Number(activity, "CustomerId"),
+                    ["ActivityId"] = Store.IdOf(activity),
+                    ["OpportunityId"] = Store.Number(activity, "OpportunityId"),
+                    ["CustomerName"] = CustomerName(store, Store.Number(activity, "CustomerId")),
+                    ["Name"] = Store.Text(activity, "Name"),
+                    ["AppointmentDate"] = Store.Field(activity, "DueDate")?.DeepClone(),
+                    ["Comment"] = Store.Text(activity, "UserComments"),
+                }).ToArray()));
+            });
+
+            // Walk-ins of the day still in the showroom.
+            api.MapGet("MyDayShowroom", (HttpContext context) =>
+            {
+                Session session = context.Session();
+                IEnumerable<JsonObject> visits = Store.Between(store.All("desklogentries").Where(session.Sees), "DateIn", DateTime.Today, DateTime.Today)
+                    .Where(entry => Store.Text(entry, "Source") == "Showroom" && !Store.Flag(entry, "LeftShowroom"))
+                    .OrderBy(entry => Store.Date(entry, "DateIn"));
+                return Program.Json(new JsonArray(visits.Select(entry => (JsonNode)new JsonObject
+                {
+                    ["ID"] = Store.Number(entry, "CustomerId"),
+                    ["DesklogVisitId"] = Store.IdOf(entry),
+                    ["CustomerName"] = CustomerName(store, Store.Number(entry, "CustomerId")),
+                    ["Salesperson"] = EmployeeName(store, Store.Number(entry, "SalespersonId")),
+                    ["DateIn"] = Store.Field(entry, "DateIn")?.DeepClone(),
+                    ["Comments"] = Store.Text(entry, "Comments"),
+                }).ToArray()));
+            });
+
+            // The salesperson's open activities due in the query's dates.
+            api.MapGet("Organizer", (HttpContext context) =>
+            {
+                Session session = context.Session();
+                (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
+                IEnumerable<JsonObject> open = Store.Between(store.All("activities").Where(session.Sees), "DueDate", start, end)
+                    .Where(activity => Store.Number(activity, "CurrentOwnerId") == session.CurrentUserId && Store.Date(activity, "CompletedDate") == null)
+                    .OrderBy(activity => Store.Date(activity, "DueDate"));
+                return Program.Json(new JsonArray(open.Select(activity => (JsonNode)OrganizerItem(store, activity)).ToArray()));
+            });
+        }
+
+        public static bool IsAppointment(JsonObject activity)
+        {
+            return (Store.Text(activity, "TypeName") ?? "").Contains("Appointment", StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static string CustomerName(Store store, long customerId)
+        {
+            JsonObject customer = store.Find("customers", customerId);
+            return customer == null ? null : Store.Text(customer, "FirstName") + " " + Store.Text(customer, "LastName");
+        }
+
+        public static string EmployeeName(Store store, long employeeId)
+        {
+            JsonObject employee = store.Find("employees", employeeId);
+            return employee == null ? null : Store.Text(employee, "FirstName") + " " + Store.Text(employee, "LastName");
+        }
+
+        public static JsonObject OrganizerItem(Store store, JsonObject activity)
+        {
+            return new JsonObject
+            {
+                ["id"] = Store.IdOf(activity),
+                ["Name"] = Store.Text(activity, "Name"),
+                ["ActivityTypeId"] = Store.Number(activity, "Type"),
+                ["ActivityTypeName"] = Store.Text(activity, "TypeName"),
+                ["AssignedUserId"] = Store.Number(activity, "CurrentOwnerId"),
+                ["DeptType"] = Store.Number(activity, "DepartmentId"),
+                ["CustomerId"] = Store.Number(activity, "CustomerId"),
+                ["CustomerName"] = CustomerName(store, Store.Number(activity, "CustomerId")),
+                ["OpportunityId"] = Store.Number(activity, "OpportunityId"),
+                ["DueDate"] = Store.Field(activity, "DueDate")?.DeepClone(),
+                ["Comment"] = Store.Text(activity, "UserComments"),
+            };
+        }
+
+        /// <summary>The employee as the app's SalesPerson; the photo only when asked for.</summary>
+        static JsonObject SalesPerson(Store store, JsonObject employee, bool includePhotos)
+        {
+            if (employee == null) return null;
+            JsonObject person = Store.Copy(employee);
+            person["FullName"] = Store.Text(employee, "FirstName") + " " + Store.Text(employee, "LastName");
+            if (!includePhotos) person.Remove("PhotoUrl");
+            return person;
+        }
+
+        /// <summary>Counts of desk log entries by source and outcome, as DesklogStatisticsFull names them.</summary>
+        public static JsonObject Statistics(List<JsonObject> entries, DateTime? start, DateTime? end)
+        {
+            int Count(Func<JsonObject, bool> which) => entries.Count(which);
+            bool Sold(JsonObject entry) => Store.Flag(entry, "Sold");
+            bool New(JsonObject entry) => Store.Flag(entry, "IsNew");
+            bool From(JsonObject entry, string source) => Store.Text(entry, "Source") == source;
+            return new JsonObject
+            {
+                ["StartDate"] = Store.Stamp(start),
+                ["EndDate"] = Store.Stamp(end),
+                ["Total"] = entries.Count,
+                ["Sold"] = Count(Sold),
+                ["SoldNew"] = Count(entry => Sold(entry) && New(entry)),
+                ["SoldUsed"] = Count(entry => Sold(entry) && !New(entry)),
+                ["SoldTotal"] = Count(Sold),
+                ["Showroom"] = Count(entry => From(entry, "Showroom")),
+                ["ShowroomSold"] = Count(entry => From(entry, "Showroom") && Sold(entry)),
+                ["Internet"] = Count(entry => From(entry, "Internet")),
+                ["InternetSold"] = Count(entry => From(entry, "Internet") && Sold(entry)),
+                ["Phone"] = Count(entry => From(entry, "Phone")),
+                ["PhoneSold"] = Count(entry => From(entry, "Phone") && Sold(entry)),
+            };
+        }
+    }
+}

@@ -1,0 +1,55 @@
+// Stands for the CRM server's stock paths: the dealer's inventory and its vehicles from
+// vehicles.json, found by id, VIN or stock number, and the years, makes and models they give.
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
+
+namespace RalvaRio.Server
+{
+    public static class StockRoutes
+    {
+        public static void Map(RouteGroupBuilder api, Store store)
+        {
+            // The company's vehicles in stock (the app filters the list on the device).
+            api.MapGet("Inventory", (HttpContext context) =>
+                Program.Json(new JsonArray(Store.Matching(store.All("vehicles").Where(context.Session().Sees), context.Request.Query)
+                    .Where(vehicle => Store.Flag(vehicle, "InStock")).Select(vehicle => (JsonNode)Store.Copy(vehicle)).ToArray())));
+
+            api.MapGet("Inventory/VIN/{vin}", (HttpContext context, string vin) => Program.Json(ByVin(store, context, vin)));
+
+            // GET ?vin | ?stockNumber | ?vehicleId, GET /{id}.
+            api.MapGet("Vehicles", (HttpContext context) =>
+            {
+                string vehicleId = context.Request.Query["vehicleId"];
+                JsonObject vehicle = Store.Matching(store.All("vehicles").Where(context.Session().Sees), context.Request.Query, "vehicleId", "companyId", "childCompanyId")
+                    .FirstOrDefault(record => string.IsNullOrEmpty(vehicleId) || vehicleId == "0" || Store.IdOf(record).ToString() == vehicleId);
+                return Program.Json(vehicle == null ? null : Store.Copy(vehicle));
+            });
+            api.MapGet("Vehicles/{id:long}", (long id) => Program.Json(store.Find("vehicles", id) is JsonObject vehicle ? Store.Copy(vehicle) : null));
+
+            api.MapGet("VehicleYears", (HttpContext context) =>
+                Program.Json(new JsonArray(store.All("vehicles").Select(vehicle => Store.Number(vehicle, "Year")).Distinct().OrderByDescending(year => year)
+                    .Select(year => (JsonNode)new JsonObject { ["Year"] = year }).ToArray())));
+
+            api.MapGet("VehicleMakes", (HttpContext context, int year) =>
+                Program.Json(new JsonArray(store.All("vehicles").Where(vehicle => Store.Number(vehicle, "Year") == year)
+                    .GroupBy(vehicle => Store.Number(vehicle, "MakeId")).OrderBy(group => Store.Text(group.First(), "Make"))
+                    .Select(group => (JsonNode)new JsonObject { ["Id"] = group.Key, ["Name"] = Store.Text(group.First(), "Make") }).ToArray())));
+
+            api.MapGet("VehicleModels", (HttpContext context, int year, long makeID) =>
+                Program.Json(new JsonArray(store.All("vehicles").Where(vehicle => Store.Number(vehicle, "Year") == year && Store.Number(vehicle, "MakeId") == makeID)
+                    .Select(vehicle => Store.Text(vehicle, "Model")).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(model => model)
+                    .Select(model => (JsonNode)new JsonObject { ["Name"] = model }).ToArray())));
+        }
+
+        static JsonObject ByVin(Store store, HttpContext context, string vin)
+        {
+            JsonObject vehicle = store.All("vehicles").Where(context.Session().Sees)
+                .FirstOrDefault(record => string.Equals(Store.Text(record, "VIN"), vin, StringComparison.OrdinalIgnoreCase));
+            return vehicle == null ? null : Store.Copy(vehicle);
+        }
+    }
+}
