@@ -1,0 +1,17 @@
+// Stand-in for Mono.Android's Android.Views: the view peer and the window manager. No device exists here.
+using System;
+using Android.Runtime;
+
+namespace Android.Views
+{
+	[Register("android/view/View", DoNotGenerateAcw = true)]
+	public partial class View : Java.Lang.Object
+	{
+		protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+	}
+
+	[Register("android/view/WindowManager", "", "Android.Views.IWindowManagerInvoker")]
+	public partial interface IWindowManager : IJavaObject, Java.Interop.IJavaPeerable
+	{
+	}
+}
