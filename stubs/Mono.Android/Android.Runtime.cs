@@ -267,6 +267,16 @@ namespace Android.Runtime
 		public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary) => IntPtr.Zero;
 	}
 
+	// Hands a .NET stream to Java as a java.io.InputStream; without a JVM there is no Java stream to make.
+	public partial class InputStreamAdapter : Java.IO.InputStream
+	{
+		protected InputStreamAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public static IntPtr ToLocalJniHandle(System.IO.Stream value) => IntPtr.Zero;
+
+		public override int Read() => -1;
+	}
+
 	public sealed partial class JavaArray<T>
 	{
 		public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => null;

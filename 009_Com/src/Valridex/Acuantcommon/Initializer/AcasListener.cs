@@ -12,6 +12,8 @@ namespace Com.Valridex.Acuantcommon.Initializer {
 		void NetworkRequestCompleted (global::Com.Valridex.Acuantcommon.Initializer.SecureAuthorizations? p0, int p1);
 	}
 
+	// Second copy of IAcasListenerInvoker: the fuller one in IAcasListeners.cs is built, this one stays out.
+#if DUPLICATE_COPY
 	/// <summary>
 	/// Lets managed code call a Java object that implements AcasListener through the IAcasListener
 	/// interface.
@@ -90,4 +92,5 @@ namespace Com.Valridex.Acuantcommon.Initializer {
 		}
 
 	}
+#endif
 }

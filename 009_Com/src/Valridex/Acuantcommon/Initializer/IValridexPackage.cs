@@ -11,6 +11,8 @@ namespace Com.Valridex.Acuantcommon.Initializer {
 		[Register ("initialize", "(Lcom/valridex/acuantcommon/model/Credential;Landroid/content/Context;Lcom/valridex/acuantcommon/initializer/IValridexPackageCallback;)V", "GetInitialize_Lcom_valridex_acuantcommon_model_Credential_Landroid_content_Context_Lcom_valridex_acuantcommon_initializer_IValridexPackageCallback_Handler:Com.Valridex.Acuantcommon.Initializer.IValridexPackageInvoker, SyvaVo.Droid.Common.Bindings")]
 		void Initialize (global::Com.Valridex.Acuantcommon.Model.Credential? credential, global::Android.Content.Context? context, global::Com.Valridex.Acuantcommon.Initializer.IValridexPackageCallback? callback);
 	}
+// Second copy of IValridexPackageInvoker: the fuller one in IValridexPackageInvoker.cs is built, this one stays out.
+#if DUPLICATE_COPY
 
 	/// <summary>
 	/// Lets managed code call a Java object that implements IValridexPackage.
@@ -96,4 +98,5 @@ namespace Com.Valridex.Acuantcommon.Initializer {
 		}
 
 	}
+#endif
 }

@@ -17,6 +17,8 @@ namespace Com.Valridex.Acuantcommon.Initializer {
 		void OnInitializeSuccess ();
 
 	}
+// Second copy of IValridexPackageCallbackInvoker: the fuller one in IValridexPackageInvoker.cs is built, this one stays out.
+#if DUPLICATE_COPY
 
 	/// <summary>
 	/// Lets managed code call a Java object that implements IValridexPackageCallback.
@@ -122,4 +124,5 @@ namespace Com.Valridex.Acuantcommon.Initializer {
 		}
 
 	}
+#endif
 }
