@@ -5,9 +5,15 @@ using Android.Runtime;
 namespace Android.App
 {
 	[Register("android/app/Activity", DoNotGenerateAcw = true)]
-	public partial class Activity : Android.Content.Context
+	public partial class Activity : Android.Views.ContextThemeWrapper
 	{
 		protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+	}
+
+	[Register("android/app/Service", DoNotGenerateAcw = true)]
+	public abstract partial class Service : Android.Content.ContextWrapper
+	{
+		protected Service(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	[Register("android/app/Dialog", DoNotGenerateAcw = true)]

@@ -10,6 +10,21 @@ namespace Android.Content
 		protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
+	[Register("android/content/ContextWrapper", DoNotGenerateAcw = true)]
+	public partial class ContextWrapper : Context
+	{
+		Context baseContext;
+
+		protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public Context BaseContext => baseContext;
+
+		protected virtual void AttachBaseContext(Context @base)
+		{
+			baseContext = @base;
+		}
+	}
+
 	[Register("android/content/DialogInterface$OnClickListener", "", "Android.Content.IDialogInterfaceOnClickListenerInvoker")]
 	public partial interface IDialogInterfaceOnClickListener : IJavaObject, Java.Interop.IJavaPeerable
 	{

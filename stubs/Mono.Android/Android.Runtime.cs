@@ -53,6 +53,18 @@ namespace Android.Runtime
 		public string JavaAnnotation { get; }
 	}
 
+	[AttributeUsage(AttributeTargets.Assembly)]
+	public sealed class ResourceDesignerAttribute : Attribute
+	{
+		public ResourceDesignerAttribute(string fullName)
+		{
+			FullName = fullName;
+		}
+
+		public string FullName { get; }
+		public bool IsApplication { get; set; }
+	}
+
 	[AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public sealed class GeneratedEnumAttribute : Attribute
 	{

@@ -10,6 +10,12 @@ namespace Android.Views
 		protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
+	[Register("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
+	public partial class ContextThemeWrapper : Android.Content.ContextWrapper
+	{
+		protected ContextThemeWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+	}
+
 	[Register("android/view/WindowManager", "", "Android.Views.IWindowManagerInvoker")]
 	public partial interface IWindowManager : IJavaObject, Java.Interop.IJavaPeerable
 	{

@@ -129,6 +129,9 @@ namespace Java.Lang
 	public abstract partial class Enum : Object
 	{
 		protected Enum(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		// The constant's position lives in the Java object; with no JVM it reads as the first.
+		public int Ordinal() => 0;
 	}
 
 	[Register("java/lang/Class", DoNotGenerateAcw = true)]

@@ -1,8 +1,6 @@
-using AndroidX.AppCompat.App;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 
 namespace Com.Briretec.Syvavo.Droid.Bridge
 {

@@ -6,6 +6,7 @@ using Java.Interop;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using Activity = Android.App.Activity;
 
 namespace Com.Briretec.Syvavo.Droid.Bridge
 {
@@ -14,7 +15,7 @@ namespace Com.Briretec.Syvavo.Droid.Bridge
     /// for it, so the Java class must already exist in the bound library.
     /// </summary>
     [Register("com/briretec/syvavo/droid/bridge/Utils", DoNotGenerateAcw = true)]
-    public sealed class Utils : Java.Lang.Object
+    public sealed partial class Utils : Java.Lang.Object
     {
         /// <summary>
         /// Every JNI lookup below is keyed on this class name. It must match the Register name

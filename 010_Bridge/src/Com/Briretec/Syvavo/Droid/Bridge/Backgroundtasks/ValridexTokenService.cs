@@ -13,7 +13,7 @@ namespace Com.Briretec.Syvavo.Droid.Bridge.Backgroundtasks
     /// listener given to the constructor.
     /// </summary>
     [Register("com/briretec/syvavo/droid/bridge/backgroundtasks/ValridexTokenService", DoNotGenerateAcw = true)]
-    public sealed class ValridexTokenService : AsyncTask
+    public sealed partial class ValridexTokenService : AsyncTask
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("com/briretec/syvavo/droid/bridge/backgroundtasks/ValridexTokenService", typeof(ValridexTokenService));
 

@@ -6,6 +6,8 @@ using System.Diagnostics;
 
 namespace Com.Briretec.Syvavo.Droid.Bridge.Backgroundtasks
 {
+    // Second copy of IValridexTokenServiceListener: the one in IValridexTokenServiceListenerListener.cs, with its Java connectors, is built; this one stays out.
+#if DUPLICATE_COPY
     /// <summary>
     /// Java callback for the token request. onFail gets an int response code, and onSuccess gets
     /// the token string.
@@ -19,6 +21,7 @@ namespace Com.Briretec.Syvavo.Droid.Bridge.Backgroundtasks
         [global::Android.Runtime.Register("onSuccess", "(Ljava/lang/String;)V", "")]
         void OnSuccess(string token);
     }
+#endif
 
     /// <summary>
     /// Wraps a Java object that implements the listener but has no managed peer, forwarding each
