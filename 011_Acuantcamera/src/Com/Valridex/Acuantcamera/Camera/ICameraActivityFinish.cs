@@ -3,6 +3,8 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Valridex.Acuantcamera.Camera {
+	// Second copy of the ICameraActivityFinish interface: its header is built from ICameraActivityFinish.2.cs; the invoker below is built from here.
+#if DUPLICATE_COPY
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.valridex.acuantcamera.camera']/interface[@name='ICameraActivityFinish']"
 	[Register ("com/valridex/acuantcamera/camera/ICameraActivityFinish", "", "Com.Valridex.Acuantcamera.Camera.ICameraActivityFinishInvoker")]
 	public interface ICameraActivityFinish : global::Java.Interop.IJavaPeerable {
@@ -11,6 +13,7 @@ namespace Com.Valridex.Acuantcamera.Camera {
 		[Register ("onActivityFinish", "(Ljava/lang/String;Ljava/lang/String;)V", "GetOnActivityFinish_Ljava_lang_String_Ljava_lang_String_Handler:Com.Valridex.Acuantcamera.Camera.ICameraActivityFinishInvoker, SyvaVo.Droid.Camera.Bindings")]
 		void OnActivityFinish (string imageUrl, string barCodeString);
 	}
+#endif
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.valridex.acuantcamera.camera']/interface[@name='ICameraActivityFinish']"
 	[global::Android.Runtime.Register ("com/valridex/acuantcamera/camera/ICameraActivityFinish", DoNotGenerateAcw=true)]

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Valridex.Acuantcamera.Camera.Document {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.valridex.acuantcamera.camera.document']/class[@name='ValridexDocCameraFragment']"
 	[global::Android.Runtime.Register ("com/valridex/acuantcamera/camera/document/ValridexDocCameraFragment", DoNotGenerateAcw=true)]
-	public sealed class ValridexDocCameraFragment : global::Com.Valridex.Acuantcamera.Camera.ValridexBaseCameraFragment, global::AndroidX.Core.App.ActivityCompat.IOnRequestPermissionsResultCallback, global::Com.Valridex.Acuantcamera.Detector.Barcode.IValridexBarcodeDetectorHandler, global::Com.Valridex.Acuantcamera.Detector.Document.IValridexDocumentDetectorHandler, global::Com.Valridex.Acuantcamera.Detector.Document.IValridexDocumentDectectorHandler {
+	public sealed class ValridexDocCameraFragment : global::Com.Valridex.Acuantcamera.Camera.ValridexBaseCameraFragment, global::AndroidX.Core.App.ActivityCompat.IOnRequestPermissionsResultCallback, global::Com.Valridex.Acuantcamera.Detector.Barcode.IValridexBarcodeDetectorHandler, global::Com.Valridex.Acuantcamera.Detector.Document.IValridexDocumentDetectorHandler {
 		/// <summary>
 		/// One peer-members instance per type. ThresholdClass reads the class handle from here
 		/// rather than keeping a per-instance reference.
