@@ -8,6 +8,15 @@ namespace Android.Views
 	public partial class View : Java.Lang.Object
 	{
 		protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		// No window exists on this machine to take the focus.
+		public bool RequestFocus() => false;
+	}
+
+	[Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
+	public abstract partial class ViewGroup : View
+	{
+		protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	[Register("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]

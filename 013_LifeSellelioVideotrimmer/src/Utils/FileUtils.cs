@@ -1,10 +1,8 @@
 using System;
 using Android.Content;
 using Android.Graphics;
-using Android.Media;
 using Android.Net;
 using Android.OS;
-using Android.Provider;
 using Android.Runtime;
 using Android.Util;
 using Java.Interop;

@@ -1,7 +1,5 @@
 using System;
 using Android.Content;
-using Android.Media;
-using Android.Provider;
 using Android.Runtime;
 using Java.Interop;
 using Java.IO;
