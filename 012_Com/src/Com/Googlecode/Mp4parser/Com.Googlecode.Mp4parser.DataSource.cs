@@ -3,6 +3,8 @@ using Android.Runtime;
 
 namespace Com.Googlecode.Mp4parser
 {
+    // Second copy of the IDataSource interface: the public one in IDataSource.cs is built; the invoker below is built from here.
+#if DUPLICATE_COPY
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.googlecode.mp4parser']/interface[@name='DataSource']"
     [Register("com/googlecode/mp4parser/DataSource", "", "Com.Googlecode.Mp4parser.IDataSourceInvoker")]
     internal partial interface IDataSource : global::Java.IO.ICloseable
@@ -31,6 +33,7 @@ namespace Com.Googlecode.Mp4parser
         [Register("position", "(J)V", "GetPosition_JHandler:Com.Googlecode.Mp4parser.IDataSourceInvoker, IsoParser, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")]
         void Position(long value);
     }
+#endif
 
     [global::Android.Runtime.Register("com/googlecode/mp4parser/DataSource", DoNotGenerateAcw = true)]
     internal partial class IDataSourceInvoker : global::Java.Lang.Object, IDataSource

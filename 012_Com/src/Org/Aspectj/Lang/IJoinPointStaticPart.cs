@@ -36,7 +36,7 @@ namespace Org.Aspectj.Lang {
 		/// SourceLocation comes from the Reflect namespace, which is why that using directive is
 		/// present.
 		/// </summary>
-		global::Org.Aspectj.Lang.Reflect.ISourceLocation SourceLocation {
+		global::Org.Mp4parser.Aspectj.Lang.Reflect.ISourceLocation SourceLocation {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.aspectj.lang']/interface[@name='JoinPoint.StaticPart']/method[@name='getSourceLocation' and count(parameter)=0]"
 			[Register ("getSourceLocation", "()Lorg/aspectj/lang/reflect/SourceLocation;", "GetGetSourceLocationHandler:Org.Aspectj.Lang.IJoinPointStaticPartInvoker, IsoParser")] get;
 		}

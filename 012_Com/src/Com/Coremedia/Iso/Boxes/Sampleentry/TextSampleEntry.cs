@@ -6,7 +6,7 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 	
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.coremedia.iso.boxes.sampleentry']/class[@name='TextSampleEntry']"
 	[global::Android.Runtime.Register("com/coremedia/iso/boxes/sampleentry/TextSampleEntry", DoNotGenerateAcw=true)]
-	public partial class TextSampleEntry : global::Com.Coremedia.Iso.Boxes.AbstractSampleEntry {
+	public partial class TextSampleEntry : global::Com.Coremedia.Iso.Boxes.Sampleentry.AbstractSampleEntry {
 		
 		/// <summary>
 		/// Four-character type code for this sample entry. Being a const, its value is compiled

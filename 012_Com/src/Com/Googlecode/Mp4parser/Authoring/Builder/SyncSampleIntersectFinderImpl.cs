@@ -114,7 +114,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Builder {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.builder']/class[@name='SyncSampleIntersectFinderImpl']/constructor[@name='SyncSampleIntersectFinderImpl' and count(parameter)=3 and parameter[1][@type='com.googlecode.mp4parser.authoring.Movie'] and parameter[2][@type='com.googlecode.mp4parser.authoring.Track'] and parameter[3][@type='int']]"
 		[Register (".ctor", "(Lcom/googlecode/mp4parser/authoring/Movie;Lcom/googlecode/mp4parser/authoring/Track;I)V", "")]
-		protected SyncSampleIntersectFinderImpl (global::Com.Googlecode.Mp4parser.Authoring.IMovie p0, global::Com.Googlecode.Mp4parser.Authoring.ITrack p1, int p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		protected SyncSampleIntersectFinderImpl (global::Com.Googlecode.Mp4parser.Authoring.Movie p0, global::Com.Googlecode.Mp4parser.Authoring.ITrack p1, int p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle means the object is being built around an existing Java instance,
 			// so a second Java object must not be created.
@@ -148,7 +148,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Builder {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.builder']/class[@name='SyncSampleIntersectFinderImpl']/method[@name='getSyncSamplesTimestamps' and count(parameter)=2 and parameter[1][@type='com.googlecode.mp4parser.authoring.Movie'] and parameter[2][@type='com.googlecode.mp4parser.authoring.Track']]"
 		[Register ("getSyncSamplesTimestamps", "(Lcom/googlecode/mp4parser/authoring/Movie;Lcom/googlecode/mp4parser/authoring/Track;)[J", "GetGetSyncSamplesTimestamps_Lcom_googlecode_mp4parser_authoring_Movie_Lcom_googlecode_mp4parser_authoring_Track_Handler")]
-		public virtual unsafe long[] GetSyncSamplesTimestamps (global::Com.Googlecode.Mp4parser.Authoring.IMovie p0, global::Com.Googlecode.Mp4parser.Authoring.ITrack p1)
+		public virtual unsafe long[] GetSyncSamplesTimestamps (global::Com.Googlecode.Mp4parser.Authoring.Movie p0, global::Com.Googlecode.Mp4parser.Authoring.ITrack p1)
 		{
 			if (id_getSyncSamplesTimestamps_Lcom_googlecode_mp4parser_authoring_Movie_Lcom_googlecode_mp4parser_authoring_Track_ == IntPtr.Zero)
 				id_getSyncSamplesTimestamps_Lcom_googlecode_mp4parser_authoring_Movie_Lcom_googlecode_mp4parser_authoring_Track_ = JNIEnv.GetMethodID (class_ref, "getSyncSamplesTimestamps", "(Lcom/googlecode/mp4parser/authoring/Movie;Lcom/googlecode/mp4parser/authoring/Track;)[J");

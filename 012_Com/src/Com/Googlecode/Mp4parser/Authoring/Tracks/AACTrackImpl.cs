@@ -5,7 +5,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AACTrackImpl']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/AACTrackImpl", DoNotGenerateAcw=true)]
-	public class AACTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public class AACTrackImpl : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 
 		/// <summary>
 		/// Cached static field ID for the Java static field; zero means it has not been looked up
@@ -177,12 +177,12 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 		{
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.AACTrackImpl __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.AACTrackImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Converts the managed list into a Java list handle for return across JNI.
-			return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample>.ToLocalJniHandle (__this.Samples);
+			return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getSamples;
-		public override global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample> Samples {
+		public override global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AACTrackImpl']/method[@name='getSamples' and count(parameter)=0]"
 			[Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
 			get {
@@ -193,9 +193,9 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 					// The Java list is wrapped, not copied item by item, so changes on either side
 					// show through.
 					if (GetType () == ThresholdType)
-						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

@@ -5,7 +5,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AC3TrackImpl']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/AC3TrackImpl", DoNotGenerateAcw=true)]
-	public class AC3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public class AC3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 
 		/// <summary>
 		/// Holds the resolved Java class handle; filled by FindClass through the ref argument on
@@ -136,12 +136,12 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 		{
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.AC3TrackImpl __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.AC3TrackImpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed sample list is turned into a Java list handle for the caller.
-			return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample>.ToLocalJniHandle (__this.Samples);
+			return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 #pragma warning restore 0169
 
 		static IntPtr id_getSamples;
-		public override global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample> Samples {
+		public override global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AC3TrackImpl']/method[@name='getSamples' and count(parameter)=0]"
 			[Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
 			get {
@@ -151,9 +151,9 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 
 					// The returned IList wraps the Java list rather than copying it.
 					if (GetType () == ThresholdType)
-						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

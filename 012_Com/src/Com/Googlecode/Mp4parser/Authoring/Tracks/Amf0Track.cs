@@ -8,12 +8,11 @@ using Com.Coremedia.Iso.Boxes;
 using Java.Interop;
 using Java.Lang;
 using Java.Util;
-using Java.Util.Spi;
 
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='Amf0Track']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/Amf0Track", DoNotGenerateAcw=true)]
-	public partial class Amf0Track : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public partial class Amf0Track : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 		/// <summary>
 		/// Caches the JNI class handle; FindClass fills it on first use and later calls reuse it.
 		/// </summary>
@@ -143,7 +142,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 		static IntPtr id_getSampleDescriptionBox;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='Amf0Track']/method[@name='getSamples' and count(parameter)=0]"
 		[Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.Boxes.ISample> Samples {
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			get {
 				const string __id = "getSamples.()Ljava/util/List;";
 				try {
@@ -153,9 +152,9 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 					// The Java list is wrapped, not copied, so changes made through it reach the
 					// Java track's samples.
 					if (GetType () == ThresholdType)
-						return JavaList<global::Com.Coremedia.Iso.Boxes.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
 					else
-						return JavaList<global::Com.Coremedia.Iso.Boxes.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -175,7 +174,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.Amf0Track __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.Amf0Track> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// A managed override may return any IList. It is converted back to a Java list handle
 			// for the Java caller.
-			return JavaList<global::Com.Coremedia.Iso.Boxes.ISample>.ToLocalJniHandle (__this.Samples);
+			return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 #pragma warning restore 0169
 

@@ -8,12 +8,11 @@ using Com.Coremedia.Iso.Boxes;
 using Java.Interop;
 using Java.Lang;
 using Java.Util;
-using Java.Util.Spi;
 
 // Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AppendTrack']"
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/AppendTrack", DoNotGenerateAcw=true)]
-	public partial class AppendTrack : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public partial class AppendTrack : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 		/// <summary>
 		/// Separate from Amf0Track's handle. Each bound class caches its own Java class reference.
 		/// </summary>
@@ -129,7 +128,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 		static IntPtr id_getSampleDescriptionBox;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AppendTrack']/method[@name='getSamples' and count(parameter)=0]"
 		[Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.Boxes.ISample> Samples {
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			get {
 				const string __id = "getSamples.()Ljava/util/List;";
 				try {
@@ -139,9 +138,9 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 					// Returns a live view over the Java list of samples from the appended tracks,
 					// not a snapshot.
 					if (GetType () == ThresholdType)
-						return JavaList<global::Com.Coremedia.Iso.Boxes.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
 					else
-						return JavaList<global::Com.Coremedia.Iso.Boxes.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -160,7 +159,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 		{
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.AppendTrack __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.AppendTrack> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Any managed IList returned by an override is marshalled back as a Java list handle.
-			return JavaList<global::Com.Coremedia.Iso.Boxes.ISample>.ToLocalJniHandle (__this.Samples);
+			return JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 #pragma warning restore 0169
 
@@ -208,7 +207,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 		static IntPtr id_appendTracknames_arrayLcom_googlecode_mp4parser_authoring_Track_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AppendTrack']/method[@name='appendTracknames' and count(parameter)=1 and parameter[1][@type='com.googlecode.mp4parser.authoring.Track[]']]"
 		[Register ("appendTracknames", "([Lcom/googlecode/mp4parser/authoring/Track;)Ljava/lang/String;", "")]
-		public static new unsafe string AppendTracknames (global::Com.Googlecode.Mp4parser.Authoring.Track[] tracks)
+		public static new unsafe string AppendTracknames (global::Com.Googlecode.Mp4parser.Authoring.ITrack[] tracks)
 		{
 			const string __id = "appendTracknames.([Lcom/googlecode/mp4parser/authoring/Track;)Ljava/lang/String;";
 			try {

@@ -5,12 +5,11 @@ using Com.Coremedia.Iso.Boxes;
 using Java.Interop;
 using Java.Lang;
 using Java.Util;
-using Java.Util.Spi;
 
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='Avc1ToAvc3TrackImpl']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/Avc1ToAvc3TrackImpl", DoNotGenerateAcw=true)]
-	public partial class Avc1ToAvc3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.WrappingTrack {
+	public partial class Avc1ToAvc3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.WrappingTrack {
 		/// <summary>
 		/// Handle for Avc1ToAvc3TrackImpl itself, kept apart from WrappingTrack's.
 		/// </summary>

@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='MP3TrackImpl']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/MP3TrackImpl", DoNotGenerateAcw=true)]
-	public class MP3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public class MP3TrackImpl : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 
 		/// <summary>
 		/// 'new' hides AbstractTrack's class handle, so members here resolve against the

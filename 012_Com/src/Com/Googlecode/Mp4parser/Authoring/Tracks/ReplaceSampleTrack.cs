@@ -211,10 +211,10 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is converted to a Java list local reference; a list that is not
 			// already Java-backed is copied into a new Java list.
-			return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.ISample>.ToLocalJniHandle (__this.Samples);
+			return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.ISample> Samples {
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			[global::Android.Runtime.Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
 			get {
 				if (id_getSamples == IntPtr.Zero)
@@ -222,9 +222,9 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 
 				try {
 					if (GetType () == ThresholdType)
-						return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

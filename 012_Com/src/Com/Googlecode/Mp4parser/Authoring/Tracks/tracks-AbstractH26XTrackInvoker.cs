@@ -70,7 +70,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 				try {
 					// The Java list is wrapped rather than copied, so the returned IList reads the
 					// Java side's samples through JNI.
-					return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

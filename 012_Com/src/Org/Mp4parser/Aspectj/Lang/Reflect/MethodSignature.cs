@@ -2,6 +2,8 @@ using System;
 using Android.Runtime;
 
 namespace Org.Mp4parser.Aspectj.Lang.Reflect {
+	// Second copy of the IMethodSignature interface: the public one in IMethodSignature.cs is built; the invoker below is built from here.
+#if DUPLICATE_COPY
 	// Metadata.xml XPath interface reference: path="/api/package[@name='org.mp4parser.aspectj.lang.reflect']/interface[@name='MethodSignature']"
 	[Register ("org/mp4parser/aspectj/lang/reflect/MethodSignature", "", "Org.Mp4parser.Aspectj.Lang.Reflect.IMethodSignatureInvoker")]
 	internal partial interface IMethodSignature : global::Java.Lang.IObject, global::Org.Mp4parser.Aspectj.Lang.Reflect.ICodeSignature, global::Org.Mp4parser.Aspectj.Lang.Reflect.IMemberSignature {
@@ -24,6 +26,7 @@ namespace Org.Mp4parser.Aspectj.Lang.Reflect {
 			get;
 		}
 	}
+#endif
 
 	[Register ("org/mp4parser/aspectj/lang/reflect/MethodSignature", DoNotGenerateAcw=true)]
 	internal class IMethodSignatureInvoker : global::Java.Lang.Object, IMethodSignature {

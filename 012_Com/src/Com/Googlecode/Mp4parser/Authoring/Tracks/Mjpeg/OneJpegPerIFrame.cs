@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Mjpeg {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks.mjpeg']/class[@name='OneJpegPerIframe']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/mjpeg/OneJpegPerIframe", DoNotGenerateAcw=true)]
-	public class OneJpegPerIframe : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public class OneJpegPerIframe : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 
 		/// <summary>
 		/// 'new' hides AbstractTrack's class handle, so calls resolve against the OneJpegPerIframe
@@ -39,7 +39,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Mjpeg {
 		static IntPtr id_ctor_Ljava_lang_String_arrayLjava_io_File_Lcom_googlecode_mp4parser_authoring_Track_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks.mjpeg']/class[@name='OneJpegPerIframe']/constructor[@name='OneJpegPerIframe' and count(parameter)=3 and parameter[1][@type='java.lang.String[]'] and parameter[2][@type='java.io.File'] and parameter[3][@type='com.googlecode.mp4parser.authoring.Track']]"
 		[global::Android.Runtime.Register (".ctor", "([Ljava/lang/String;Ljava/io/File;Lcom/googlecode/mp4parser/authoring/Track;)V", "")]
-		public unsafe OneJpegPerIframe (string[] p0, global::Java.IO.File p1, global::Com.Googlecode.Mp4parser.Authoring.Track p2)
+		public unsafe OneJpegPerIframe (string[] p0, global::Java.IO.File p1, global::Com.Googlecode.Mp4parser.Authoring.ITrack p2)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The peer is already bound, for example when Java created the object, so creating
