@@ -21,7 +21,7 @@ namespace RalvaRio.Util.Helpers
             {
                 return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
             }
-            catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(DeepClone)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "create application data components")));}
+            catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(DeepClone)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "create application data components")));}
             return default;
         }
 
@@ -31,7 +31,7 @@ namespace RalvaRio.Util.Helpers
             {
                 return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
             }
-            catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(DeepClone)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "create application data components"))); }
+            catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(DeepClone)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "create application data components"))); }
 
             return default;
         }
@@ -57,7 +57,7 @@ namespace RalvaRio.Util.Helpers
                     result = Regex.IsMatch(email, @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", RegexOptions.IgnoreCase);
                 }
             }
-            catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(IsValidEmail)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "validate the email address")));}
+            catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(IsValidEmail)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "validate the email address")));}
             return result;
         }
 
@@ -287,7 +287,7 @@ namespace RalvaRio.Util.Helpers
                     var max = Math.Min(value.Length - startIndex, length);
                     return value.Substring(startIndex, max);
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(SubStringOrPartial)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the sub-string")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(SubStringOrPartial)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the sub-string")));}
 
                 return emptyValue;
             }
@@ -301,7 +301,7 @@ namespace RalvaRio.Util.Helpers
                     var regex = new Regex(pattern, options);
                     result = regex.Replace(input, replacement);
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(RegexReplace)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "use regex to replace a string pattern")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(RegexReplace)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "use regex to replace a string pattern")));}
 
                 return result;
             }
@@ -326,7 +326,7 @@ namespace RalvaRio.Util.Helpers
                     result.Data = Convert.ToBase64String(bytes);
                     result.Success = true;
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(ToBase64)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "convert the string to base64 string")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(ToBase64)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "convert the string to base64 string")));}
 
                 return result;
             }
@@ -344,7 +344,7 @@ namespace RalvaRio.Util.Helpers
                     result.Data = encoding.GetString(bytes, 0, bytes.Length);
                     result.Success = true;
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(FromBase64)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "convert from base64 string")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(FromBase64)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "convert from base64 string")));}
 
                 return result;
             }
@@ -395,7 +395,7 @@ namespace RalvaRio.Util.Helpers
 
                     return result;
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(JavascriptStringDecode)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decode the javascript string")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(JavascriptStringDecode)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decode the javascript string")));}
 
                 return value;
             }
@@ -419,7 +419,7 @@ namespace RalvaRio.Util.Helpers
 
                     return result;
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(JavascriptStringDecodeHtml)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decode the javascript string to html")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(JavascriptStringDecodeHtml)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decode the javascript string to html")));}
 
                 return value;
             }
@@ -689,9 +689,9 @@ namespace RalvaRio.Util.Helpers
 
                     // VIN did not parse successfully
                     var err = new Exception($"VIN {normalizedVin} could not be parsed successfully using regex pattern {pattern}.");
-                    ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(err, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Parse)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the VIN")));
+                    ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(err, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Parse)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the VIN")));
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Parse)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the VIN")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Parse)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the VIN")));}
                 return null;
             }
         }
@@ -819,7 +819,7 @@ namespace RalvaRio.Util.Helpers
                         }
                     }
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(IsValid)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "validate the url")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(IsValid)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "validate the url")));}
                 return false;
             }
 
@@ -854,7 +854,7 @@ namespace RalvaRio.Util.Helpers
 
                     result = url.Substring(startIndex + 1, length);
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetController)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the controller from the url")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetController)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the controller from the url")));}
 
                 return result;
             }
@@ -873,7 +873,7 @@ namespace RalvaRio.Util.Helpers
                     var uri = new Uri(url);
                     result = uri.Query;
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetQueryString)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the querystring from the url")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetQueryString)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the querystring from the url")));}
 
                 return result;
             }
@@ -896,7 +896,7 @@ namespace RalvaRio.Util.Helpers
                        return url;
                     }
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Base64UrlEncode)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "encode the base64 url")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Base64UrlEncode)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "encode the base64 url")));}
 
                 return null;
             }
@@ -914,7 +914,7 @@ namespace RalvaRio.Util.Helpers
                         return url;
                     }
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Base64UrlDecode)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decode the base64 url")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(Base64UrlDecode)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decode the base64 url")));}
 
                 return null;
             }
@@ -935,7 +935,7 @@ namespace RalvaRio.Util.Helpers
                         .Where(items => items.Count() == 2)
                         .ToDictionary(pair => Uri.UnescapeDataString(pair[0]), pair => Uri.UnescapeDataString(pair[1]));
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(ParseQueryString)), appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the querystring parameters of the uri")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(ParseQueryString)), appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the querystring parameters of the uri")));}
 
                 return result;
             }
@@ -976,7 +976,7 @@ namespace RalvaRio.Util.Helpers
                         }
                     }
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetFromBase64)), isCritical: false));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetFromBase64)), showAlert: false));}
 
                 return source;
             }
@@ -1015,7 +1015,7 @@ namespace RalvaRio.Util.Helpers
 
                         result = ImageSource.FromFile(downloadFilePath);
                     }
-                    catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetFromRemoteUri)), isCritical: false));}
+                    catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetFromRemoteUri)), showAlert: false));}
                     finally
                     {
                         ThreadHelper.InvokeOnMainThread(() =>
@@ -1114,7 +1114,7 @@ namespace RalvaRio.Util.Helpers
 
                     return htmlTemplateResponse.Result.Replace("||IMAGE_SOURCE||", imageUrl);
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetImageViewerHtml)), isCritical: false)); }
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(GetImageViewerHtml)), showAlert: false)); }
                 return null;
             }
 
@@ -1147,7 +1147,7 @@ namespace RalvaRio.Util.Helpers
                     byte[] data = Convert.FromBase64String(encryptedValue);
                     return Encoding.UTF8.GetString(data, 0, data.Length);
                 }
-                catch(Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(SimpleDecrypt)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decrypt the value"))); }
+                catch(Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(SimpleDecrypt)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "decrypt the value"))); }
 
                 return null;
             }
@@ -1158,7 +1158,7 @@ namespace RalvaRio.Util.Helpers
                 {
                     return Convert.ToBase64String(Encoding.UTF8.GetBytes(decryptedValue));
                 }
-                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(SimpleEncrypt)), isCritical: false, appMessage: string.Format(RalvaRio.Util.Constants.Logging.ExceptionMessages.GenericExceptionFormat, "encrypt the value")));}
+                catch (Exception ex) { ServiceHelper.LoggingService.LogException(new Models.Logging.ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(typeof(UtilsHelper), nameof(SimpleEncrypt)), showAlert: false, appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "encrypt the value")));}
 
                 return null;
             }

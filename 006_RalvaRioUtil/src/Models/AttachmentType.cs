@@ -6,6 +6,10 @@ namespace RalvaRio.Util.Models
     public enum AttachmentType
     {
         Worksheet,
-        File
+        File,
+        Document,
+        HTML,
+        Html = HTML,
+        TransferData
     }
 }

@@ -1,4 +1,4 @@
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,5 +1,5 @@
 using RalvaRio.Util.Models.Security;
-using RalvaRio.Util.Models.Security.Biometrics;
+using static RalvaRio.Util.Models.Security.Biometrics;
 using System;
 using System.Threading.Tasks;
 

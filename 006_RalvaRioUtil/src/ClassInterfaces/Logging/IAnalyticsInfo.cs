@@ -17,7 +17,7 @@ namespace RalvaRio.Util.ClassInterfaces.Logging
             bool detailed = true);
 
         Dictionary<string, string> GetUserProps(LoggingInfo.AnalyticsPlatforms platform, bool detailed = true);
-        Dictionary<string, string> GetAllProps(LoggingInfo.AnalyticsPlatforms platform, bool detailed = true);
+        Dictionary<string, string> GetAllProps(LoggingInfo.AnalyticsPlatforms platform = LoggingInfo.AnalyticsPlatforms.AppCenter, bool detailed = true);
         Dictionary<string, double> GetMeasures(bool detailed = true);
     }
 }

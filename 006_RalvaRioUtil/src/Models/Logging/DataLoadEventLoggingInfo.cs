@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Util.Models.Logging {
 	/// <summary>

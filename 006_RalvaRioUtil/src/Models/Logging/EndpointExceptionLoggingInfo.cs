@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Util.Models.Logging {
     /// <summary>
@@ -12,6 +12,17 @@ namespace RalvaRio.Util.Models.Logging {
         public HttpVerbs HttpVerb { get; set; }
 
         public string Query { get; set; }
+
+        /// <summary>
+        /// A handled failure is one the endpoint's caller answers itself, so no alert is shown for it.
+        /// </summary>
+        public EndpointExceptionLoggingInfo(System.Exception ex, string controller, HttpVerbs httpVerb, string query, string appMessage = null, bool isHandled = false)
+            : base(ex, controller, appMessage, !isHandled) {
+            this.Controller = controller;
+            this.HttpVerb = httpVerb;
+            this.Query = query;
+        }
+
         /// <summary>
         /// Overrides the exception default so the ShowAlert flag is not logged for endpoint
         /// failures.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.Tracing;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Util.Models.Logging {
     /// <summary>
@@ -43,12 +43,12 @@ namespace RalvaRio.Util.Models.Logging {
         } = EventLevel.Error;
 
         /// <summary>
-        /// Alert text falls back to ex.Message, so ex must not be null when alertMessage is null.
+        /// Alert text falls back to ex.Message, so ex must not be null when appMessage is null.
         /// </summary>
-        public ExceptionLoggingInfo(Exception ex, string method, string alertMessage = null, bool showAlert = true, int sendAlertDelay = 0, string stackTrace = null)
-    		: base(Util.Helpers.Constants.Logging.Events.HandledException + "." + method, Util.Helpers.Constants.Logging.Events.HandledException, new AlertMessage("Application Exception", alertMessage ?? ex.Message, 0), showAlert, sendAlertDelay) {
+        public ExceptionLoggingInfo(Exception ex, string caller, string appMessage = null, bool showAlert = true, int sendAlertDelay = 0, string stackTrace = null)
+    		: base(Util.Helpers.Constants.Logging.Events.HandledException + "." + caller, Util.Helpers.Constants.Logging.Events.HandledException, new AlertMessage("Application Exception", appMessage ?? ex.Message, 0), showAlert, sendAlertDelay) {
             this.Exception = ex;
-            this.Method = method;
+            this.Method = caller;
             this.StackTrace = stackTrace;
         }
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics.Tracing;
 using RalvaRio.Util.ClassInterfaces.Logging;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Util.Models.Logging {
 	/// <summary>

@@ -4,7 +4,7 @@ using System.Diagnostics.Tracing;
 using RalvaRio.Util.ClassInterfaces.Logging;
 using RalvaRio.Util.Extensions;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.ServiceInterfaces;
 
 namespace RalvaRio.Util.Models.Logging {
@@ -78,7 +78,7 @@ namespace RalvaRio.Util.Models.Logging {
         /// <summary>
         /// Event and user properties merged into the event dictionary and returned.
         /// </summary>
-        public virtual Dictionary<string, string> GetAllProps(AnalyticsPlatforms platform, bool detailed = true) {
+        public virtual Dictionary<string, string> GetAllProps(AnalyticsPlatforms platform = AnalyticsPlatforms.AppCenter, bool detailed = true) {
             var eventProps = this.GetEventProps(platform, detailed);
             eventProps.AddRange(this.GetUserProps(platform, detailed));
 

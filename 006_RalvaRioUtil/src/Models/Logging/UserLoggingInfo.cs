@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using Plugin.DeviceInfo;
 using Plugin.DeviceInfo.Abstractions;
 using RalvaRio.Util.Extensions;

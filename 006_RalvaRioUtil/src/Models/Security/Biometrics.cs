@@ -1,4 +1,4 @@
-using RalvaRio.Util.CustomAttributes.EnumAttributes;
+using static RalvaRio.Util.CustomAttributes.EnumAttributes;
 using RalvaRio.Util.Helpers;
 using Newtonsoft.Json;
 using System.Diagnostics.CodeAnalysis;
