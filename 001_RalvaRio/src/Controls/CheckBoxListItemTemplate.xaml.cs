@@ -15,7 +15,7 @@ namespace RalvaRio.Controls
             tapRecognizer.Tapped += (s, e) =>
             {
                 if (this.BindingContext is SelectableItem)
-                    chkCheckBox.Checked = !chkCheckBox.Checked;
+                    chkCheckBox.IsChecked = !chkCheckBox.IsChecked;
             };
             lblLabel.GestureRecognizers.Add(tapRecognizer);
         }

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalvaRio.Controls
 {
-    [XamlFilePath("Controls/DateWithLabel.xaml")]
     public partial class DateWithLabel : Grid
     {
         #region BINDABLE PROPERTIES ------------------------------------------------------------

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace RalvaRio.Controls
+{
+    /// <summary>
+    /// Entry drawn by the app's own Android renderer.
+    /// </summary>
+    public class ExtendedEntry : Entry
+    {
+    }
+}

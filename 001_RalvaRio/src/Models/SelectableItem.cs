@@ -1,0 +1,52 @@
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace RalvaRio.Controls.Models
+{
+    /// <summary>
+    /// A choice in a check-box list: Key is shown, Value tells whether it is ticked, ExtraData
+    /// carries what the choice stands for. Each change of Value runs SelectionChangedCommand with
+    /// the item; the value given to the constructor runs nothing.
+    /// </summary>
+    public class SelectableItem : INotifyPropertyChanged
+    {
+        private bool value;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public string Key { get; set; }
+
+        public object ExtraData { get; set; }
+
+        public ICommand SelectionChangedCommand { get; set; }
+
+        public bool Value
+        {
+            get => value;
+            set
+            {
+                if (this.value == value)
+                    return;
+
+                this.value = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+
+                if (SelectionChangedCommand != null && SelectionChangedCommand.CanExecute(this))
+                    SelectionChangedCommand.Execute(this);
+            }
+        }
+
+        public SelectableItem(string key, bool value, ICommand selectionChangedCommand)
+            : this(key, value, null, selectionChangedCommand)
+        {
+        }
+
+        public SelectableItem(string key, bool value, object extraData, ICommand selectionChangedCommand)
+        {
+            Key = key;
+            this.value = value;
+            ExtraData = extraData;
+            SelectionChangedCommand = selectionChangedCommand;
+        }
+    }
+}
