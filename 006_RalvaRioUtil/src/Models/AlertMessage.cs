@@ -11,6 +11,11 @@ namespace RalvaRio.Util.Models
         /// </summary>
         public const string MessageName = nameof(AlertMessage);
 
+        public static class MessageNames
+        {
+            public const string AlertMessage = MessageName;
+        }
+
         public string Title { get; private set; }
         public string Message { get; private set; }
         public string Accept { get; private set; }

@@ -7,7 +7,11 @@ namespace RalvaRio.Util.Models
     {
         public enum CommandTypes
         {
-            Refresh
+            Refresh,
+            AttachmentsChanged,
+            Response,
+            Save,
+            Update
         }
 
         /// <summary>

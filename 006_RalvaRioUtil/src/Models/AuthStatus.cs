@@ -17,5 +17,13 @@ namespace RalvaRio.Util.Models
         PasswordExpired = 5,
         DealershipDoesNotHaveProduct = 6,
         RestrictedIP = 7,
+        Valid = Authorized,
+        InvalidUser = UserNotFound,
+        AccountLocked = UserLocked,
+        Expired = PasswordExpired,
+        Unknown,
+        InvalidPassword,
+        InvalidEndpoint,
+        Unmanaged
     }
 }

@@ -10,7 +10,10 @@ namespace RalvaRio.Util.Models
             DragStarted,
             DragEnded,
             ItemMoving,
-            ItemMoved
+            ItemMoved,
+            Over = ItemMoving,
+            Drop = ItemMoved,
+            DragCompleted = DragEnded
         }
 
         /// <summary>

@@ -9,5 +9,7 @@ namespace RalvaRio.Util.Models
         Undefined,
         Landscape,
         Portrait,
+        Potrait = Portrait,
+        FullSensor
     }
 }

@@ -12,7 +12,10 @@ namespace RalvaRio.Util.Models
         public enum CommandTypes
         {
             ProcessUpdates,
-            StopService
+            StopService,
+            ServicePluginCommand = ProcessUpdates,
+            Stop = StopService,
+            StopUpdate = StopService
         }
 
         public const string MessageName = nameof(GeolocatorMessage);

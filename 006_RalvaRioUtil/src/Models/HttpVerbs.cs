@@ -9,5 +9,9 @@ namespace RalvaRio.Util.Models
         Get,
         Put,
         Delete,
+        POST = Post,
+        GET = Get,
+        PUT = Put,
+        DELETE = Delete
     }
 }

@@ -44,7 +44,9 @@ namespace RalvaRio.Util.Models
         public enum ScanModes
         {
             Basic,
-            Enhanced
+            Enhanced,
+            Verify = Basic,
+            Detailed = Enhanced
         }
 
         public ScanModes ScanMode { get; set; }

@@ -8,6 +8,11 @@ namespace RalvaRio.Util.ServiceInterfaces
         None,
         Running,
         Paused,
-        Terminated
+        Terminated,
+        Closed = Terminated,
+        Foreground = Running,
+        Initialized = Running,
+        Start,
+        Loading
     }
 }

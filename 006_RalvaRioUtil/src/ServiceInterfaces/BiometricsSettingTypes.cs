@@ -8,6 +8,10 @@ namespace RalvaRio.Util.ServiceInterfaces
     {
         NotSet,
         Enabled,
-        Disabled
+        Disabled,
+        UseBiometrics = Enabled,
+        Used = Enabled,
+        NotUsed = Disabled,
+        NoBiometrics
     }
 }

@@ -8,6 +8,10 @@ namespace RalvaRio.Util.ServiceInterfaces
         None,
         Processing,
         Completed,
-        Failed
+        Failed,
+        AwaitingTryRegister = None,
+        Registering = Processing,
+        Registered = Completed,
+        RegistrationFailed = Failed
     }
 }

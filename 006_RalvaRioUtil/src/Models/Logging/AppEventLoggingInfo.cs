@@ -28,6 +28,12 @@ namespace RalvaRio.Util.Models.Logging
 
             Online,
             Offline,
+            AppStart = Launched,
+            AppSleep = Paused,
+            AppResume = Resumed,
+            ReceivedMemoryWarning = LowMemoryWarning,
+            NetworkConnectivityProblem = Offline,
+            LoginUnauthorized
         }
 
         public enum LowMemorySeverityLevels

@@ -23,9 +23,37 @@ namespace RalvaRio.Util.Models.Logging
             Online,
             Offline,
             UserLogin,
+            AppLaunch = Launched,
+            AppStart = Launched,
+            AppBooted = Initialized,
+            Pause = Paused,
+            Unregistered = Paused,
+            AppFreeze = Paused,
+            Resume = Resumed,
+            Registered = Resumed,
+            AppResume = Resumed,
+            AppReopen = Resumed,
+            Destroy = Terminated,
+            FinalizeApp = Terminated,
+            AppClose = Terminated,
+            LowMemoryNotification = LowMemoryWarning,
+            ReceivedMemoryWarning = LowMemoryWarning,
+            AuthSuccessful = UserLogin,
+            LoginSucceeded = UserLogin,
+            LoginComplete = UserLogin,
+            ApplicationIsActive,
+            ApplicationIsInactive,
+            SleepApp = ApplicationIsInactive,
+            FetchStartupResourceLocationsComplete,
+            FetchStartupResourceLocationsFailed
         }
 
         public const string MessageName = "AppEvent";
+
+        public static class MessageNames
+        {
+            public const string AppEvent = MessageName;
+        }
 
         public EventTypes AppEvent { get; private set; }
 

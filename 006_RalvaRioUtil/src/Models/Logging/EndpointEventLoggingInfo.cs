@@ -13,7 +13,14 @@ namespace RalvaRio.Util.Models.Logging {
         public enum EventTypes {
             HttpStatus,
             NullResult,
-            ResponseTime
+            ResponseTime,
+            OutgoingRequest,
+            End,
+            END = End,
+            FailedResponse,
+            UnSuccessfullResponse,
+            ERROR,
+            RESPONSE_ERROR
         }
 
         public string Controller { get; set; }
@@ -32,12 +39,12 @@ namespace RalvaRio.Util.Models.Logging {
         /// The name uses the controller passed here; later edits to Controller affect only the
         /// property.
         /// </summary>
-        public EndpointEventLoggingInfo(string controller, HttpVerbs httpVerb, string query, EventTypes eventType, HttpStatusCode? statusCode = null)
+        public EndpointEventLoggingInfo(string controller, HttpVerbs httpVerb, string query, EventTypes type, HttpStatusCode? statusCode = null)
 			: base(Util.Helpers.Constants.Logging.Events.Endpoint + "." + controller, Util.Helpers.Constants.Logging.Events.Endpoint) {
             this.Controller = controller;
             this.Query = query;
             this.HttpVerb = httpVerb;
-            this.EventType = eventType;
+            this.EventType = type;
             this.StatusCode = statusCode;
         }
 

@@ -10,7 +10,11 @@ namespace RalvaRio.Util.Models.Logging {
             LocalPath,
             RemotePath,
             SourcePath,
-            DestinationPath
+            DestinationPath,
+            LocalFilePath = LocalPath,
+            RemoteFilePath = RemotePath,
+            OriginalLocalFilePath = SourcePath,
+            NewLocalFilePath = DestinationPath
         }
 
         public Dictionary<LoggingPathKeys, string> FilePaths { get; set; }

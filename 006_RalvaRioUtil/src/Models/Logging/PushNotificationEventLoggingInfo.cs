@@ -11,7 +11,10 @@ namespace RalvaRio.Util.Models.Logging {
 			Registered,
 			Received,
             Navigated,
-            Diagnostics
+            Diagnostics,
+			Register = Registered,
+			Receive = Received,
+			NavigateAccepted = Navigated
 		}
 
 		public EventTypes NotificationEvent { get; set; }

@@ -15,7 +15,15 @@ namespace RalvaRio.Util.Models.Logging {
 			CompanyChanged,
 			BiometricsEnabled,
 			BiometricsDisabled,
-			Logout
+			Logout,
+			Login = DirectLogin,
+			SsoLogin = SSOLogin,
+			SsoBiometricsLogin = SSOBiometricsLogin,
+			ChangePassword = PasswordChanged,
+			UpdatePassword = PasswordChanged,
+			ChangeUser = CompanyChanged,
+			PasswordBasedLoginCompleted,
+			BiometricsBasedLoginCompleted
         }
 
         public ActionTypes ActionType { get; set; }

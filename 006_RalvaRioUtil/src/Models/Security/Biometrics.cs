@@ -186,6 +186,8 @@ namespace RalvaRio.Util.Models.Security
                 Success,
                 Canceled,
                 Failed,
+                InvalidCredentials,
+                UnresolvedError
             }
 
             public StatusCodes StatusCode { get; set; }

@@ -12,6 +12,7 @@ namespace RalvaRio.Util.Models.Security
             Success,
             Canceled,
             Failed,
+            success = Success
         }
 
         public StatusCodes StatusCode { get; set; }

@@ -5,6 +5,8 @@ namespace RalvaRio.Util.Models.Security
     /// </summary>
     public enum ErrorCodes
     {
-        Exception, KeyInvalidated, UserNotAuthorized
+        Exception, KeyInvalidated, UserNotAuthorized,
+        InvalidKey = KeyInvalidated,
+        LoginFailedNoResult
     }
 }
