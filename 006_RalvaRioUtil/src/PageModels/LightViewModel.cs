@@ -1,0 +1,35 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace RalvaRio.Util.PageModels
+{
+    /// <summary>A small view model for a part of a page, disposed with the page model that holds it.</summary>
+    public class LightViewModel : INotifyPropertyChanged, IDisposable
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public bool IsDisposed { get; private set; }
+
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+            => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => RaisePropertyChanged(propertyName);
+
+        protected void NotifyPropertyChanged([CallerMemberName] string propertyName = null) => RaisePropertyChanged(propertyName);
+
+        public void Dispose()
+        {
+            if (IsDisposed)
+                return;
+            Dispose(true);
+            IsDisposed = true;
+        }
+
+        public virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+                PropertyChanged = null;
+        }
+    }
+}
