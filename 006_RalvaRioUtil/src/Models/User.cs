@@ -11,7 +11,7 @@ namespace RalvaRio.Util.Models
     /// JsonProperty still serialize by Newtonsoft's default member rules.
     /// </summary>
     [JsonObject]
-    public class User
+    public class User : ClientAccessResult
     {
         [JsonProperty]
         public string deviceversion { get; set; }
@@ -27,9 +27,6 @@ namespace RalvaRio.Util.Models
 
         [JsonProperty]
         public AuthStatus AuthStatus { get; set; }
-
-        [JsonProperty]
-        public bool IsAuthorized { get; set; }
 
         [JsonProperty]
         public string NotAuthorizedMessage { get; set; }

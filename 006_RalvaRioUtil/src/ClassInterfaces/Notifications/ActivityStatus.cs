@@ -1,0 +1,7 @@
+namespace RalvaRio.Util.ClassInterfaces.Notifications
+{
+    public enum ActivityStatus
+    {
+        Open
+    }
+}
