@@ -1,5 +1,5 @@
-using System.ComponentModel;
 using System.Windows.Input;
+using RalvaRio.Util.PageModels;
 
 namespace RalvaRio.Controls.Models
 {
@@ -8,11 +8,9 @@ namespace RalvaRio.Controls.Models
     /// carries what the choice stands for. Each change of Value runs SelectionChangedCommand with
     /// the item; the value given to the constructor runs nothing.
     /// </summary>
-    public class SelectableItem : INotifyPropertyChanged
+    public class SelectableItem : BaseBindableObject
     {
         private bool value;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public string Key { get; set; }
 
@@ -29,7 +27,7 @@ namespace RalvaRio.Controls.Models
                     return;
 
                 this.value = value;
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+                RaisePropertyChanged(nameof(Value));
 
                 if (SelectionChangedCommand != null && SelectionChangedCommand.CanExecute(this))
                     SelectionChangedCommand.Execute(this);
