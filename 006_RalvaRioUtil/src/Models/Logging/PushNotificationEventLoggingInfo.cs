@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Util.Models.Logging {
 	/// <summary>
@@ -11,7 +11,10 @@ namespace RalvaRio.Util.Models.Logging {
 			Registered,
 			Received,
             Navigated,
-            Diagnostics
+            Diagnostics,
+			Register = Registered,
+			Receive = Received,
+			NavigateAccepted = Navigated
 		}
 
 		public EventTypes NotificationEvent { get; set; }

@@ -1,4 +1,4 @@
-using RalvaRio.Util.CustomAttributes.EnumAttributes;
+using static RalvaRio.Util.CustomAttributes.EnumAttributes;
 using RalvaRio.Util.Helpers;
 using Newtonsoft.Json;
 using System.Diagnostics.CodeAnalysis;
@@ -186,6 +186,8 @@ namespace RalvaRio.Util.Models.Security
                 Success,
                 Canceled,
                 Failed,
+                InvalidCredentials,
+                UnresolvedError
             }
 
             public StatusCodes StatusCode { get; set; }
