@@ -84,6 +84,8 @@ namespace Android.Runtime
 		public JValue(double value) { this.value = BitConverter.DoubleToInt64Bits(value); }
 		public JValue(IntPtr value) { this.value = (long)value; }
 		public JValue(IJavaObject value) { this.value = value == null ? 0 : (long)value.Handle; }
+		// A string has no Java handle here: with no JVM it travels as a null reference.
+		public JValue(string value) { this.value = 0; }
 
 		public static readonly JValue Zero = new JValue(0);
 	}
@@ -135,6 +137,10 @@ namespace Android.Runtime
 		public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
 		public static void FinishCreateInstance(IntPtr instance, IntPtr jniClass, IntPtr constructorId, params JValue[] constructorParameters) { }
 		public static void FinishCreateInstance(IntPtr instance, IntPtr jniClass, IntPtr constructorId, JValue* constructorParameters) { }
+		// Older binding form of StartCreateInstance/FinishCreateInstance for a managed subclass.
+		public static IntPtr StartCtor(IJavaObject instance, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
+		public static IntPtr StartCtor(IJavaObject instance, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
+		public static void FinishCtor() { }
 		public static IntPtr NewObject(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
 		public static IntPtr NewObject(IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
 

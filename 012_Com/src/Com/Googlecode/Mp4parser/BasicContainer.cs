@@ -193,6 +193,20 @@ namespace Com.Googlecode.Mp4parser
 				} finally {
 				}
 			}
+			[Register ("setBoxes", "(Ljava/util/List;)V", "GetSetBoxes_Ljava_util_List_Handler")]
+			set {
+				if (id_setBoxes_Ljava_util_List_ == IntPtr.Zero)
+					id_setBoxes_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setBoxes", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.IBox>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setBoxes_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBoxes", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getContainerSize;
@@ -286,6 +300,19 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
 		static IntPtr id_addBox_Lcom_coremedia_iso_boxes_Box_;
+		[Register ("addBox", "(Lcom/coremedia/iso/boxes/Box;)V", "GetAddBox_Lcom_coremedia_iso_boxes_Box_Handler")]
+		public virtual unsafe void AddBox (global::Com.Coremedia.Iso.Boxes.IBox p0)
+		{
+			if (id_addBox_Lcom_coremedia_iso_boxes_Box_ == IntPtr.Zero)
+				id_addBox_Lcom_coremedia_iso_boxes_Box_ = JNIEnv.GetMethodID (class_ref, "addBox", "(Lcom/coremedia/iso/boxes/Box;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_addBox_Lcom_coremedia_iso_boxes_Box_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addBox", "(Lcom/coremedia/iso/boxes/Box;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		static Delegate cb_close;
 #pragma warning disable 0169
@@ -340,6 +367,20 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
 		static IntPtr id_getBoxes_Ljava_lang_Class_;
+		[Register ("getBoxes", "(Ljava/lang/Class;)Ljava/util/List;", "GetGetBoxes_Ljava_lang_Class_Handler")]
+		[global::Java.Interop.JavaTypeParameters (new string [] {"T extends com.coremedia.iso.boxes.Box"})]
+		public virtual unsafe global::System.Collections.IList GetBoxes (global::Java.Lang.Class p0)
+		{
+			if (id_getBoxes_Ljava_lang_Class_ == IntPtr.Zero)
+				id_getBoxes_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "getBoxes", "(Ljava/lang/Class;)Ljava/util/List;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getBoxes_Ljava_lang_Class_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBoxes", "(Ljava/lang/Class;)Ljava/util/List;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static Delegate cb_getBoxes_Ljava_lang_Class_Z;
 #pragma warning disable 0169
@@ -360,6 +401,20 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
 		static IntPtr id_getBoxes_Ljava_lang_Class_Z;
+		[Register ("getBoxes", "(Ljava/lang/Class;Z)Ljava/util/List;", "GetGetBoxes_Ljava_lang_Class_ZHandler")]
+		[global::Java.Interop.JavaTypeParameters (new string [] {"T extends com.coremedia.iso.boxes.Box"})]
+		public virtual unsafe global::System.Collections.IList GetBoxes (global::Java.Lang.Class p0, bool p1)
+		{
+			if (id_getBoxes_Ljava_lang_Class_Z == IntPtr.Zero)
+				id_getBoxes_Ljava_lang_Class_Z = JNIEnv.GetMethodID (class_ref, "getBoxes", "(Ljava/lang/Class;Z)Ljava/util/List;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getBoxes_Ljava_lang_Class_Z, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBoxes", "(Ljava/lang/Class;Z)Ljava/util/List;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static Delegate cb_getByteBuffer_JJ;
 #pragma warning disable 0169
@@ -380,6 +435,19 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
 		static IntPtr id_getByteBuffer_JJ;
+		[Register ("getByteBuffer", "(JJ)Ljava/nio/ByteBuffer;", "GetGetByteBuffer_JJHandler")]
+		public virtual unsafe global::Java.Nio.ByteBuffer GetByteBuffer (long p0, long p1)
+		{
+			if (id_getByteBuffer_JJ == IntPtr.Zero)
+				id_getByteBuffer_JJ = JNIEnv.GetMethodID (class_ref, "getByteBuffer", "(JJ)Ljava/nio/ByteBuffer;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallObjectMethod (Handle, id_getByteBuffer_JJ, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getByteBuffer", "(JJ)Ljava/nio/ByteBuffer;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static Delegate cb_initContainer_Lcom_googlecode_mp4parser_DataSource_JLcom_coremedia_iso_BoxParser_;
 #pragma warning disable 0169
@@ -400,6 +468,19 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
 		static IntPtr id_initContainer_Lcom_googlecode_mp4parser_DataSource_JLcom_coremedia_iso_BoxParser_;
+		[Register ("initContainer", "(Lcom/googlecode/mp4parser/DataSource;JLcom/coremedia/iso/BoxParser;)V", "GetInitContainer_Lcom_googlecode_mp4parser_DataSource_JLcom_coremedia_iso_BoxParser_Handler")]
+		public virtual unsafe void InitContainer (global::Com.Googlecode.Mp4parser.IDataSource p0, long p1, global::Com.Coremedia.Iso.IBoxParser p2)
+		{
+			if (id_initContainer_Lcom_googlecode_mp4parser_DataSource_JLcom_coremedia_iso_BoxParser_ == IntPtr.Zero)
+				id_initContainer_Lcom_googlecode_mp4parser_DataSource_JLcom_coremedia_iso_BoxParser_ = JNIEnv.GetMethodID (class_ref, "initContainer", "(Lcom/googlecode/mp4parser/DataSource;JLcom/coremedia/iso/BoxParser;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_initContainer_Lcom_googlecode_mp4parser_DataSource_JLcom_coremedia_iso_BoxParser_, new JValue (p0), new JValue (p1), new JValue (p2));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initContainer", "(Lcom/googlecode/mp4parser/DataSource;JLcom/coremedia/iso/BoxParser;)V"), new JValue (p0), new JValue (p1), new JValue (p2));
+			} finally {
+			}
+		}
 
 		static Delegate cb_next;
 #pragma warning disable 0169
@@ -485,5 +566,20 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
 		static IntPtr id_writeContainer_Ljava_nio_channels_WritableByteChannel_;
+		[Register ("writeContainer", "(Ljava/nio/channels/WritableByteChannel;)V", "GetWriteContainer_Ljava_nio_channels_WritableByteChannel_Handler")]
+		public virtual unsafe void WriteContainer (global::Java.Nio.Channels.IWritableByteChannel p0)
+		{
+			if (id_writeContainer_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+				id_writeContainer_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "writeContainer", "(Ljava/nio/channels/WritableByteChannel;)V");
+			IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_writeContainer_Ljava_nio_channels_WritableByteChannel_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeContainer", "(Ljava/nio/channels/WritableByteChannel;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 	}
 }

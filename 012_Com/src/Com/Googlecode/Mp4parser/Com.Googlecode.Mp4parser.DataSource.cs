@@ -166,6 +166,13 @@ namespace Com.Googlecode.Mp4parser
         /// </summary>
         IntPtr id_map_JJ;
 
+        public global::Java.Nio.ByteBuffer Map (long p0, long p1)
+        {
+        	if (id_map_JJ == IntPtr.Zero)
+        		id_map_JJ = JNIEnv.GetMethodID (class_ref, "map", "(JJ)Ljava/nio/ByteBuffer;");
+        	return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallObjectMethod (base.Handle, id_map_JJ, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+        }
+
         #endregion
 
 
@@ -219,6 +226,13 @@ namespace Com.Googlecode.Mp4parser
 
         IntPtr id_position_J;
 
+        public void Position (long p0)
+        {
+        	if (id_position_J == IntPtr.Zero)
+        		id_position_J = JNIEnv.GetMethodID (class_ref, "position", "(J)V");
+        	JNIEnv.CallVoidMethod (base.Handle, id_position_J, new JValue (p0));
+        }
+
         static System.Delegate cb_read_Ljava_nio_ByteBuffer_;
 
         static System.Delegate GetRead_Ljava_nio_ByteBuffer_Handler()
@@ -242,6 +256,13 @@ namespace Com.Googlecode.Mp4parser
         }
 
         IntPtr id_read_Ljava_nio_ByteBuffer_;
+
+        public int Read (global::Java.Nio.ByteBuffer p0)
+        {
+        	if (id_read_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+        		id_read_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "read", "(Ljava/nio/ByteBuffer;)I");
+        	return JNIEnv.CallIntMethod (base.Handle, id_read_Ljava_nio_ByteBuffer_, new JValue (p0));
+        }
 
         static System.Delegate cb_size;
 
@@ -293,6 +314,13 @@ namespace Com.Googlecode.Mp4parser
         }
 
         IntPtr id_transferTo_JJLjava_nio_channels_WritableByteChannel_;
+
+        public long TransferTo (long p0, long p1, global::Java.Nio.Channels.IWritableByteChannel p2)
+        {
+        	if (id_transferTo_JJLjava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+        		id_transferTo_JJLjava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "transferTo", "(JJLjava/nio/channels/WritableByteChannel;)J");
+        	return JNIEnv.CallLongMethod (base.Handle, id_transferTo_JJLjava_nio_channels_WritableByteChannel_, new JValue (p0), new JValue (p1), new JValue (p2));
+        }
 
         #endregion
     }

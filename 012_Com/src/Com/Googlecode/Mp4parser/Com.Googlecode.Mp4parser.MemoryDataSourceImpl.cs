@@ -98,10 +98,17 @@ namespace Com.Googlecode.Mp4parser
         }
 #pragma warning restore 0169
 
-        /// <summary>
-        /// This ID slot is declared, but Map is not defined in this part of the class.
-        /// </summary>
         static IntPtr id_map_JJ;
+        [Register ("map", "(JJ)Ljava/nio/ByteBuffer;", "GetMap_JJHandler")]
+        public virtual unsafe global::Java.Nio.ByteBuffer Map (long p0, long p1)
+        {
+        	if (id_map_JJ == IntPtr.Zero)
+        		id_map_JJ = JNIEnv.GetMethodID (class_ref, "map", "(JJ)Ljava/nio/ByteBuffer;");
+        	if (GetType () == ThresholdType)
+        		return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallObjectMethod (Handle, id_map_JJ, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+        	else
+        		return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "map", "(JJ)Ljava/nio/ByteBuffer;"), new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+        }
 
         static Delegate cb_position;
 #pragma warning disable 0169
@@ -157,6 +164,16 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
         static IntPtr id_position_J;
+        [Register ("position", "(J)V", "GetPosition_JHandler")]
+        public virtual unsafe void Position (long p0)
+        {
+        	if (id_position_J == IntPtr.Zero)
+        		id_position_J = JNIEnv.GetMethodID (class_ref, "position", "(J)V");
+        	if (GetType () == ThresholdType)
+        		JNIEnv.CallVoidMethod (Handle, id_position_J, new JValue (p0));
+        	else
+        		JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "position", "(J)V"), new JValue (p0));
+        }
 
         static Delegate cb_read_Ljava_nio_ByteBuffer_;
 #pragma warning disable 0169
@@ -180,6 +197,16 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
         static IntPtr id_read_Ljava_nio_ByteBuffer_;
+        [Register ("read", "(Ljava/nio/ByteBuffer;)I", "GetRead_Ljava_nio_ByteBuffer_Handler")]
+        public virtual unsafe int Read (global::Java.Nio.ByteBuffer p0)
+        {
+        	if (id_read_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+        		id_read_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "read", "(Ljava/nio/ByteBuffer;)I");
+        	if (GetType () == ThresholdType)
+        		return JNIEnv.CallIntMethod (Handle, id_read_Ljava_nio_ByteBuffer_, new JValue (p0));
+        	else
+        		return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "read", "(Ljava/nio/ByteBuffer;)I"), new JValue (p0));
+        }
 
         static Delegate cb_size;
 #pragma warning disable 0169
@@ -238,5 +265,15 @@ namespace Com.Googlecode.Mp4parser
 #pragma warning restore 0169
 
         static IntPtr id_transferTo_JJLjava_nio_channels_WritableByteChannel_;
+        [Register ("transferTo", "(JJLjava/nio/channels/WritableByteChannel;)J", "GetTransferTo_JJLjava_nio_channels_WritableByteChannel_Handler")]
+        public virtual unsafe long TransferTo (long p0, long p1, global::Java.Nio.Channels.IWritableByteChannel p2)
+        {
+        	if (id_transferTo_JJLjava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+        		id_transferTo_JJLjava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "transferTo", "(JJLjava/nio/channels/WritableByteChannel;)J");
+        	if (GetType () == ThresholdType)
+        		return JNIEnv.CallLongMethod (Handle, id_transferTo_JJLjava_nio_channels_WritableByteChannel_, new JValue (p0), new JValue (p1), new JValue (p2));
+        	else
+        		return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "transferTo", "(JJLjava/nio/channels/WritableByteChannel;)J"), new JValue (p0), new JValue (p1), new JValue (p2));
+        }
     }
 }

@@ -363,6 +363,16 @@ namespace Com.Mp4parser.Streaming
 #pragma warning restore 0169
 
         static IntPtr id_addTrackExtension_Lcom_mp4parser_streaming_TrackExtension_;
+        [Register ("addTrackExtension", "(Lcom/mp4parser/streaming/TrackExtension;)V", "GetAddTrackExtension_Lcom_mp4parser_streaming_TrackExtension_Handler")]
+        public virtual unsafe void AddTrackExtension (global::Com.Mp4parser.Streaming.ITrackExtension p0)
+        {
+        	if (id_addTrackExtension_Lcom_mp4parser_streaming_TrackExtension_ == IntPtr.Zero)
+        		id_addTrackExtension_Lcom_mp4parser_streaming_TrackExtension_ = JNIEnv.GetMethodID (class_ref, "addTrackExtension", "(Lcom/mp4parser/streaming/TrackExtension;)V");
+        	if (GetType () == ThresholdType)
+        		JNIEnv.CallVoidMethod (Handle, id_addTrackExtension_Lcom_mp4parser_streaming_TrackExtension_, new JValue (p0));
+        	else
+        		JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addTrackExtension", "(Lcom/mp4parser/streaming/TrackExtension;)V"), new JValue (p0));
+        }
 
         static Delegate cb_getTrackExtension_Ljava_lang_Class_;
 #pragma warning disable 0169
@@ -387,6 +397,17 @@ namespace Com.Mp4parser.Streaming
 #pragma warning restore 0169
 
         static IntPtr id_getTrackExtension_Ljava_lang_Class_;
+        [Register ("getTrackExtension", "(Ljava/lang/Class;)Lcom/mp4parser/streaming/TrackExtension;", "GetGetTrackExtension_Ljava_lang_Class_Handler")]
+        [global::Java.Interop.JavaTypeParameters (new string [] {"T extends com.mp4parser.streaming.TrackExtension"})]
+        public virtual unsafe global::Java.Lang.Object GetTrackExtension (global::Java.Lang.Class p0)
+        {
+        	if (id_getTrackExtension_Ljava_lang_Class_ == IntPtr.Zero)
+        		id_getTrackExtension_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "getTrackExtension", "(Ljava/lang/Class;)Lcom/mp4parser/streaming/TrackExtension;");
+        	if (GetType () == ThresholdType)
+        		return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_getTrackExtension_Ljava_lang_Class_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+        	else
+        		return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTrackExtension", "(Ljava/lang/Class;)Lcom/mp4parser/streaming/TrackExtension;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+        }
 
         static Delegate cb_removeTrackExtension_Ljava_lang_Class_;
 #pragma warning disable 0169
@@ -406,6 +427,16 @@ namespace Com.Mp4parser.Streaming
 #pragma warning restore 0169
 
         static IntPtr id_removeTrackExtension_Ljava_lang_Class_;
+        [Register ("removeTrackExtension", "(Ljava/lang/Class;)V", "GetRemoveTrackExtension_Ljava_lang_Class_Handler")]
+        public virtual unsafe void RemoveTrackExtension (global::Java.Lang.Class p0)
+        {
+        	if (id_removeTrackExtension_Ljava_lang_Class_ == IntPtr.Zero)
+        		id_removeTrackExtension_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "removeTrackExtension", "(Ljava/lang/Class;)V");
+        	if (GetType () == ThresholdType)
+        		JNIEnv.CallVoidMethod (Handle, id_removeTrackExtension_Ljava_lang_Class_, new JValue (p0));
+        	else
+        		JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeTrackExtension", "(Ljava/lang/Class;)V"), new JValue (p0));
+        }
 
         static Delegate cb_getHandler;
 #pragma warning disable 0169

@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using Org.Aspectj.Lang.Reflect;
 
 namespace Org.Aspectj.Lang {
 	/// <summary>
@@ -33,8 +32,8 @@ namespace Org.Aspectj.Lang {
 		}
 
 		/// <summary>
-		/// SourceLocation comes from the Reflect namespace, which is why that using directive is
-		/// present.
+		/// SourceLocation comes from the shaded org.mp4parser Reflect namespace, so it is written
+		/// in full.
 		/// </summary>
 		global::Org.Mp4parser.Aspectj.Lang.Reflect.ISourceLocation SourceLocation {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.aspectj.lang']/interface[@name='JoinPoint.StaticPart']/method[@name='getSourceLocation' and count(parameter)=0]"

@@ -153,6 +153,20 @@ namespace Com.Coremedia.Iso.Boxes {
 				} finally {
 				}
 			}
+			[Register ("setDataFormat", "(Ljava/lang/String;)V", "GetSetDataFormat_Ljava_lang_String_Handler")]
+			set {
+				if (id_setDataFormat_Ljava_lang_String_ == IntPtr.Zero)
+					id_setDataFormat_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDataFormat", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataFormat_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataFormat", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

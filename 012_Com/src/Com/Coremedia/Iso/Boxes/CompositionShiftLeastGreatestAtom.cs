@@ -153,6 +153,18 @@ namespace Com.Coremedia.Iso.Boxes
 				} finally {
 				}
 			}
+			[Register ("setCompositionOffsetToDisplayOffsetShift", "(I)V", "GetSetCompositionOffsetToDisplayOffsetShift_IHandler")]
+			set {
+				if (id_setCompositionOffsetToDisplayOffsetShift_I == IntPtr.Zero)
+					id_setCompositionOffsetToDisplayOffsetShift_I = JNIEnv.GetMethodID (class_ref, "setCompositionOffsetToDisplayOffsetShift", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setCompositionOffsetToDisplayOffsetShift_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCompositionOffsetToDisplayOffsetShift", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getContentSize;
@@ -240,6 +252,18 @@ namespace Com.Coremedia.Iso.Boxes
 				} finally {
 				}
 			}
+			[Register ("setDisplayEndTime", "(I)V", "GetSetDisplayEndTime_IHandler")]
+			set {
+				if (id_setDisplayEndTime_I == IntPtr.Zero)
+					id_setDisplayEndTime_I = JNIEnv.GetMethodID (class_ref, "setDisplayEndTime", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDisplayEndTime_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDisplayEndTime", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getDisplayStartTime;
@@ -288,6 +312,18 @@ namespace Com.Coremedia.Iso.Boxes
 						return JNIEnv.CallIntMethod (Handle, id_getDisplayStartTime);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDisplayStartTime", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setDisplayStartTime", "(I)V", "GetSetDisplayStartTime_IHandler")]
+			set {
+				if (id_setDisplayStartTime_I == IntPtr.Zero)
+					id_setDisplayStartTime_I = JNIEnv.GetMethodID (class_ref, "setDisplayStartTime", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDisplayStartTime_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDisplayStartTime", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -342,6 +378,18 @@ namespace Com.Coremedia.Iso.Boxes
 				} finally {
 				}
 			}
+			[Register ("setGreatestDisplayOffset", "(I)V", "GetSetGreatestDisplayOffset_IHandler")]
+			set {
+				if (id_setGreatestDisplayOffset_I == IntPtr.Zero)
+					id_setGreatestDisplayOffset_I = JNIEnv.GetMethodID (class_ref, "setGreatestDisplayOffset", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setGreatestDisplayOffset_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGreatestDisplayOffset", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getLeastDisplayOffset;
@@ -390,6 +438,18 @@ namespace Com.Coremedia.Iso.Boxes
 						return JNIEnv.CallIntMethod (Handle, id_getLeastDisplayOffset);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLeastDisplayOffset", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setLeastDisplayOffset", "(I)V", "GetSetLeastDisplayOffset_IHandler")]
+			set {
+				if (id_setLeastDisplayOffset_I == IntPtr.Zero)
+					id_setLeastDisplayOffset_I = JNIEnv.GetMethodID (class_ref, "setLeastDisplayOffset", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLeastDisplayOffset_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLeastDisplayOffset", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}

@@ -164,9 +164,6 @@ namespace Com.Coremedia.Iso.Boxes
 #pragma warning disable 0169
 		IntPtr id_setParent_Lcom_coremedia_iso_boxes_Container_;
 #pragma warning restore 0169
-		/// <summary>
-		/// Only a getter is exposed here, although a setParent callback exists for Java-side calls.
-		/// </summary>
 		public unsafe global::Com.Coremedia.Iso.Boxes.IContainer Parent {
 			get {
 				if (id_getParent == IntPtr.Zero)
@@ -174,6 +171,11 @@ namespace Com.Coremedia.Iso.Boxes
 				// CallObjectMethod returns a new local reference, which TransferLocalRef hands to
 				// the wrapper; a null result gives a null container.
 				return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IContainer> (JNIEnv.CallObjectMethod (Handle, id_getParent), JniHandleOwnership.TransferLocalRef);
+			}
+			set {
+				if (id_setParent_Lcom_coremedia_iso_boxes_Container_ == IntPtr.Zero)
+					id_setParent_Lcom_coremedia_iso_boxes_Container_ = JNIEnv.GetMethodID (class_ref, "setParent", "(Lcom/coremedia/iso/boxes/Container;)V");
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setParent_Lcom_coremedia_iso_boxes_Container_, new JValue (value));
 			}
 		}
 		static Delegate cb_getSize;
@@ -251,6 +253,13 @@ namespace Com.Coremedia.Iso.Boxes
 		IntPtr id_getBox_Ljava_nio_channels_WritableByteChannel_;
 #pragma warning restore 0169
 
+		public void GetBox (global::Java.Nio.Channels.IWritableByteChannel p0)
+		{
+			if (id_getBox_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+				id_getBox_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V");
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getBox_Ljava_nio_channels_WritableByteChannel_, new JValue (p0));
+		}
+
 		static Delegate cb_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_;
 
 #pragma warning disable 0169
@@ -275,6 +284,13 @@ namespace Com.Coremedia.Iso.Boxes
 		}
 
 		IntPtr id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_;
+
+		public void Parse (global::Com.Googlecode.Mp4parser.IDataSource p0, global::Java.Nio.ByteBuffer p1, long p2, global::Com.Coremedia.Iso.IBoxParser p3)
+		{
+			if (id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ == IntPtr.Zero)
+				id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ = JNIEnv.GetMethodID (class_ref, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V");
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+		}
 
 #pragma warning restore 0169
 	}

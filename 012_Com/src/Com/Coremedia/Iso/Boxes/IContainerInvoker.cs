@@ -125,6 +125,13 @@ namespace Com.Coremedia.Iso.Boxes {
 			// delete.
 			return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.IBox>.FromJniHandle (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getBoxes), JniHandleOwnership.TransferLocalRef)!;
 			}
+			set {
+				if (id_setBoxes_Ljava_util_List_ == IntPtr.Zero)
+					id_setBoxes_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setBoxes", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.IBox>.ToLocalJniHandle (value);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setBoxes_Ljava_util_List_, new JValue (native_value));
+				JNIEnv.DeleteLocalRef (native_value);
+			}
 		}
 
 		IntPtr id_setBoxes_Ljava_util_List_;
@@ -132,6 +139,34 @@ namespace Com.Coremedia.Iso.Boxes {
 		IntPtr id_getBoxes_Ljava_lang_Class_Z;
 		IntPtr id_getByteBuffer_JJ;
 		IntPtr id_writeContainer_Ljava_nio_channels_WritableByteChannel_;
+
+		public global::System.Collections.IList GetBoxes (global::Java.Lang.Class p0)
+		{
+			if (id_getBoxes_Ljava_lang_Class_ == IntPtr.Zero)
+				id_getBoxes_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "getBoxes", "(Ljava/lang/Class;)Ljava/util/List;");
+			return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getBoxes_Ljava_lang_Class_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		public global::System.Collections.IList GetBoxes (global::Java.Lang.Class p0, bool p1)
+		{
+			if (id_getBoxes_Ljava_lang_Class_Z == IntPtr.Zero)
+				id_getBoxes_Ljava_lang_Class_Z = JNIEnv.GetMethodID (class_ref, "getBoxes", "(Ljava/lang/Class;Z)Ljava/util/List;");
+			return global::Android.Runtime.JavaList.FromJniHandle (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getBoxes_Ljava_lang_Class_Z, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		public global::Java.Nio.ByteBuffer GetByteBuffer (long p0, long p1)
+		{
+			if (id_getByteBuffer_JJ == IntPtr.Zero)
+				id_getByteBuffer_JJ = JNIEnv.GetMethodID (class_ref, "getByteBuffer", "(JJ)Ljava/nio/ByteBuffer;");
+			return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getByteBuffer_JJ, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		public void WriteContainer (global::Java.Nio.Channels.IWritableByteChannel p0)
+		{
+			if (id_writeContainer_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+				id_writeContainer_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "writeContainer", "(Ljava/nio/channels/WritableByteChannel;)V");
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_writeContainer_Ljava_nio_channels_WritableByteChannel_, new JValue (p0));
+		}
 
 #pragma warning disable 0169
 		static Delegate GetGetBoxes_Ljava_lang_Class_Handler ()

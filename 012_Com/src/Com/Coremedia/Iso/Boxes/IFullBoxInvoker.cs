@@ -109,16 +109,17 @@ namespace Com.Coremedia.Iso.Boxes {
 		}
 #pragma warning restore 0169
 
-		/// <summary>
-		/// Only getters are exposed on this invoker. The setter method-ID fields next to them are
-		/// declared but never looked up here.
-		/// </summary>
 		IntPtr id_getFlags;
 		public int Flags {
 			get {
 				if (id_getFlags == IntPtr.Zero)
 					id_getFlags = JNIEnv.GetMethodID (class_ref, "getFlags", "()I");
 			return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_getFlags);
+			}
+			set {
+				if (id_setFlags_I == IntPtr.Zero)
+					id_setFlags_I = JNIEnv.GetMethodID (class_ref, "setFlags", "(I)V");
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setFlags_I, new JValue (value));
 			}
 		}
 
@@ -158,6 +159,11 @@ namespace Com.Coremedia.Iso.Boxes {
 				if (id_getVersion == IntPtr.Zero)
 					id_getVersion = JNIEnv.GetMethodID (class_ref, "getVersion", "()I");
 			return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_getVersion);
+			}
+			set {
+				if (id_setVersion_I == IntPtr.Zero)
+					id_setVersion_I = JNIEnv.GetMethodID (class_ref, "setVersion", "(I)V");
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setVersion_I, new JValue (value));
 			}
 		}
 
@@ -238,6 +244,11 @@ namespace Com.Coremedia.Iso.Boxes {
 			// and frees it.
 			return global::Java.Lang.Object.GetObject<Com.Coremedia.Iso.Boxes.IContainer> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getParent), JniHandleOwnership.TransferLocalRef)!;
 			}
+			set {
+				if (id_setParent_Lcom_coremedia_iso_boxes_Container_ == IntPtr.Zero)
+					id_setParent_Lcom_coremedia_iso_boxes_Container_ = JNIEnv.GetMethodID (class_ref, "setParent", "(Lcom/coremedia/iso/boxes/Container;)V");
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setParent_Lcom_coremedia_iso_boxes_Container_, new JValue (value));
+			}
 		}
 
 #pragma warning disable 0169
@@ -296,6 +307,20 @@ namespace Com.Coremedia.Iso.Boxes {
 
 		IntPtr id_getBox_Ljava_nio_channels_WritableByteChannel_;
 		IntPtr id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_;
+
+		public void GetBox (global::Java.Nio.Channels.IWritableByteChannel p0)
+		{
+			if (id_getBox_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+				id_getBox_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V");
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_getBox_Ljava_nio_channels_WritableByteChannel_, new JValue (p0));
+		}
+
+		public void Parse (global::Com.Googlecode.Mp4parser.IDataSource p0, global::Java.Nio.ByteBuffer p1, long p2, global::Com.Coremedia.Iso.IBoxParser p3)
+		{
+			if (id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ == IntPtr.Zero)
+				id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ = JNIEnv.GetMethodID (class_ref, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V");
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+		}
 
 #pragma warning disable 0169
 		static Delegate GetGetBox_Ljava_nio_channels_WritableByteChannel_Handler ()

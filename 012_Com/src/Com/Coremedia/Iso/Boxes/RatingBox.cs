@@ -180,6 +180,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setLanguage", "(Ljava/lang/String;)V", "GetSetLanguage_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setLanguage_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setLanguage_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLanguage", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setLanguage_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLanguage", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb_getRatingCriteria;
@@ -230,6 +244,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRatingCriteria", "(Ljava/lang/String;)V", "GetSetRatingCriteria_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setRatingCriteria_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setRatingCriteria_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRatingCriteria", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRatingCriteria_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRatingCriteria", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb_getRatingEntity;
@@ -280,6 +308,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRatingEntity", "(Ljava/lang/String;)V", "GetSetRatingEntity_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setRatingEntity_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setRatingEntity_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRatingEntity", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRatingEntity_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRatingEntity", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb_getRatingInfo;
@@ -330,6 +372,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRatingInfo", "(Ljava/lang/String;)V", "GetSetRatingInfo_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setRatingInfo_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setRatingInfo_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRatingInfo", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRatingInfo_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRatingInfo", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

@@ -160,6 +160,18 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRecordingYear", "(I)V", "GetSetRecordingYear_IHandler")]
+        	set {
+        		if (id_setRecordingYear_I == IntPtr.Zero)
+        			id_setRecordingYear_I = JNIEnv.GetMethodID (class_ref, "setRecordingYear", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRecordingYear_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRecordingYear", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

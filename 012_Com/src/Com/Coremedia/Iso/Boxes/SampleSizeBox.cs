@@ -193,6 +193,18 @@ namespace Com.Coremedia.Iso.Boxes
 				} finally {
 				}
 			}
+			[Register ("setSampleSize", "(J)V", "GetSetSampleSize_JHandler")]
+			set {
+				if (id_setSampleSize_J == IntPtr.Zero)
+					id_setSampleSize_J = JNIEnv.GetMethodID (class_ref, "setSampleSize", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSampleSize_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleSize", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

@@ -190,6 +190,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+        	set {
+        		if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+        			id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+        		IntPtr native_value = global::Android.Runtime.JavaList<Com.Coremedia.Iso.Boxes.SampleToChunkBox.Entry>.ToLocalJniHandle (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;
@@ -352,6 +366,18 @@ namespace Com.Coremedia.Iso.Boxes
                     } finally {
                     }
                 }
+            	[Register ("setFirstChunk", "(J)V", "GetSetFirstChunk_JHandler")]
+            	set {
+            		if (id_setFirstChunk_J == IntPtr.Zero)
+            			id_setFirstChunk_J = JNIEnv.GetMethodID (class_ref, "setFirstChunk", "(J)V");
+            		try {
+            			if (GetType () == ThresholdType)
+            				JNIEnv.CallVoidMethod (Handle, id_setFirstChunk_J, new JValue (value));
+            			else
+            				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFirstChunk", "(J)V"), new JValue (value));
+            		} finally {
+            		}
+            	}
             }
 
             static Delegate cb_getSampleDescriptionIndex;
@@ -406,6 +432,18 @@ namespace Com.Coremedia.Iso.Boxes
                     } finally {
                     }
                 }
+            	[Register ("setSampleDescriptionIndex", "(J)V", "GetSetSampleDescriptionIndex_JHandler")]
+            	set {
+            		if (id_setSampleDescriptionIndex_J == IntPtr.Zero)
+            			id_setSampleDescriptionIndex_J = JNIEnv.GetMethodID (class_ref, "setSampleDescriptionIndex", "(J)V");
+            		try {
+            			if (GetType () == ThresholdType)
+            				JNIEnv.CallVoidMethod (Handle, id_setSampleDescriptionIndex_J, new JValue (value));
+            			else
+            				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDescriptionIndex", "(J)V"), new JValue (value));
+            		} finally {
+            		}
+            	}
             }
 
             static Delegate cb_getSamplesPerChunk;
@@ -459,6 +497,18 @@ namespace Com.Coremedia.Iso.Boxes
                     } finally {
                     }
                 }
+            	[Register ("setSamplesPerChunk", "(J)V", "GetSetSamplesPerChunk_JHandler")]
+            	set {
+            		if (id_setSamplesPerChunk_J == IntPtr.Zero)
+            			id_setSamplesPerChunk_J = JNIEnv.GetMethodID (class_ref, "setSamplesPerChunk", "(J)V");
+            		try {
+            			if (GetType () == ThresholdType)
+            				JNIEnv.CallVoidMethod (Handle, id_setSamplesPerChunk_J, new JValue (value));
+            			else
+            				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSamplesPerChunk", "(J)V"), new JValue (value));
+            		} finally {
+            		}
+            	}
             }
         }
     }

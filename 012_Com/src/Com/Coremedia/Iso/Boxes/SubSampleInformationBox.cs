@@ -180,6 +180,20 @@ namespace Com.Coremedia.Iso.Boxes {
 				} finally {
 				}
 			}
+			[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+			set {
+				if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+					id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Coremedia.Iso.Boxes.SubSampleInformationBox.SubSampleEntry>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;
@@ -336,6 +350,18 @@ namespace Com.Coremedia.Iso.Boxes {
 					}
 				}
 
+				[Register ("setSampleDelta", "(J)V", "GetSetSampleDelta_JHandler")]
+				set {
+					if (id_setSampleDelta_J == IntPtr.Zero)
+						id_setSampleDelta_J = JNIEnv.GetMethodID (class_ref, "setSampleDelta", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSampleDelta_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDelta", "(J)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_getSubsampleCount;
@@ -525,6 +551,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setDiscardable", "(I)V", "GetSetDiscardable_IHandler")]
+					set {
+						if (id_setDiscardable_I == IntPtr.Zero)
+							id_setDiscardable_I = JNIEnv.GetMethodID (class_ref, "setDiscardable", "(I)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setDiscardable_I, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDiscardable", "(I)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 				static Delegate cb_getReserved;
@@ -581,6 +619,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setReserved", "(J)V", "GetSetReserved_JHandler")]
+					set {
+						if (id_setReserved_J == IntPtr.Zero)
+							id_setReserved_J = JNIEnv.GetMethodID (class_ref, "setReserved", "(J)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setReserved_J, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved", "(J)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 				static Delegate cb_getSubsamplePriority;
@@ -635,6 +685,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setSubsamplePriority", "(I)V", "GetSetSubsamplePriority_IHandler")]
+					set {
+						if (id_setSubsamplePriority_I == IntPtr.Zero)
+							id_setSubsamplePriority_I = JNIEnv.GetMethodID (class_ref, "setSubsamplePriority", "(I)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setSubsamplePriority_I, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSubsamplePriority", "(I)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 				static Delegate cb_getSubsampleSize;
@@ -691,6 +753,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setSubsampleSize", "(J)V", "GetSetSubsampleSize_JHandler")]
+					set {
+						if (id_setSubsampleSize_J == IntPtr.Zero)
+							id_setSubsampleSize_J = JNIEnv.GetMethodID (class_ref, "setSubsampleSize", "(J)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setSubsampleSize_J, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSubsampleSize", "(J)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 			} // class SubsampleEntry

@@ -81,7 +81,7 @@ namespace Com.Googlecode.Mp4parser.Authoring {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring']/class[@name='CencMp4TrackImplImpl']/constructor[@name='CencMp4TrackImplImpl' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.coremedia.iso.boxes.TrackBox'] and parameter[3][@type='com.coremedia.iso.IsoFile...']]"
 		[Register (".ctor", "(Ljava/lang/String;Lcom/coremedia/iso/boxes/TrackBox;[Lcom/coremedia/iso/IsoFile;)V", "")]
-		public CencMp4TrackImplImpl (string p0, global::Com.Coremedia.Iso.Boxes.ITrackBox p1, params global::Com.Coremedia.Iso.IIsoFile[] p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public CencMp4TrackImplImpl (string p0, global::Com.Coremedia.Iso.Boxes.TrackBox p1, params global::Com.Coremedia.Iso.IsoFile[] p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Stops a second Java object from being created when this wrapper already has a
 			// handle.

@@ -6,7 +6,7 @@ namespace Com.Googlecode.Mp4parser.Boxes {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes']/class[@name='AbstractSampleEncryptionBox']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/AbstractSampleEncryptionBox", DoNotGenerateAcw=true)]
-	public abstract partial class AbstractSampleEncryptionBox : global::Com.Coremedia.IsoParser.Boxes.AbstractFullBox {
+	public abstract partial class AbstractSampleEncryptionBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 
 		/// <summary>
 		/// The field id is looked up once and then cached; every instance shares it because it

@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Googlecode.Mp4parser.Boxes {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes']/class[@name='AbstractTrackEncryptionBox']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/AbstractTrackEncryptionBox", DoNotGenerateAcw=true)]
-	public abstract partial class AbstractTrackEncryptionBox : global::Com.Coremedia.IsoParser.Boxes.AbstractFullBox {
+	public abstract partial class AbstractTrackEncryptionBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 
 		/// <summary>
 		/// Wraps an existing Java object; transfer sets who releases the reference.

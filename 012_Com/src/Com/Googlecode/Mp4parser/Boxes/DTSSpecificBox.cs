@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Googlecode.Mp4parser.Boxes
 {
     [global::Android.Runtime.Register("com/googlecode/mp4parser/boxes/DTSSpecificBox", DoNotGenerateAcw = true)]
-    public partial class DTSSpecificBox : global::Com.Coremedia.Iso.Boxes.AbstractBox
+    public partial class DTSSpecificBox : global::Com.Googlecode.Mp4parser.AbstractBox
     {
         /// <summary>
         /// This holds the cached Java class reference that JNIEnv.FindClass fills in on the first
@@ -177,6 +177,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setAvgBitRate", "(J)V", "GetSetAvgBitRate_JHandler")]
+        	set {
+        		if (id_setAvgBitRate_J == IntPtr.Zero)
+        			id_setAvgBitRate_J = JNIEnv.GetMethodID (class_ref, "setAvgBitRate", "(J)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setAvgBitRate_J, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAvgBitRate", "(J)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -236,6 +248,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setChannelLayout", "(I)V", "GetSetChannelLayout_IHandler")]
+        	set {
+        		if (id_setChannelLayout_I == IntPtr.Zero)
+        			id_setChannelLayout_I = JNIEnv.GetMethodID (class_ref, "setChannelLayout", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setChannelLayout_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setChannelLayout", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -395,6 +419,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setCoreLFEPresent", "(I)V", "GetSetCoreLFEPresent_IHandler")]
+        	set {
+        		if (id_setCoreLFEPresent_I == IntPtr.Zero)
+        			id_setCoreLFEPresent_I = JNIEnv.GetMethodID (class_ref, "setCoreLFEPresent", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setCoreLFEPresent_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCoreLFEPresent", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -446,6 +482,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setCoreLayout", "(I)V", "GetSetCoreLayout_IHandler")]
+        	set {
+        		if (id_setCoreLayout_I == IntPtr.Zero)
+        			id_setCoreLayout_I = JNIEnv.GetMethodID (class_ref, "setCoreLayout", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setCoreLayout_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCoreLayout", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -497,6 +545,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setCoreSize", "(I)V", "GetSetCoreSize_IHandler")]
+        	set {
+        		if (id_setCoreSize_I == IntPtr.Zero)
+        			id_setCoreSize_I = JNIEnv.GetMethodID (class_ref, "setCoreSize", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setCoreSize_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCoreSize", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -547,6 +607,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setDTSSamplingFrequency", "(J)V", "GetSetDTSSamplingFrequency_JHandler")]
+        	set {
+        		if (id_setDTSSamplingFrequency_J == IntPtr.Zero)
+        			id_setDTSSamplingFrequency_J = JNIEnv.GetMethodID (class_ref, "setDTSSamplingFrequency", "(J)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setDTSSamplingFrequency_J, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDTSSamplingFrequency", "(J)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -598,6 +670,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setFrameDuration", "(I)V", "GetSetFrameDuration_IHandler")]
+        	set {
+        		if (id_setFrameDuration_I == IntPtr.Zero)
+        			id_setFrameDuration_I = JNIEnv.GetMethodID (class_ref, "setFrameDuration", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setFrameDuration_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFrameDuration", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -649,6 +733,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setLBRDurationMod", "(I)V", "GetSetLBRDurationMod_IHandler")]
+        	set {
+        		if (id_setLBRDurationMod_I == IntPtr.Zero)
+        			id_setLBRDurationMod_I = JNIEnv.GetMethodID (class_ref, "setLBRDurationMod", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setLBRDurationMod_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLBRDurationMod", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -701,6 +797,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setMaxBitRate", "(J)V", "GetSetMaxBitRate_JHandler")]
+        	set {
+        		if (id_setMaxBitRate_J == IntPtr.Zero)
+        			id_setMaxBitRate_J = JNIEnv.GetMethodID (class_ref, "setMaxBitRate", "(J)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setMaxBitRate_J, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMaxBitRate", "(J)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -752,6 +860,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setMultiAssetFlag", "(I)V", "GetSetMultiAssetFlag_IHandler")]
+        	set {
+        		if (id_setMultiAssetFlag_I == IntPtr.Zero)
+        			id_setMultiAssetFlag_I = JNIEnv.GetMethodID (class_ref, "setMultiAssetFlag", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setMultiAssetFlag_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMultiAssetFlag", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -803,6 +923,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setPcmSampleDepth", "(I)V", "GetSetPcmSampleDepth_IHandler")]
+        	set {
+        		if (id_setPcmSampleDepth_I == IntPtr.Zero)
+        			id_setPcmSampleDepth_I = JNIEnv.GetMethodID (class_ref, "setPcmSampleDepth", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setPcmSampleDepth_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPcmSampleDepth", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -854,6 +986,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRepresentationType", "(I)V", "GetSetRepresentationType_IHandler")]
+        	set {
+        		if (id_setRepresentationType_I == IntPtr.Zero)
+        			id_setRepresentationType_I = JNIEnv.GetMethodID (class_ref, "setRepresentationType", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRepresentationType_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRepresentationType", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -905,6 +1049,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setReserved", "(I)V", "GetSetReserved_IHandler")]
+        	set {
+        		if (id_setReserved_I == IntPtr.Zero)
+        			id_setReserved_I = JNIEnv.GetMethodID (class_ref, "setReserved", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setReserved_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -956,6 +1112,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setReservedBoxPresent", "(I)V", "GetSetReservedBoxPresent_IHandler")]
+        	set {
+        		if (id_setReservedBoxPresent_I == IntPtr.Zero)
+        			id_setReservedBoxPresent_I = JNIEnv.GetMethodID (class_ref, "setReservedBoxPresent", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setReservedBoxPresent_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReservedBoxPresent", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -1007,6 +1175,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setStereoDownmix", "(I)V", "GetSetStereoDownmix_IHandler")]
+        	set {
+        		if (id_setStereoDownmix_I == IntPtr.Zero)
+        			id_setStereoDownmix_I = JNIEnv.GetMethodID (class_ref, "setStereoDownmix", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setStereoDownmix_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStereoDownmix", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion
@@ -1058,6 +1238,18 @@ namespace Com.Googlecode.Mp4parser.Boxes
                 } finally {
                 }
             }
+        	[Register ("setStreamConstruction", "(I)V", "GetSetStreamConstruction_IHandler")]
+        	set {
+        		if (id_setStreamConstruction_I == IntPtr.Zero)
+        			id_setStreamConstruction_I = JNIEnv.GetMethodID (class_ref, "setStreamConstruction", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setStreamConstruction_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStreamConstruction", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         #endregion

@@ -180,6 +180,18 @@ namespace Com.Googlecode.Mp4parser.Boxes {
 				} finally {
 				}
 			}
+			[Register ("setFormat_info", "(I)V", "GetSetFormat_info_IHandler")]
+			set {
+				if (id_setFormat_info_I == IntPtr.Zero)
+					id_setFormat_info_I = JNIEnv.GetMethodID (class_ref, "setFormat_info", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFormat_info_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFormat_info", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getPeak_data_rate;
@@ -231,6 +243,18 @@ namespace Com.Googlecode.Mp4parser.Boxes {
 						return JNIEnv.CallIntMethod  (Handle, id_getPeak_data_rate);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPeak_data_rate", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setPeak_data_rate", "(I)V", "GetSetPeak_data_rate_IHandler")]
+			set {
+				if (id_setPeak_data_rate_I == IntPtr.Zero)
+					id_setPeak_data_rate_I = JNIEnv.GetMethodID (class_ref, "setPeak_data_rate", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setPeak_data_rate_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPeak_data_rate", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -289,6 +313,18 @@ namespace Com.Googlecode.Mp4parser.Boxes {
 				} finally {
 				}
 			}
+			[Register ("setReserved", "(I)V", "GetSetReserved_IHandler")]
+			set {
+				if (id_setReserved_I == IntPtr.Zero)
+					id_setReserved_I = JNIEnv.GetMethodID (class_ref, "setReserved", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReserved_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getReserved2;
@@ -337,6 +373,18 @@ namespace Com.Googlecode.Mp4parser.Boxes {
 						return JNIEnv.CallIntMethod  (Handle, id_getReserved2);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReserved2", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setReserved2", "(I)V", "GetSetReserved2_IHandler")]
+			set {
+				if (id_setReserved2_I == IntPtr.Zero)
+					id_setReserved2_I = JNIEnv.GetMethodID (class_ref, "setReserved2", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReserved2_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved2", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}

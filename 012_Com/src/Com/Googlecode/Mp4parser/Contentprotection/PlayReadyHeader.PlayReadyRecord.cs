@@ -110,6 +110,16 @@ namespace Com.Googlecode.Mp4parser.Contentprotection
 				static IntPtr id_getValue;
 				static Delegate cb_parse_Ljava_nio_ByteBuffer_;
 				static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+				[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+				public override unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+				{
+					if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+						id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				}
 				static Func<IntPtr, IntPtr, IntPtr> getValueFunc;
 				static Action<IntPtr, IntPtr, IntPtr> parseAction;
 
@@ -199,6 +209,16 @@ namespace Com.Googlecode.Mp4parser.Contentprotection
 				static IntPtr id_getValue;
 				static Delegate cb_parse_Ljava_nio_ByteBuffer_;
 				static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+				[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+				public override unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+				{
+					if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+						id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				}
 				static Func<IntPtr, IntPtr, IntPtr> getValueFunc;
 				static Action<IntPtr, IntPtr, IntPtr> parseAction;
 
@@ -310,6 +330,16 @@ namespace Com.Googlecode.Mp4parser.Contentprotection
 				static IntPtr id_getValue;
 				static Delegate cb_parse_Ljava_nio_ByteBuffer_;
 				static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+				[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+				public override unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+				{
+					if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+						id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				}
 				static Func<IntPtr, IntPtr, IntPtr> getHeaderFunc;
 				static Action<IntPtr, IntPtr, IntPtr> setHeaderAction;
 				static Func<IntPtr, IntPtr, IntPtr> getValueFunc;
@@ -407,6 +437,20 @@ namespace Com.Googlecode.Mp4parser.Contentprotection
 						} finally {
 						}
 					}
+					[Register ("setHeader", "(Ljava/lang/String;)V", "GetSetHeader_Ljava_lang_String_Handler")]
+					set {
+						if (id_setHeader_Ljava_lang_String_ == IntPtr.Zero)
+							id_setHeader_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setHeader", "(Ljava/lang/String;)V");
+						IntPtr native_value = JNIEnv.NewString (value);
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setHeader_Ljava_lang_String_, new JValue (native_value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeader", "(Ljava/lang/String;)V"), new JValue (native_value));
+						} finally {
+							JNIEnv.DeleteLocalRef (native_value);
+						}
+					}
 				}
 
 				static Delegate GetGetValueHandler ()
@@ -463,6 +507,12 @@ namespace Com.Googlecode.Mp4parser.Contentprotection
 		{
 			static IntPtr id_getValue;
 			static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+			public override unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (PlayReadyHeader.PlayReadyRecord.class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+				JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+			}
 
 			/// <summary>
 			/// Public handle constructor, so the runtime can build this wrapper for a record whose

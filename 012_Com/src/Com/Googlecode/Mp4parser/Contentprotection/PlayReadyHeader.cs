@@ -28,6 +28,16 @@ namespace Com.Googlecode.Mp4parser.Contentprotection {
 		static IntPtr id_getSystemId;
 		static Delegate cb_parse_Ljava_nio_ByteBuffer_;
 		static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+		[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+		public override unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+		}
 		static Func<IntPtr, IntPtr, IntPtr> getDataFunc;
 		static Func<IntPtr, IntPtr, IntPtr> getRecordsFunc;
 		static Action<IntPtr, IntPtr, IntPtr> setRecordsAction;
@@ -209,6 +219,20 @@ namespace Com.Googlecode.Mp4parser.Contentprotection {
 				} finally {
 				}
 			}
+			[Register ("setRecords", "(Ljava/util/List;)V", "GetSetRecords_Ljava_util_List_Handler")]
+			set {
+				if (id_setRecords_Ljava_util_List_ == IntPtr.Zero)
+					id_setRecords_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setRecords", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Googlecode.Mp4parser.Contentprotection.PlayReadyHeader.PlayReadyRecord>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setRecords_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRecords", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetSystemIdHandler ()
@@ -255,7 +279,7 @@ namespace Com.Googlecode.Mp4parser.Contentprotection {
 		{
 			PlayReadyHeader __this = Java.Lang.Object.GetObject<PlayReadyHeader> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Java.Nio.ByteBuffer p0 = Java.Lang.Object.GetObject<Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
-			// Calls the managed Parse that this class inherits, so Java's parse(ByteBuffer)
+			// Calls the managed Parse, so Java's parse(ByteBuffer)
 			// reaches an override defined in .NET.
 			__this.Parse (p0);
 		}

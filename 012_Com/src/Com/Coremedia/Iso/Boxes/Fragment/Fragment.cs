@@ -237,6 +237,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 			} finally {
 			}
 			}
+			[Register ("setFragmentDuration", "(J)V", "GetSetFragmentDuration_JHandler")]
+			set {
+				if (id_setFragmentDuration_J == IntPtr.Zero)
+					id_setFragmentDuration_J = JNIEnv.GetMethodID (class_ref, "setFragmentDuration", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFragmentDuration_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFragmentDuration", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

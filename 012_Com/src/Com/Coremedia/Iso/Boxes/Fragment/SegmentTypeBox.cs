@@ -98,6 +98,20 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setCompatibleBrands", "(Ljava/util/List;)V", "GetSetCompatibleBrands_Ljava_util_List_Handler")]
+			set {
+				if (id_setCompatibleBrands_Ljava_util_List_ == IntPtr.Zero)
+					id_setCompatibleBrands_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setCompatibleBrands", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setCompatibleBrands_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCompatibleBrands", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 		static Delegate cb_getCompatibleBrands;
 #pragma warning disable 0169
@@ -241,6 +255,20 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setMajorBrand", "(Ljava/lang/String;)V", "GetSetMajorBrand_Ljava_lang_String_Handler")]
+			set {
+				if (id_setMajorBrand_Ljava_lang_String_ == IntPtr.Zero)
+					id_setMajorBrand_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMajorBrand", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMajorBrand_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMajorBrand", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 		static Delegate cb_getMinorVersion;
 #pragma warning disable 0169
@@ -290,6 +318,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 						return JNIEnv.CallLongMethod (Handle, id_getMinorVersion);
 					else
 						return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMinorVersion", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setMinorVersion", "(J)V", "GetSetMinorVersion_JHandler")]
+			set {
+				if (id_setMinorVersion_J == IntPtr.Zero)
+					id_setMinorVersion_J = JNIEnv.GetMethodID (class_ref, "setMinorVersion", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMinorVersion_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMinorVersion", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}

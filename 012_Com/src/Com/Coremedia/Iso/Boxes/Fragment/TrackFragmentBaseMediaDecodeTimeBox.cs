@@ -164,6 +164,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 {
                 }
             }
+        	[Register ("setBaseMediaDecodeTime", "(J)V", "GetSetBaseMediaDecodeTime_JHandler")]
+        	set {
+        		if (id_setBaseMediaDecodeTime_J == IntPtr.Zero)
+        			id_setBaseMediaDecodeTime_J = JNIEnv.GetMethodID (class_ref, "setBaseMediaDecodeTime", "(J)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setBaseMediaDecodeTime_J, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBaseMediaDecodeTime", "(J)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         /// <summary>

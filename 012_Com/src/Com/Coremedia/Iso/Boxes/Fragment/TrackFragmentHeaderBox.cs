@@ -159,6 +159,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setBaseDataOffset", "(J)V", "GetSetBaseDataOffset_JHandler")]
+			set {
+				if (id_setBaseDataOffset_J == IntPtr.Zero)
+					id_setBaseDataOffset_J = JNIEnv.GetMethodID (class_ref, "setBaseDataOffset", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setBaseDataOffset_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBaseDataOffset", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getContentSize;
@@ -255,6 +267,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setDefaultBaseIsMoof", "(Z)V", "GetSetDefaultBaseIsMoof_ZHandler")]
+			set {
+				if (id_setDefaultBaseIsMoof_Z == IntPtr.Zero)
+					id_setDefaultBaseIsMoof_Z = JNIEnv.GetMethodID (class_ref, "setDefaultBaseIsMoof", "(Z)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDefaultBaseIsMoof_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultBaseIsMoof", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getDefaultSampleDuration;
@@ -307,6 +331,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 						return JNIEnv.CallLongMethod (((global::Java.Lang.Object) this).Handle, id_getDefaultSampleDuration);
 					else
 						return JNIEnv.CallNonvirtualLongMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDefaultSampleDuration", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setDefaultSampleDuration", "(J)V", "GetSetDefaultSampleDuration_JHandler")]
+			set {
+				if (id_setDefaultSampleDuration_J == IntPtr.Zero)
+					id_setDefaultSampleDuration_J = JNIEnv.GetMethodID (class_ref, "setDefaultSampleDuration", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDefaultSampleDuration_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultSampleDuration", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -374,6 +410,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setDefaultSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V", "GetSetDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_Handler")]
+			set {
+				if (id_setDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ == IntPtr.Zero)
+					id_setDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ = JNIEnv.GetMethodID (class_ref, "setDefaultSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getDefaultSampleSize;
@@ -429,6 +477,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setDefaultSampleSize", "(J)V", "GetSetDefaultSampleSize_JHandler")]
+			set {
+				if (id_setDefaultSampleSize_J == IntPtr.Zero)
+					id_setDefaultSampleSize_J = JNIEnv.GetMethodID (class_ref, "setDefaultSampleSize", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDefaultSampleSize_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultSampleSize", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_isDurationIsEmpty;
@@ -480,6 +540,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 						return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_isDurationIsEmpty);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isDurationIsEmpty", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setDurationIsEmpty", "(Z)V", "GetSetDurationIsEmpty_ZHandler")]
+			set {
+				if (id_setDurationIsEmpty_Z == IntPtr.Zero)
+					id_setDurationIsEmpty_Z = JNIEnv.GetMethodID (class_ref, "setDurationIsEmpty", "(Z)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDurationIsEmpty_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDurationIsEmpty", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -725,6 +797,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setSampleDescriptionIndex", "(J)V", "GetSetSampleDescriptionIndex_JHandler")]
+			set {
+				if (id_setSampleDescriptionIndex_J == IntPtr.Zero)
+					id_setSampleDescriptionIndex_J = JNIEnv.GetMethodID (class_ref, "setSampleDescriptionIndex", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSampleDescriptionIndex_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDescriptionIndex", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getTrackId;
@@ -777,6 +861,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 						return JNIEnv.CallLongMethod (((global::Java.Lang.Object) this).Handle, id_getTrackId);
 					else
 						return JNIEnv.CallNonvirtualLongMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTrackId", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setTrackId", "(J)V", "GetSetTrackId_JHandler")]
+			set {
+				if (id_setTrackId_J == IntPtr.Zero)
+					id_setTrackId_J = JNIEnv.GetMethodID (class_ref, "setTrackId", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setTrackId_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTrackId", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}

@@ -194,6 +194,20 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+			set {
+				if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+					id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentRandomAccessBox.Entry>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -255,6 +269,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setLengthSizeOfSampleNum", "(I)V", "GetSetLengthSizeOfSampleNum_IHandler")]
+			set {
+				if (id_setLengthSizeOfSampleNum_I == IntPtr.Zero)
+					id_setLengthSizeOfSampleNum_I = JNIEnv.GetMethodID (class_ref, "setLengthSizeOfSampleNum", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLengthSizeOfSampleNum_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLengthSizeOfSampleNum", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getLengthSizeOfTrafNum;
@@ -308,6 +334,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 				} finally {
 				}
 			}
+			[Register ("setLengthSizeOfTrafNum", "(I)V", "GetSetLengthSizeOfTrafNum_IHandler")]
+			set {
+				if (id_setLengthSizeOfTrafNum_I == IntPtr.Zero)
+					id_setLengthSizeOfTrafNum_I = JNIEnv.GetMethodID (class_ref, "setLengthSizeOfTrafNum", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLengthSizeOfTrafNum_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLengthSizeOfTrafNum", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getLengthSizeOfTrunNum;
@@ -358,6 +396,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 						return JNIEnv.CallIntMethod  (Handle, id_getLengthSizeOfTrunNum);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLengthSizeOfTrunNum", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setLengthSizeOfTrunNum", "(I)V", "GetSetLengthSizeOfTrunNum_IHandler")]
+			set {
+				if (id_setLengthSizeOfTrunNum_I == IntPtr.Zero)
+					id_setLengthSizeOfTrunNum_I = JNIEnv.GetMethodID (class_ref, "setLengthSizeOfTrunNum", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLengthSizeOfTrunNum_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLengthSizeOfTrunNum", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -484,6 +534,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 						return JNIEnv.CallLongMethod  (Handle, id_getTrackId);
 					else
 						return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTrackId", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setTrackId", "(J)V", "GetSetTrackId_JHandler")]
+			set {
+				if (id_setTrackId_J == IntPtr.Zero)
+					id_setTrackId_J = JNIEnv.GetMethodID (class_ref, "setTrackId", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setTrackId_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTrackId", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -715,6 +777,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 					} finally {
 					}
 				}
+				[Register ("setMoofOffset", "(J)V", "GetSetMoofOffset_JHandler")]
+				set {
+					if (id_setMoofOffset_J == IntPtr.Zero)
+						id_setMoofOffset_J = JNIEnv.GetMethodID (class_ref, "setMoofOffset", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setMoofOffset_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMoofOffset", "(J)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_getSampleNumber;
@@ -765,6 +839,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 							return JNIEnv.CallLongMethod  (Handle, id_getSampleNumber);
 						else
 							return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSampleNumber", "()J"));
+					} finally {
+					}
+				}
+				[Register ("setSampleNumber", "(J)V", "GetSetSampleNumber_JHandler")]
+				set {
+					if (id_setSampleNumber_J == IntPtr.Zero)
+						id_setSampleNumber_J = JNIEnv.GetMethodID (class_ref, "setSampleNumber", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSampleNumber_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleNumber", "(J)V"), new JValue (value));
 					} finally {
 					}
 				}
@@ -821,6 +907,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 					} finally {
 					}
 				}
+				[Register ("setTime", "(J)V", "GetSetTime_JHandler")]
+				set {
+					if (id_setTime_J == IntPtr.Zero)
+						id_setTime_J = JNIEnv.GetMethodID (class_ref, "setTime", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setTime_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTime", "(J)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_getTrafNumber;
@@ -874,6 +972,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 					} finally {
 					}
 				}
+				[Register ("setTrafNumber", "(J)V", "GetSetTrafNumber_JHandler")]
+				set {
+					if (id_setTrafNumber_J == IntPtr.Zero)
+						id_setTrafNumber_J = JNIEnv.GetMethodID (class_ref, "setTrafNumber", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setTrafNumber_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTrafNumber", "(J)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_getTrunNumber;
@@ -924,6 +1034,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 							return JNIEnv.CallLongMethod  (Handle, id_getTrunNumber);
 						else
 							return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTrunNumber", "()J"));
+					} finally {
+					}
+				}
+				[Register ("setTrunNumber", "(J)V", "GetSetTrunNumber_JHandler")]
+				set {
+					if (id_setTrunNumber_J == IntPtr.Zero)
+						id_setTrunNumber_J = JNIEnv.GetMethodID (class_ref, "setTrunNumber", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setTrunNumber_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTrunNumber", "(J)V"), new JValue (value));
 					} finally {
 					}
 				}

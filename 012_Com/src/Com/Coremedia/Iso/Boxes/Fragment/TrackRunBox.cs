@@ -177,6 +177,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 				} finally {
 				}
 			}
+			[Register ("setDataOffset", "(I)V", "GetSetDataOffset_IHandler")]
+			set {
+				if (id_setDataOffset_I == IntPtr.Zero)
+					id_setDataOffset_I = JNIEnv.GetMethodID (class_ref, "setDataOffset", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataOffset_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataOffset", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_isDataOffsetPresent;
@@ -226,6 +238,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 						return JNIEnv.CallBooleanMethod  (Handle, id_isDataOffsetPresent);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isDataOffsetPresent", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setDataOffsetPresent", "(Z)V", "GetSetDataOffsetPresent_ZHandler")]
+			set {
+				if (id_setDataOffsetPresent_Z == IntPtr.Zero)
+					id_setDataOffsetPresent_Z = JNIEnv.GetMethodID (class_ref, "setDataOffsetPresent", "(Z)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataOffsetPresent_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataOffsetPresent", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -283,6 +307,20 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 				} finally {
 				}
 			}
+			[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+			set {
+				if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+					id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Coremedia.Iso.Boxes.Fragment.TrackRunBox.Entry>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getFirstSampleFlags;
@@ -334,6 +372,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 						return Java.Lang.Object.GetObject<Com.Coremedia.Iso.Boxes.Fragment.SampleFlags> (JNIEnv.CallObjectMethod  (Handle, id_getFirstSampleFlags), JniHandleOwnership.TransferLocalRef)!;
 					else
 						return Java.Lang.Object.GetObject<Com.Coremedia.Iso.Boxes.Fragment.SampleFlags> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFirstSampleFlags", "()Lcom/coremedia/iso/boxes/fragment/SampleFlags;")), JniHandleOwnership.TransferLocalRef)!;
+				} finally {
+				}
+			}
+			[Register ("setFirstSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V", "GetSetFirstSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_Handler")]
+			set {
+				if (id_setFirstSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ == IntPtr.Zero)
+					id_setFirstSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ = JNIEnv.GetMethodID (class_ref, "setFirstSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFirstSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFirstSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -425,6 +475,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 				} finally {
 				}
 			}
+			[Register ("setSampleCompositionTimeOffsetPresent", "(Z)V", "GetSetSampleCompositionTimeOffsetPresent_ZHandler")]
+			set {
+				if (id_setSampleCompositionTimeOffsetPresent_Z == IntPtr.Zero)
+					id_setSampleCompositionTimeOffsetPresent_Z = JNIEnv.GetMethodID (class_ref, "setSampleCompositionTimeOffsetPresent", "(Z)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSampleCompositionTimeOffsetPresent_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleCompositionTimeOffsetPresent", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getSampleCount;
@@ -513,6 +575,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 				} finally {
 				}
 			}
+			[Register ("setSampleDurationPresent", "(Z)V", "GetSetSampleDurationPresent_ZHandler")]
+			set {
+				if (id_setSampleDurationPresent_Z == IntPtr.Zero)
+					id_setSampleDurationPresent_Z = JNIEnv.GetMethodID (class_ref, "setSampleDurationPresent", "(Z)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSampleDurationPresent_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDurationPresent", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_isSampleFlagsPresent;
@@ -564,6 +638,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 				} finally {
 				}
 			}
+			[Register ("setSampleFlagsPresent", "(Z)V", "GetSetSampleFlagsPresent_ZHandler")]
+			set {
+				if (id_setSampleFlagsPresent_Z == IntPtr.Zero)
+					id_setSampleFlagsPresent_Z = JNIEnv.GetMethodID (class_ref, "setSampleFlagsPresent", "(Z)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSampleFlagsPresent_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleFlagsPresent", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_isSampleSizePresent;
@@ -612,6 +698,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 						return JNIEnv.CallBooleanMethod  (Handle, id_isSampleSizePresent);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isSampleSizePresent", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setSampleSizePresent", "(Z)V", "GetSetSampleSizePresent_ZHandler")]
+			set {
+				if (id_setSampleSizePresent_Z == IntPtr.Zero)
+					id_setSampleSizePresent_Z = JNIEnv.GetMethodID (class_ref, "setSampleSizePresent", "(Z)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSampleSizePresent_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleSizePresent", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -879,6 +977,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 					} finally {
 					}
 				}
+				[Register ("setSampleDuration", "(J)V", "GetSetSampleDuration_JHandler")]
+				set {
+					if (id_setSampleDuration_J == IntPtr.Zero)
+						id_setSampleDuration_J = JNIEnv.GetMethodID (class_ref, "setSampleDuration", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSampleDuration_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDuration", "(J)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_getSampleFlags;
@@ -932,6 +1042,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 					} finally {
 					}
 				}
+				[Register ("setSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V", "GetSetSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_Handler")]
+				set {
+					if (id_setSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ == IntPtr.Zero)
+						id_setSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ = JNIEnv.GetMethodID (class_ref, "setSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_getSampleSize;
@@ -977,6 +1099,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 							return JNIEnv.CallLongMethod  (Handle, id_getSampleSize);
 						else
 							return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSampleSize", "()J"));
+					} finally {
+					}
+				}
+				[Register ("setSampleSize", "(J)V", "GetSetSampleSize_JHandler")]
+				set {
+					if (id_setSampleSize_J == IntPtr.Zero)
+						id_setSampleSize_J = JNIEnv.GetMethodID (class_ref, "setSampleSize", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSampleSize_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleSize", "(J)V"), new JValue (value));
 					} finally {
 					}
 				}

@@ -103,6 +103,18 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry
                 } finally {
                 }
             }
+            [global::Android.Runtime.Register ("setDataReferenceIndex", "(I)V", "GetSetDataReferenceIndex_IHandler")]
+            set {
+                if (id_setDataReferenceIndex_I == IntPtr.Zero)
+                    id_setDataReferenceIndex_I = JNIEnv.GetMethodID (class_ref, "setDataReferenceIndex", "(I)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setDataReferenceIndex_I, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataReferenceIndex", "(I)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate cb_getBox_Ljava_nio_channels_WritableByteChannel_;
@@ -180,6 +192,33 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry
         /// </summary>
         protected override global::System.Type ThresholdType {
             get { return typeof (AbstractSampleEntryInvoker); }
+        }
+
+        [Register ("getBox", "(Ljava/nio/channels/WritableByteChannel;)V", "GetGetBox_Ljava_nio_channels_WritableByteChannel_Handler")]
+        public override unsafe void GetBox (global::Java.Nio.Channels.IWritableByteChannel p0)
+        {
+            if (id_getBox_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+                id_getBox_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V");
+            IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_getBox_Ljava_nio_channels_WritableByteChannel_, new JValue (native_p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V"), new JValue (native_p0));
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p0);
+            }
+        }
+
+        [Register ("parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V", "GetParse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_Handler")]
+        public override unsafe void Parse (global::Com.Googlecode.Mp4parser.IDataSource p0, global::Java.Nio.ByteBuffer p1, long p2, global::Com.Coremedia.Iso.IBoxParser p3)
+        {
+            if (id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ == IntPtr.Zero)
+                id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ = JNIEnv.GetMethodID (class_ref, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V");
+            if (GetType () == ThresholdType)
+                JNIEnv.CallVoidMethod (Handle, id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+            else
+                JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
         }
 
     }

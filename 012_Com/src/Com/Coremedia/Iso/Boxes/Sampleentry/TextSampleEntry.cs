@@ -175,6 +175,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setContinuousKaraoke", "(Z)V", "GetSetContinuousKaraoke_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setContinuousKaraoke", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -236,6 +243,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setFillTextRegion", "(Z)V", "GetSetFillTextRegion_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFillTextRegion", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -288,6 +302,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 						return JNIEnv.CallIntMethod (Handle, id_getHorizontalJustification);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getHorizontalJustification", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setHorizontalJustification", "(I)V", "GetSetHorizontalJustification_IHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHorizontalJustification", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -344,6 +365,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setScrollDirection", "(Z)V", "GetSetScrollDirection_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScrollDirection", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -396,6 +424,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setScrollIn", "(Z)V", "GetSetScrollIn_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScrollIn", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -445,6 +480,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 						return JNIEnv.CallBooleanMethod (Handle, id_isScrollOut);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isScrollOut", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setScrollOut", "(Z)V", "GetSetScrollOut_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScrollOut", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -501,6 +543,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setVerticalJustification", "(I)V", "GetSetVerticalJustification_IHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVerticalJustification", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -550,6 +599,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 						return JNIEnv.CallBooleanMethod (Handle, id_isWriteTextVertically);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isWriteTextVertically", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setWriteTextVertically", "(Z)V", "GetSetWriteTextVertically_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setWriteTextVertically", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -721,6 +777,35 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			__this.Parse (p0, p1, p2, p3);
 		}
 #pragma warning restore 0169
+
+		static IntPtr id_getBox_Ljava_nio_channels_WritableByteChannel_;
+		[Register ("getBox", "(Ljava/nio/channels/WritableByteChannel;)V", "GetGetBox_Ljava_nio_channels_WritableByteChannel_Handler")]
+		public override unsafe void GetBox (global::Java.Nio.Channels.IWritableByteChannel p0)
+		{
+			if (id_getBox_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+				id_getBox_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V");
+			IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_getBox_Ljava_nio_channels_WritableByteChannel_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		static IntPtr id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_;
+		[Register ("parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V", "GetParse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_Handler")]
+		public override unsafe void Parse (global::Com.Googlecode.Mp4parser.IDataSource p0, global::Java.Nio.ByteBuffer p1, long p2, global::Com.Coremedia.Iso.IBoxParser p3)
+		{
+			if (id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ == IntPtr.Zero)
+				id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ = JNIEnv.GetMethodID (class_ref, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+		}
 
 		/// <summary>
 		/// Handler for the array setter. Java-side changes rely on the copy-back below.

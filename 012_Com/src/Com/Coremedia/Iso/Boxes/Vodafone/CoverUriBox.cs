@@ -163,6 +163,20 @@ namespace Com.Coremedia.Iso.Boxes.Vodafone
 				} finally {
 				}
 			}
+			[Register ("setCoverUri", "(Ljava/lang/String;)V", "GetSetCoverUri_Ljava_lang_String_Handler")]
+			set {
+				if (id_setCoverUri_Ljava_lang_String_ == IntPtr.Zero)
+					id_setCoverUri_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCoverUri", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setCoverUri_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCoverUri", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

@@ -163,6 +163,20 @@ namespace Com.Coremedia.Iso.Boxes.Vodafone
 				} finally {
 				}
 			}
+			[Register ("setLyricsUri", "(Ljava/lang/String;)V", "GetSetLyricsUri_Ljava_lang_String_Handler")]
+			set {
+				if (id_setLyricsUri_Ljava_lang_String_ == IntPtr.Zero)
+					id_setLyricsUri_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLyricsUri", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setLyricsUri_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLyricsUri", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

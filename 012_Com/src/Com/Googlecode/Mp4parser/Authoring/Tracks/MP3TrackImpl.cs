@@ -36,7 +36,7 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 		static IntPtr id_ctor_Lcom_googlecode_mp4parser_DataSource_Ljava_lang_String_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='MP3TrackImpl']/constructor[@name='MP3TrackImpl' and count(parameter)=2 and parameter[1][@type='com.googlecode.mp4parser.DataSource'] and parameter[2][@type='java.lang.String']]"
 		[global::Android.Runtime.Register (".ctor", "(Lcom/googlecode/mp4parser/DataSource;Ljava/lang/String;)V", "")]
-		public unsafe MP3TrackImpl (Com.Googlecode.Mp4parser.DataSource p0, string p1)
+		public unsafe MP3TrackImpl (Com.Googlecode.Mp4parser.IDataSource p0, string p1)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The Handle is already set when the runtime builds this wrapper around an existing

@@ -122,9 +122,19 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 			static IntPtr n_Get_I (IntPtr jnienv, IntPtr native__this, int p0)
 			{
 				global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack.ReplaceASingleEntryList __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack.ReplaceASingleEntryList> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				// Get comes from the base list binding; the returned object becomes a local JNI
-				// handle for the Java caller.
+				// The returned object becomes a local JNI handle for the Java caller.
 				return JNIEnv.ToLocalJniHandle (__this.Get (p0));
+			}
+
+			[Register ("get", "(I)Ljava/lang/Object;", "GetGet_IHandler")]
+			public override unsafe global::Java.Lang.Object Get (int p0)
+			{
+				if (id_get_I == IntPtr.Zero)
+					id_get_I = JNIEnv.GetMethodID (class_ref, "get", "(I)Ljava/lang/Object;");
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_get_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "get", "(I)Ljava/lang/Object;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate cb_size;

@@ -171,6 +171,16 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 #pragma warning restore 0169
 
 		static IntPtr id_parseData_Ljava_nio_ByteBuffer_;
+		[Register ("parseData", "(Ljava/nio/ByteBuffer;)V", "GetParseData_Ljava_nio_ByteBuffer_Handler")]
+		protected override unsafe void ParseData (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parseData_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parseData_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parseData", "(Ljava/nio/ByteBuffer;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_parseData_Ljava_nio_ByteBuffer_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseData", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+		}
 
 		static Delegate cb_setJpg_arrayB;
 #pragma warning disable 0169

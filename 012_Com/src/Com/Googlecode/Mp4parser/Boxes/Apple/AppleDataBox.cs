@@ -9,7 +9,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 	/// com/googlecode/mp4parser/boxes/apple/AppleDataBox
 	/// </java-name>
     [global::Android.Runtime.RegisterAttribute("com/googlecode/mp4parser/boxes/apple/AppleDataBox", DoNotGenerateAcw=true)]
-    public abstract partial class AppleDataBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox 
+    public abstract partial class AppleDataBox : global::Com.Googlecode.Mp4parser.AbstractBox 
 	{
 		/// <summary>
 		/// The base class keeps its own class-handle cache, separate from the one in subclasses
@@ -140,6 +140,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 				} finally {
 				}
 			}
+			[Register ("setDataCountry", "(I)V", "GetSetDataCountry_IHandler")]
+			set {
+				if (id_setDataCountry_I == IntPtr.Zero)
+					id_setDataCountry_I = JNIEnv.GetMethodID (class_ref, "setDataCountry", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataCountry_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataCountry", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getDataLanguage;
@@ -193,6 +205,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 						return JNIEnv.CallIntMethod (Handle, id_getDataLanguage);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDataLanguage", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setDataLanguage", "(I)V", "GetSetDataLanguage_IHandler")]
+			set {
+				if (id_setDataLanguage_I == IntPtr.Zero)
+					id_setDataLanguage_I = JNIEnv.GetMethodID (class_ref, "setDataLanguage", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataLanguage_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataLanguage", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}

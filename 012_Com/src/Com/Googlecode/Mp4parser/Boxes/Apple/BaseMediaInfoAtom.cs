@@ -164,6 +164,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple {
             } finally {
             }
         }
+        	[Register ("setBalance", "(S)V", "GetSetBalance_SHandler")]
+        	set {
+        		if (id_setBalance_S == IntPtr.Zero)
+        			id_setBalance_S = JNIEnv.GetMethodID (class_ref, "setBalance", "(S)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setBalance_S, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBalance", "(S)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getContentSize;
@@ -260,6 +272,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple {
             } finally {
             }
         }
+        	[Register ("setGraphicsMode", "(S)V", "GetSetGraphicsMode_SHandler")]
+        	set {
+        		if (id_setGraphicsMode_S == IntPtr.Zero)
+        			id_setGraphicsMode_S = JNIEnv.GetMethodID (class_ref, "setGraphicsMode", "(S)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setGraphicsMode_S, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGraphicsMode", "(S)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getOpColorB;
@@ -318,6 +342,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple {
             } finally {
             }
         }
+        	[Register ("setOpColorB", "(I)V", "GetSetOpColorB_IHandler")]
+        	set {
+        		if (id_setOpColorB_I == IntPtr.Zero)
+        			id_setOpColorB_I = JNIEnv.GetMethodID (class_ref, "setOpColorB", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setOpColorB_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOpColorB", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getOpColorG;
@@ -373,6 +409,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple {
             } finally {
             }
         }
+        	[Register ("setOpColorG", "(I)V", "GetSetOpColorG_IHandler")]
+        	set {
+        		if (id_setOpColorG_I == IntPtr.Zero)
+        			id_setOpColorG_I = JNIEnv.GetMethodID (class_ref, "setOpColorG", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setOpColorG_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOpColorG", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getOpColorR;
@@ -428,6 +476,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple {
             } finally {
             }
         }
+        	[Register ("setOpColorR", "(I)V", "GetSetOpColorR_IHandler")]
+        	set {
+        		if (id_setOpColorR_I == IntPtr.Zero)
+        			id_setOpColorR_I = JNIEnv.GetMethodID (class_ref, "setOpColorR", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setOpColorR_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOpColorR", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getReserved;
@@ -482,6 +542,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple {
             } finally {
             }
         }
+        	[Register ("setReserved", "(S)V", "GetSetReserved_SHandler")]
+        	set {
+        		if (id_setReserved_S == IntPtr.Zero)
+        			id_setReserved_S = JNIEnv.GetMethodID (class_ref, "setReserved", "(S)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setReserved_S, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved", "(S)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         /// <summary>

@@ -218,6 +218,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_1", "(I)V", "GetSetUnknown_1_IHandler")]
+        	set {
+        		if (id_setUnknown_1_I == IntPtr.Zero)
+        			id_setUnknown_1_I = JNIEnv.GetMethodID (class_ref, "setUnknown_1", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_1_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_1", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -273,6 +285,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_2", "(I)V", "GetSetUnknown_2_IHandler")]
+        	set {
+        		if (id_setUnknown_2_I == IntPtr.Zero)
+        			id_setUnknown_2_I = JNIEnv.GetMethodID (class_ref, "setUnknown_2", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_2_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_2", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -324,6 +348,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_3", "(I)V", "GetSetUnknown_3_IHandler")]
+        	set {
+        		if (id_setUnknown_3_I == IntPtr.Zero)
+        			id_setUnknown_3_I = JNIEnv.GetMethodID (class_ref, "setUnknown_3", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_3_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_3", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -375,6 +411,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_4", "(I)V", "GetSetUnknown_4_IHandler")]
+        	set {
+        		if (id_setUnknown_4_I == IntPtr.Zero)
+        			id_setUnknown_4_I = JNIEnv.GetMethodID (class_ref, "setUnknown_4", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_4_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_4", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -426,6 +474,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_5", "(I)V", "GetSetUnknown_5_IHandler")]
+        	set {
+        		if (id_setUnknown_5_I == IntPtr.Zero)
+        			id_setUnknown_5_I = JNIEnv.GetMethodID (class_ref, "setUnknown_5", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_5_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_5", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -477,6 +537,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_6", "(I)V", "GetSetUnknown_6_IHandler")]
+        	set {
+        		if (id_setUnknown_6_I == IntPtr.Zero)
+        			id_setUnknown_6_I = JNIEnv.GetMethodID (class_ref, "setUnknown_6", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_6_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_6", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -528,6 +600,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_7", "(I)V", "GetSetUnknown_7_IHandler")]
+        	set {
+        		if (id_setUnknown_7_I == IntPtr.Zero)
+        			id_setUnknown_7_I = JNIEnv.GetMethodID (class_ref, "setUnknown_7", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_7_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_7", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -579,6 +663,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_8", "(I)V", "GetSetUnknown_8_IHandler")]
+        	set {
+        		if (id_setUnknown_8_I == IntPtr.Zero)
+        			id_setUnknown_8_I = JNIEnv.GetMethodID (class_ref, "setUnknown_8", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_8_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_8", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 
@@ -630,6 +726,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setUnknown_9", "(I)V", "GetSetUnknown_9_IHandler")]
+        	set {
+        		if (id_setUnknown_9_I == IntPtr.Zero)
+        			id_setUnknown_9_I = JNIEnv.GetMethodID (class_ref, "setUnknown_9", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setUnknown_9_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnknown_9", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 #pragma warning restore 0169
 

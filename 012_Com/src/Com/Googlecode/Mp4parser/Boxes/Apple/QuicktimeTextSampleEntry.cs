@@ -147,6 +147,18 @@ static void n_SetBackgroundB_I (IntPtr jnienv, IntPtr native__this, int p0)
 				} finally {
 				}
 			}
+			[Register ("setBackgroundB", "(I)V", "GetSetBackgroundB_IHandler")]
+			set {
+				if (id_setBackgroundB_I == IntPtr.Zero)
+					id_setBackgroundB_I = JNIEnv.GetMethodID (class_ref, "setBackgroundB", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setBackgroundB_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBackgroundB", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getBackgroundG;
@@ -198,6 +210,18 @@ static void n_SetBackgroundG_I (IntPtr jnienv, IntPtr native__this, int p0)
 				} finally {
 				}
 			}
+			[Register ("setBackgroundG", "(I)V", "GetSetBackgroundG_IHandler")]
+			set {
+				if (id_setBackgroundG_I == IntPtr.Zero)
+					id_setBackgroundG_I = JNIEnv.GetMethodID (class_ref, "setBackgroundG", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setBackgroundG_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBackgroundG", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getBackgroundR;
@@ -246,6 +270,18 @@ static void n_SetBackgroundR_I (IntPtr jnienv, IntPtr native__this, int p0)
 						return JNIEnv.CallIntMethod  (Handle, id_getBackgroundR);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBackgroundR", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setBackgroundR", "(I)V", "GetSetBackgroundR_IHandler")]
+			set {
+				if (id_setBackgroundR_I == IntPtr.Zero)
+					id_setBackgroundR_I = JNIEnv.GetMethodID (class_ref, "setBackgroundR", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setBackgroundR_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBackgroundR", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -302,6 +338,18 @@ static void n_SetDefaultTextBox_J (IntPtr jnienv, IntPtr native__this, long p0)
 				} finally {
 				}
 			}
+			[Register ("setDefaultTextBox", "(J)V", "GetSetDefaultTextBox_JHandler")]
+			set {
+				if (id_setDefaultTextBox_J == IntPtr.Zero)
+					id_setDefaultTextBox_J = JNIEnv.GetMethodID (class_ref, "setDefaultTextBox", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDefaultTextBox_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultTextBox", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getDisplayFlags;
@@ -350,6 +398,18 @@ static void n_SetDisplayFlags_I (IntPtr jnienv, IntPtr native__this, int p0)
 						return JNIEnv.CallIntMethod  (Handle, id_getDisplayFlags);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDisplayFlags", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setDisplayFlags", "(I)V", "GetSetDisplayFlags_IHandler")]
+			set {
+				if (id_setDisplayFlags_I == IntPtr.Zero)
+					id_setDisplayFlags_I = JNIEnv.GetMethodID (class_ref, "setDisplayFlags", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDisplayFlags_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDisplayFlags", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -403,6 +463,18 @@ static void n_SetFontFace_S (IntPtr jnienv, IntPtr native__this, short p0)
 						return JNIEnv.CallShortMethod  (Handle, id_getFontFace);
 					else
 						return JNIEnv.CallNonvirtualShortMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFontFace", "()S"));
+				} finally {
+				}
+			}
+			[Register ("setFontFace", "(S)V", "GetSetFontFace_SHandler")]
+			set {
+				if (id_setFontFace_S == IntPtr.Zero)
+					id_setFontFace_S = JNIEnv.GetMethodID (class_ref, "setFontFace", "(S)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFontFace_S, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFontFace", "(S)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -465,6 +537,20 @@ static void n_SetFontName_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this
 				} finally {
 				}
 			}
+			[Register ("setFontName", "(Ljava/lang/String;)V", "GetSetFontName_Ljava_lang_String_Handler")]
+			set {
+				if (id_setFontName_Ljava_lang_String_ == IntPtr.Zero)
+					id_setFontName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setFontName", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFontName_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFontName", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getFontNumber;
@@ -513,6 +599,18 @@ static void n_SetFontNumber_S (IntPtr jnienv, IntPtr native__this, short p0)
 						return JNIEnv.CallShortMethod  (Handle, id_getFontNumber);
 					else
 						return JNIEnv.CallNonvirtualShortMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFontNumber", "()S"));
+				} finally {
+				}
+			}
+			[Register ("setFontNumber", "(S)V", "GetSetFontNumber_SHandler")]
+			set {
+				if (id_setFontNumber_S == IntPtr.Zero)
+					id_setFontNumber_S = JNIEnv.GetMethodID (class_ref, "setFontNumber", "(S)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFontNumber_S, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFontNumber", "(S)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -567,6 +665,18 @@ static void n_SetForegroundB_I (IntPtr jnienv, IntPtr native__this, int p0)
 				} finally {
 				}
 			}
+			[Register ("setForegroundB", "(I)V", "GetSetForegroundB_IHandler")]
+			set {
+				if (id_setForegroundB_I == IntPtr.Zero)
+					id_setForegroundB_I = JNIEnv.GetMethodID (class_ref, "setForegroundB", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setForegroundB_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setForegroundB", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getForegroundG;
@@ -615,6 +725,18 @@ static void n_SetForegroundG_I (IntPtr jnienv, IntPtr native__this, int p0)
 						return JNIEnv.CallIntMethod  (Handle, id_getForegroundG);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getForegroundG", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setForegroundG", "(I)V", "GetSetForegroundG_IHandler")]
+			set {
+				if (id_setForegroundG_I == IntPtr.Zero)
+					id_setForegroundG_I = JNIEnv.GetMethodID (class_ref, "setForegroundG", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setForegroundG_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setForegroundG", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -669,6 +791,18 @@ static void n_SetForegroundR_I (IntPtr jnienv, IntPtr native__this, int p0)
 				} finally {
 				}
 			}
+			[Register ("setForegroundR", "(I)V", "GetSetForegroundR_IHandler")]
+			set {
+				if (id_setForegroundR_I == IntPtr.Zero)
+					id_setForegroundR_I = JNIEnv.GetMethodID (class_ref, "setForegroundR", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setForegroundR_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setForegroundR", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getReserved1;
@@ -717,6 +851,18 @@ static void n_SetReserved1_J (IntPtr jnienv, IntPtr native__this, long p0)
 						return JNIEnv.CallLongMethod  (Handle, id_getReserved1);
 					else
 						return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReserved1", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setReserved1", "(J)V", "GetSetReserved1_JHandler")]
+			set {
+				if (id_setReserved1_J == IntPtr.Zero)
+					id_setReserved1_J = JNIEnv.GetMethodID (class_ref, "setReserved1", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReserved1_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved1", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -773,6 +919,18 @@ static void n_SetReserved2_B (IntPtr jnienv, IntPtr native__this, sbyte p0)
 				} finally {
 				}
 			}
+			[Register ("setReserved2", "(B)V", "GetSetReserved2_BHandler")]
+			set {
+				if (id_setReserved2_B == IntPtr.Zero)
+					id_setReserved2_B = JNIEnv.GetMethodID (class_ref, "setReserved2", "(B)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReserved2_B, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved2", "(B)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getReserved3;
@@ -821,6 +979,18 @@ static void n_SetReserved3_S (IntPtr jnienv, IntPtr native__this, short p0)
 						return JNIEnv.CallShortMethod  (Handle, id_getReserved3);
 					else
 						return JNIEnv.CallNonvirtualShortMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReserved3", "()S"));
+				} finally {
+				}
+			}
+			[Register ("setReserved3", "(S)V", "GetSetReserved3_SHandler")]
+			set {
+				if (id_setReserved3_S == IntPtr.Zero)
+					id_setReserved3_S = JNIEnv.GetMethodID (class_ref, "setReserved3", "(S)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReserved3_S, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved3", "(S)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -875,6 +1045,18 @@ static void n_SetTextJustification_I (IntPtr jnienv, IntPtr native__this, int p0
 				} finally {
 				}
 			}
+			[Register ("setTextJustification", "(I)V", "GetSetTextJustification_IHandler")]
+			set {
+				if (id_setTextJustification_I == IntPtr.Zero)
+					id_setTextJustification_I = JNIEnv.GetMethodID (class_ref, "setTextJustification", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setTextJustification_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTextJustification", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getBox_Ljava_nio_channels_WritableByteChannel_;
@@ -896,7 +1078,7 @@ static void n_GetBox_Ljava_nio_channels_WritableByteChannel_ (IntPtr jnienv, Int
 #pragma warning restore 0169
 
 		static IntPtr id_getBox_Ljava_nio_channels_WritableByteChannel_;
-		public unsafe void GetBox (global::Java.Nio.Channels.IWritableByteChannel p0)
+		public override unsafe void GetBox (global::Java.Nio.Channels.IWritableByteChannel p0)
 		{
 			// Unlike the properties, this method always makes a virtual call, so a Java override
 			// of getBox is honoured for every type.
@@ -938,7 +1120,7 @@ static void n_Parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JL
 		static IntPtr id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.apple']/class[@name='QuicktimeTextSampleEntry']/method[@name='parse' and count(parameter)=4 and parameter[1][@type='com.googlecode.mp4parser.DataSource'] and parameter[2][@type='java.nio.ByteBuffer'] and parameter[3][@type='long'] and parameter[4][@type='com.coremedia.iso.BoxParser']]"
 		[Register ("parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V", "GetParse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_Handler")]
-		public virtual unsafe void Parse (global::Com.Googlecode.Mp4parser.IDataSource p0, global::Java.Nio.ByteBuffer p1, long p2, global::Com.Coremedia.Iso.IBoxParser p3)
+		public override unsafe void Parse (global::Com.Googlecode.Mp4parser.IDataSource p0, global::Java.Nio.ByteBuffer p1, long p2, global::Com.Coremedia.Iso.IBoxParser p3)
 		{
 			// The cached method ID is tied to this exact JNI signature. Changing any parameter
 			// type on the Java side requires changing the string here and in the Register

@@ -156,6 +156,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setHeight", "(D)V", "GetSetHeight_DHandler")]
+        	set {
+        		if (id_setHeight_D == IntPtr.Zero)
+        			id_setHeight_D = JNIEnv.GetMethodID (class_ref, "setHeight", "(D)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setHeight_D, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeight", "(D)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 		
         static Delegate cb_getWidth;
@@ -214,6 +226,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setWidth", "(D)V", "GetSetWidth_DHandler")]
+        	set {
+        		if (id_setWidth_D == IntPtr.Zero)
+        			id_setWidth_D = JNIEnv.GetMethodID (class_ref, "setWidth", "(D)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setWidth_D, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setWidth", "(D)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

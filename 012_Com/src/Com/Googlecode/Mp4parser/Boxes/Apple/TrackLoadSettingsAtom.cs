@@ -158,6 +158,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setDefaultHints", "(I)V", "GetSetDefaultHints_IHandler")]
+        	set {
+        		if (id_setDefaultHints_I == IntPtr.Zero)
+        			id_setDefaultHints_I = JNIEnv.GetMethodID (class_ref, "setDefaultHints", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setDefaultHints_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultHints", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 		
         /// <summary>
@@ -220,6 +232,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setPreloadDuration", "(I)V", "GetSetPreloadDuration_IHandler")]
+        	set {
+        		if (id_setPreloadDuration_I == IntPtr.Zero)
+        			id_setPreloadDuration_I = JNIEnv.GetMethodID (class_ref, "setPreloadDuration", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setPreloadDuration_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPreloadDuration", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         /// <summary>
@@ -281,6 +305,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setPreloadFlags", "(I)V", "GetSetPreloadFlags_IHandler")]
+        	set {
+        		if (id_setPreloadFlags_I == IntPtr.Zero)
+        			id_setPreloadFlags_I = JNIEnv.GetMethodID (class_ref, "setPreloadFlags", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setPreloadFlags_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPreloadFlags", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         /// <summary>
@@ -344,6 +380,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
                 } finally {
                 }
             }
+        	[Register ("setPreloadStartTime", "(I)V", "GetSetPreloadStartTime_IHandler")]
+        	set {
+        		if (id_setPreloadStartTime_I == IntPtr.Zero)
+        			id_setPreloadStartTime_I = JNIEnv.GetMethodID (class_ref, "setPreloadStartTime", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setPreloadStartTime_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPreloadStartTime", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

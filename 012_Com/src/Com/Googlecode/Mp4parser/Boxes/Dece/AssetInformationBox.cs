@@ -121,6 +121,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece {
                 } finally {
                 }
             }
+        	[Register ("setApid", "(Ljava/lang/String;)V", "GetSetApid_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setApid_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setApid_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setApid", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setApid_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setApid", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
         static Delegate cb_getContentSize;
 #pragma warning disable 0169
@@ -202,6 +216,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece {
                 } finally {
                 }
             }
+        	[Register ("setHidden", "(Z)V", "GetSetHidden_ZHandler")]
+        	set {
+        		if (id_setHidden_Z == IntPtr.Zero)
+        			id_setHidden_Z = JNIEnv.GetMethodID (class_ref, "setHidden", "(Z)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setHidden_Z, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHidden", "(Z)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
         static Delegate cb_getProfileVersion;
 #pragma warning disable 0169
@@ -251,6 +277,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece {
                 } finally {
                 }
             }
+        	[Register ("setProfileVersion", "(Ljava/lang/String;)V", "GetSetProfileVersion_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setProfileVersion_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setProfileVersion_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setProfileVersion", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setProfileVersion_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProfileVersion", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
         static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;
 #pragma warning disable 0169

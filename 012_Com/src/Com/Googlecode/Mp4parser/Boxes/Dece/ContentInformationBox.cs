@@ -162,6 +162,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece
                 {
                 }
             }
+        	[Register ("setBrandEntries", "(Ljava/util/Map;)V", "GetSetBrandEntries_Ljava_util_Map_Handler")]
+        	set {
+        		if (id_setBrandEntries_Ljava_util_Map_ == IntPtr.Zero)
+        			id_setBrandEntries_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setBrandEntries", "(Ljava/util/Map;)V");
+        		IntPtr native_value = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setBrandEntries_Ljava_util_Map_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBrandEntries", "(Ljava/util/Map;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
         /// <summary>
         /// Delegate cached for the Java-to-managed getCodecs callback.
@@ -225,6 +239,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece
                 {
                 }
             }
+        	[Register ("setCodecs", "(Ljava/lang/String;)V", "GetSetCodecs_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setCodecs_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setCodecs_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCodecs", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setCodecs_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCodecs", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         /// <summary>
@@ -332,6 +360,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece
                 {
                 }
             }
+        	[Register ("setIdEntries", "(Ljava/util/Map;)V", "GetSetIdEntries_Ljava_util_Map_Handler")]
+        	set {
+        		if (id_setIdEntries_Ljava_util_Map_ == IntPtr.Zero)
+        			id_setIdEntries_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setIdEntries", "(Ljava/util/Map;)V");
+        		IntPtr native_value = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setIdEntries_Ljava_util_Map_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIdEntries", "(Ljava/util/Map;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
         /// <summary>
         /// Delegate cached for the Java-to-managed getLanguages callback.
@@ -391,6 +433,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece
                 {
                 }
             }
+        	[Register ("setLanguages", "(Ljava/lang/String;)V", "GetSetLanguages_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setLanguages_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setLanguages_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLanguages", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setLanguages_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLanguages", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         /// <summary>
@@ -451,6 +507,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece
                 {
                 }
             }
+        	[Register ("setMimeSubtypeName", "(Ljava/lang/String;)V", "GetSetMimeSubtypeName_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setMimeSubtypeName_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setMimeSubtypeName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMimeSubtypeName", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setMimeSubtypeName_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMimeSubtypeName", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         /// <summary>
@@ -511,6 +581,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece
                 {
                 }
             }
+        	[Register ("setProfileLevelIdc", "(Ljava/lang/String;)V", "GetSetProfileLevelIdc_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setProfileLevelIdc_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setProfileLevelIdc_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setProfileLevelIdc", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setProfileLevelIdc_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProfileLevelIdc", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         /// <summary>
@@ -571,6 +655,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Dece
                 {
                 }
             }
+        	[Register ("setProtection", "(Ljava/lang/String;)V", "GetSetProtection_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setProtection_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setProtection_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setProtection", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setProtection_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProtection", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
         /// <summary>
         /// Callback for the Java _parseDetails method; it forwards to the managed _parseDetails

@@ -5,7 +5,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.mp4']/class[@name='AbstractDescriptorBox']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/mp4/AbstractDescriptorBox", DoNotGenerateAcw=true)]
-	public class AbstractDescriptorBox : global::Com.Googlecode.Mp4parser.Boxes.Mp4.AbstractFullBox {
+	public class AbstractDescriptorBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 		/// <summary>
 		/// Cache for the JNI class handle, filled on first use by FindClass. It is declared "new"
 		/// so this type resolves its own Java class rather than the base class's.

@@ -8,7 +8,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Piff
     /// com/googlecode/mp4parser/boxes/piff/TfxdBox
     /// </java-name>
     [global::Android.Runtime.Register("com/googlecode/mp4parser/boxes/piff/TfxdBox", DoNotGenerateAcw=true)]
-    public partial class TfxdBox : global::Com.Googlecode.Mp4parser.Boxes.Piff.AbstractFullBox {
+    public partial class TfxdBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 		/// <summary>
 		/// Cache for the JNI class reference; FindClass fills it on first use and reuses it
 		/// afterwards, so it must stay zero until then.

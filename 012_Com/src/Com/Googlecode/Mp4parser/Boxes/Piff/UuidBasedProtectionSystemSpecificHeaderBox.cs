@@ -10,7 +10,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Piff
     /// com/googlecode/mp4parser/boxes/piff/UuidBasedProtectionSystemSpecificHeaderBox
     /// </java-name>
     [global::Android.Runtime.Register("com/googlecode/mp4parser/boxes/piff/UuidBasedProtectionSystemSpecificHeaderBox", DoNotGenerateAcw=true)]
-    public partial class UuidBasedProtectionSystemSpecificHeaderBox : global::Com.Googlecode.Mp4parser.Boxes.Piff.AbstractFullBox {
+    public partial class UuidBasedProtectionSystemSpecificHeaderBox : global::Com.Googlecode.Mp4parser.AbstractFullBox {
 		/// <summary>
 		/// Separate from TfxdBox's cache because each class needs its own JNI class reference.
 		/// </summary>
@@ -158,6 +158,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Piff
 				} finally {
 				}
 			}
+			[Register ("setProtectionSpecificHeader", "(Lcom/googlecode/mp4parser/boxes/piff/ProtectionSpecificHeader;)V", "GetSetProtectionSpecificHeader_Lcom_googlecode_mp4parser_boxes_piff_ProtectionSpecificHeader_Handler")]
+			set {
+				if (id_setProtectionSpecificHeader_Lcom_googlecode_mp4parser_boxes_piff_ProtectionSpecificHeader_ == IntPtr.Zero)
+					id_setProtectionSpecificHeader_Lcom_googlecode_mp4parser_boxes_piff_ProtectionSpecificHeader_ = JNIEnv.GetMethodID (class_ref, "setProtectionSpecificHeader", "(Lcom/googlecode/mp4parser/boxes/piff/ProtectionSpecificHeader;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setProtectionSpecificHeader_Lcom_googlecode_mp4parser_boxes_piff_ProtectionSpecificHeader_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProtectionSpecificHeader", "(Lcom/googlecode/mp4parser/boxes/piff/ProtectionSpecificHeader;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getProtectionSpecificHeaderString;
@@ -242,6 +254,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Piff
 						return global::Java.Lang.Object.GetObject<global::Java.Util.UUID> (JNIEnv.CallObjectMethod  (Handle, id_getSystemId), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::Java.Util.UUID> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSystemId", "()Ljava/util/UUID;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setSystemId", "(Ljava/util/UUID;)V", "GetSetSystemId_Ljava_util_UUID_Handler")]
+			set {
+				if (id_setSystemId_Ljava_util_UUID_ == IntPtr.Zero)
+					id_setSystemId_Ljava_util_UUID_ = JNIEnv.GetMethodID (class_ref, "setSystemId", "(Ljava/util/UUID;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSystemId_Ljava_util_UUID_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSystemId", "(Ljava/util/UUID;)V"), new JValue (value));
 				} finally {
 				}
 			}

@@ -224,6 +224,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 				} finally {
 				}
 			}
+			[Register ("setEarliestPresentationTime", "(J)V", "GetSetEarliestPresentationTime_JHandler")]
+			set {
+				if (id_setEarliestPresentationTime_J == IntPtr.Zero)
+					id_setEarliestPresentationTime_J = JNIEnv.GetMethodID (class_ref, "setEarliestPresentationTime", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEarliestPresentationTime_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEarliestPresentationTime", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -304,6 +316,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 				} finally {
 				}
 			}
+			[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+			set {
+				if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+					id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Googlecode.Mp4parser.Boxes.Threegpp26244.SegmentIndexBox.Entry>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		/// <summary>
@@ -370,6 +396,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 						return JNIEnv.CallLongMethod (Handle, id_getFirstOffset);
 					else
 						return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFirstOffset", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setFirstOffset", "(J)V", "GetSetFirstOffset_JHandler")]
+			set {
+				if (id_setFirstOffset_J == IntPtr.Zero)
+					id_setFirstOffset_J = JNIEnv.GetMethodID (class_ref, "setFirstOffset", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setFirstOffset_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFirstOffset", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -441,6 +479,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 				} finally {
 				}
 			}
+			[Register ("setReferenceId", "(J)V", "GetSetReferenceId_JHandler")]
+			set {
+				if (id_setReferenceId_J == IntPtr.Zero)
+					id_setReferenceId_J = JNIEnv.GetMethodID (class_ref, "setReferenceId", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReferenceId_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReferenceId", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getReserved;
@@ -501,6 +551,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 						return JNIEnv.CallIntMethod (Handle, id_getReserved);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReserved", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setReserved", "(I)V", "GetSetReserved_IHandler")]
+			set {
+				if (id_setReserved_I == IntPtr.Zero)
+					id_setReserved_I = JNIEnv.GetMethodID (class_ref, "setReserved", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setReserved_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -567,6 +629,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 						return JNIEnv.CallLongMethod (Handle, id_getTimeScale);
 					else
 						return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTimeScale", "()J"));
+				} finally {
+				}
+			}
+			[Register ("setTimeScale", "(J)V", "GetSetTimeScale_JHandler")]
+			set {
+				if (id_setTimeScale_J == IntPtr.Zero)
+					id_setTimeScale_J = JNIEnv.GetMethodID (class_ref, "setTimeScale", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setTimeScale_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTimeScale", "(J)V"), new JValue (value));
 				} finally {
 				}
 			}

@@ -161,6 +161,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 					} finally {
 					}
 				}
+				[Register ("setReferenceType", "(B)V", "GetSetReferenceType_BHandler")]
+				set {
+					if (id_setReferenceType_B == IntPtr.Zero)
+						id_setReferenceType_B = JNIEnv.GetMethodID (class_ref, "setReferenceType", "(B)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setReferenceType_B, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReferenceType", "(B)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			/// <summary>
@@ -225,6 +237,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 							return JNIEnv.CallIntMethod (Handle, id_getReferencedSize);
 						else
 							return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReferencedSize", "()I"));
+					} finally {
+					}
+				}
+				[Register ("setReferencedSize", "(I)V", "GetSetReferencedSize_IHandler")]
+				set {
+					if (id_setReferencedSize_I == IntPtr.Zero)
+						id_setReferencedSize_I = JNIEnv.GetMethodID (class_ref, "setReferencedSize", "(I)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setReferencedSize_I, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReferencedSize", "(I)V"), new JValue (value));
 					} finally {
 					}
 				}
@@ -294,6 +318,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 					} finally {
 					}
 				}
+				[Register ("setSapDeltaTime", "(I)V", "GetSetSapDeltaTime_IHandler")]
+				set {
+					if (id_setSapDeltaTime_I == IntPtr.Zero)
+						id_setSapDeltaTime_I = JNIEnv.GetMethodID (class_ref, "setSapDeltaTime", "(I)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSapDeltaTime_I, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSapDeltaTime", "(I)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			/// <summary>
@@ -357,6 +393,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 							return JNIEnv.CallByteMethod (Handle, id_getSapType);
 						else
 							return JNIEnv.CallNonvirtualByteMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSapType", "()B"));
+					} finally {
+					}
+				}
+				[Register ("setSapType", "(B)V", "GetSetSapType_BHandler")]
+				set {
+					if (id_setSapType_B == IntPtr.Zero)
+						id_setSapType_B = JNIEnv.GetMethodID (class_ref, "setSapType", "(B)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSapType_B, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSapType", "(B)V"), new JValue (value));
 					} finally {
 					}
 				}
@@ -427,6 +475,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 					} finally {
 					}
 				}
+				[Register ("setStartsWithSap", "(B)V", "GetSetStartsWithSap_BHandler")]
+				set {
+					if (id_setStartsWithSap_B == IntPtr.Zero)
+						id_setStartsWithSap_B = JNIEnv.GetMethodID (class_ref, "setStartsWithSap", "(B)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setStartsWithSap_B, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStartsWithSap", "(B)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			/// <summary>
@@ -492,6 +552,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Threegpp26244 {
 							return JNIEnv.CallLongMethod (Handle, id_getSubsegmentDuration);
 						else
 							return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSubsegmentDuration", "()J"));
+					} finally {
+					}
+				}
+				[Register ("setSubsegmentDuration", "(J)V", "GetSetSubsegmentDuration_JHandler")]
+				set {
+					if (id_setSubsegmentDuration_J == IntPtr.Zero)
+						id_setSubsegmentDuration_J = JNIEnv.GetMethodID (class_ref, "setSubsegmentDuration", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSubsegmentDuration_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSubsegmentDuration", "(J)V"), new JValue (value));
 					} finally {
 					}
 				}

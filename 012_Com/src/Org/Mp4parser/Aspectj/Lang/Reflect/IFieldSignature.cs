@@ -8,7 +8,7 @@ namespace Org.Mp4parser.Aspectj.Lang.Reflect
 	/// Adds field access on top of the member and signature contracts it extends.
 	/// </summary>
 	[Register ("org/mp4parser/aspectj/lang/reflect/FieldSignature", "", "Org.Mp4parser.Aspectj.Lang.Reflect.IFieldSignatureInvoker")]
-	public interface IFieldSignature : IMemberSignature, ISignature
+	public interface IFieldSignature : IMemberSignature, global::Org.Aspectj.Lang.ISignature
 	{
 		Java.Lang.Reflect.Field Field {
 			[Register ("getField", "()Ljava/lang/reflect/Field;", "GetGetFieldHandler:Org.Mp4parser.Aspectj.Lang.Reflect.IFieldSignatureInvoker, IsoParser")] get;

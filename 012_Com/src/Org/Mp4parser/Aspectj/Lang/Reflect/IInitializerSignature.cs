@@ -9,7 +9,7 @@ namespace Org.Mp4parser.Aspectj.Lang.Reflect
 	/// getInitializer.
 	/// </summary>
 	[Register ("org/mp4parser/aspectj/lang/reflect/InitializerSignature", "", "Org.Mp4parser.Aspectj.Lang.Reflect.IInitializerSignatureInvoker")]
-	public interface IInitializerSignature : ICodeSignature, IMemberSignature, ISignature
+	public interface IInitializerSignature : ICodeSignature, IMemberSignature, global::Org.Aspectj.Lang.ISignature
 	{
 		Java.Lang.Reflect.Constructor Initializer {
 			// The Java return type is Constructor, so the value is bound as

@@ -8,7 +8,7 @@ namespace Org.Mp4parser.Aspectj.Lang.Reflect
 	/// Adds method access on top of the code and member signature contracts.
 	/// </summary>
 	[Register ("org/mp4parser/aspectj/lang/reflect/MethodSignature", "", "Org.Mp4parser.Aspectj.Lang.Reflect.IMethodSignatureInvoker")]
-	public interface IMethodSignature : ICodeSignature, IMemberSignature, ISignature
+	public interface IMethodSignature : ICodeSignature, IMemberSignature, global::Org.Aspectj.Lang.ISignature
 	{
 
 		Java.Lang.Reflect.Method Method {

@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Org.Mp4parser.Aspectj.Lang.Reflect {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='org.mp4parser.aspectj.lang.reflect']/interface[@name='MemberSignature']"
 	[Register ("org/mp4parser/aspectj/lang/reflect/MemberSignature", "", "Org.Mp4parser.Aspectj.Lang.Reflect.IMemberSignatureInvoker")]
-	internal partial interface IMemberSignature : global::Java.Lang.IObject, global::Org.Aspectj.Lang.ISignature {
+	public partial interface IMemberSignature : IJavaObject, global::Org.Aspectj.Lang.ISignature {
 	}
 
 	[Register ("org/mp4parser/aspectj/lang/reflect/MemberSignature", DoNotGenerateAcw=true)]

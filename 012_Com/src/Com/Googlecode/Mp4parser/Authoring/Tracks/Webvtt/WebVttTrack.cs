@@ -387,6 +387,16 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Webvtt {
 			#pragma warning restore 0169
 
 			static IntPtr id_writeTo_Ljava_nio_channels_WritableByteChannel_;
+			[Register ("writeTo", "(Ljava/nio/channels/WritableByteChannel;)V", "GetWriteTo_Ljava_nio_channels_WritableByteChannel_Handler")]
+			public virtual unsafe void WriteTo (global::Java.Nio.Channels.IWritableByteChannel p0)
+			{
+				if (id_writeTo_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+					id_writeTo_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "writeTo", "(Ljava/nio/channels/WritableByteChannel;)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_writeTo_Ljava_nio_channels_WritableByteChannel_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeTo", "(Ljava/nio/channels/WritableByteChannel;)V"), new JValue (p0));
+			}
 		}
 	}
 }

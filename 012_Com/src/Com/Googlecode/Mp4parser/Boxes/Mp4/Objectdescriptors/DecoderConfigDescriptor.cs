@@ -144,6 +144,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			} finally {
 			}
 			}
+			[Register ("setAudioSpecificInfo", "(Lcom/googlecode/mp4parser/boxes/mp4/objectdescriptors/AudioSpecificConfig;)V", "GetSetAudioSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_AudioSpecificConfig_Handler")]
+			set {
+				if (id_setAudioSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_AudioSpecificConfig_ == IntPtr.Zero)
+					id_setAudioSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_AudioSpecificConfig_ = JNIEnv.GetMethodID (class_ref, "setAudioSpecificInfo", "(Lcom/googlecode/mp4parser/boxes/mp4/objectdescriptors/AudioSpecificConfig;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAudioSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_AudioSpecificConfig_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAudioSpecificInfo", "(Lcom/googlecode/mp4parser/boxes/mp4/objectdescriptors/AudioSpecificConfig;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getAvgBitRate;
@@ -197,6 +209,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			} finally {
 			}
 			}
+			[Register ("setAvgBitRate", "(J)V", "GetSetAvgBitRate_JHandler")]
+			set {
+				if (id_setAvgBitRate_J == IntPtr.Zero)
+					id_setAvgBitRate_J = JNIEnv.GetMethodID (class_ref, "setAvgBitRate", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAvgBitRate_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAvgBitRate", "(J)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getBufferSizeDB;
@@ -249,6 +273,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			} finally {
 			}
 			}
+			[Register ("setBufferSizeDB", "(I)V", "GetSetBufferSizeDB_IHandler")]
+			set {
+				if (id_setBufferSizeDB_I == IntPtr.Zero)
+					id_setBufferSizeDB_I = JNIEnv.GetMethodID (class_ref, "setBufferSizeDB", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setBufferSizeDB_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBufferSizeDB", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getDecoderSpecificInfo;
@@ -299,6 +335,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			} finally {
 			}
 			}
+			[Register ("setDecoderSpecificInfo", "(Lcom/googlecode/mp4parser/boxes/mp4/objectdescriptors/DecoderSpecificInfo;)V", "GetSetDecoderSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_DecoderSpecificInfo_Handler")]
+			set {
+				if (id_setDecoderSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_DecoderSpecificInfo_ == IntPtr.Zero)
+					id_setDecoderSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_DecoderSpecificInfo_ = JNIEnv.GetMethodID (class_ref, "setDecoderSpecificInfo", "(Lcom/googlecode/mp4parser/boxes/mp4/objectdescriptors/DecoderSpecificInfo;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDecoderSpecificInfo_Lcom_googlecode_mp4parser_boxes_mp4_objectdescriptors_DecoderSpecificInfo_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDecoderSpecificInfo", "(Lcom/googlecode/mp4parser/boxes/mp4/objectdescriptors/DecoderSpecificInfo;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getMaxBitRate;
@@ -347,6 +395,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 					return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMaxBitRate", "()J"));
 			} finally {
 			}
+			}
+			[Register ("setMaxBitRate", "(J)V", "GetSetMaxBitRate_JHandler")]
+			set {
+				if (id_setMaxBitRate_J == IntPtr.Zero)
+					id_setMaxBitRate_J = JNIEnv.GetMethodID (class_ref, "setMaxBitRate", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMaxBitRate_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMaxBitRate", "(J)V"), new JValue (value));
+				} finally {
+				}
 			}
 		}
 
@@ -399,6 +459,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getObjectTypeIndication", "()I"));
 			} finally {
 			}
+			}
+			[Register ("setObjectTypeIndication", "(I)V", "GetSetObjectTypeIndication_IHandler")]
+			set {
+				if (id_setObjectTypeIndication_I == IntPtr.Zero)
+					id_setObjectTypeIndication_I = JNIEnv.GetMethodID (class_ref, "setObjectTypeIndication", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setObjectTypeIndication_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setObjectTypeIndication", "(I)V"), new JValue (value));
+				} finally {
+				}
 			}
 		}
 
@@ -487,6 +559,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			} finally {
 			}
 			}
+			[Register ("setStreamType", "(I)V", "GetSetStreamType_IHandler")]
+			set {
+				if (id_setStreamType_I == IntPtr.Zero)
+					id_setStreamType_I = JNIEnv.GetMethodID (class_ref, "setStreamType", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setStreamType_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStreamType", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getUpStream;
@@ -539,6 +623,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUpStream", "()I"));
 			} finally {
 			}
+			}
+			[Register ("setUpStream", "(I)V", "GetSetUpStream_IHandler")]
+			set {
+				if (id_setUpStream_I == IntPtr.Zero)
+					id_setUpStream_I = JNIEnv.GetMethodID (class_ref, "setUpStream", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setUpStream_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUpStream", "(I)V"), new JValue (value));
+				} finally {
+				}
 			}
 		}
 

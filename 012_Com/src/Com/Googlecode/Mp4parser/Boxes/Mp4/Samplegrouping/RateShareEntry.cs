@@ -138,6 +138,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                 } finally {
                 }
             }
+        	[Register ("setDiscardPriority", "(S)V", "GetSetDiscardPriority_SHandler")]
+        	set {
+        		if (id_setDiscardPriority_S == IntPtr.Zero)
+        			id_setDiscardPriority_S = JNIEnv.GetMethodID (class_ref, "setDiscardPriority", "(S)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setDiscardPriority_S, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDiscardPriority", "(S)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getEntries;
@@ -201,6 +213,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                 } finally {
                 }
             }
+        	[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+        	set {
+        		if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+        			id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+        		IntPtr native_value = global::Android.Runtime.JavaList<Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping.RateShareEntry.Entry>.ToLocalJniHandle (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb_getMaximumBitrate;
@@ -253,6 +279,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                 } finally {
                 }
             }
+        	[Register ("setMaximumBitrate", "(I)V", "GetSetMaximumBitrate_IHandler")]
+        	set {
+        		if (id_setMaximumBitrate_I == IntPtr.Zero)
+        			id_setMaximumBitrate_I = JNIEnv.GetMethodID (class_ref, "setMaximumBitrate", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setMaximumBitrate_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMaximumBitrate", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getMinimumBitrate;
@@ -305,6 +343,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                 } finally {
                 }
             }
+        	[Register ("setMinimumBitrate", "(I)V", "GetSetMinimumBitrate_IHandler")]
+        	set {
+        		if (id_setMinimumBitrate_I == IntPtr.Zero)
+        			id_setMinimumBitrate_I = JNIEnv.GetMethodID (class_ref, "setMinimumBitrate", "(I)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setMinimumBitrate_I, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMinimumBitrate", "(I)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getOperationPointCut;
@@ -356,6 +406,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                 } finally {
                 }
             }
+        	[Register ("setOperationPointCut", "(S)V", "GetSetOperationPointCut_SHandler")]
+        	set {
+        		if (id_setOperationPointCut_S == IntPtr.Zero)
+        			id_setOperationPointCut_S = JNIEnv.GetMethodID (class_ref, "setOperationPointCut", "(S)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setOperationPointCut_S, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOperationPointCut", "(S)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getTargetRateShare;
@@ -408,6 +470,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                 } finally {
                 }
             }
+        	[Register ("setTargetRateShare", "(S)V", "GetSetTargetRateShare_SHandler")]
+        	set {
+        		if (id_setTargetRateShare_S == IntPtr.Zero)
+        			id_setTargetRateShare_S = JNIEnv.GetMethodID (class_ref, "setTargetRateShare", "(S)V");
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setTargetRateShare_S, new JValue (value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTargetRateShare", "(S)V"), new JValue (value));
+        		} finally {
+        		}
+        	}
         }
 
         static Delegate cb_getType;
@@ -602,6 +676,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                     } finally {
                     }
                 }
+            	[Register ("setAvailableBitrate", "(I)V", "GetSetAvailableBitrate_IHandler")]
+            	set {
+            		if (id_setAvailableBitrate_I == IntPtr.Zero)
+            			id_setAvailableBitrate_I = JNIEnv.GetMethodID (class_ref, "setAvailableBitrate", "(I)V");
+            		try {
+            			if (GetType () == ThresholdType)
+            				JNIEnv.CallVoidMethod (Handle, id_setAvailableBitrate_I, new JValue (value));
+            			else
+            				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAvailableBitrate", "(I)V"), new JValue (value));
+            		} finally {
+            		}
+            	}
             }
 
             static Delegate cb_getTargetRateShare;
@@ -658,6 +744,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping {
                     } finally {
                     }
                 }
+            	[Register ("setTargetRateShare", "(S)V", "GetSetTargetRateShare_SHandler")]
+            	set {
+            		if (id_setTargetRateShare_S == IntPtr.Zero)
+            			id_setTargetRateShare_S = JNIEnv.GetMethodID (class_ref, "setTargetRateShare", "(S)V");
+            		try {
+            			if (GetType () == ThresholdType)
+            				JNIEnv.CallVoidMethod (Handle, id_setTargetRateShare_S, new JValue (value));
+            			else
+            				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTargetRateShare", "(S)V"), new JValue (value));
+            		} finally {
+            		}
+            	}
             }
         }
     }

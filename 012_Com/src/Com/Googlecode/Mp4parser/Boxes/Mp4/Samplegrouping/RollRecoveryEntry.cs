@@ -124,6 +124,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 				} finally {
 				}
 			}
+			[Register ("setRollDistance", "(S)V", "GetSetRollDistance_SHandler")]
+			set {
+				if (id_setRollDistance_S == IntPtr.Zero)
+					id_setRollDistance_S = JNIEnv.GetMethodID (class_ref, "setRollDistance", "(S)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setRollDistance_S, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRollDistance", "(S)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getType;

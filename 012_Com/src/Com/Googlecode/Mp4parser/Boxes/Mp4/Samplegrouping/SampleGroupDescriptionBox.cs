@@ -154,6 +154,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 				} finally {
 				}
 			}
+			[Register ("setDefaultLength", "(I)V", "GetSetDefaultLength_IHandler")]
+			set {
+				if (id_setDefaultLength_I == IntPtr.Zero)
+					id_setDefaultLength_I = JNIEnv.GetMethodID (class_ref, "setDefaultLength", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDefaultLength_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultLength", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getGroupEntries;
@@ -210,6 +222,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 				} finally {
 				}
 			}
+			[Register ("setGroupEntries", "(Ljava/util/List;)V", "GetSetGroupEntries_Ljava_util_List_Handler")]
+			set {
+				if (id_setGroupEntries_Ljava_util_List_ == IntPtr.Zero)
+					id_setGroupEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setGroupEntries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping.GroupEntry>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setGroupEntries_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGroupEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate cb_getGroupingType;
@@ -264,6 +290,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getGroupingType", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setGroupingType", "(Ljava/lang/String;)V", "GetSetGroupingType_Ljava_lang_String_Handler")]
+			set {
+				if (id_setGroupingType_Ljava_lang_String_ == IntPtr.Zero)
+					id_setGroupingType_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setGroupingType", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setGroupingType_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGroupingType", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}

@@ -182,6 +182,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 				} finally {
 				}
 			}
+			[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+			set {
+				if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+					id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping.SampleToGroupBox.Entry>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetGroupingTypeHandler ()
@@ -229,6 +243,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 				} finally {
 				}
 			}
+			[Register ("setGroupingType", "(Ljava/lang/String;)V", "GetSetGroupingType_Ljava_lang_String_Handler")]
+			set {
+				if (id_setGroupingType_Ljava_lang_String_ == IntPtr.Zero)
+					id_setGroupingType_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setGroupingType", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setGroupingType_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGroupingType", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
 		}
 
 		static Delegate GetGetGroupingTypeParameterHandler ()
@@ -270,6 +298,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getGroupingTypeParameter", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setGroupingTypeParameter", "(Ljava/lang/String;)V", "GetSetGroupingTypeParameter_Ljava_lang_String_Handler")]
+			set {
+				if (id_setGroupingTypeParameter_Ljava_lang_String_ == IntPtr.Zero)
+					id_setGroupingTypeParameter_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setGroupingTypeParameter", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setGroupingTypeParameter_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGroupingTypeParameter", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -397,6 +439,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 					} finally {
 					}
 				}
+				[Register ("setGroupDescriptionIndex", "(I)V", "GetSetGroupDescriptionIndex_IHandler")]
+				set {
+					if (id_setGroupDescriptionIndex_I == IntPtr.Zero)
+						id_setGroupDescriptionIndex_I = JNIEnv.GetMethodID (class_ref, "setGroupDescriptionIndex", "(I)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setGroupDescriptionIndex_I, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGroupDescriptionIndex", "(I)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate GetGetSampleCountHandler ()
@@ -442,6 +496,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 							return JNIEnv.CallLongMethod  (Handle, id_getSampleCount);
 						else
 							return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSampleCount", "()J"));
+					} finally {
+					}
+				}
+				[Register ("setSampleCount", "(J)V", "GetSetSampleCount_JHandler")]
+				set {
+					if (id_setSampleCount_J == IntPtr.Zero)
+						id_setSampleCount_J = JNIEnv.GetMethodID (class_ref, "setSampleCount", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSampleCount_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleCount", "(J)V"), new JValue (value));
 					} finally {
 					}
 				}
