@@ -103,6 +103,16 @@ namespace Com.Googlecode.Mp4parser.Util {
 		static IntPtr id_ctor_DDDDDDDDD;
 		static IntPtr id_fromByteBuffer_Ljava_nio_ByteBuffer_;
 		static IntPtr id_fromFileOrder_DDDDDDDDD;
+		[Register ("getContent", "(Ljava/nio/ByteBuffer;)V", "GetGetContent_Ljava_nio_ByteBuffer_Handler")]
+		public virtual unsafe void GetContent (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_getContent_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_getContent_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "getContent", "(Ljava/nio/ByteBuffer;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_getContent_Ljava_nio_ByteBuffer_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContent", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+		}
 		protected Matrix (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
