@@ -129,10 +129,6 @@ namespace Com.Coremedia.Iso.Boxes {
 
 		static IntPtr id_getCompatibleBrands;
 		static IntPtr id_setCompatibleBrands_Ljava_util_List_;
-		/// <summary>
-		/// Only a getter is defined here. The setter IDs and the setter callback exist, but this
-		/// property has no set accessor.
-		/// </summary>
 		public virtual unsafe global::System.Collections.Generic.IList<string> CompatibleBrands {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='FileTypeBox']/method[@name='getCompatibleBrands' and count(parameter)=0]"
 			[Register ("getCompatibleBrands", "()Ljava/util/List;", "GetGetCompatibleBrandsHandler")]
@@ -244,9 +240,6 @@ namespace Com.Coremedia.Iso.Boxes {
 
 		static IntPtr id_getMajorBrand;
 		static IntPtr id_setMajorBrand_Ljava_lang_String_;
-		/// <summary>
-		/// Only a getter is defined; the setter IDs are declared but never used here.
-		/// </summary>
 		public virtual unsafe string MajorBrand {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='FileTypeBox']/method[@name='getMajorBrand' and count(parameter)=0]"
 			[Register ("getMajorBrand", "()Ljava/lang/String;", "GetGetMajorBrandHandler")]

@@ -161,10 +161,6 @@ namespace Com.Coremedia.Iso.Boxes
 
         static IntPtr id_getLanguage;
         static IntPtr id_setLanguage_Ljava_lang_String_;
-        /// <summary>
-        /// Only a getter is bound to Java. The setter IDs and callbacks declared around it serve
-        /// the Java-side callback path into managed code.
-        /// </summary>
         public unsafe virtual string Language {
             [global::Android.Runtime.Register ("getLanguage", "()Ljava/lang/String;", "GetGetLanguageHandler")]
             get {

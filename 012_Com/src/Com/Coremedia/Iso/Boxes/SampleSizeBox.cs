@@ -268,6 +268,16 @@ namespace Com.Coremedia.Iso.Boxes
 #pragma warning restore 0169
 
 		static IntPtr id_getSampleSizeAtIndex_I;
+		[Register ("getSampleSizeAtIndex", "(I)J", "GetGetSampleSizeAtIndex_IHandler")]
+		public virtual unsafe long GetSampleSizeAtIndex (int p0)
+		{
+			if (id_getSampleSizeAtIndex_I == IntPtr.Zero)
+				id_getSampleSizeAtIndex_I = JNIEnv.GetMethodID (class_ref, "getSampleSizeAtIndex", "(I)J");
+			if (GetType () == ThresholdType)
+				return JNIEnv.CallLongMethod (Handle, id_getSampleSizeAtIndex_I, new JValue (p0));
+			else
+				return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSampleSizeAtIndex", "(I)J"), new JValue (p0));
+		}
 
 		static Delegate cb_getSampleSizes;
 #pragma warning disable 0169
@@ -329,5 +339,23 @@ namespace Com.Coremedia.Iso.Boxes
 #pragma warning restore 0169
 
 		static IntPtr id_setSampleSizes_arrayJ;
+		[Register ("setSampleSizes", "([J)V", "GetSetSampleSizes_arrayJHandler")]
+		public virtual unsafe void SetSampleSizes (long[] p0)
+		{
+			if (id_setSampleSizes_arrayJ == IntPtr.Zero)
+				id_setSampleSizes_arrayJ = JNIEnv.GetMethodID (class_ref, "setSampleSizes", "([J)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setSampleSizes_arrayJ, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleSizes", "([J)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
 	}
 }

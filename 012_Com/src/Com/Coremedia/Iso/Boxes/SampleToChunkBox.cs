@@ -250,6 +250,16 @@ namespace Com.Coremedia.Iso.Boxes
 #pragma warning restore 0169
 
         static IntPtr id_blowup_I;
+        [Register ("blowup", "(I)[J", "GetBlowup_IHandler")]
+        public virtual unsafe long[] Blowup (int p0)
+        {
+        	if (id_blowup_I == IntPtr.Zero)
+        		id_blowup_I = JNIEnv.GetMethodID (class_ref, "blowup", "(I)[J");
+        	if (GetType () == ThresholdType)
+        		return (long[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_blowup_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef, typeof (long));
+        	else
+        		return (long[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "blowup", "(I)[J"), new JValue (p0)), JniHandleOwnership.TransferLocalRef, typeof (long));
+        }
 
         static Delegate cb_getContent_Ljava_nio_ByteBuffer_;
 #pragma warning disable 0169

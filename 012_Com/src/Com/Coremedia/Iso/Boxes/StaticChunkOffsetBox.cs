@@ -204,5 +204,23 @@ namespace Com.Coremedia.Iso.Boxes
 #pragma warning restore 0169
 
 		static IntPtr id_setChunkOffsets_arrayJ;
+		[Register ("setChunkOffsets", "([J)V", "GetSetChunkOffsets_arrayJHandler")]
+		public virtual unsafe void SetChunkOffsets (long[] p0)
+		{
+			if (id_setChunkOffsets_arrayJ == IntPtr.Zero)
+				id_setChunkOffsets_arrayJ = JNIEnv.GetMethodID (class_ref, "setChunkOffsets", "([J)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setChunkOffsets_arrayJ, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setChunkOffsets", "([J)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
 	}
 }

@@ -169,6 +169,24 @@ namespace Com.Coremedia.Iso.Boxes
 		}
 
 		static IntPtr id_setSampleNumber_arrayJ;
+		[Register ("setSampleNumber", "([J)V", "GetSetSampleNumber_arrayJHandler")]
+		public virtual unsafe void SetSampleNumber (long[] p0)
+		{
+			if (id_setSampleNumber_arrayJ == IntPtr.Zero)
+				id_setSampleNumber_arrayJ = JNIEnv.GetMethodID (class_ref, "setSampleNumber", "([J)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setSampleNumber_arrayJ, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleNumber", "([J)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
 
 		/// <summary>
 		/// Resolves the Java class once and caches it in java_class_handle; every method ID here is

@@ -421,10 +421,6 @@ namespace Com.Googlecode.Mp4parser.Contentprotection
 					__this.Header = p0;
 				}
 
-				/// <summary>
-				/// Only a getter is bound here, while the setHeader callback assigns this property;
-				/// a managed subclass has to add a setter for that callback to compile.
-				/// </summary>
 				public virtual string Header {
 					[Register ("getHeader", "()Ljava/lang/String;", "GetGetHeaderHandler")]
 					get {

@@ -200,11 +200,6 @@ namespace Com.Googlecode.Mp4parser.Contentprotection {
 			__this.Records = p0;
 		}
 
-		/// <summary>
-		/// Only a getter is bound here, while the registered setRecords callback assigns this
-		/// property; a managed subclass has to supply a setter for that callback to compile against
-		/// it.
-		/// </summary>
 		public virtual IList<PlayReadyHeader.PlayReadyRecord> Records {
 			[Register ("getRecords", "()Ljava/util/List;", "GetGetRecordsHandler")]
 			get {

@@ -228,5 +228,15 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 		/// partial class.
 		/// </summary>
 		static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+		[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+		public virtual unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+		}
 	}
 }
