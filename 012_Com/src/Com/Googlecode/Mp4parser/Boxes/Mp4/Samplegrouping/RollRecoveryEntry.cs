@@ -124,6 +124,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 				} finally {
 				}
 			}
+			[Register ("setRollDistance", "(S)V", "GetSetRollDistance_SHandler")]
+			set {
+				if (id_setRollDistance_S == IntPtr.Zero)
+					id_setRollDistance_S = JNIEnv.GetMethodID (class_ref, "setRollDistance", "(S)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setRollDistance_S, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRollDistance", "(S)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getType;
@@ -216,5 +228,15 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 		/// partial class.
 		/// </summary>
 		static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+		[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+		public virtual unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+		}
 	}
 }
