@@ -15,7 +15,7 @@ namespace RalvaRio.Util.Extensions
         /// Gives the next id after the current maximum: values 3 and 7 give 8. An empty sequence
         /// gives seedValue. The sequence is enumerated twice.
         /// </summary>
-        public static int Increment<T>(this IEnumerable<T> enumeration, Func<T, int> selector, int seedValue)
+        public static int Increment<T>(this IEnumerable<T> enumeration, Func<T, int> selector, int seedValue = 0)
         {
             return !enumeration.Any() ? seedValue : enumeration.Max(selector) + 1;
         }

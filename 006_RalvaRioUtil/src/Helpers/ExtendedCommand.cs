@@ -129,7 +129,7 @@ namespace RalvaRio.Util.Helpers
             }
             catch (Exception e) when (swallowException)
             {
-                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(e, commandName, null, false));
+                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(e, ServiceHelper.LoggingService.CallerFullName(GetType(), commandName), null, false));
             }
             finally
             {
