@@ -55,6 +55,12 @@ namespace RalvaRio.Util.Helpers
         {
         }
 
+        public ExtendedCommand(Action<object> execute, string commandName = null, bool usesConnectivity = true, bool trackEvent = false,
+            bool commandHasInterlock = false, bool queueCommand = false, bool swallowException = false)
+            : this(new Runner(), p => { execute(p); return Task.CompletedTask; }, null, commandName ?? execute.Method.Name, usesConnectivity, trackEvent, commandHasInterlock, queueCommand, swallowException, null)
+        {
+        }
+
         public ExtendedCommand(Func<Task> execute, string commandName = null, bool usesConnectivity = true, bool trackEvent = false,
             bool commandHasInterlock = false, bool queueCommand = false, bool swallowException = false)
             : this(new Runner(), p => execute(), null, commandName ?? execute.Method.Name, usesConnectivity, trackEvent, commandHasInterlock, queueCommand, swallowException, null)

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
@@ -12,6 +14,14 @@ namespace RalvaRio.Util.Helpers
         public Grouping(K key, IEnumerable<T> items) : base(items ?? new List<T>())
         {
             Key = key;
+        }
+
+        public int RemoveAll(Predicate<T> match)
+        {
+            var removed = this.Where(item => match(item)).ToList();
+            foreach (var item in removed)
+                Remove(item);
+            return removed.Count;
         }
     }
 

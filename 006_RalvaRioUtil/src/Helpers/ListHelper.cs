@@ -35,7 +35,7 @@ namespace RalvaRio.Util.Helpers
 
         public static string DigitsOnly(this string text) => UtilsHelper.StringUtility.DigitsOnly(text);
 
-        public static string HtmlMarkupOnly(this string value) => UtilsHelper.StringUtility.HtmlMarkupOnly(value);
+        public static string HtmlMarkupOnly(this string value, bool removeStyleSheets = false) => UtilsHelper.StringUtility.HtmlMarkupOnly(value, removeStyleSheets);
 
         public static UtilsHelper.StringUtility.Base64ConversionResult ToBase64(this string value) => UtilsHelper.StringUtility.ToBase64(value);
 

@@ -3,6 +3,12 @@ using Xamarin.Forms;
 
 namespace RalvaRio.Util.Models
 {
+    /// <summary>The buttons an alert can offer.</summary>
+    public enum AlertButtons
+    {
+        Ok
+    }
+
     public class AlertMessage
     {
         /// <summary>
@@ -25,6 +31,10 @@ namespace RalvaRio.Util.Models
         /// <summary>
         /// Properties are set only here. Accept defaults to "OK", and callback may be null.
         /// </summary>
+        public AlertMessage(string title, string message, AlertButtons buttons) : this(title, message, accept: buttons.ToString().ToUpperInvariant())
+        {
+        }
+
         public AlertMessage(string title, string message, int delay = 0, Action callback = null, string accept = "OK")
         {
             Title = title;

@@ -5,6 +5,7 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using FreshMvvm;
 using RalvaRio.Util.Helpers;
+using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
@@ -12,12 +13,6 @@ using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Util.PageModels
 {
-    /// <summary>The buttons an alert can offer.</summary>
-    public enum AlertButtons
-    {
-        Ok
-    }
-
     /// <summary>
     /// The page model behind every page and popup of the app:
     /// - the services it works with, resolved when used;
@@ -83,10 +78,11 @@ namespace RalvaRio.Util.PageModels
             }
         }
 
-        public bool IsInitialized { get; protected set; }
+        public virtual bool IsInitialized { get; protected set; }
         public bool IsDisposed { get; private set; }
         public double CurrentWidth { get; private set; }
         public double CurrentHeight { get; private set; }
+        public bool HasPremium => ClientService.HasPremium;
         public AppThemes.ThemeTypes CurrentTheme => ServiceHelper.AppService.Theme.ThemeType;
 
         public virtual bool IsCompanyNameVisible => false;
@@ -122,7 +118,8 @@ namespace RalvaRio.Util.PageModels
         {
         }
 
-        private void Register()
+        /// <summary>Subscribes once; called on each appearance and at Init.</summary>
+        protected virtual void Register()
         {
             if (isSubscribed || IsDisposed)
                 return;
@@ -130,7 +127,7 @@ namespace RalvaRio.Util.PageModels
             Subscribe();
         }
 
-        private void Unregister()
+        protected virtual void Unregister()
         {
             if (!isSubscribed)
                 return;

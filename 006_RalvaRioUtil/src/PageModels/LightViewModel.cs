@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
 namespace RalvaRio.Util.PageModels
@@ -11,8 +12,11 @@ namespace RalvaRio.Util.PageModels
 
         public bool IsDisposed { get; private set; }
 
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        public void RaisePropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        public void RaisePropertyChanged<T>(Expression<Func<T>> property)
+            => RaisePropertyChanged(BaseBindableObject.PropertyName(property));
 
         protected void OnPropertyChanged([CallerMemberName] string propertyName = null) => RaisePropertyChanged(propertyName);
 

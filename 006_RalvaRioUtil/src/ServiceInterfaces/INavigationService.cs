@@ -27,7 +27,7 @@ namespace RalvaRio.Util.ServiceInterfaces
         /// reverseInit is data handed back to the page shown; delay waits before navigating.
         /// </summary>
         Task GoToLogin(object reverseInit = null, int delay = 0);
-        Task GoToForgotPassword(object initData);
+        Task GoToForgotPassword(object initData = null);
         Task GoToSSOLogin(object initData);
         Task GoToCustomLandingPage();
         Task GoToHome();
@@ -42,7 +42,7 @@ namespace RalvaRio.Util.ServiceInterfaces
         /// <summary>
         /// dispose true disposes the removed page; reverseInit goes to the page revealed.
         /// </summary>
-        Task PopPage(object reverseInit = null, bool animated = true, bool dispose = true, DeviceOrientations? orientation = null);
+        Task PopPage(object reverseInit = null, bool animate = true, bool dispose = true, DeviceOrientations? orientation = null);
         /// <summary>
         /// Overloads remove a page by stack index or by instance id.
         /// </summary>
@@ -54,7 +54,7 @@ namespace RalvaRio.Util.ServiceInterfaces
         /// Popups default to no animation, unlike PopPage.
         /// </summary>
         Task PushPopUpPage(PopupPage pageToPush, bool animated = false,  DeviceOrientations? orientation = null);
-        Task PopPopupPage(bool animated = false, bool dispose = true, object reverseInit = null, DeviceOrientations? orientation = null);
+        Task PopPopupPage(bool animate = false, bool dispose = true, object reverseInit = null, DeviceOrientations? orientation = null);
         Task RemovePopupPage(System.Guid instanceId, bool dispose = true);
 
         /// <summary>

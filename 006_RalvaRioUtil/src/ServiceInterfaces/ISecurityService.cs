@@ -46,7 +46,7 @@ namespace RalvaRio.Util.ServiceInterfaces
         /// <summary>
         /// authReuseDuration defaults to -1, which is passed through when no reuse period is set.
         /// </summary>
-        Task<CryptoResult> Encrypt(string plainText, bool useBiometrics, int authReuseDuration = -1);
-        Task<CryptoResult> Decrypt(string encryptedText, bool useBiometrics, int authReuseDuration = -1);
+        Task<CryptoResult> Encrypt(string plainText, bool useBiometrics = false, int authReuseDuration = -1);
+        Task<CryptoResult> Decrypt(string encryptedText, bool useBiometrics = false, int authReuseDuration = -1);
     }
 }

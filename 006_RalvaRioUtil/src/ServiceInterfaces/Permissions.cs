@@ -129,6 +129,18 @@ namespace RalvaRio.Util.ServiceInterfaces
         SetupCorporateAccount,
         SlsLscBdcEmpl,
         SwitchUsers,
-        TalentProviderCashBackPermission
+        TalentProviderCashBackPermission,
+        AppraisalLogMenu,
+        AppraisalValidate,
+        CAN_DELETE_CUSTOMER_DOCUMENTS,
+        CAN_UPLOAD_CUSTOMER_DOCUMENTS,
+        CAN_VIEW_CUSTOMER_DOCUMENTS,
+        DeskLogs,
+        InternetLeads,
+        PerformManualTask,
+        Sales,
+        Send_Text_Message,
+        TextCustomer,
+        Use_Click_To_Call
     }
 }

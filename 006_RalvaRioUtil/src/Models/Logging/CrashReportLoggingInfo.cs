@@ -18,6 +18,8 @@ namespace RalvaRio.Util.Models.Logging
         {
             HasCrashed,
             SendReportFailed,
+            CrashReport = HasCrashed,
+            FailedToSendErrorReport = SendReportFailed
         }
 
         public ErrorReport Report { get; set; }

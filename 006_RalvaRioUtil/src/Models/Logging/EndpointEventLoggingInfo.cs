@@ -39,7 +39,7 @@ namespace RalvaRio.Util.Models.Logging {
         /// The name uses the controller passed here; later edits to Controller affect only the
         /// property.
         /// </summary>
-        public EndpointEventLoggingInfo(string controller, HttpVerbs httpVerb, string query, EventTypes type, HttpStatusCode? statusCode = null)
+        public EndpointEventLoggingInfo(string controller, HttpVerbs httpVerb, string query = null, EventTypes type = EventTypes.HttpStatus, HttpStatusCode? statusCode = null)
 			: base(Util.Helpers.Constants.Logging.Events.Endpoint + "." + controller, Util.Helpers.Constants.Logging.Events.Endpoint) {
             this.Controller = controller;
             this.Query = query;
