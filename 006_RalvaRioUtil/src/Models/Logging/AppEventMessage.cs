@@ -45,7 +45,8 @@ namespace RalvaRio.Util.Models.Logging
             ApplicationIsInactive,
             SleepApp = ApplicationIsInactive,
             FetchStartupResourceLocationsComplete,
-            FetchStartupResourceLocationsFailed
+            FetchStartupResourceLocationsFailed,
+            Logout
         }
 
         public const string MessageName = "AppEvent";

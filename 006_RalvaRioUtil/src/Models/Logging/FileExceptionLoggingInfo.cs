@@ -12,6 +12,7 @@ namespace RalvaRio.Util.Models.Logging {
             SourcePath,
             DestinationPath,
             LocalFilePath = LocalPath,
+            FilePath = LocalPath,
             RemoteFilePath = RemotePath,
             OriginalLocalFilePath = SourcePath,
             NewLocalFilePath = DestinationPath

@@ -19,7 +19,8 @@ namespace RalvaRio.Util.Models.Logging {
 
 		public enum AnalyticsPlatforms {
 			AppCenter,
-			Amplitude
+			Amplitude,
+			Droid = Amplitude
 		}
 
 		public bool SuppressLogging { get; set; }

@@ -145,6 +145,8 @@ namespace RalvaRio.Util.Models.Security
             {
                 DecryptPassword,
                 EncryptPassword,
+                Login = DecryptPassword,
+                UpdateCredentials = EncryptPassword,
             }
 
             public RequestTypes AuthRequestType { get; private set; }
@@ -186,6 +188,7 @@ namespace RalvaRio.Util.Models.Security
                 Success,
                 Canceled,
                 Failed,
+                Error = Failed,
                 InvalidCredentials,
                 UnresolvedError
             }
