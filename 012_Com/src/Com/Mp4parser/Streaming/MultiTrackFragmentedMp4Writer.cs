@@ -193,6 +193,20 @@ namespace Com.Mp4parser.Streaming {
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateMdhd (p0));
 			return __ret;
 		}
+
+		[Register ("createMdhd", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;", "GetCreateMdhd_Lcom_mp4parser_streaming_StreamingTrack_Handler")]
+		protected virtual unsafe global::Com.Coremedia.Iso.Boxes.IBox CreateMdhd (global::Com.Mp4parser.Streaming.IStreamingTrack p0)
+		{
+			if (id_createMdhd_Lcom_mp4parser_streaming_StreamingTrack_ == IntPtr.Zero)
+				id_createMdhd_Lcom_mp4parser_streaming_StreamingTrack_ = JNIEnv.GetMethodID (class_ref, "createMdhd", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallObjectMethod (Handle, id_createMdhd_Lcom_mp4parser_streaming_StreamingTrack_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createMdhd", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		static Delegate cb_createMdia_Lcom_mp4parser_streaming_StreamingTrack_;
@@ -216,6 +230,20 @@ namespace Com.Mp4parser.Streaming {
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateMdia (p0));
 			return __ret;
 		}
+
+		[Register ("createMdia", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;", "GetCreateMdia_Lcom_mp4parser_streaming_StreamingTrack_Handler")]
+		protected virtual unsafe global::Com.Coremedia.Iso.Boxes.IBox CreateMdia (global::Com.Mp4parser.Streaming.IStreamingTrack p0)
+		{
+			if (id_createMdia_Lcom_mp4parser_streaming_StreamingTrack_ == IntPtr.Zero)
+				id_createMdia_Lcom_mp4parser_streaming_StreamingTrack_ = JNIEnv.GetMethodID (class_ref, "createMdia", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallObjectMethod (Handle, id_createMdia_Lcom_mp4parser_streaming_StreamingTrack_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createMdia", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		static Delegate cb_createMdiaHdlr_Lcom_mp4parser_streaming_StreamingTrack_;
@@ -238,6 +266,20 @@ namespace Com.Mp4parser.Streaming {
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateMdiaHdlr (p0));
 			return __ret;
 		}
+
+		[Register ("createMdiaHdlr", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;", "GetCreateMdiaHdlr_Lcom_mp4parser_streaming_StreamingTrack_Handler")]
+		protected virtual unsafe global::Com.Coremedia.Iso.Boxes.IBox CreateMdiaHdlr (global::Com.Mp4parser.Streaming.IStreamingTrack p0)
+		{
+			if (id_createMdiaHdlr_Lcom_mp4parser_streaming_StreamingTrack_ == IntPtr.Zero)
+				id_createMdiaHdlr_Lcom_mp4parser_streaming_StreamingTrack_ = JNIEnv.GetMethodID (class_ref, "createMdiaHdlr", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallObjectMethod (Handle, id_createMdiaHdlr_Lcom_mp4parser_streaming_StreamingTrack_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createMdiaHdlr", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		static Delegate cb_createMinf_Lcom_mp4parser_streaming_StreamingTrack_;
@@ -259,6 +301,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Mp4parser.Streaming.IStreamingTrack p0 = global::Java.Lang.Object.GetObject<global::Com.Mp4parser.Streaming.IStreamingTrack> (native_p0, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateMinf (p0));
 			return __ret;
+		}
+
+		[Register ("createMinf", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;", "GetCreateMinf_Lcom_mp4parser_streaming_StreamingTrack_Handler")]
+		protected virtual unsafe global::Com.Coremedia.Iso.Boxes.IBox CreateMinf (global::Com.Mp4parser.Streaming.IStreamingTrack p0)
+		{
+			if (id_createMinf_Lcom_mp4parser_streaming_StreamingTrack_ == IntPtr.Zero)
+				id_createMinf_Lcom_mp4parser_streaming_StreamingTrack_ = JNIEnv.GetMethodID (class_ref, "createMinf", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallObjectMethod (Handle, id_createMinf_Lcom_mp4parser_streaming_StreamingTrack_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createMinf", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 		#pragma warning restore 0169
 
@@ -388,6 +444,20 @@ namespace Com.Mp4parser.Streaming {
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateStbl (p0));
 			return __ret;
 		}
+
+		[Register ("createStbl", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;", "GetCreateStbl_Lcom_mp4parser_streaming_StreamingTrack_Handler")]
+		protected virtual unsafe global::Com.Coremedia.Iso.Boxes.IBox CreateStbl (global::Com.Mp4parser.Streaming.IStreamingTrack p0)
+		{
+			if (id_createStbl_Lcom_mp4parser_streaming_StreamingTrack_ == IntPtr.Zero)
+				id_createStbl_Lcom_mp4parser_streaming_StreamingTrack_ = JNIEnv.GetMethodID (class_ref, "createStbl", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallObjectMethod (Handle, id_createStbl_Lcom_mp4parser_streaming_StreamingTrack_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createStbl", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		/// <summary>
@@ -414,6 +484,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.CreateTfdt (p0);
 		}
+
+		[Register ("createTfdt", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V", "GetCreateTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_Handler")]
+		protected virtual unsafe void CreateTfdt (global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0)
+		{
+			if (id_createTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ == IntPtr.Zero)
+				id_createTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ = JNIEnv.GetMethodID (class_ref, "createTfdt", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_createTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTfdt", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		static Delegate cb_createTfhd_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_;
@@ -437,6 +521,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p1 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.CreateTfhd (p0, p1);
 		}
+
+		[Register ("createTfhd", "(Lcom/mp4parser/streaming/StreamingTrack;Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V", "GetCreateTfhd_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_Handler")]
+		protected virtual unsafe void CreateTfhd (global::Com.Mp4parser.Streaming.IStreamingTrack p0, global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p1)
+		{
+			if (id_createTfhd_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ == IntPtr.Zero)
+				id_createTfhd_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ = JNIEnv.GetMethodID (class_ref, "createTfhd", "(Lcom/mp4parser/streaming/StreamingTrack;Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_createTfhd_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_, new JValue (p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTfhd", "(Lcom/mp4parser/streaming/StreamingTrack;Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V"), new JValue (p0), new JValue (p1));
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		static Delegate cb_createTrak_Lcom_mp4parser_streaming_StreamingTrack_;
@@ -458,6 +556,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Mp4parser.Streaming.IStreamingTrack p0 = global::Java.Lang.Object.GetObject<global::Com.Mp4parser.Streaming.IStreamingTrack> (native_p0, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateTrak (p0));
 			return __ret;
+		}
+
+		[Register ("createTrak", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;", "GetCreateTrak_Lcom_mp4parser_streaming_StreamingTrack_Handler")]
+		protected virtual unsafe global::Com.Coremedia.Iso.Boxes.IBox CreateTrak (global::Com.Mp4parser.Streaming.IStreamingTrack p0)
+		{
+			if (id_createTrak_Lcom_mp4parser_streaming_StreamingTrack_ == IntPtr.Zero)
+				id_createTrak_Lcom_mp4parser_streaming_StreamingTrack_ = JNIEnv.GetMethodID (class_ref, "createTrak", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallObjectMethod (Handle, id_createTrak_Lcom_mp4parser_streaming_StreamingTrack_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTrak", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 		#pragma warning restore 0169
 
@@ -481,6 +593,20 @@ namespace Com.Mp4parser.Streaming {
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.CreateTrex (p0));
 			return __ret;
 		}
+
+		[Register ("createTrex", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;", "GetCreateTrex_Lcom_mp4parser_streaming_StreamingTrack_Handler")]
+		protected virtual unsafe global::Com.Coremedia.Iso.Boxes.IBox CreateTrex (global::Com.Mp4parser.Streaming.IStreamingTrack p0)
+		{
+			if (id_createTrex_Lcom_mp4parser_streaming_StreamingTrack_ == IntPtr.Zero)
+				id_createTrex_Lcom_mp4parser_streaming_StreamingTrack_ = JNIEnv.GetMethodID (class_ref, "createTrex", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallObjectMethod (Handle, id_createTrex_Lcom_mp4parser_streaming_StreamingTrack_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.IBox> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTrex", "(Lcom/mp4parser/streaming/StreamingTrack;)Lcom/coremedia/iso/boxes/Box;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 		#pragma warning restore 0169
 
 		static Delegate cb_createTrun_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_;
@@ -503,6 +629,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Mp4parser.Streaming.IStreamingTrack p0 = global::Java.Lang.Object.GetObject<global::Com.Mp4parser.Streaming.IStreamingTrack> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p1 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.CreateTrun (p0, p1);
+		}
+
+		[Register ("createTrun", "(Lcom/mp4parser/streaming/StreamingTrack;Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V", "GetCreateTrun_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_Handler")]
+		protected virtual unsafe void CreateTrun (global::Com.Mp4parser.Streaming.IStreamingTrack p0, global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p1)
+		{
+			if (id_createTrun_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ == IntPtr.Zero)
+				id_createTrun_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ = JNIEnv.GetMethodID (class_ref, "createTrun", "(Lcom/mp4parser/streaming/StreamingTrack;Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_createTrun_Lcom_mp4parser_streaming_StreamingTrack_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_, new JValue (p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTrun", "(Lcom/mp4parser/streaming/StreamingTrack;Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V"), new JValue (p0), new JValue (p1));
+			} finally {
+			}
 		}
 		#pragma warning restore 0169
 

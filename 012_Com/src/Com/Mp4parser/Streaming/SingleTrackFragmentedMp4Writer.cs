@@ -507,6 +507,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.CreateTfdt (p0);
 		}
+
+		[Register ("createTfdt", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V", "GetCreateTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_Handler")]
+		protected virtual unsafe void CreateTfdt (global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0)
+		{
+			if (id_createTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ == IntPtr.Zero)
+				id_createTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ = JNIEnv.GetMethodID (class_ref, "createTfdt", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_createTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTfdt", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_createTfdt_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_;
@@ -529,6 +543,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Mp4parser.Streaming.SingleTrackFragmentedMp4Writer __this = global::Java.Lang.Object.GetObject<global::Com.Mp4parser.Streaming.SingleTrackFragmentedMp4Writer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.CreateTfhd (p0);
+		}
+
+		[Register ("createTfhd", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V", "GetCreateTfhd_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_Handler")]
+		protected virtual unsafe void CreateTfhd (global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0)
+		{
+			if (id_createTfhd_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ == IntPtr.Zero)
+				id_createTfhd_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ = JNIEnv.GetMethodID (class_ref, "createTfhd", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_createTfhd_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTfhd", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
@@ -626,6 +654,20 @@ namespace Com.Mp4parser.Streaming {
 			global::Com.Mp4parser.Streaming.SingleTrackFragmentedMp4Writer __this = global::Java.Lang.Object.GetObject<global::Com.Mp4parser.Streaming.SingleTrackFragmentedMp4Writer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.CreateTrun (p0);
+		}
+
+		[Register ("createTrun", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V", "GetCreateTrun_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_Handler")]
+		protected virtual unsafe void CreateTrun (global::Com.Coremedia.Iso.Boxes.Fragment.TrackFragmentBox p0)
+		{
+			if (id_createTrun_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ == IntPtr.Zero)
+				id_createTrun_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_ = JNIEnv.GetMethodID (class_ref, "createTrun", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_createTrun_Lcom_coremedia_iso_boxes_fragment_TrackFragmentBox_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createTrun", "(Lcom/coremedia/iso/boxes/fragment/TrackFragmentBox;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 

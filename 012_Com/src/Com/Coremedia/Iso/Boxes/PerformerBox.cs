@@ -182,6 +182,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+            [Register ("setLanguage", "(Ljava/lang/String;)V", "GetSetLanguage_Ljava_lang_String_Handler")]
+            set {
+                if (id_setLanguage_Ljava_lang_String_ == IntPtr.Zero)
+                    id_setLanguage_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLanguage", "(Ljava/lang/String;)V");
+                IntPtr native_value = JNIEnv.NewString (value);
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setLanguage_Ljava_lang_String_, new JValue (native_value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLanguage", "(Ljava/lang/String;)V"), new JValue (native_value));
+                } finally {
+                    JNIEnv.DeleteLocalRef (native_value);
+                }
+            }
         }
 
 #pragma warning disable 0169
@@ -234,6 +248,20 @@ namespace Com.Coremedia.Iso.Boxes
                     else
                         return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPerformer", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
                 } finally {
+                }
+            }
+            [Register ("setPerformer", "(Ljava/lang/String;)V", "GetSetPerformer_Ljava_lang_String_Handler")]
+            set {
+                if (id_setPerformer_Ljava_lang_String_ == IntPtr.Zero)
+                    id_setPerformer_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setPerformer", "(Ljava/lang/String;)V");
+                IntPtr native_value = JNIEnv.NewString (value);
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setPerformer_Ljava_lang_String_, new JValue (native_value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPerformer", "(Ljava/lang/String;)V"), new JValue (native_value));
+                } finally {
+                    JNIEnv.DeleteLocalRef (native_value);
                 }
             }
         }

@@ -48,8 +48,8 @@ namespace Com.Coremedia.Iso.Boxes
             protected Entry (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
             /// <summary>
-            /// Setter IDs are declared next to the getters but only the getter properties are shown
-            /// using them.
+            /// Setter IDs are declared next to the getters; each property's accessors fill them on
+            /// first use.
             /// </summary>
             static IntPtr id_getInitialDelay;
             static IntPtr id_setInitialDelay_J;
@@ -112,6 +112,18 @@ namespace Com.Coremedia.Iso.Boxes
                     } finally {
                     }
                 }
+                [Register ("setInitialDelay", "(J)V", "GetSetInitialDelay_JHandler")]
+                set {
+                    if (id_setInitialDelay_J == IntPtr.Zero)
+                        id_setInitialDelay_J = JNIEnv.GetMethodID (class_ref, "setInitialDelay", "(J)V");
+                    try {
+                        if (GetType () == ThresholdType)
+                            JNIEnv.CallVoidMethod (Handle, id_setInitialDelay_J, new JValue (value));
+                        else
+                            JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setInitialDelay", "(J)V"), new JValue (value));
+                    } finally {
+                    }
+                }
             }
 
             static IntPtr id_getRate;
@@ -167,6 +179,18 @@ namespace Com.Coremedia.Iso.Boxes
                             return JNIEnv.CallLongMethod  (Handle, id_getRate);
                         else
                             return JNIEnv.CallNonvirtualLongMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRate", "()J"));
+                    } finally {
+                    }
+                }
+                [Register ("setRate", "(J)V", "GetSetRate_JHandler")]
+                set {
+                    if (id_setRate_J == IntPtr.Zero)
+                        id_setRate_J = JNIEnv.GetMethodID (class_ref, "setRate", "(J)V");
+                    try {
+                        if (GetType () == ThresholdType)
+                            JNIEnv.CallVoidMethod (Handle, id_setRate_J, new JValue (value));
+                        else
+                            JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRate", "(J)V"), new JValue (value));
                     } finally {
                     }
                 }
@@ -318,6 +342,20 @@ namespace Com.Coremedia.Iso.Boxes
                     else
                         return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.ProgressiveDownloadInformationBox.Entry>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getEntries", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
                 } finally {
+                }
+            }
+            [Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+            set {
+                if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+                    id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+                IntPtr native_value = global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.ProgressiveDownloadInformationBox.Entry>.ToLocalJniHandle (value);
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+                } finally {
+                    JNIEnv.DeleteLocalRef (native_value);
                 }
             }
         }

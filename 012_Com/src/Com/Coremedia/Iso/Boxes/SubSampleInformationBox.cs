@@ -154,8 +154,6 @@ namespace Com.Coremedia.Iso.Boxes {
 		{
 			global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox.SubSampleEntry> p0 = global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox.SubSampleEntry>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			// Entries has no managed setter in this class, so this assignment only builds if a
-			// partial part or a subclass supplies one.
 			__this.Entries = p0;
 		}
 #pragma warning restore 0169
@@ -329,8 +327,7 @@ namespace Com.Coremedia.Iso.Boxes {
 			static IntPtr id_getSampleDelta;
 			static IntPtr id_setSampleDelta_J;
 			/// <summary>
-			/// This is a 64-bit Java long, so the full value passes through unchanged. A setter
-			/// callback is registered, but this wrapper exposes only the getter.
+			/// This is a 64-bit Java long, so the full value passes through unchanged.
 			/// </summary>
 			public virtual unsafe long SampleDelta {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='SubSampleInformationBox$SubSampleEntry']/method[@name='getSampleDelta' and count(parameter)=0]"

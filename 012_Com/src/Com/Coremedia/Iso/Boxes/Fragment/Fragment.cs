@@ -205,8 +205,7 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 		}
 
 		/// <summary>
-		/// Passes the Java long to the managed setter. FragmentDuration has no set accessor here,
-		/// so this assignment depends on a setter declared elsewhere in the partial class.
+		/// Passes the Java long to the managed setter.
 		/// </summary>
 		static void n_SetFragmentDuration_J (IntPtr jnienv, IntPtr native__this, long p0)
 		{
@@ -218,8 +217,7 @@ namespace Com.Coremedia.Iso.Boxes.Fragment {
 		static IntPtr id_getFragmentDuration;
 		static IntPtr id_setFragmentDuration_J;
 		/// <summary>
-		/// Value of the movie extends header read as a long, matching the ()J signature. The setter
-		/// ID is declared but unused here.
+		/// Value of the movie extends header read as a long, matching the ()J signature.
 		/// </summary>
 		public virtual unsafe long FragmentDuration {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes.fragment']/class[@name='MovieExtendsHeaderBox']/method[@name='getFragmentDuration' and count(parameter)=0]"

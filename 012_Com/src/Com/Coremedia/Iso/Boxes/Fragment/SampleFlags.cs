@@ -133,8 +133,7 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
         }
 
         /// <summary>
-        /// Setter callback for a property that has no managed setter; assigning IsLeading here only
-        /// compiles if a partial part of this class adds one.
+        /// Setter callback: Java's setIsLeading reaches a managed override of the IsLeading setter.
         /// </summary>
         static void n_SetIsLeading_B(IntPtr jnienv, IntPtr native__this, sbyte p0)
         {
@@ -146,8 +145,7 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
         static IntPtr id_getIsLeading;
         static IntPtr id_setIsLeading_B;
         /// <summary>
-        /// Only a getter is bound even though setter ids are declared; the setter ids stay zero in
-        /// this file.
+        /// Bound as a getter and setter pair; each method id is looked up on first use.
         /// </summary>
         public virtual sbyte IsLeading
         {
@@ -172,6 +170,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 }
                 finally
                 {
+                }
+            }
+            [Register ("setIsLeading", "(B)V", "GetSetIsLeading_BHandler")]
+            set {
+                if (id_setIsLeading_B == IntPtr.Zero)
+                    id_setIsLeading_B = JNIEnv.GetMethodID (class_ref, "setIsLeading", "(B)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setIsLeading_B, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIsLeading", "(B)V"), new JValue (value));
+                } finally {
                 }
             }
         }
@@ -234,6 +244,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 {
                 }
             }
+            [Register ("setReserved", "(I)V", "GetSetReserved_IHandler")]
+            set {
+                if (id_setReserved_I == IntPtr.Zero)
+                    id_setReserved_I = JNIEnv.GetMethodID (class_ref, "setReserved", "(I)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setReserved_I, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved", "(I)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate cb_getSampleDegradationPriority;
@@ -290,6 +312,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 }
                 finally
                 {
+                }
+            }
+            [Register ("setSampleDegradationPriority", "(I)V", "GetSetSampleDegradationPriority_IHandler")]
+            set {
+                if (id_setSampleDegradationPriority_I == IntPtr.Zero)
+                    id_setSampleDegradationPriority_I = JNIEnv.GetMethodID (class_ref, "setSampleDegradationPriority", "(I)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setSampleDegradationPriority_I, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDegradationPriority", "(I)V"), new JValue (value));
+                } finally {
                 }
             }
         }
@@ -351,6 +385,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 {
                 }
             }
+            [Register ("setSampleDependsOn", "(I)V", "GetSetSampleDependsOn_IHandler")]
+            set {
+                if (id_setSampleDependsOn_I == IntPtr.Zero)
+                    id_setSampleDependsOn_I = JNIEnv.GetMethodID (class_ref, "setSampleDependsOn", "(I)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setSampleDependsOn_I, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDependsOn", "(I)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate cb_getSampleHasRedundancy;
@@ -406,6 +452,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 {
                 }
             }
+            [Register ("setSampleHasRedundancy", "(I)V", "GetSetSampleHasRedundancy_IHandler")]
+            set {
+                if (id_setSampleHasRedundancy_I == IntPtr.Zero)
+                    id_setSampleHasRedundancy_I = JNIEnv.GetMethodID (class_ref, "setSampleHasRedundancy", "(I)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setSampleHasRedundancy_I, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleHasRedundancy", "(I)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate cb_getSampleIsDependedOn;
@@ -459,6 +517,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 }
                 finally
                 {
+                }
+            }
+            [Register ("setSampleIsDependedOn", "(I)V", "GetSetSampleIsDependedOn_IHandler")]
+            set {
+                if (id_setSampleIsDependedOn_I == IntPtr.Zero)
+                    id_setSampleIsDependedOn_I = JNIEnv.GetMethodID (class_ref, "setSampleIsDependedOn", "(I)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setSampleIsDependedOn_I, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleIsDependedOn", "(I)V"), new JValue (value));
+                } finally {
                 }
             }
         }
@@ -522,6 +592,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 {
                 }
             }
+            [Register ("setSampleIsDifferenceSample", "(Z)V", "GetSetSampleIsDifferenceSample_ZHandler")]
+            set {
+                if (id_setSampleIsDifferenceSample_Z == IntPtr.Zero)
+                    id_setSampleIsDifferenceSample_Z = JNIEnv.GetMethodID (class_ref, "setSampleIsDifferenceSample", "(Z)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setSampleIsDifferenceSample_Z, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleIsDifferenceSample", "(Z)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate cb_getSamplePaddingValue;
@@ -578,6 +660,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 }
                 finally
                 {
+                }
+            }
+            [Register ("setSamplePaddingValue", "(I)V", "GetSetSamplePaddingValue_IHandler")]
+            set {
+                if (id_setSamplePaddingValue_I == IntPtr.Zero)
+                    id_setSamplePaddingValue_I = JNIEnv.GetMethodID (class_ref, "setSamplePaddingValue", "(I)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setSamplePaddingValue_I, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSamplePaddingValue", "(I)V"), new JValue (value));
+                } finally {
                 }
             }
         }

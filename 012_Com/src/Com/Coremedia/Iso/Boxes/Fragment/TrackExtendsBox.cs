@@ -187,6 +187,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 } finally {
                 }
             }
+            [Register ("setDefaultSampleDescriptionIndex", "(J)V", "GetSetDefaultSampleDescriptionIndex_JHandler")]
+            set {
+                if (id_setDefaultSampleDescriptionIndex_J == IntPtr.Zero)
+                    id_setDefaultSampleDescriptionIndex_J = JNIEnv.GetMethodID (class_ref, "setDefaultSampleDescriptionIndex", "(J)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setDefaultSampleDescriptionIndex_J, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultSampleDescriptionIndex", "(J)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate cb_getDefaultSampleDuration;
@@ -237,6 +249,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                         return JNIEnv.CallLongMethod (Handle, id_getDefaultSampleDuration);
                     else
                         return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDefaultSampleDuration", "()J"));
+                } finally {
+                }
+            }
+            [Register ("setDefaultSampleDuration", "(J)V", "GetSetDefaultSampleDuration_JHandler")]
+            set {
+                if (id_setDefaultSampleDuration_J == IntPtr.Zero)
+                    id_setDefaultSampleDuration_J = JNIEnv.GetMethodID (class_ref, "setDefaultSampleDuration", "(J)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setDefaultSampleDuration_J, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultSampleDuration", "(J)V"), new JValue (value));
                 } finally {
                 }
             }
@@ -302,6 +326,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                         return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.SampleFlags> (JNIEnv.CallObjectMethod (Handle, id_getDefaultSampleFlags), JniHandleOwnership.TransferLocalRef);
                     else
                         return global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Fragment.SampleFlags> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDefaultSampleFlags", "()Lcom/coremedia/iso/boxes/fragment/SampleFlags;")), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                }
+            }
+            [Register ("setDefaultSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V", "GetSetDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_Handler")]
+            set {
+                if (id_setDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ == IntPtr.Zero)
+                    id_setDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_ = JNIEnv.GetMethodID (class_ref, "setDefaultSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setDefaultSampleFlags_Lcom_coremedia_iso_boxes_fragment_SampleFlags_, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultSampleFlags", "(Lcom/coremedia/iso/boxes/fragment/SampleFlags;)V"), new JValue (value));
                 } finally {
                 }
             }
@@ -395,6 +431,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                 } finally {
                 }
             }
+            [Register ("setDefaultSampleSize", "(J)V", "GetSetDefaultSampleSize_JHandler")]
+            set {
+                if (id_setDefaultSampleSize_J == IntPtr.Zero)
+                    id_setDefaultSampleSize_J = JNIEnv.GetMethodID (class_ref, "setDefaultSampleSize", "(J)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setDefaultSampleSize_J, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultSampleSize", "(J)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate cb_getTrackId;
@@ -445,6 +493,18 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
                         return JNIEnv.CallLongMethod (Handle, id_getTrackId);
                     else
                         return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTrackId", "()J"));
+                } finally {
+                }
+            }
+            [Register ("setTrackId", "(J)V", "GetSetTrackId_JHandler")]
+            set {
+                if (id_setTrackId_J == IntPtr.Zero)
+                    id_setTrackId_J = JNIEnv.GetMethodID (class_ref, "setTrackId", "(J)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setTrackId_J, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTrackId", "(J)V"), new JValue (value));
                 } finally {
                 }
             }

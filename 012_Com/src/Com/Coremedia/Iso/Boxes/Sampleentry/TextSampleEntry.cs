@@ -830,6 +830,26 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			if (p0 != null)
 				JNIEnv.CopyArray (p0, native_p0);
 		}
+
+		static IntPtr id_setBackgroundColorRgba_arrayI;
+		[Register ("setBackgroundColorRgba", "([I)V", "GetSetBackgroundColorRgba_arrayIHandler")]
+		public virtual unsafe void SetBackgroundColorRgba (int[] p0)
+		{
+			if (id_setBackgroundColorRgba_arrayI == IntPtr.Zero)
+				id_setBackgroundColorRgba_arrayI = JNIEnv.GetMethodID (class_ref, "setBackgroundColorRgba", "([I)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setBackgroundColorRgba_arrayI, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBackgroundColorRgba", "([I)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
 #pragma warning restore 0169
 
 		/// <summary>
@@ -849,6 +869,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetBoxRecord (p0);
+		}
+
+		static IntPtr id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_;
+		[Register ("setBoxRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$BoxRecord;)V", "GetSetBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_Handler")]
+		public virtual unsafe void SetBoxRecord (global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord p0)
+		{
+			if (id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_ == IntPtr.Zero)
+				id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_ = JNIEnv.GetMethodID (class_ref, "setBoxRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$BoxRecord;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBoxRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$BoxRecord;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
@@ -870,6 +905,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetStyleRecord (p0);
 		}
+
+		static IntPtr id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_;
+		[Register ("setStyleRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$StyleRecord;)V", "GetSetStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_Handler")]
+		public virtual unsafe void SetStyleRecord (global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord p0)
+		{
+			if (id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_ == IntPtr.Zero)
+				id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_ = JNIEnv.GetMethodID (class_ref, "setStyleRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$StyleRecord;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStyleRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$StyleRecord;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		/// <summary>
@@ -890,6 +940,23 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			// A null Java string arrives as a null managed string.
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetType (p0);
+		}
+
+		static IntPtr id_setType_Ljava_lang_String_;
+		[Register ("setType", "(Ljava/lang/String;)V", "GetSetType_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetType (string p0)
+		{
+			if (id_setType_Ljava_lang_String_ == IntPtr.Zero)
+				id_setType_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setType", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setType_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setType", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 #pragma warning restore 0169
 
@@ -1013,6 +1080,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.GetContent (p0);
 			}
+
+			static IntPtr id_getContent_Ljava_nio_ByteBuffer_;
+			[Register ("getContent", "(Ljava/nio/ByteBuffer;)V", "GetGetContent_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void GetContent (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_getContent_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_getContent_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "getContent", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_getContent_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContent", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
+			}
 #pragma warning restore 0169
 
 			static Delegate cb_parse_Ljava_nio_ByteBuffer_;
@@ -1033,6 +1115,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.Parse (p0);
+			}
+
+			static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+			[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
 			}
 #pragma warning restore 0169
 
@@ -1146,6 +1243,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.GetContent (p0);
 			}
+
+			static IntPtr id_getContent_Ljava_nio_ByteBuffer_;
+			[Register ("getContent", "(Ljava/nio/ByteBuffer;)V", "GetGetContent_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void GetContent (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_getContent_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_getContent_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "getContent", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_getContent_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContent", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
+			}
 #pragma warning restore 0169
 
 			static Delegate cb_parse_Ljava_nio_ByteBuffer_;
@@ -1166,6 +1278,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.Parse (p0);
+			}
+
+			static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+			[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
 			}
 #pragma warning restore 0169
 

@@ -686,6 +686,20 @@ public partial class CencEncryptingTrackImpl : global::Java.Lang.Object {
 		bool __ret = __this.IsClearNal (p0);
 		return __ret;
 	}
+
+	[Register ("isClearNal", "(Ljava/nio/ByteBuffer;)Z", "GetIsClearNal_Ljava_nio_ByteBuffer_Handler")]
+	public virtual unsafe bool IsClearNal (global::Java.Nio.ByteBuffer p0)
+	{
+		if (id_isClearNal_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+			id_isClearNal_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "isClearNal", "(Ljava/nio/ByteBuffer;)Z");
+		try {
+			if (GetType () == ThresholdType)
+				return JNIEnv.CallBooleanMethod (Handle, id_isClearNal_Ljava_nio_ByteBuffer_, new JValue (p0));
+			else
+				return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isClearNal", "(Ljava/nio/ByteBuffer;)Z"), new JValue (p0));
+		} finally {
+		}
+	}
 #pragma warning restore 0169
 }
 }

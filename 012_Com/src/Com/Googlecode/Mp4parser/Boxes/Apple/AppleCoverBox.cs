@@ -205,6 +205,25 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			if (p0 != null)
 				JNIEnv.CopyArray (p0, native_p0);
 		}
+
+		[Register ("setJpg", "([B)V", "GetSetJpg_arrayBHandler")]
+		public virtual unsafe void SetJpg (byte[] p0)
+		{
+			if (id_setJpg_arrayB == IntPtr.Zero)
+				id_setJpg_arrayB = JNIEnv.GetMethodID (class_ref, "setJpg", "([B)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setJpg_arrayB, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setJpg", "([B)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_setJpg_arrayB;
@@ -227,6 +246,25 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			// Java array unless the argument is null.
 			if (p0 != null)
 				JNIEnv.CopyArray (p0, native_p0);
+		}
+
+		[Register ("setPng", "([B)V", "GetSetPng_arrayBHandler")]
+		public virtual unsafe void SetPng (byte[] p0)
+		{
+			if (id_setPng_arrayB == IntPtr.Zero)
+				id_setPng_arrayB = JNIEnv.GetMethodID (class_ref, "setPng", "([B)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setPng_arrayB, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPng", "([B)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
 		}
 #pragma warning restore 0169
 

@@ -397,6 +397,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.ParseDataLength4ccTypeCountryLanguageAndReturnRest (p0));
 			return __ret;
 		}
+
+		[Register ("parseDataLength4ccTypeCountryLanguageAndReturnRest", "(Ljava/nio/ByteBuffer;)Ljava/nio/ByteBuffer;", "GetParseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_Handler")]
+		protected virtual unsafe global::Java.Nio.ByteBuffer ParseDataLength4ccTypeCountryLanguageAndReturnRest (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parseDataLength4ccTypeCountryLanguageAndReturnRest", "(Ljava/nio/ByteBuffer;)Ljava/nio/ByteBuffer;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallObjectMethod (Handle, id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseDataLength4ccTypeCountryLanguageAndReturnRest", "(Ljava/nio/ByteBuffer;)Ljava/nio/ByteBuffer;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_;
@@ -439,6 +453,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			global::Com.Googlecode.Mp4parser.Boxes.Apple.AppleDataBox __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Boxes.Apple.AppleDataBox> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.WriteDataLength4ccTypeCountryLanguage (p0);
+		}
+
+		[Register ("writeDataLength4ccTypeCountryLanguage", "(Ljava/nio/ByteBuffer;)V", "GetWriteDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_Handler")]
+		protected virtual unsafe void WriteDataLength4ccTypeCountryLanguage (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_writeDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_writeDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "writeDataLength4ccTypeCountryLanguage", "(Ljava/nio/ByteBuffer;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_writeDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeDataLength4ccTypeCountryLanguage", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 

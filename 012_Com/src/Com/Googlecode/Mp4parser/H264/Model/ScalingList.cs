@@ -126,6 +126,20 @@ namespace Com.Googlecode.Mp4parser.H264.Model {
 			Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter p0 = global::Java.Lang.Object.GetObject<Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.Write (p0);
 		}
+
+		[Register ("write", "(Lcom/googlecode/mp4parser/h264/write/CAVLCWriter;)V", "GetWrite_Lcom_googlecode_mp4parser_h264_write_CAVLCWriter_Handler")]
+		public virtual unsafe void Write (global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter p0)
+		{
+			if (id_write_Lcom_googlecode_mp4parser_h264_write_CAVLCWriter_ == IntPtr.Zero)
+				id_write_Lcom_googlecode_mp4parser_h264_write_CAVLCWriter_ = JNIEnv.GetMethodID (class_ref, "write", "(Lcom/googlecode/mp4parser/h264/write/CAVLCWriter;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_write_Lcom_googlecode_mp4parser_h264_write_CAVLCWriter_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "write", "(Lcom/googlecode/mp4parser/h264/write/CAVLCWriter;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_read_Lcom_googlecode_mp4parser_h264_read_CAVLCReader_I;

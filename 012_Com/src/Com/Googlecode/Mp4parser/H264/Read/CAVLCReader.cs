@@ -81,6 +81,20 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			return JNIEnv.NewArray (__this.Read (p0));
 		}
 
+		[Register ("read", "(I)[I", "GetRead_IHandler")]
+		public virtual unsafe int[] Read (int p0)
+		{
+			if (id_read_I == IntPtr.Zero)
+				id_read_I = JNIEnv.GetMethodID (class_ref, "read", "(I)[I");
+			try {
+				if (GetType () == ThresholdType)
+					return (int[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_read_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef, typeof (int));
+				else
+					return (int[]) JNIEnv.GetArray (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "read", "(I)[I"), new JValue (p0)), JniHandleOwnership.TransferLocalRef, typeof (int));
+			} finally {
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readAE' and count(parameter)=0]"
 		static Delegate cb_readAE;
 		static IntPtr id_readAE;
@@ -182,6 +196,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			return __ret;
 		}
 
+		[Register ("readBool", "(Ljava/lang/String;)Z", "GetReadBool_Ljava_lang_String_Handler")]
+		public virtual unsafe bool ReadBool (string p0)
+		{
+			if (id_readBool_Ljava_lang_String_ == IntPtr.Zero)
+				id_readBool_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readBool", "(Ljava/lang/String;)Z");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod (Handle, id_readBool_Ljava_lang_String_, new JValue (native_p0));
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readBool", "(Ljava/lang/String;)Z"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readCE' and count(parameter)=2 and parameter[1][@type='com.googlecode.mp4parser.h264.BTree'] and parameter[2][@type='java.lang.String']]"
 		static Delegate cb_readCE_Lcom_googlecode_mp4parser_h264_BTree_Ljava_lang_String_;
 		static IntPtr id_readCE_Lcom_googlecode_mp4parser_h264_BTree_Ljava_lang_String_;
@@ -206,6 +236,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			return __ret;
 		}
 
+		[Register ("readCE", "(Lcom/googlecode/mp4parser/h264/BTree;Ljava/lang/String;)Ljava/lang/Object;", "GetReadCE_Lcom_googlecode_mp4parser_h264_BTree_Ljava_lang_String_Handler")]
+		public virtual unsafe global::Java.Lang.Object ReadCE (global::Com.Googlecode.Mp4parser.H264.BTree p0, string p1)
+		{
+			if (id_readCE_Lcom_googlecode_mp4parser_h264_BTree_Ljava_lang_String_ == IntPtr.Zero)
+				id_readCE_Lcom_googlecode_mp4parser_h264_BTree_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readCE", "(Lcom/googlecode/mp4parser/h264/BTree;Ljava/lang/String;)Ljava/lang/Object;");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_readCE_Lcom_googlecode_mp4parser_h264_BTree_Ljava_lang_String_, new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readCE", "(Lcom/googlecode/mp4parser/h264/BTree;Ljava/lang/String;)Ljava/lang/Object;"), new JValue (p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readME' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		static Delegate cb_readME_Ljava_lang_String_;
 		static IntPtr id_readME_Ljava_lang_String_;
@@ -223,6 +269,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			int __ret = __this.ReadME (p0);
 			return __ret;
+		}
+
+		[Register ("readME", "(Ljava/lang/String;)I", "GetReadME_Ljava_lang_String_Handler")]
+		public virtual unsafe int ReadME (string p0)
+		{
+			if (id_readME_Ljava_lang_String_ == IntPtr.Zero)
+				id_readME_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readME", "(Ljava/lang/String;)I");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod (Handle, id_readME_Ljava_lang_String_, new JValue (native_p0));
+				else
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readME", "(Ljava/lang/String;)I"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readNBit' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='java.lang.String']]"
@@ -248,6 +310,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			return __ret;
 		}
 
+		[Register ("readNBit", "(ILjava/lang/String;)J", "GetReadNBit_ILjava_lang_String_Handler")]
+		public virtual unsafe long ReadNBit (int p0, string p1)
+		{
+			if (id_readNBit_ILjava_lang_String_ == IntPtr.Zero)
+				id_readNBit_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readNBit", "(ILjava/lang/String;)J");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallLongMethod (Handle, id_readNBit_ILjava_lang_String_, new JValue (p0), new JValue (native_p1));
+				else
+					return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readNBit", "(ILjava/lang/String;)J"), new JValue (p0), new JValue (native_p1));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readSE' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		static Delegate cb_readSE_Ljava_lang_String_;
 		static IntPtr id_readSE_Ljava_lang_String_;
@@ -271,6 +349,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			return __ret;
 		}
 
+		[Register ("readSE", "(Ljava/lang/String;)I", "GetReadSE_Ljava_lang_String_Handler")]
+		public virtual unsafe int ReadSE (string p0)
+		{
+			if (id_readSE_Ljava_lang_String_ == IntPtr.Zero)
+				id_readSE_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readSE", "(Ljava/lang/String;)I");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod (Handle, id_readSE_Ljava_lang_String_, new JValue (native_p0));
+				else
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readSE", "(Ljava/lang/String;)I"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readTE' and count(parameter)=1 and parameter[1][@type='int']]"
 		static Delegate cb_readTE_I;
 		static IntPtr id_readTE_I;
@@ -289,6 +383,20 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 		{
 			global::Com.Googlecode.Mp4parser.H264.Read.CAVLCReader __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Read.CAVLCReader> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.ReadTE (p0);
+		}
+
+		[Register ("readTE", "(I)I", "GetReadTE_IHandler")]
+		public virtual unsafe int ReadTE (int p0)
+		{
+			if (id_readTE_I == IntPtr.Zero)
+				id_readTE_I = JNIEnv.GetMethodID (class_ref, "readTE", "(I)I");
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod (Handle, id_readTE_I, new JValue (p0));
+				else
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readTE", "(I)I"), new JValue (p0));
+			} finally {
+			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readTrailingBits' and count(parameter)=0]"
@@ -353,6 +461,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			return __ret;
 		}
 
+		[Register ("readU", "(ILjava/lang/String;)I", "GetReadU_ILjava_lang_String_Handler")]
+		public virtual unsafe int ReadU (int p0, string p1)
+		{
+			if (id_readU_ILjava_lang_String_ == IntPtr.Zero)
+				id_readU_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readU", "(ILjava/lang/String;)I");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod (Handle, id_readU_ILjava_lang_String_, new JValue (p0), new JValue (native_p1));
+				else
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readU", "(ILjava/lang/String;)I"), new JValue (p0), new JValue (native_p1));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readUE' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		static Delegate cb_readUE_Ljava_lang_String_;
 		static IntPtr id_readUE_Ljava_lang_String_;
@@ -376,6 +500,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			return __ret;
 		}
 
+		[Register ("readUE", "(Ljava/lang/String;)I", "GetReadUE_Ljava_lang_String_Handler")]
+		public virtual unsafe int ReadUE (string p0)
+		{
+			if (id_readUE_Ljava_lang_String_ == IntPtr.Zero)
+				id_readUE_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readUE", "(Ljava/lang/String;)I");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod (Handle, id_readUE_Ljava_lang_String_, new JValue (native_p0));
+				else
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readUE", "(Ljava/lang/String;)I"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.read']/class[@name='CAVLCReader']/method[@name='readZeroBitCount' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		static Delegate cb_readZeroBitCount_Ljava_lang_String_;
 		static IntPtr id_readZeroBitCount_Ljava_lang_String_;
@@ -397,6 +537,22 @@ namespace Com.Googlecode.Mp4parser.H264.Read {
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			int __ret = __this.ReadZeroBitCount (p0);
 			return __ret;
+		}
+
+		[Register ("readZeroBitCount", "(Ljava/lang/String;)I", "GetReadZeroBitCount_Ljava_lang_String_Handler")]
+		public virtual unsafe int ReadZeroBitCount (string p0)
+		{
+			if (id_readZeroBitCount_Ljava_lang_String_ == IntPtr.Zero)
+				id_readZeroBitCount_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "readZeroBitCount", "(Ljava/lang/String;)I");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod (Handle, id_readZeroBitCount_Ljava_lang_String_, new JValue (native_p0));
+				else
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "readZeroBitCount", "(Ljava/lang/String;)I"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 	}

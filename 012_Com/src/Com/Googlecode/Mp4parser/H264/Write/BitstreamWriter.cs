@@ -100,6 +100,20 @@ namespace Com.Googlecode.Mp4parser.H264.Write {
 			__this.Write1Bit (p0);
 		}
 
+		[Register ("write1Bit", "(I)V", "GetWrite1Bit_IHandler")]
+		public virtual unsafe void Write1Bit (int p0)
+		{
+			if (id_write1Bit_I == IntPtr.Zero)
+				id_write1Bit_I = JNIEnv.GetMethodID (class_ref, "write1Bit", "(I)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_write1Bit_I, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "write1Bit", "(I)V"), new JValue (p0));
+			} finally {
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.write']/class[@name='BitstreamWriter']/method[@name='writeByte' and count(parameter)=1 and parameter[1][@type='int']]"
 		static Delegate cb_writeByte_I;
 		static IntPtr id_writeByte_I;
@@ -118,6 +132,20 @@ namespace Com.Googlecode.Mp4parser.H264.Write {
 		{
 			global::Com.Googlecode.Mp4parser.H264.Write.BitstreamWriter __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Write.BitstreamWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.WriteByte (p0);
+		}
+
+		[Register ("writeByte", "(I)V", "GetWriteByte_IHandler")]
+		public virtual unsafe void WriteByte (int p0)
+		{
+			if (id_writeByte_I == IntPtr.Zero)
+				id_writeByte_I = JNIEnv.GetMethodID (class_ref, "writeByte", "(I)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_writeByte_I, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeByte", "(I)V"), new JValue (p0));
+			} finally {
+			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.write']/class[@name='BitstreamWriter']/method[@name='writeNBit' and count(parameter)=2 and parameter[1][@type='long'] and parameter[2][@type='int']]"
@@ -139,6 +167,20 @@ namespace Com.Googlecode.Mp4parser.H264.Write {
 		{
 			global::Com.Googlecode.Mp4parser.H264.Write.BitstreamWriter __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Write.BitstreamWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.WriteNBit (p0, p1);
+		}
+
+		[Register ("writeNBit", "(JI)V", "GetWriteNBit_JIHandler")]
+		public virtual unsafe void WriteNBit (long p0, int p1)
+		{
+			if (id_writeNBit_JI == IntPtr.Zero)
+				id_writeNBit_JI = JNIEnv.GetMethodID (class_ref, "writeNBit", "(JI)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_writeNBit_JI, new JValue (p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeNBit", "(JI)V"), new JValue (p0), new JValue (p1));
+			} finally {
+			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.h264.write']/class[@name='BitstreamWriter']/method[@name='writeRemainingZero' and count(parameter)=0]"

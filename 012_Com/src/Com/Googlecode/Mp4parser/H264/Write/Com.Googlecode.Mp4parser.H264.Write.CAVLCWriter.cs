@@ -76,6 +76,23 @@ namespace Com.Googlecode.Mp4parser.H264.Write
             string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
             __this.WriteBool (p0, p1);
         }
+
+        static IntPtr id_writeBool_Z_Ljava_lang_String_;
+        [Register ("writeBool_", "(ZLjava/lang/String;)V", "GetWriteBool_ZLjava_lang_String_Handler")]
+        public virtual unsafe void WriteBool (bool p0, string p1)
+        {
+            if (id_writeBool_Z_Ljava_lang_String_ == IntPtr.Zero)
+                id_writeBool_Z_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "writeBool_", "(ZLjava/lang/String;)V");
+            IntPtr native_p1 = JNIEnv.NewString (p1);
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_writeBool_Z_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeBool_", "(ZLjava/lang/String;)V"), new JValue (p0), new JValue (native_p1));
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p1);
+            }
+        }
 #pragma warning restore 0169
 
         static IntPtr id_writeBool_ZLjava_lang_String_;
@@ -99,6 +116,22 @@ namespace Com.Googlecode.Mp4parser.H264.Write
             string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
             __this.WriteNBit (p0, p1, p2);
         }
+
+        [Register ("writeNBit", "(JILjava/lang/String;)V", "GetWriteNBit_JILjava_lang_String_Handler")]
+        public virtual unsafe void WriteNBit (long p0, int p1, string p2)
+        {
+            if (id_writeNBit_JILjava_lang_String_ == IntPtr.Zero)
+                id_writeNBit_JILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "writeNBit", "(JILjava/lang/String;)V");
+            IntPtr native_p2 = JNIEnv.NewString (p2);
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_writeNBit_JILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeNBit", "(JILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p2);
+            }
+        }
 #pragma warning restore 0169
 
         static IntPtr id_writeNBit_JILjava_lang_String_;
@@ -121,6 +154,22 @@ namespace Com.Googlecode.Mp4parser.H264.Write
             global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
             __this.WriteSE (p0, p1);
+        }
+
+        [Register ("writeSE", "(ILjava/lang/String;)V", "GetWriteSE_ILjava_lang_String_Handler")]
+        public virtual unsafe void WriteSE (int p0, string p1)
+        {
+            if (id_writeSE_ILjava_lang_String_ == IntPtr.Zero)
+                id_writeSE_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "writeSE", "(ILjava/lang/String;)V");
+            IntPtr native_p1 = JNIEnv.NewString (p1);
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_writeSE_ILjava_lang_String_, new JValue (p0), new JValue (native_p1));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeSE", "(ILjava/lang/String;)V"), new JValue (p0), new JValue (native_p1));
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p1);
+            }
         }
 #pragma warning restore 0169
 
@@ -217,6 +266,20 @@ namespace Com.Googlecode.Mp4parser.H264.Write
             global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             __this.WriteU (p0, p1);
         }
+
+        [Register ("writeU", "(II)V", "GetWriteU_IIHandler")]
+        public virtual unsafe void WriteU (int p0, int p1)
+        {
+            if (id_writeU_II == IntPtr.Zero)
+                id_writeU_II = JNIEnv.GetMethodID (class_ref, "writeU", "(II)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_writeU_II, new JValue (p0), new JValue (p1));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeU", "(II)V"), new JValue (p0), new JValue (p1));
+            } finally {
+            }
+        }
 #pragma warning restore 0169
 
         static IntPtr id_writeU_II;
@@ -235,6 +298,22 @@ namespace Com.Googlecode.Mp4parser.H264.Write
             global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
             __this.WriteU (p0, p1, p2);
+        }
+
+        [Register ("writeU", "(IILjava/lang/String;)V", "GetWriteU_IILjava_lang_String_Handler")]
+        public virtual unsafe void WriteU (int p0, int p1, string p2)
+        {
+            if (id_writeU_IILjava_lang_String_ == IntPtr.Zero)
+                id_writeU_IILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "writeU", "(IILjava/lang/String;)V");
+            IntPtr native_p2 = JNIEnv.NewString (p2);
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_writeU_IILjava_lang_String_, new JValue (p0), new JValue (p1), new JValue (native_p2));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeU", "(IILjava/lang/String;)V"), new JValue (p0), new JValue (p1), new JValue (native_p2));
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p2);
+            }
         }
 #pragma warning restore 0169
 
@@ -258,6 +337,20 @@ namespace Com.Googlecode.Mp4parser.H264.Write
             global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             __this.WriteUE (p0);
         }
+
+        [Register ("writeUE", "(I)V", "GetWriteUE_IHandler")]
+        public virtual unsafe void WriteUE (int p0)
+        {
+            if (id_writeUE_I == IntPtr.Zero)
+                id_writeUE_I = JNIEnv.GetMethodID (class_ref, "writeUE", "(I)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_writeUE_I, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeUE", "(I)V"), new JValue (p0));
+            } finally {
+            }
+        }
 #pragma warning restore 0169
 
         static IntPtr id_writeUE_I;
@@ -276,6 +369,22 @@ namespace Com.Googlecode.Mp4parser.H264.Write
             global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Write.CAVLCWriter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
             __this.WriteUE (p0, p1);
+        }
+
+        [Register ("writeUE", "(ILjava/lang/String;)V", "GetWriteUE_ILjava_lang_String_Handler")]
+        public virtual unsafe void WriteUE (int p0, string p1)
+        {
+            if (id_writeUE_ILjava_lang_String_ == IntPtr.Zero)
+                id_writeUE_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "writeUE", "(ILjava/lang/String;)V");
+            IntPtr native_p1 = JNIEnv.NewString (p1);
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_writeUE_ILjava_lang_String_, new JValue (p0), new JValue (native_p1));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeUE", "(ILjava/lang/String;)V"), new JValue (p0), new JValue (native_p1));
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p1);
+            }
         }
 #pragma warning restore 0169
 

@@ -390,7 +390,8 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.H265 {
 		}
 
 		/// <summary>
-		/// These IDs are declared but are never assigned or read in this file.
+		/// The getNalUnitHeader and main IDs are never assigned or read in this file; WrapUp resolves
+		/// its own on first use.
 		/// </summary>
 		static IntPtr id_getNalUnitHeader_Ljava_nio_ByteBuffer_;
 		static IntPtr id_main_arrayLjava_lang_String_;
@@ -429,6 +430,32 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.H265 {
 				JNIEnv.CopyArray (p1, native_p1);
 			if (p2 != null)
 				JNIEnv.CopyArray (p2, native_p2);
+		}
+
+		[Register ("wrapUp", "(Ljava/util/List;[Z[Z)V", "GetWrapUp_Ljava_util_List_arrayZarrayZHandler")]
+		public virtual unsafe void WrapUp (global::System.Collections.Generic.IList<global::Java.Nio.ByteBuffer> p0, bool[] p1, bool[] p2)
+		{
+			if (id_wrapUp_Ljava_util_List_arrayZarrayZ == IntPtr.Zero)
+				id_wrapUp_Ljava_util_List_arrayZarrayZ = JNIEnv.GetMethodID (class_ref, "wrapUp", "(Ljava/util/List;[Z[Z)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Java.Nio.ByteBuffer>.ToLocalJniHandle (p0);
+			IntPtr native_p1 = JNIEnv.NewArray (p1);
+			IntPtr native_p2 = JNIEnv.NewArray (p2);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_wrapUp_Ljava_util_List_arrayZarrayZ, new JValue (native_p0), new JValue (native_p1), new JValue (native_p2));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "wrapUp", "(Ljava/util/List;[Z[Z)V"), new JValue (native_p0), new JValue (native_p1), new JValue (native_p2));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				if (p1 != null) {
+					JNIEnv.CopyArray (native_p1, p1);
+					JNIEnv.DeleteLocalRef (native_p1);
+				}
+				if (p2 != null) {
+					JNIEnv.CopyArray (native_p2, p2);
+					JNIEnv.DeleteLocalRef (native_p2);
+				}
+			}
 		}
 		#pragma warning restore 0169
 

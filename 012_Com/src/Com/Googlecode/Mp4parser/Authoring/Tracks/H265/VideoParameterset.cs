@@ -91,6 +91,20 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.H265
 			var p1 = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.H264.Read.CAVLCReader> (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.Profile_tier_level (p0, p1);
 		}
+
+		[Register ("profile_tier_level", "(ILcom/googlecode/mp4parser/h264/read/CAVLCReader;)V", "GetProfile_tier_level_ILcom_googlecode_mp4parser_h264_read_CAVLCReader_Handler")]
+		public virtual unsafe void Profile_tier_level (int p0, global::Com.Googlecode.Mp4parser.H264.Read.CAVLCReader p1)
+		{
+			if (id_profile_tier_level_ILcom_googlecode_mp4parser_h264_read_CAVLCReader_ == IntPtr.Zero)
+				id_profile_tier_level_ILcom_googlecode_mp4parser_h264_read_CAVLCReader_ = JNIEnv.GetMethodID (class_ref, "profile_tier_level", "(ILcom/googlecode/mp4parser/h264/read/CAVLCReader;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_profile_tier_level_ILcom_googlecode_mp4parser_h264_read_CAVLCReader_, new JValue (p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "profile_tier_level", "(ILcom/googlecode/mp4parser/h264/read/CAVLCReader;)V"), new JValue (p0), new JValue (p1));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_profile_tier_level_ILcom_googlecode_mp4parser_h264_read_CAVLCReader_;

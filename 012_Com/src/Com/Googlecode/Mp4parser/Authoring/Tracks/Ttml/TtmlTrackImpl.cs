@@ -216,6 +216,22 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Ttml
 			global::System.Collections.Generic.IList<global::Org.W3c.Dom.IDocument> p0 = global::Android.Runtime.JavaList<global::Org.W3c.Dom.IDocument>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.ExtractLanguage (p0);
 		}
+
+		[Register ("extractLanguage", "(Ljava/util/List;)V", "GetExtractLanguage_Ljava_util_List_Handler")]
+		protected virtual unsafe void ExtractLanguage (global::System.Collections.Generic.IList<global::Org.W3c.Dom.IDocument> p0)
+		{
+			if (id_extractLanguage_Ljava_util_List_ == IntPtr.Zero)
+				id_extractLanguage_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "extractLanguage", "(Ljava/util/List;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Org.W3c.Dom.IDocument>.ToLocalJniHandle (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_extractLanguage_Ljava_util_List_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "extractLanguage", "(Ljava/util/List;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_extractLanguage_Ljava_util_List_;
@@ -236,6 +252,20 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Ttml
 			IntPtr __ret = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (__this.ExtractMimeTypes (p0));
 			return __ret;
 		}
+
+		[Register ("extractMimeTypes", "(Lorg/w3c/dom/Document;)Ljava/util/List;", "GetExtractMimeTypes_Lorg_w3c_dom_Document_Handler")]
+		protected virtual unsafe global::System.Collections.Generic.IList<string> ExtractMimeTypes (global::Org.W3c.Dom.IDocument p0)
+		{
+			if (id_extractMimeTypes_Lorg_w3c_dom_Document_ == IntPtr.Zero)
+				id_extractMimeTypes_Lorg_w3c_dom_Document_ = JNIEnv.GetMethodID (class_ref, "extractMimeTypes", "(Lorg/w3c/dom/Document;)Ljava/util/List;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Android.Runtime.JavaList<string>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_extractMimeTypes_Lorg_w3c_dom_Document_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Android.Runtime.JavaList<string>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "extractMimeTypes", "(Lorg/w3c/dom/Document;)Ljava/util/List;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_extractMimeTypes_Lorg_w3c_dom_Document_;
@@ -255,6 +285,20 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Ttml
 			global::Org.W3c.Dom.IDocument p0 = global::Java.Lang.Object.GetObject<global::Org.W3c.Dom.IDocument> (native_p0, JniHandleOwnership.DoNotTransfer);
 			long __ret = __this.FirstTimestamp (p0);
 			return __ret;
+		}
+
+		[Register ("firstTimestamp", "(Lorg/w3c/dom/Document;)J", "GetFirstTimestamp_Lorg_w3c_dom_Document_Handler")]
+		protected virtual unsafe long FirstTimestamp (global::Org.W3c.Dom.IDocument p0)
+		{
+			if (id_firstTimestamp_Lorg_w3c_dom_Document_ == IntPtr.Zero)
+				id_firstTimestamp_Lorg_w3c_dom_Document_ = JNIEnv.GetMethodID (class_ref, "firstTimestamp", "(Lorg/w3c/dom/Document;)J");
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallLongMethod (Handle, id_firstTimestamp_Lorg_w3c_dom_Document_, new JValue (p0));
+				else
+					return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "firstTimestamp", "(Lorg/w3c/dom/Document;)J"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
@@ -311,6 +355,20 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks.Ttml
 			global::Org.W3c.Dom.IDocument p0 = global::Java.Lang.Object.GetObject<global::Org.W3c.Dom.IDocument> (native_p0, JniHandleOwnership.DoNotTransfer);
 			long __ret = __this.LastTimestamp (p0);
 			return __ret;
+		}
+
+		[Register ("lastTimestamp", "(Lorg/w3c/dom/Document;)J", "GetLastTimestamp_Lorg_w3c_dom_Document_Handler")]
+		protected virtual unsafe long LastTimestamp (global::Org.W3c.Dom.IDocument p0)
+		{
+			if (id_lastTimestamp_Lorg_w3c_dom_Document_ == IntPtr.Zero)
+				id_lastTimestamp_Lorg_w3c_dom_Document_ = JNIEnv.GetMethodID (class_ref, "lastTimestamp", "(Lorg/w3c/dom/Document;)J");
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallLongMethod (Handle, id_lastTimestamp_Lorg_w3c_dom_Document_, new JValue (p0));
+				else
+					return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "lastTimestamp", "(Lorg/w3c/dom/Document;)J"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 

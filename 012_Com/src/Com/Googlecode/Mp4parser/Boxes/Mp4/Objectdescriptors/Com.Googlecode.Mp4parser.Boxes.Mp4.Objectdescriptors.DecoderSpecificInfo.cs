@@ -82,6 +82,21 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors
 			__this.ParseDetail (p0);
 		}
 
+		static IntPtr id_parseDetail_Ljava_nio_ByteBuffer_;
+		[Register ("parseDetail", "(Ljava/nio/ByteBuffer;)V", "GetParseDetail_Ljava_nio_ByteBuffer_Handler")]
+		public virtual unsafe void ParseDetail (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parseDetail_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parseDetail_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parseDetail", "(Ljava/nio/ByteBuffer;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_parseDetail_Ljava_nio_ByteBuffer_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseDetail", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+			} finally {
+			}
+		}
+
 		static Delegate cb_serialize;
 		static Delegate GetSerializeHandler ()
 		{
@@ -134,6 +149,26 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors
 			// SetData makes to the contents visible to the Java caller.
 			if (p0 != null)
 				JNIEnv.CopyArray (p0, native_p0);
+		}
+
+		static IntPtr id_setData_arrayB;
+		[Register ("setData", "([B)V", "GetSetData_arrayBHandler")]
+		public virtual unsafe void SetData (byte[] p0)
+		{
+			if (id_setData_arrayB == IntPtr.Zero)
+				id_setData_arrayB = JNIEnv.GetMethodID (class_ref, "setData", "([B)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setData_arrayB, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setData", "([B)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
 		}
 	}
 }

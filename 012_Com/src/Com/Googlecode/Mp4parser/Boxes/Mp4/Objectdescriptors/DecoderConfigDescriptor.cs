@@ -659,6 +659,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.ParseDetail (p0);
 		}
+
+		[Register ("parseDetail", "(Ljava/nio/ByteBuffer;)V", "GetParseDetail_Ljava_nio_ByteBuffer_Handler")]
+		public virtual unsafe void ParseDetail (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parseDetail_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parseDetail_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parseDetail", "(Ljava/nio/ByteBuffer;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_parseDetail_Ljava_nio_ByteBuffer_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseDetail", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_parseDetail_Ljava_nio_ByteBuffer_;

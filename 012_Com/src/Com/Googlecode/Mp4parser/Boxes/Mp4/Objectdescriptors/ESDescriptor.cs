@@ -970,6 +970,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			// bytes.
 			__this.ParseDetail (p0);
 		}
+
+		[Register ("parseDetail", "(Ljava/nio/ByteBuffer;)V", "GetParseDetail_Ljava_nio_ByteBuffer_Handler")]
+		public virtual unsafe void ParseDetail (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parseDetail_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parseDetail_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parseDetail", "(Ljava/nio/ByteBuffer;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_parseDetail_Ljava_nio_ByteBuffer_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseDetail", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_parseDetail_Ljava_nio_ByteBuffer_;
@@ -1029,6 +1043,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 			global::Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors.ESDescriptor __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors.ESDescriptor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetoCREsId (p0);
 		}
+
+		[Register ("setoCREsId", "(I)V", "GetSetoCREsId_IHandler")]
+		public virtual unsafe void SetoCREsId (int p0)
+		{
+			if (id_setoCREsId_I == IntPtr.Zero)
+				id_setoCREsId_I = JNIEnv.GetMethodID (class_ref, "setoCREsId", "(I)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setoCREsId_I, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setoCREsId", "(I)V"), new JValue (p0));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_setoCREsId_I;
@@ -1049,6 +1077,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors {
 		{
 			global::Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors.ESDescriptor __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Boxes.Mp4.Objectdescriptors.ESDescriptor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetoCRstreamFlag (p0);
+		}
+
+		[Register ("setoCRstreamFlag", "(I)V", "GetSetoCRstreamFlag_IHandler")]
+		public virtual unsafe void SetoCRstreamFlag (int p0)
+		{
+			if (id_setoCRstreamFlag_I == IntPtr.Zero)
+				id_setoCRstreamFlag_I = JNIEnv.GetMethodID (class_ref, "setoCRstreamFlag", "(I)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setoCRstreamFlag_I, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setoCRstreamFlag", "(I)V"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
