@@ -27,11 +27,13 @@ namespace Com.Caverock.Androidsvg {
 			static Delegate cb_getSystemLanguage;
 			static Delegate cb_setSystemLanguage_Ljava_util_Set_;
 
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/caverock/androidsvg/SVG$SvgConditionalElement", typeof (SvgConditionalElement));
+
 			/// <summary>
 			/// Native class reference taken from the peer members; it is the same for every
 			/// instance of this type.
 			/// </summary>
-			internal static IntPtr class_ref {
+			internal static new IntPtr class_ref {
 				get { return _members.JniPeerType.PeerReference.Handle; }
 			}
 
@@ -384,6 +386,7 @@ namespace Com.Caverock.Androidsvg {
 		#endregion
 
 		#region SvgConditionalContainer
+		[Register ("com/caverock/androidsvg/SVG$SvgConditionalContainer", DoNotGenerateAcw = true)]
 		public partial class SvgConditionalContainer : SvgElement, ISvgContainer {
 
 			/// <summary>
@@ -391,6 +394,44 @@ namespace Com.Caverock.Androidsvg {
 			/// resolves its native method through this, using the "name.(signature)" ids.
 			/// </summary>
 			static readonly JniPeerMembers _members = new XAPeerMembers ("com/caverock/androidsvg/SVG$SvgConditionalContainer", typeof (SvgConditionalContainer));
+
+			static Delegate cb_getRequiredExtensions;
+			static Delegate cb_setRequiredExtensions_Ljava_lang_String_;
+			static Delegate cb_getRequiredFeatures;
+			static Delegate cb_setRequiredFeatures_Ljava_util_Set_;
+			static Delegate cb_getRequiredFonts;
+			static Delegate cb_setRequiredFonts_Ljava_util_Set_;
+			static Delegate cb_getRequiredFormats;
+			static Delegate cb_setRequiredFormats_Ljava_util_Set_;
+			static Delegate cb_getSystemLanguage;
+			static Delegate cb_setSystemLanguage_Ljava_util_Set_;
+			static Delegate cb_addChild_Ljava_lang_Object_;
+
+			internal static new IntPtr class_ref {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			[System.Diagnostics.DebuggerBrowsable (System.Diagnostics.DebuggerBrowsableState.Never)]
+			[System.ComponentModel.EditorBrowsable (System.ComponentModel.EditorBrowsableState.Never)]
+			public override JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			[System.Diagnostics.DebuggerBrowsable (System.Diagnostics.DebuggerBrowsableState.Never)]
+			[System.ComponentModel.EditorBrowsable (System.ComponentModel.EditorBrowsableState.Never)]
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			[System.Diagnostics.DebuggerBrowsable (System.Diagnostics.DebuggerBrowsableState.Never)]
+			[System.ComponentModel.EditorBrowsable (System.ComponentModel.EditorBrowsableState.Never)]
+			protected override Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			protected SvgConditionalContainer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
 
 			static Delegate GetGetSystemLanguageHandler ()
 			{

@@ -458,6 +458,8 @@ namespace Com.Caverock.Androidsvg {
 
 			protected Length (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+			static readonly JniPeerMembers _members = new XAPeerMembers ("com/caverock/androidsvg/SVG$Length", typeof (Length));
+
 			static Delegate? cb_isNegative;
 #pragma warning disable 0169
 			static Delegate GetIsNegativeHandler ()
@@ -709,6 +711,19 @@ namespace Com.Caverock.Androidsvg {
 				return __this.FloatValueX (renderer);
 			}
 #pragma warning restore 0169
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.caverock.androidsvg']/class[@name='SVG.Length']/method[@name='floatValueX' and count(parameter)=1 and parameter[1][@type='com.caverock.androidsvg.SVGAndroidRenderer']]"
+			[global::Android.Runtime.Register ("floatValueX", "(Lcom/caverock/androidsvg/SVGAndroidRenderer;)F", "GetFloatValueX_Lcom_caverock_androidsvg_SVGAndroidRenderer_Handler")]
+			public virtual unsafe float FloatValueX (global::Com.Caverock.Androidsvg.SVGAndroidRenderer? renderer)
+			{
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (renderer == null ? IntPtr.Zero : ((global::Java.Lang.Object) renderer).Handle);
+					return _members.InstanceMethods.InvokeVirtualSingleMethod ("floatValueX.(Lcom/caverock/androidsvg/SVGAndroidRenderer;)F", this, __args);
+				} finally {
+					global::System.GC.KeepAlive (renderer);
+				}
+			}
 
 			static Delegate? cb_floatValueY_Lcom_caverock_androidsvg_SVGAndroidRenderer_;
 		}
