@@ -1,0 +1,7 @@
+// Stand-in for Plugin.Iconize.IIconModule: an icon font that Iconize.With registers.
+namespace Plugin.Iconize
+{
+    public interface IIconModule
+    {
+    }
+}
