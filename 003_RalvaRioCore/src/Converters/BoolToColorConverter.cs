@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models.Logging;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using Plugin.Permissions;
 using Xamarin.Forms;
 

@@ -10,12 +10,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Akavache;
-using RalvaRio.Core.AutoAuth;
 using RalvaRio.Core.DataProviders;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
@@ -310,7 +309,7 @@ namespace RalvaRio.Core.Services
 
                         if (this.currentUser.IsAuthorized)
                         {
-                            Task.Run(async () => await AutoAuthSingleton.Instance.Start());
+                            Task.Run(async () => await AuthManager.Instance.Start(true));
                         }
 
                         retVal = this.currentUser;
@@ -329,19 +328,18 @@ namespace RalvaRio.Core.Services
         {
             switch (this.currentUser.AuthStatus)
             {
-                case AuthStatus.Valid:
-                case AuthStatus.Unknown:
+                case AuthStatus.Authorized:
                     User userCopy = (rememberPassword) ? this.currentUser : new User();
                     await this.persistenceService.SaveLoggedInUser(userCopy);
                     break;
-                case AuthStatus.Expired:
+                case AuthStatus.NoSessionFound:
                     await this.ReauthorizeUserAsync();
                     break;
-                case AuthStatus.InvalidPassword:
-                case AuthStatus.AccountLocked:
-                case AuthStatus.InvalidUser:
-                case AuthStatus.Unmanaged:
-                case AuthStatus.InvalidEndpoint:
+                case AuthStatus.UserNotFound:
+                case AuthStatus.UserLocked:
+                case AuthStatus.UserInactive:
+                case AuthStatus.DealershipDoesNotHaveProduct:
+                case AuthStatus.RestrictedIP:
                     this.Logout(this.currentUser, false, true);
                     break;
             }
@@ -395,6 +393,8 @@ namespace RalvaRio.Core.Services
 
             return retVal;
         }
+
+        public Task<User> RetrieveUserAsync() => persistenceService.RetrieveLoggedInUser();
 
         public async Task<User> Logout(bool isManualLogout = false)
         {
@@ -545,7 +545,7 @@ namespace RalvaRio.Core.Services
             }
 
             sw.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.POST, queryString, EndpointEventLoggingInfo.EventTypes.End) { ElapsedTime = sw?.Elapsed });
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Post, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = sw?.Elapsed });
 
             return retVal;
         }
@@ -601,7 +601,7 @@ namespace RalvaRio.Core.Services
             }
 
             sw.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.POST, queryString, EndpointEventLoggingInfo.EventTypes.End) { ElapsedTime = sw?.Elapsed });
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Post, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = sw?.Elapsed });
 
             return retVal;
         }

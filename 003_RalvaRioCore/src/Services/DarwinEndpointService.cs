@@ -7,15 +7,14 @@ using System.Text;
 using System.Threading.Tasks;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Models.Darwin;
-using RalvaRio.Core.Models.Options;
+using static RalvaRio.Core.Models.Options;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.Constants.Logging;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.UnityUtils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -105,7 +104,7 @@ namespace RalvaRio.Core.Services
             // This runs on both the success and failure paths. The elapsed time covers the
             // request, the read and the parse.
             stopWatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.FailedResponse)
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime)
             {
                 ElapsedTime = stopWatch?.Elapsed
             });
@@ -162,7 +161,7 @@ namespace RalvaRio.Core.Services
                 LogException(new ExceptionLoggingInfo(e, Logger.CallerFullName(GetType(), nameof(GetAsync)), ExceptionMessages.DarwinDataServiceException));
             }
             stopWatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.FailedResponse)
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime)
             {
                 ElapsedTime = stopWatch?.Elapsed
             });

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using RalvaRio.Util.ServiceInterfaces;
 using RalvaRio.Util.Models.Logging;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models;
 using Newtonsoft.Json;
 

@@ -10,7 +10,7 @@ using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.Models.MediaModels;

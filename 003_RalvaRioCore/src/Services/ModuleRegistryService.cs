@@ -1,6 +1,6 @@
 using RalvaRio.Util.ClassInterfaces;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;

@@ -5,10 +5,8 @@ using Plugin.Connectivity.Abstractions;
 using Xamarin.Forms;
 using System.Net.Http;
 using RalvaRio.Util;
-using RalvaRio.Util.Services;
-using RalvaRio.Util.Helpers.Extensions;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 
 using RalvaRio.Util.ServiceInterfaces;
 using RalvaRio.Util.Models.Logging;

@@ -5,14 +5,12 @@ using Newtonsoft.Json;
 using Xamarin.Essentials;
 using RalvaRio.Util;
 using RalvaRio.Util.Models;
-using RalvaRio.Util.Helpers.Extensions;
 
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json.Converters;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.Services;
 
 using RalvaRio.Util.Models.Security;
 
@@ -359,7 +357,7 @@ namespace RalvaRio.Core.Services
             {
                 string saveValue = JsonConvert.SerializeObject(value);
 
-                var cryptoResult = await securityService.Encrypt(saveValue);
+                var cryptoResult = await securityService.Encrypt(saveValue, false);
                 if (cryptoResult.StatusCode != CryptoResult.StatusCodes.success)
                 {
                     // Thrown only to reach the catch below, so a failed encryption is logged and
@@ -388,7 +386,7 @@ namespace RalvaRio.Core.Services
                     return retVal;
                 }
 
-                var cryptoResult = await securityService.Decrypt(savedValue);
+                var cryptoResult = await securityService.Decrypt(savedValue, false);
                 if (cryptoResult.StatusCode != CryptoResult.StatusCodes.success)
                 {
                     // A failed decrypt is logged and returns null, the same as an absent entry.
@@ -417,7 +415,7 @@ namespace RalvaRio.Core.Services
             {
                 string saveValue = JsonConvert.SerializeObject(value);
 
-                var cryptoResult = await securityService.Encrypt(saveValue);
+                var cryptoResult = await securityService.Encrypt(saveValue, false);
                 if (cryptoResult.StatusCode != CryptoResult.StatusCodes.success)
                 {
                     throw new Exception("The value could not be encrypted.");
@@ -444,7 +442,7 @@ namespace RalvaRio.Core.Services
                     return retVal;
                 }
 
-                var cryptoResult = await securityService.Decrypt(savedValue);
+                var cryptoResult = await securityService.Decrypt(savedValue, false);
                 if (cryptoResult.StatusCode != CryptoResult.StatusCodes.success)
                 {
                     throw new Exception("The value could not be decrypted.");

@@ -332,8 +332,8 @@ namespace RalvaRio.Core.Services
 		}
 
 		/// <summary>
-		/// Always posts with caching disabled. Throws if the call is unsuccessful or returns no
-		/// result. The caller catches and logs the exception.
+		/// Throws if the call is unsuccessful or returns no result. The caller catches and logs the
+		/// exception.
 		/// </summary>
 		private async Task<PushNotification.PushNavigation> GetNavigationDetails(PushNotification pushNotification)
 		{
@@ -341,7 +341,7 @@ namespace RalvaRio.Core.Services
 			{
 				Token = await GetToken(),
 				Notification = pushNotification
-			}, isCachingEnabled: false,
+			},
 			query: new NotificationsQuery { Method = NotificationsQuery.Methods.ByNotificationNavigationRequest });
 
 			var response = await responseTask;

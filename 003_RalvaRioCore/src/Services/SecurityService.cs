@@ -1,7 +1,7 @@
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.Models.Security;
-using RalvaRio.Util.Models.Security.Biometrics;
+using static RalvaRio.Util.Models.Security.Biometrics;
 using RalvaRio.Util.ServiceInterfaces;
 using Newtonsoft.Json;
 using System;
