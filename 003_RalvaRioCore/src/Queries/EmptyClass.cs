@@ -4,9 +4,6 @@ using RalvaRio.Util.Models;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.ServiceInterfaces;
 using FreshMvvm;
-using Torderia.Utilities.Measurement;
-using RalvaRio.Core.Models.QuoteTax.Interfaces;
-using RalvaRio.Core.Models.BRE.Interfaces;
 
 namespace RalvaRio.Core.Queries
 {

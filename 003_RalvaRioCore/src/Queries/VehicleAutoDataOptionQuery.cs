@@ -4,7 +4,6 @@ using RalvaRio.Core.Queries;
 
 using RalvaRio.Util.ServiceInterfaces;
 using FreshMvvm;
-using Torderia.Utilities.Measurement;
 using System.Net.Http;
 
 namespace RalvaRio.Core.Queries

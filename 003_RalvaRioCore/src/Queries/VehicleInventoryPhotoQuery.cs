@@ -3,7 +3,6 @@ using RalvaRio.Core.Models;
 using RalvaRio.Util.ServiceInterfaces;
 
 using FreshMvvm;
-using Torderia.Utilities.Measurement;
 using System.Net.Http;
 
 namespace RalvaRio.Core.Queries

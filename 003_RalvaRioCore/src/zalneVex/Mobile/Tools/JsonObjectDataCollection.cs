@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 using Newtonsoft.Json.Linq;
 
-using RalvaRio.Util.Helpers.ServiceHelper;
+using static RalvaRio.Util.Helpers.ServiceHelper;
 using RalvaRio.Util.Models.Logging;
 
 namespace zalneVex.Mobile.Tools
