@@ -435,7 +435,7 @@ namespace RalvaRio.Core.Services
 
 		private static async Task<T> HandleFailedResult<T>(HttpResponseMessage result, string controller, HttpVerbs httpVerb, string queryString, Func<Task<T>> retryFunction)
 		{
-			LoggingService.LogEvent(new EndpointEventLoggingInfo(controller, httpVerb, queryString, EndpointEventLoggingInfo.EventTypes.HttpStatus, result?.StatusCode));
+			logger.LogEvent(new EndpointEventLoggingInfo(controller, httpVerb, queryString, EndpointEventLoggingInfo.EventTypes.HttpStatus, result?.StatusCode));
 
 			// A 401 leads to reauthorisation. Any other non-OK status sends "EndpointError" and
 			// returns default.

@@ -793,7 +793,7 @@ namespace RalvaRio.Core.Services
         /// </summary>
         private async Task HandleEndpointError(BaseResponse baseResponse, Exception ex, string endPointString, ICommand retryCommand, HttpVerbs httpVerb, string jsonContent = "", bool silent = false)
         {
-            Logger.WriteLine(httpVerb.ToString() + endPointString + " ENDPOINT ERROR", ex.Message, color: Color.Red);
+            Logger.WriteLine(httpVerb.ToString() + endPointString + " ENDPOINT ERROR", ex.Message, titleColor: Color.Red);
             LogException(new EndpointExceptionLoggingInfo(ex, endPoint, httpVerb, endPointString, Constants.Logging.ExceptionMessages.NetworkException, isHandled: true));
             if(baseResponse.RequestFailed)
             {
