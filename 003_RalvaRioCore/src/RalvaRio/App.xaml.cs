@@ -1,10 +1,9 @@
-using RalvaRio.Controls.ControlInterfaces;
 using RalvaRio.Core.Services;
 using RalvaRio.Util.ClassInterfaces;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.Constants.Configuration;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants.Configuration;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
@@ -23,7 +22,7 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 
 
-[assembly: Xamarin.Forms.Xaml.XmlnsDefinition("http://xamarin.com/schemas/2014/forms", "RalvaRio.Controls.CustomControls", AssemblyName = ApplicationConfiguration.assemblyName)]
+[assembly: Xamarin.Forms.XmlnsDefinition("http://xamarin.com/schemas/2014/forms", "RalvaRio.Controls.CustomControls", AssemblyName = "RalvaRio.Core")]
 
 namespace RalvaRio
 {
@@ -65,10 +64,10 @@ namespace RalvaRio
 			Iconize.With(new FontAwesomeBrandsModule()).With(new FontAwesomeRegularModule()).With(new FontAwesomeSolidModule()).With(new MaterialModule());
 			SetupNavigation();
 			// Android only: the window resizes for the soft keyboard instead of panning.
-			Xamarin.Forms.Application.Current.On<Android>().SetWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
+			Xamarin.Forms.Application.Current.On<Android>().UseWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
 
 			MessagingCenter.Subscribe<AppEventMessage>
-			(this, AppEventMessage.MessageNames.AppEvent, async (message) =>
+			(this, AppEventMessage.MessageName, async (message) =>
 			{
 				switch (message.AppEvent)
 				{
@@ -78,11 +77,11 @@ namespace RalvaRio
 					case AppEventMessage.EventTypes.FetchStartupResourceLocationsFailed:
 						await ConfigureStartup(ServiceHelper.AppService.FrameworkSettings?.GetStartupSettings());
 						break;
-					case AppEventMessage.EventTypes.LoginComplete:
+					case AppEventMessage.EventTypes.UserLogin:
 						await ServiceHelper.AppService.PostLoginInit();
 						break;
-					case AppEventMessage.EventTypes.ReceivedMemoryWarning:
-						logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.ReceivedMemoryWarning)
+					case AppEventMessage.EventTypes.LowMemoryWarning:
+						logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.LowMemoryWarning)
 						{
 							LowMemorySeverity = message.LowMemorySeverity
 						});
@@ -123,7 +122,7 @@ namespace RalvaRio
 			ThreadHelper.Initialize(System.Environment.CurrentManagedThreadId);
 			await ServiceHelper.PersistenceService.RetrieveLastLoggedInUser();
 			await ServiceHelper.AppService.PreLoginInit();
-			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.AppStart));
+			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Launched));
 		}
 
 		/// <summary>
@@ -155,13 +154,13 @@ namespace RalvaRio
 				// OnStart loads.
 				if (await Crashes.HasCrashedInLastSessionAsync())
 				{
-					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(await Crashes.GetLastSessionCrashReportAsync(), CrashReportLoggingInfo.EventTypes.CrashReport);
+					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(await Crashes.GetLastSessionCrashReportAsync(), CrashReportLoggingInfo.EventTypes.HasCrashed);
 					loggingInfo.User = UserLoggingInfo.LastLoggedInUser;
 					logger.LogEvent(loggingInfo);
 				}
 				Crashes.FailedToSendErrorReport += (sender, e) =>
 				{
-					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(e.Report, CrashReportLoggingInfo.EventTypes.FailedToSendErrorReport);
+					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(e.Report, CrashReportLoggingInfo.EventTypes.SendReportFailed);
 					loggingInfo.User = UserLoggingInfo.LastLoggedInUser;
 					logger.LogEvent(loggingInfo);
 				};
@@ -174,16 +173,16 @@ namespace RalvaRio
 
 		protected override void OnSleep()
 		{
-			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.AppSleep));
-			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.ApplicationIsInactive), AppEventMessage.MessageNames.AppEvent);
+			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Paused));
+			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Paused), AppEventMessage.MessageName);
 			// A missing client service or user yields false, so no check runs on resume.
 			checkUserOnResume = ServiceHelper.ClientService?.CurrentUser?.IsAuthorized == true;
 		}
 
 		protected override async void OnResume()
 		{
-			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.AppResume));
-			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.ApplicationIsActive), AppEventMessage.MessageNames.AppEvent);
+			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Resumed));
+			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Resumed), AppEventMessage.MessageName);
 			try
 			{
 				if (checkUserOnResume)
@@ -199,7 +198,7 @@ namespace RalvaRio
 						// The alert is posted on the main thread after login is shown.
 						Device.BeginInvokeOnMainThread(() =>
 						{
-							MessagingCenter.Send(new AlertMessage("Unauthorized", ExceptionMessages.AuthorizationException), AlertMessage.MessageNames.AlertMessage);
+							MessagingCenter.Send(new AlertMessage("Unauthorized", ExceptionMessages.AuthorizationException), AlertMessage.MessageName);
 						});
 					}
 				}
