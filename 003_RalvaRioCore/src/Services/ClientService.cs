@@ -545,7 +545,7 @@ namespace RalvaRio.Core.Services
             }
 
             sw.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Post, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = sw?.Elapsed });
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.POST, queryString, EndpointEventLoggingInfo.EventTypes.End) { ElapsedTime = sw?.Elapsed });
 
             return retVal;
         }
@@ -601,7 +601,7 @@ namespace RalvaRio.Core.Services
             }
 
             sw.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Post, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = sw?.Elapsed });
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.POST, queryString, EndpointEventLoggingInfo.EventTypes.End) { ElapsedTime = sw?.Elapsed });
 
             return retVal;
         }

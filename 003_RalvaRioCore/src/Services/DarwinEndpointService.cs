@@ -104,7 +104,7 @@ namespace RalvaRio.Core.Services
             // This runs on both the success and failure paths. The elapsed time covers the
             // request, the read and the parse.
             stopWatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.FailedResponse)
             {
                 ElapsedTime = stopWatch?.Elapsed
             });
@@ -161,7 +161,7 @@ namespace RalvaRio.Core.Services
                 LogException(new ExceptionLoggingInfo(e, Logger.CallerFullName(GetType(), nameof(GetAsync)), ExceptionMessages.DarwinDataServiceException));
             }
             stopWatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.FailedResponse)
             {
                 ElapsedTime = stopWatch?.Elapsed
             });

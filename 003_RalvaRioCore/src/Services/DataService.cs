@@ -264,7 +264,7 @@ namespace RalvaRio.Core.Services
 
             stopwatch.Stop();
 
-            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = stopwatch?.Elapsed });
+            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.OutgoingRequest) { ElapsedTime = stopwatch?.Elapsed });
 			
 
 			return retVal;
@@ -300,7 +300,7 @@ namespace RalvaRio.Core.Services
 
             stopwatch.Stop();
 
-            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = stopwatch?.Elapsed });
+            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Get, queryString, EndpointEventLoggingInfo.EventTypes.OutgoingRequest) { ElapsedTime = stopwatch?.Elapsed });
 
 
             return retVal;
@@ -334,7 +334,7 @@ namespace RalvaRio.Core.Services
 
             stopwatch.Stop();
 
-            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Post, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = stopwatch?.Elapsed });
+            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Post, queryString, EndpointEventLoggingInfo.EventTypes.OutgoingRequest) { ElapsedTime = stopwatch?.Elapsed });
 			
 			return retVal;
 		}
@@ -366,7 +366,7 @@ namespace RalvaRio.Core.Services
 
             stopwatch.Stop();
 
-            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Put, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = stopwatch?.Elapsed });
+            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Put, queryString, EndpointEventLoggingInfo.EventTypes.OutgoingRequest) { ElapsedTime = stopwatch?.Elapsed });
 			
 			return retVal;
 		}
@@ -396,7 +396,7 @@ namespace RalvaRio.Core.Services
 
             stopwatch.Stop();
 
-            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Delete, queryString, EndpointEventLoggingInfo.EventTypes.ResponseTime) { ElapsedTime = stopwatch?.Elapsed });
+            logger.LogEvent(new EndpointEventLoggingInfo(controller, HttpVerbs.Delete, queryString, EndpointEventLoggingInfo.EventTypes.OutgoingRequest) { ElapsedTime = stopwatch?.Elapsed });
 			
 			return retVal;
 		}
@@ -435,7 +435,7 @@ namespace RalvaRio.Core.Services
 
 		private static async Task<T> HandleFailedResult<T>(HttpResponseMessage result, string controller, HttpVerbs httpVerb, string queryString, Func<Task<T>> retryFunction)
 		{
-			logger.LogEvent(new EndpointEventLoggingInfo(controller, httpVerb, queryString, EndpointEventLoggingInfo.EventTypes.HttpStatus, result?.StatusCode));
+			logger.LogEvent(new EndpointEventLoggingInfo(controller, httpVerb, queryString, EndpointEventLoggingInfo.EventTypes.UnSuccessfullResponse, result?.StatusCode));
 
 			// A 401 leads to reauthorisation. Any other non-OK status sends "EndpointError" and
 			// returns default.

@@ -103,16 +103,16 @@ namespace RalvaRio.Core.Services
 
                 // Runs for every non-200 status. It logs an ERROR event and sets RequestFailed
                 // only for 401.
-                CheckBadStatusCodes(result, deleteResponse, endPointString, retryCommand, HttpVerbs.Delete);
+                CheckBadStatusCodes(result, deleteResponse, endPointString, retryCommand, HttpVerbs.DELETE);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(deleteResponse, ex, endPointString, retryCommand, HttpVerbs.Delete);
+                await HandleEndpointError(deleteResponse, ex, endPointString, retryCommand, HttpVerbs.DELETE);
             }
             stopwatch.Stop();
             // The END event is logged only on failure paths, because the success path returns
             // before reaching it.
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Delete, endPointString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.DELETE, endPointString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -156,14 +156,14 @@ namespace RalvaRio.Core.Services
                     return deleteResponse;
                 }
 
-                CheckBadStatusCodes(result, deleteResponse, endPointString, retryCommand, HttpVerbs.Delete);
+                CheckBadStatusCodes(result, deleteResponse, endPointString, retryCommand, HttpVerbs.DELETE);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(deleteResponse, ex, endPointString, retryCommand, HttpVerbs.Delete);
+                await HandleEndpointError(deleteResponse, ex, endPointString, retryCommand, HttpVerbs.DELETE);
             }
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Delete, endPointString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.DELETE, endPointString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -219,11 +219,11 @@ namespace RalvaRio.Core.Services
                     return deleteResponse;
                 }
 
-                CheckBadStatusCodes(result, deleteResponse, httpClient.BaseAddress?.ToString() + endPoint, retryCommand, HttpVerbs.Delete);
+                CheckBadStatusCodes(result, deleteResponse, httpClient.BaseAddress?.ToString() + endPoint, retryCommand, HttpVerbs.DELETE);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.Put, jsonRequest, silent);
+                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.PUT, jsonRequest, silent);
             }
             stopwatch.Stop();
 
@@ -324,19 +324,19 @@ namespace RalvaRio.Core.Services
                     defaultResponse.Success = true;
                     // HandleResponse only logs a RESPONSE_ERROR when logNulls is set and both
                     // Result and Results are null, such as for a JSON "null" body.
-                    await HandleResponse(defaultResponse, HttpVerbs.Get, endPointString, logNulls);
+                    await HandleResponse(defaultResponse, HttpVerbs.GET, endPointString, logNulls);
                     return defaultResponse;
                 } 
 
-                CheckBadStatusCodes(result, defaultResponse, endPointString, retryCommand, HttpVerbs.Get, "", silent);
+                CheckBadStatusCodes(result, defaultResponse, endPointString, retryCommand, HttpVerbs.GET, "", silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPointString, retryCommand, HttpVerbs.Get, "", silent);
+                await HandleEndpointError(defaultResponse, ex, endPointString, retryCommand, HttpVerbs.GET, "", silent);
             }
 
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Get, endPointString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.GET, endPointString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -368,25 +368,25 @@ namespace RalvaRio.Core.Services
                 {
                     defaultResponse.Result = result.Content.ReadAsStreamAsync().Result;
                     defaultResponse.Success = true;
-                    await HandleResponse(defaultResponse, HttpVerbs.Get, endPointString, logNulls);
+                    await HandleResponse(defaultResponse, HttpVerbs.GET, endPointString, logNulls);
                     return defaultResponse;
                 }
                 else if(result.StatusCode == HttpStatusCode.NoContent && acceptNoContent)
                 {
                     defaultResponse.Result = new MemoryStream();
                     defaultResponse.Success = true;
-                    await HandleResponse(defaultResponse, HttpVerbs.Get, endPointString, logNulls);
+                    await HandleResponse(defaultResponse, HttpVerbs.GET, endPointString, logNulls);
                     return defaultResponse;
                 }
-                CheckBadStatusCodes(result, defaultResponse, endPointString, retryCommand, HttpVerbs.Get, "", silent);
+                CheckBadStatusCodes(result, defaultResponse, endPointString, retryCommand, HttpVerbs.GET, "", silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPointString, retryCommand, HttpVerbs.Get, "", silent);
+                await HandleEndpointError(defaultResponse, ex, endPointString, retryCommand, HttpVerbs.GET, "", silent);
             }
 
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Get, endPointString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.GET, endPointString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -452,15 +452,15 @@ namespace RalvaRio.Core.Services
 
                 // The bad-status check and the END event are given only the query string, not the
                 // full path.
-                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.Post, string.Empty, silent);
+                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.POST, string.Empty, silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endpoint, retryCommand, HttpVerbs.Post, jsonRequest, silent);
+                await HandleEndpointError(defaultResponse, ex, endpoint, retryCommand, HttpVerbs.POST, jsonRequest, silent);
             }
 
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Post, queryString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.POST, queryString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -506,15 +506,15 @@ namespace RalvaRio.Core.Services
                     return defaultResponse;
                 }
 
-                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.Post, string.Empty, silent);
+                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.POST, string.Empty, silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endpoint, retryCommand, HttpVerbs.Post, jsonRequest, silent);
+                await HandleEndpointError(defaultResponse, ex, endpoint, retryCommand, HttpVerbs.POST, jsonRequest, silent);
             }
 
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Post, queryString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.POST, queryString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -553,15 +553,15 @@ namespace RalvaRio.Core.Services
                     return defaultResponse;
                 }
 
-                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.Post, string.Empty, silent);
+                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.POST, string.Empty, silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.Post, jsonRequest, silent);
+                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.POST, jsonRequest, silent);
             }
 
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Post, queryString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.POST, queryString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -625,18 +625,18 @@ namespace RalvaRio.Core.Services
 
                     defaultResponse.Success = true;
                     // logNulls is false, so this call never logs a RESPONSE_ERROR.
-                    await HandleResponse(defaultResponse, HttpVerbs.Get, endPoint, false);
+                    await HandleResponse(defaultResponse, HttpVerbs.GET, endPoint, false);
                     return defaultResponse;
                 }
 
-                CheckBadStatusCodes(result, defaultResponse, endPoint, retryCommand, HttpVerbs.Get, "", silent);
+                CheckBadStatusCodes(result, defaultResponse, endPoint, retryCommand, HttpVerbs.GET, "", silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.Put, jsonRequest, silent);
+                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.PUT, jsonRequest, silent);
             }
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Put, null, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.PUT, endPoint, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -680,14 +680,14 @@ namespace RalvaRio.Core.Services
                     return defaultResponse;
                 }
 
-                CheckBadStatusCodes(result, defaultResponse, string.Empty, retryCommand, HttpVerbs.Put, string.Empty, silent);
+                CheckBadStatusCodes(result, defaultResponse, string.Empty, retryCommand, HttpVerbs.PUT, string.Empty, silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.Put, jsonRequest, silent);
+                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.PUT, jsonRequest, silent);
             }
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Put, null, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.PUT, endPoint, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -732,14 +732,14 @@ namespace RalvaRio.Core.Services
                     return defaultResponse;
                 }
 
-                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.Put, string.Empty, silent);
+                CheckBadStatusCodes(result, defaultResponse, queryString, retryCommand, HttpVerbs.PUT, string.Empty, silent);
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.Put, jsonRequest, silent);
+                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.PUT, jsonRequest, silent);
             }
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.Put, queryString, eventType: EndpointEventLoggingInfo.EventTypes.ResponseTime)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.PUT, queryString, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -758,7 +758,7 @@ namespace RalvaRio.Core.Services
 
         private void CheckBadStatusCodes(HttpResponseMessage response, BaseResponse baseResponse, string endPointString, ICommand retryCommand, HttpVerbs httpVerb, string jsonContent = "", bool silent = false)
         {
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, httpVerb, endPointString, eventType: EndpointEventLoggingInfo.EventTypes.HttpStatus, statusCode: response?.StatusCode));
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, httpVerb, endPointString, type: EndpointEventLoggingInfo.EventTypes.ERROR, statusCode: response?.StatusCode));
 
                 // The response parameter is dereferenced here even though the line above tolerates
                 // null.
@@ -779,7 +779,7 @@ namespace RalvaRio.Core.Services
             {
                 if (defaultResponse == null || (defaultResponse.Results == null && defaultResponse.Result == null))
                 {
-                    Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, httpVerb, queryString, eventType: EndpointEventLoggingInfo.EventTypes.NullResult));
+                    Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, httpVerb, queryString, type: EndpointEventLoggingInfo.EventTypes.RESPONSE_ERROR));
                 }
             }
 
