@@ -4,10 +4,9 @@ using System.IO;
 using System.Linq;
 using RalvaRio.Util.ClassInterfaces.Logging;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.PageModels;
-using RalvaRio.Util.Plugin.Abstractions;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 

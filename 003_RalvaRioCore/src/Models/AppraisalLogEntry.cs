@@ -1,5 +1,4 @@
 using System;
-using RalvaRio.Core.Helpers;
 using RalvaRio.Util.ServiceInterfaces;
 using FreshMvvm;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using RalvaRio.Core.Helpers;
-using RalvaRio.Util.CustomAttributes.EnumAttributes;
+using static RalvaRio.Util.CustomAttributes.EnumAttributes;
 using RalvaRio.Util.PageModels;
 using Newtonsoft.Json;
 using Xamarin.Forms;

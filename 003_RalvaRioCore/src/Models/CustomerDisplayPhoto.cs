@@ -1,5 +1,5 @@
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.PageModels;
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.ClassInterfaces.Logging;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models.Logging;

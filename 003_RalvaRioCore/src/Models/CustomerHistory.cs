@@ -1,4 +1,4 @@
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 
 using System;
 

@@ -1,5 +1,5 @@
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.PageModels;
 using System;
 using System.Windows.Input;

@@ -1,4 +1,3 @@
-using RalvaRio.Core.Constants;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.PageModels;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using RalvaRio.Core.PageModels;
 using RalvaRio.Util.ClassInterfaces;
 using RalvaRio.Util.ClassInterfaces.Logging;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.PageModels;
 using Newtonsoft.Json;

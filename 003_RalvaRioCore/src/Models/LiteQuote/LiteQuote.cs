@@ -1,4 +1,3 @@
-using RalvaRio.Core.Helpers;
 using RalvaRio.Util.ClassInterfaces.Logging;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using RalvaRio.Util.ClassInterfaces.Logging;
-using RalvaRio.Util.Enums.NorsaLin;
 using Newtonsoft.Json;
 
 namespace RalvaRio.Core.Models.NorsaLin

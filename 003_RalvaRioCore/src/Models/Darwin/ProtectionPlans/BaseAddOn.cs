@@ -1,6 +1,5 @@
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.Services;
 using RalvaRio.Util.Models.Logging;
 using Microsoft.AppCenter.Crashes;
 using Newtonsoft.Json;
@@ -15,7 +14,7 @@ using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Util.Models;
 using System.Net.Http.Headers;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 
 namespace RalvaRio.Core.Models.Darwin.ProtectionPlans
 {
