@@ -19,7 +19,7 @@ namespace RalvaRio.Core.Queries
             GetMorePlans,
             GetSalesTool,
             GetQuote,
-            SavePlans
+            Quote
         }
 
         public Methods Method { get; set; }
