@@ -17,10 +17,12 @@ namespace RalvaRio.Tests.Core.Services
 
         public static T Create<T>() where T : class => DispatchProxy.Create<T, ServiceFake>();
 
-        /// <summary>Registers the fake's type for T in the app's container, as a singleton.</summary>
+        /// <summary>Registers a fake as T's singleton in the app's container.</summary>
         public static void Register<T>() where T : class
         {
-            typeof(IFreshIOC).GetMethod(nameof(IFreshIOC.Register)).MakeGenericMethod(typeof(T), Create<T>().GetType()).Invoke(FreshIOC.Container, null);
+            T fake = Create<T>();
+            object registration = typeof(IFreshIOC).GetMethod(nameof(IFreshIOC.Register)).MakeGenericMethod(typeof(T), fake.GetType()).Invoke(FreshIOC.Container, null);
+            registration.GetType().GetField("Instance").SetValue(registration, fake);
         }
 
         protected override object Invoke(MethodInfo method, object[] args)
