@@ -67,7 +67,7 @@ namespace RalvaRio
 			Xamarin.Forms.Application.Current.On<Android>().UseWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
 
 			MessagingCenter.Subscribe<AppEventMessage>
-			(this, AppEventMessage.MessageName, async (message) =>
+			(this, AppEventMessage.MessageNames.AppEvent, async (message) =>
 			{
 				switch (message.AppEvent)
 				{
@@ -77,11 +77,11 @@ namespace RalvaRio
 					case AppEventMessage.EventTypes.FetchStartupResourceLocationsFailed:
 						await ConfigureStartup(ServiceHelper.AppService.FrameworkSettings?.GetStartupSettings());
 						break;
-					case AppEventMessage.EventTypes.UserLogin:
+					case AppEventMessage.EventTypes.LoginComplete:
 						await ServiceHelper.AppService.PostLoginInit();
 						break;
-					case AppEventMessage.EventTypes.LowMemoryWarning:
-						logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.LowMemoryWarning)
+					case AppEventMessage.EventTypes.ReceivedMemoryWarning:
+						logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.ReceivedMemoryWarning)
 						{
 							LowMemorySeverity = message.LowMemorySeverity
 						});
@@ -122,7 +122,7 @@ namespace RalvaRio
 			ThreadHelper.Initialize(System.Environment.CurrentManagedThreadId);
 			await ServiceHelper.PersistenceService.RetrieveLastLoggedInUser();
 			await ServiceHelper.AppService.PreLoginInit();
-			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Launched));
+			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.AppStart));
 		}
 
 		/// <summary>
@@ -173,16 +173,16 @@ namespace RalvaRio
 
 		protected override void OnSleep()
 		{
-			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Paused));
-			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Paused), AppEventMessage.MessageName);
+			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.AppSleep));
+			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.ApplicationIsInactive), AppEventMessage.MessageNames.AppEvent);
 			// A missing client service or user yields false, so no check runs on resume.
 			checkUserOnResume = ServiceHelper.ClientService?.CurrentUser?.IsAuthorized == true;
 		}
 
 		protected override async void OnResume()
 		{
-			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Resumed));
-			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Resumed), AppEventMessage.MessageName);
+			logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.AppResume));
+			MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.ApplicationIsActive), AppEventMessage.MessageNames.AppEvent);
 			try
 			{
 				if (checkUserOnResume)
@@ -198,7 +198,7 @@ namespace RalvaRio
 						// The alert is posted on the main thread after login is shown.
 						Device.BeginInvokeOnMainThread(() =>
 						{
-							MessagingCenter.Send(new AlertMessage("Unauthorized", ExceptionMessages.AuthorizationException), AlertMessage.MessageName);
+							MessagingCenter.Send(new AlertMessage("Unauthorized", ExceptionMessages.AuthorizationException), AlertMessage.MessageNames.AlertMessage);
 						});
 					}
 				}
