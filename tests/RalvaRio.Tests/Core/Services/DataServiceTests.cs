@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Reflection;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -15,8 +16,10 @@ using Xunit;
 namespace RalvaRio.Tests.Core.Services
 {
     [Collection(nameof(ServiceFake))]
-    public class DataServiceTests
+    public class DataServiceTests : IDisposable
     {
+        static readonly FieldInfo clientServiceField = typeof(DataService).GetField("ClientService", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object previousClientService;
         /// <summary>Answers each request with the server's current reply and counts them.</summary>
         class Server : HttpMessageHandler
         {
@@ -45,10 +48,16 @@ namespace RalvaRio.Tests.Core.Services
                 server.Status = () => HttpStatusCode.OK;
                 return Task.FromResult(new User { IsAuthorized = true });
             };
-            ServiceFake.Register<IClientService>();
-            ServiceFake.Register<INavigationService>();
-            ServiceFake.Register<ILoggingService>();
+            ServiceFake.RegisterUnlessResolvable<IClientService>();
+            ServiceFake.RegisterUnlessResolvable<INavigationService>();
+            ServiceFake.RegisterUnlessResolvable<ILoggingService>();
+            // DataService keeps the client service it resolved first: the test's stands in for it
+            // until the test ends.
+            previousClientService = clientServiceField.GetValue(null);
+            clientServiceField.SetValue(null, ServiceFake.Create<IClientService>());
         }
+
+        public void Dispose() => clientServiceField.SetValue(null, previousClientService);
 
         [Fact]
         public async Task A_cached_object_is_returned_unless_the_current_one_is_required()

@@ -17,9 +17,20 @@ namespace RalvaRio.Tests.Core.Services
 
         public static T Create<T>() where T : class => DispatchProxy.Create<T, ServiceFake>();
 
-        /// <summary>Registers a fake as T's singleton in the app's container.</summary>
-        public static void Register<T>() where T : class
+        /// <summary>
+        /// Registers a fake as T's singleton in the app's container, unless other tests have
+        /// registered T already.
+        /// </summary>
+        public static void RegisterUnlessResolvable<T>() where T : class
         {
+            try
+            {
+                FreshIOC.Container.Resolve<T>();
+                return;
+            }
+            catch (ResolutionException)
+            {
+            }
             T fake = Create<T>();
             object registration = typeof(IFreshIOC).GetMethod(nameof(IFreshIOC.Register)).MakeGenericMethod(typeof(T), fake.GetType()).Invoke(FreshIOC.Container, null);
             registration.GetType().GetField("Instance").SetValue(registration, fake);
