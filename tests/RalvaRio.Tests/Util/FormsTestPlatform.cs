@@ -18,6 +18,9 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
+// Forms, FreshIOC and MessagingCenter are static: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RalvaRio.Tests.Util
 {
     public class RecordingLogger : ILoggingService
@@ -43,16 +46,16 @@ namespace RalvaRio.Tests.Util
 
         public static RecordingLogger Logger => (RecordingLogger)FreshIOC.Container.Resolve<ILoggingService>();
 
-        /// <summary>Sets up Forms and registers the recording logger, once per test run.</summary>
+        /// <summary>Sets up Forms once per test run, and registers a fresh recording logger for each test.</summary>
         public static void Init()
         {
             lock (gate)
             {
+                FreshIOC.Container.Register<ILoggingService, RecordingLogger>().AsSingleton();
                 if (initialized)
                     return;
                 Device.PlatformServices = new PlatformServices();
                 Device.Info = new DeviceInfo();
-                FreshIOC.Container.Register<ILoggingService, RecordingLogger>().AsSingleton();
                 initialized = true;
             }
         }
@@ -70,7 +73,7 @@ namespace RalvaRio.Tests.Util
             public string RuntimePlatform => Device.Android;
             public OSAppTheme RequestedTheme => OSAppTheme.Light;
             public void BeginInvokeOnMainThread(Action action) => action();
-            public Ticker CreateTicker() => throw new NotSupportedException();
+            public Ticker CreateTicker() => new NoTicker();
             public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
             public string GetHash(string input) => input;
             public string GetMD5Hash(string input) => input;
@@ -82,6 +85,12 @@ namespace RalvaRio.Tests.Util
             public void OpenUriAction(Uri uri) { }
             public void QuitApplication() { }
             public void StartTimer(TimeSpan interval, Func<bool> callback) { }
+        }
+
+        private class NoTicker : Ticker
+        {
+            protected override void EnableTimer() { }
+            protected override void DisableTimer() { }
         }
     }
 }
