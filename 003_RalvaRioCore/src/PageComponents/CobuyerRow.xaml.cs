@@ -1,7 +1,6 @@
 using System;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Controls;
-using RalvaRio.Controls.Helpers;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Services;
 using RalvaRio.Util.Extensions;

@@ -13,7 +13,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalvaRio.Core.PageComponents
 {
-    [XamlFilePath("PageComponents/CompletedActivityListViewItem.xaml")]
     public partial class CompletedActivityListViewItem : TemplatedContentView
     {
         /// <summary>

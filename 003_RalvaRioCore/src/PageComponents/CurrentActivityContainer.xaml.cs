@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalvaRio.Core.PageComponents
 {
-    [XamlFilePath("PageComponents/CurrentActivityContainer.xaml")]
     public partial class CurrentActivityContainer : ContentView
     {
         /// <summary>

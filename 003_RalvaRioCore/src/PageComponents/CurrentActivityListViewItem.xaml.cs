@@ -14,7 +14,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalvaRio.Core.PageComponents
 {
-    [XamlFilePath("PageComponents/CurrentActivityListViewItem.xaml")]
     public partial class CurrentActivityListViewItem : TemplatedContentView
     {
 	    /// <summary>

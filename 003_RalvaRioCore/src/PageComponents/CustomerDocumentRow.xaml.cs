@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalvaRio.Core.PageComponents
 {
-    [XamlFilePath("PageComponents/CustomerDocumentRow.xaml")]
     public partial class CustomerDocumentRow : TemplatedContentView
     {
         /// <summary>

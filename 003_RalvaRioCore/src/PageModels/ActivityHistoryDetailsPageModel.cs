@@ -2,9 +2,7 @@ using System;
 using System.Windows.Input;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Messaging;
 using RalvaRio.Util.PageModels;
-using RalvaRio.Util.TinyMessenger;
 using RalvaRio.Util.ServiceInterfaces;
 
 namespace RalvaRio.Core.PageModels

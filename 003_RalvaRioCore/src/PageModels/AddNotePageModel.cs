@@ -1,9 +1,7 @@
 using RalvaRio.Core.Models;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Models.Data;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.ViewModels.Input;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Windows.Input;
@@ -12,7 +10,6 @@ using RalvaRio.Util.Attributes;
 using RalvaRio.Util.Helpers;
 using System.Linq.Expressions;
 using RalvaRio.Util.PageModels;
-using RalvaRio.Util.Controls;
 
 namespace RalvaRio.Core.PageModels
 {

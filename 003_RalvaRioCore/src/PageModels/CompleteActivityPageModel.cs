@@ -11,7 +11,6 @@ using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
-using static RalvaRio.Util.Models.DefaultResponseTypes;
 
 namespace RalvaRio.Core.PageModels
 {

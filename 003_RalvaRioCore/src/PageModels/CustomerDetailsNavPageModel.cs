@@ -1,6 +1,4 @@
-using RalvaRio.Core.Interfaces;
 using RalvaRio.Core.Models;
-using RalvaRio.Core.PageModelInterfaces;
 using RalvaRio.Core.Services;
 using RalvaRio.Util;
 using RalvaRio.Util.Extensions;
@@ -9,8 +7,6 @@ using RalvaRio.Core.ViewModels;
 using Xamarin.Forms;
 using RalvaRio.Util.PageModels;
 using Rg.Plugins.Popup.Services;
-using RalvaRio.Util.PopupPages;
-using RalvaRio.Controls.Controls;
 using static RalvaRio.Util.Resources.Resources;
 
 namespace RalvaRio.Core.PageModels

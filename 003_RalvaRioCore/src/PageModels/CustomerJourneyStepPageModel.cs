@@ -1,7 +1,7 @@
 using System;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Models.Logging;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using CustomerJourney = RalvaRio.Util.Helpers.Constants.CustomerJourney;
 
 namespace RalvaRio.Core.PageModels

@@ -10,7 +10,7 @@ using RalvaRio.Util.PageModels;
 using RalvaRio.Controls.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util.Models.Logging;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Core.PageModels
 {

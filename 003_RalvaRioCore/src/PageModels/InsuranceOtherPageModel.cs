@@ -14,10 +14,9 @@ using RalvaRio.Util.PageModels;
 using RalvaRio.Core.Queries;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.Models;
-using RalvaRio.Core.Models.Interfaces;
 using RalvaRio.Util.ServiceInterfaces;
 using RalvaRio.Controls.FilePickerButton;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 
 namespace RalvaRio.Core.PageModels
 {

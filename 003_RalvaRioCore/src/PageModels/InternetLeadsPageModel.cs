@@ -8,7 +8,7 @@ using Briretec.Mobile.Modules.Home.Queries;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models.Logging;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using System.Linq;
 using RalvaRio.Core.Rules;
 

@@ -11,6 +11,7 @@ using RalvaRio.Util.Helpers;
 using System.Windows.Input;
 using RalvaRio.Util.ServiceInterfaces;
 using System.Linq;
+using EmployeeListItem = RalvaRio.Util.Models.EmployeeListItem;
 
 namespace RalvaRio.Core.PageModels
 {

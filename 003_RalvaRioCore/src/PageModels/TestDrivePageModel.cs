@@ -6,9 +6,8 @@ using System.Windows.Input;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Models.Logging;
 using RalvaRio.Core.Queries;
-using RalvaRio.Core.Helpers;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
@@ -20,8 +19,7 @@ using Xamarin.Forms.Maps;
 using Position = Plugin.Geolocator.Abstractions.Position;
 using RalvaRio.Controls.Controls.Maps;
 using RalvaRio.Controls.Models;
-using RalvaRio.Util.Helpers.Constants.Services;
-using RalvaRio.Util.Models.Messages;
+using static RalvaRio.Util.Helpers.Constants.Services;
 
 namespace RalvaRio.Core.PageModels
 {

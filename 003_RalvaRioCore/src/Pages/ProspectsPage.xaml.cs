@@ -1,5 +1,4 @@
 using System;
-using RalvaRio.Core.Helpers;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Util.Helpers;

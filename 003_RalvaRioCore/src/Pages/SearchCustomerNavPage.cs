@@ -8,8 +8,6 @@ using RalvaRio.Core.PageComponents;
 using RalvaRio.Util.ServiceInterfaces;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Formatters;
-using RalvaRio.Core.Formatters;
 using Plugin.DeviceInfo;
 using Plugin.DeviceInfo.Abstractions;
 
