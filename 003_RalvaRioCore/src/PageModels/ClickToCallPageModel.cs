@@ -13,6 +13,7 @@ using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
 using FreshMvvm;
 using Xamarin.Essentials;
+using Permissions = RalvaRio.Util.ServiceInterfaces.Permissions;
 using Xamarin.Forms;
 
 namespace RalvaRio.Core.PageModels
@@ -385,7 +386,7 @@ namespace RalvaRio.Core.PageModels
 
         private async void CancelClicked()
         {
-            await NavigationService.PopPopupPage(goBack: true);
+            await NavigationService.PopPopupPage();
         }
 
         /// <summary>

@@ -3,11 +3,9 @@ using RalvaRio.Core.Services;
 using RalvaRio.Util;
 using RalvaRio.Util.Extensions;
 using RalvaRio.Util.Models;
-using RalvaRio.Core.ViewModels;
 using Xamarin.Forms;
 using RalvaRio.Util.PageModels;
 using Rg.Plugins.Popup.Services;
-using static RalvaRio.Util.Resources.Resources;
 
 namespace RalvaRio.Core.PageModels
 {

@@ -162,7 +162,7 @@ namespace RalvaRio.Core.PageModels
         {
             // Closes the popup whether or not the add succeeded, passing the customer back.
             await AddRemoveVehicleClicked(selectedVehicle);
-            await this.NavigationService.PopPopupPage(param: Customer);
+            await this.NavigationService.PopPopupPage(reverseInit: Customer);
         }
 
         async void CancelButtonClicked()

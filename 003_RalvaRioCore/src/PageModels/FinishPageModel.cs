@@ -13,7 +13,6 @@ using RalvaRio.Util.ServiceInterfaces;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RalvaRio.Util.PageModels;
-using System.Diagnostics;
 using FreshMvvm;
 
 namespace RalvaRio.Core.PageModels

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using Permissions = RalvaRio.Util.ServiceInterfaces.Permissions;
 using Xamarin.Forms;
 using FreshMvvm;
 using Rg.Plugins.Popup.Pages;
