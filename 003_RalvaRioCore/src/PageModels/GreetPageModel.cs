@@ -384,7 +384,7 @@ namespace RalvaRio.Core.PageModels
                 {
                     // Prices are compared in whole currency, so the thousands values are scaled by
                     // 1000. Make matching ignores case.
-                    var models = TrimmedInventory.Where(t => t.Make.ToUpper() == MakeFilter?.Key?.ToUpper() && t.Price >= LowPrice * 1000 && t.Price <= HighPrice * 1000);
+                    var models = TrimmedInventory.Where(t => t.Make.ToUpper() == MakeFilter?.Key?.ToUpper() && t.Price >= (decimal)LowPrice * 1000 && t.Price <= (decimal)HighPrice * 1000);
 
                     var modelType = "";
 
@@ -412,12 +412,12 @@ namespace RalvaRio.Core.PageModels
                     {
                         if (!String.IsNullOrEmpty(modelType))
                         {
-                            int count = TrimmedInventory.Where(x => x.Model == car.Model && x.Price >= LowPrice * 1000 && x.Price <= HighPrice * 1000 && x.NewUsed == modelType).Count();
+                            int count = TrimmedInventory.Where(x => x.Model == car.Model && x.Price >= (decimal)LowPrice * 1000 && x.Price <= (decimal)HighPrice * 1000 && x.NewUsed == modelType).Count();
                             distinctModels.Add(car, count);
                         }
                         else
                         {
-                            int count = TrimmedInventory.Where(x => x.Model == car.Model && x.Price >= LowPrice * 1000 && x.Price <= HighPrice * 1000).Count();
+                            int count = TrimmedInventory.Where(x => x.Model == car.Model && x.Price >= (decimal)LowPrice * 1000 && x.Price <= (decimal)HighPrice * 1000).Count();
                             distinctModels.Add(car, count);
                         }
                     }
@@ -469,7 +469,7 @@ namespace RalvaRio.Core.PageModels
                     // filtering never stacks up.
                     TrimmedInventory.Reset(OriginalInventoryTrimmed);
 
-                    var inventory = TrimmedInventory.Where(x => x.Price >= 0 && x.Price >= LowPrice * 1000 && x.Price <= HighPrice * 1000);
+                    var inventory = TrimmedInventory.Where(x => x.Price >= 0 && x.Price >= (decimal)LowPrice * 1000 && x.Price <= (decimal)HighPrice * 1000);
 
                     if (inventory != null)
                     {
@@ -506,13 +506,13 @@ namespace RalvaRio.Core.PageModels
                         {
                             // The count is recomputed per make with the same price and condition
                             // rules used to pick the makes. The picker shows it as "Make (n)".
-                            var val = TrimmedInventory.Where(x => x.Make.ToUpper() == car.Make.ToUpper() && x.Price >= LowPrice * 1000 && x.Price <= HighPrice * 1000).Count();
+                            var val = TrimmedInventory.Where(x => x.Make.ToUpper() == car.Make.ToUpper() && x.Price >= (decimal)LowPrice * 1000 && x.Price <= (decimal)HighPrice * 1000).Count();
                             if (!NewFilter || !UsedFilter)
                             {
                                 if (NewFilter)
-                                    val = TrimmedInventory.Where(x => x.Make.ToUpper() == car.Make.ToUpper() && x.NewUsed != "Used" && x.Price >= LowPrice * 1000 && x.Price <= HighPrice * 1000).Count();
+                                    val = TrimmedInventory.Where(x => x.Make.ToUpper() == car.Make.ToUpper() && x.NewUsed != "Used" && x.Price >= (decimal)LowPrice * 1000 && x.Price <= (decimal)HighPrice * 1000).Count();
                                 else if (UsedFilter)
-                                    val = TrimmedInventory.Where(x => x.Make.ToUpper() == car.Make.ToUpper() && x.NewUsed == "Used" && x.Price >= LowPrice * 1000 && x.Price <= HighPrice * 1000).Count();
+                                    val = TrimmedInventory.Where(x => x.Make.ToUpper() == car.Make.ToUpper() && x.NewUsed == "Used" && x.Price >= (decimal)LowPrice * 1000 && x.Price <= (decimal)HighPrice * 1000).Count();
                             }
 
                             distinctMakes.Add(car, val);
