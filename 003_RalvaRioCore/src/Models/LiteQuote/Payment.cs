@@ -48,7 +48,7 @@ namespace RalvaRio.Core.Models.LiteQuote
                 // Rounds through the format string, to 5 decimals for type 715 and 2 otherwise,
                 // e.g. 3.456 becomes 3.46. Set PaymentType first so the right precision applies.
                 decimal? newValue = value.HasValue ? Convert.ToDecimal(value.Value.ToString(this.SellRateFormatString)) : (decimal?)null;
-                TrackChanges(() => SellRateEntered, ref sellRateEntered, newValue, new Models.Messages.EquityOptionsMessage(Models.Messages.EquityOptionsMessage.MessageTypes.Changed));
+                TrackChanges(() => SellRateEntered, ref sellRateEntered, newValue, new EquityOptionsMessage(EquityOptionsMessage.MessageTypes.Changed));
                 // SellRate mirrors the entered rate, and null becomes 0.
                 this.SellRate = sellRateEntered.GetValueOrDefault();
             }
