@@ -636,7 +636,7 @@ namespace RalvaRio.Core.Services
                 await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.PUT, jsonRequest, silent);
             }
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.PUT, type: EndpointEventLoggingInfo.EventTypes.END)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.PUT, endPoint, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -687,7 +687,7 @@ namespace RalvaRio.Core.Services
                 await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.PUT, jsonRequest, silent);
             }
             stopwatch.Stop();
-            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.PUT, type: EndpointEventLoggingInfo.EventTypes.END)
+            Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, HttpVerbs.PUT, endPoint, type: EndpointEventLoggingInfo.EventTypes.END)
             {
                 ElapsedTime = stopwatch.Elapsed
             });
@@ -751,6 +751,11 @@ namespace RalvaRio.Core.Services
         /// setting RequestFailed and broadcasting the "Unauthorized" message. Other statuses leave
         /// RequestFailed false and Success false.
         /// </summary>
+        public void CancelAllRequests()
+        {
+            httpClient.CancelPendingRequests();
+        }
+
         private void CheckBadStatusCodes(HttpResponseMessage response, BaseResponse baseResponse, string endPointString, ICommand retryCommand, HttpVerbs httpVerb, string jsonContent = "", bool silent = false)
         {
             Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, httpVerb, endPointString, type: EndpointEventLoggingInfo.EventTypes.ERROR, statusCode: response?.StatusCode));
@@ -788,7 +793,7 @@ namespace RalvaRio.Core.Services
         /// </summary>
         private async Task HandleEndpointError(BaseResponse baseResponse, Exception ex, string endPointString, ICommand retryCommand, HttpVerbs httpVerb, string jsonContent = "", bool silent = false)
         {
-            Logger.WriteLine(httpVerb.ToString() + endPointString + " ENDPOINT ERROR", ex.Message, color: Color.Red);
+            Logger.WriteLine(httpVerb.ToString() + endPointString + " ENDPOINT ERROR", ex.Message, titleColor: Color.Red);
             LogException(new EndpointExceptionLoggingInfo(ex, endPoint, httpVerb, endPointString, Constants.Logging.ExceptionMessages.NetworkException, isHandled: true));
             if(baseResponse.RequestFailed)
             {
