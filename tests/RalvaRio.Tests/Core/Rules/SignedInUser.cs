@@ -16,13 +16,14 @@ namespace RalvaRio.Tests.Core.Rules
 {
     /// <summary>
     /// Signs a user in for the rules: the project's PermissionService builds the user's
-    /// permissions, and the client service the rules read through ServiceHelper holds the user.
+    /// permissions, and the client service the rules read through ServiceHelper holds the user;
+    /// what the rules log goes to the recording logger of the Util tests.
     /// </summary>
     public static class SignedInUser
     {
         public static User Set(int userId, IEnumerable<string> roles = null, IEnumerable<string> products = null)
         {
-            FreshIOC.Container.Register<ILoggingService, LoggingService>();
+            RalvaRio.Tests.Util.FormsTestPlatform.Init();
             FreshIOC.Container.Register<IPermissionService, PermissionService>();
             FreshIOC.Container.Register<IClientService, SignedInClientService>();
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RalvaRio.Core.Rules;
+using RalvaRio.Tests.Util;
 using RalvaRio.Util.Models;
 using Xunit;
 
@@ -66,6 +67,7 @@ namespace RalvaRio.Tests.Core.Rules
             Assert.Equal(string.Empty, UserRules.CheckLicenseScannerConfiguration("subscription"));
             Assert.Equal(LicenseScanResult.ScanModes.Basic, UserRules.LicenseScannerMode(""));
             Assert.StartsWith("The enhanced license scan product is not properly setup", UserRules.CheckLicenseScannerConfiguration(""));
+            Assert.True(FormsTestPlatform.LoggedExceptionFrom(nameof(UserRules.CheckLicenseScannerConfiguration)));
 
             SignedInUser.Set(7);
             Assert.Equal(LicenseScanResult.ScanModes.Basic, UserRules.LicenseScannerMode("subscription"));
