@@ -1,8 +1,8 @@
 using RalvaRio.Core.DataProviders;
-using RalvaRio.Util.Helpers.Constants;
+using RalvaRio.Util.Helpers;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
-using RalvaRio.Util.ViewModels.Input;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using Xamarin.Forms.Maps;
 using Xamarin.Forms;
 using Newtonsoft.Json;
-using RalvaRio.Util.Exceptions;
 using Microsoft.CSharp;
 using RalvaRio.Util.Attributes;
 using static RalvaRio.Core.PageModels.AnalyticsDetailsPageModel;

@@ -1,18 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
-using RalvaRio.Core.Controls;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
-using RalvaRio.Util.Models.Endpoints;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using LogLevel = RalvaRio.Util.Helpers.Constants.Logging.LogLevel;
+using Email = Xamarin.Essentials.Email;
 
 namespace RalvaRio.Core.PageModels
 {
@@ -295,10 +294,10 @@ namespace RalvaRio.Core.PageModels
         public async void BeginClicked()
         {
             IsLoadingData = true;
-            // showErrorNotification is off so an unknown user surfaces only through IncorrectUser
-            // and UserFailedMessage.
+            // An unknown user surfaces through IncorrectUser and UserFailedMessage (and the
+            // endpoint's own error notice: its string overload has no silent option).
             var response = await passwordRecoveryEndpoint.GetAsync(
-                username, showErrorNotification: false);
+                username);
             // A null response or result leaves the username panel shown and sets no error, so the
             // user can retry.
             if (response?.Result != null)
@@ -437,7 +436,7 @@ namespace RalvaRio.Core.PageModels
             IncorrectUser = false;
             // The username and PIN are placed in the URL path unescaped, so a value holding a
             // slash changes which route is called.
-            var response = await passwordRecoveryEndpoint.GetAsync($"{username}/VerifyPin/{AccountRecoveryChallenge.Pin}", showErrorNotification: false);
+            var response = await passwordRecoveryEndpoint.GetAsync($"{username}/VerifyPin/{AccountRecoveryChallenge.Pin}");
             if (response?.Result != null)
             {
                 AccountRecoveryChallenge = response.Result;
@@ -481,7 +480,7 @@ namespace RalvaRio.Core.PageModels
                 }
                 else
                 {
-                    var response = await changePasswordEndpoint.PostAsync(ChangePasswordRequest, showErrorNotification: false);
+                    var response = await changePasswordEndpoint.PostAsync(ChangePasswordRequest, silent: true);
                     if (response?.Result != null)
                     {
                         // The response replaces the request, so failureReason shown to the user

@@ -1,10 +1,10 @@
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.Models.Security;
-using RalvaRio.Util.Models.Security.Biometrics;
+using static RalvaRio.Util.Models.Security.Biometrics;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
 using FreshMvvm;

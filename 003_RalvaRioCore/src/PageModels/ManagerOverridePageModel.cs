@@ -1,5 +1,4 @@
 using RalvaRio.Core.Rules;
-using RalvaRio.Util.Controls;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
@@ -191,7 +190,7 @@ namespace RalvaRio.Core.PageModels
                 CanOverrideResult overrideResult = CanOverrideCallback(user);
                 if (overrideResult.CanOverride)
                 {
-                    await NavigationService.PopPopupPage(animate: false, resetPageModelInStack: true, data: user);
+                    await NavigationService.PopPopupPage(animate: false, dispose: true, reverseInit: user);
                 }
                 else if (!string.IsNullOrEmpty(overrideResult.Message))
                 {
@@ -234,7 +233,7 @@ namespace RalvaRio.Core.PageModels
         private async void Cancel()
         {
             // Closes without data so the caller can tell a cancel from an approval.
-            await NavigationService.PopPopupPage(animate: false, resetPageModelInStack: true);
+            await NavigationService.PopPopupPage(animate: false, dispose: true);
         }
         #endregion
 

@@ -4,8 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Models.DataLoaders;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 
@@ -116,7 +115,7 @@ namespace RalvaRio.Core.PageModels
             try
             {
                 this.IsLoadingData = true;
-                var response = await this.ClientService.LoginAsync(string.Empty, string.Empty, rememberMe: true, SSOTenant.GetMaxTokenExpiration(), env, null, null, token, company);
+                var response = await this.ClientService.LoginAsync(string.Empty, string.Empty, rememberPassword: true, SSOTenant.GetMaxTokenExpiration(), env, null, null, token, company);
 
                 // A null response counts as not authorized.
                 if (response?.IsAuthorized ?? false)

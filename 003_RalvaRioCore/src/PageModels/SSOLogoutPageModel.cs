@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using RalvaRio.Core.Models;
-using RalvaRio.Util.Models.DataLoaders;
 using RalvaRio.Util.PageModels;
 
 namespace RalvaRio.Core.PageModels

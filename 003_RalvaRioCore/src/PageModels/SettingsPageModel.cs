@@ -1,15 +1,12 @@
-using RalvaRio.Controls.Pages;
 using RalvaRio.Core.Queries;
 using RalvaRio.Core.Rules;
 using RalvaRio.Core.Services;
-using RalvaRio.Util.Handlers;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
-using RalvaRio.Util.Models.Security.Biometrics;
+using static RalvaRio.Util.Models.Security.Biometrics;
 using RalvaRio.Util.PageModels;
-using RalvaRio.Util.Repository;
 using RalvaRio.Util.ServiceInterfaces;
 using RalvaRio.Util.ViewModels;
 using Plugin.Connectivity;
@@ -594,7 +591,7 @@ namespace RalvaRio.Core.PageModels
             {
                 // An event type of -1 matches the EventTypeId given to the diagnostics test
                 // notification, so only that test marks the test step as passed.
-                if (message.PushNotification?.EventType == -1 && message.EventType == PushNotificationMessage.EventTypes.NotificationsEnabled)
+                if (message.PushNotification?.EventTypeId == -1 && message.EventType == PushNotificationMessage.EventTypes.NotificationsEnabled)
                 {
                     // Deferred one second so the running state stays visible briefly before it
                     // turns to success.
@@ -964,7 +961,7 @@ namespace RalvaRio.Core.PageModels
                     Token = CurrentSubscriber.Token,
                     PushNotification = pushNotification
                 };
-                var response = await notificationsDiagnosticsEndpoint.PostAsync<SendNotificationResponse, SendNotificationRequest>(request, queries: query);
+                var response = await notificationsDiagnosticsEndpoint.PostAsync<SendNotificationResponse, SendNotificationRequest>(request, query: query);
 
                 // test would fail if there was a server-side exception (but the test itself did not fail)
                 if (response?.Success != true || response.Result == null)

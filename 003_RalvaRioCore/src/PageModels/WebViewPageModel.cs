@@ -17,10 +17,10 @@ using RalvaRio.Util.Helpers;
 using RalvaRio.Core.Queries;
 using Rg.Plugins.Popup.Services;
 using System.Windows.Input;
-using RalvaRio.Util.Services;
 using System.Threading;
 using System.Text.RegularExpressions;
-using RalvaRio.Util.Helpers.Constants;
+using RalvaRio.Util.ClassInterfaces.Logging;
+using static RalvaRio.Util.Helpers.Constants;
 using static RalvaRio.Util.Helpers.UtilsHelper;
 
 namespace RalvaRio.Core.PageModels

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Logging;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;

@@ -1,8 +1,9 @@
 using System;
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.ViewModels;
 using FreshMvvm;
+
+using ServiceInterfaces = RalvaRio.Util.ServiceInterfaces;
 
 namespace RalvaRio.Core.PageModels.MenuItems
 {

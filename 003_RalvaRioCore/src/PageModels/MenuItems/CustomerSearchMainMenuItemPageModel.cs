@@ -1,6 +1,5 @@
 using System;
 using RalvaRio.Core.Rules;
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.ViewModels;
 using FreshMvvm;

@@ -1,7 +1,8 @@
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ViewModels;
+
+using ServiceInterfaces = RalvaRio.Util.ServiceInterfaces;
 
 namespace RalvaRio.Core.PageModels.MenuItems
 {

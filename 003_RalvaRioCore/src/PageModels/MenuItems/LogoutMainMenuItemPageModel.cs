@@ -1,8 +1,6 @@
 using System;
 using RalvaRio.Core.Models;
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Logging;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ViewModels;
 

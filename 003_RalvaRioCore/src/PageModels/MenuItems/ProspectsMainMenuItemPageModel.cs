@@ -1,4 +1,3 @@
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ViewModels;

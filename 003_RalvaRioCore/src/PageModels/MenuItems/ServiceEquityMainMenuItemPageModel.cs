@@ -1,5 +1,4 @@
 using RalvaRio.Core.Rules;
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ViewModels;

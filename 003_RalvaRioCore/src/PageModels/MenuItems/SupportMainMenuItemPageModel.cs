@@ -1,8 +1,7 @@
-using RalvaRio.Util.Controls;
 using FreshMvvm;
 using Xamarin.Forms;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.ViewModels;
 
 namespace RalvaRio.Core.PageModels.MenuItems {
