@@ -4,19 +4,16 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using RalvaRio.Core.Messages;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
-using RalvaRio.Core.Views;
-using RalvaRio.Util.Dependencies;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Messages;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
 using FreshMvvm;
 using Xamarin.Essentials;
+using Permissions = RalvaRio.Util.ServiceInterfaces.Permissions;
 using Xamarin.Forms;
 
 namespace RalvaRio.Core.PageModels
@@ -389,7 +386,7 @@ namespace RalvaRio.Core.PageModels
 
         private async void CancelClicked()
         {
-            await NavigationService.PopPopupPage(goBack: true);
+            await NavigationService.PopPopupPage();
         }
 
         /// <summary>
