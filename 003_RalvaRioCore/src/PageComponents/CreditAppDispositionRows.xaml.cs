@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalvaRio.Core.PageComponents
 {
-    [XamlFilePath("PageComponents/CreditAppDispositionRows.xaml")]
     public partial class CreditAppDispositionRows : TemplatedContentView
     {
         /// <summary>

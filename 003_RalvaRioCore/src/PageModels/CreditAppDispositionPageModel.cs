@@ -8,7 +8,6 @@ using RalvaRio.Util.Helpers;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.ServiceInterfaces;
 using System.Security.Permissions;
-using RalvaRio.Core.Models.ViewModels;
 using RalvaRio.Core.Models.Logging;
 
 

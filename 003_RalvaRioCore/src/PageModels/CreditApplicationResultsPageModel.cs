@@ -1,12 +1,9 @@
 using RalvaRio.Core.Models;
-using RalvaRio.Core.PageModelInterfaces;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
 using System;
 using System.Threading.Tasks;
-using static RalvaRio.Util.Resources.Constants;
-using static RalvaRio.Util.Resources.Resources;
 
 namespace RalvaRio.Core.PageModels
 {

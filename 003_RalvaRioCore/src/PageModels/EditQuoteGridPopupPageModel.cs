@@ -1,6 +1,5 @@
 using System;
 using RalvaRio.Util.PageModels;
-using RalvaRio.Core.Helpers;
 using System.Windows.Input;
 using Xamarin.Forms;
 using FreshMvvm;

@@ -1,6 +1,5 @@
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;

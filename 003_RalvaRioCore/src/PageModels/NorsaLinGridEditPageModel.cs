@@ -1,9 +1,6 @@
 using RalvaRio.Core.Models;
-using RalvaRio.Core.Models.Temporary;
-using RalvaRio.Core.ServiceInterfaces;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.GridData;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 

@@ -10,18 +10,16 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using FreshMvvm;
 
-using RalvaRio.Util.Constants;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.Models.Darwin;
 using RalvaRio.Core.Queries;
 using RalvaRio.Core.Rules;
-using RalvaRio.Core.Services.AutoTaskService;
 
 using CalcConstants = RalvaRio.Util.Helpers.Constants.Calculators;
 using CustomerJourney = RalvaRio.Util.Helpers.Constants.CustomerJourney;
@@ -37,7 +35,6 @@ using RalvaRio.Core.Models.Logging;
 using RalvaRio.Core.Models.MobileWorksheets;
 using SocketIOClient;
 using Newtonsoft.Json;
-using RalvaRio.Core.Queries.Chat;
 
 namespace RalvaRio.Core.PageModels
 {

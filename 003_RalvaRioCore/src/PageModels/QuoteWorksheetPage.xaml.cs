@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using RalvaRio.Util;
 using RalvaRio.Util.CustomAttributes;
 using static RalvaRio.Core.Models.CompanyWorksheet;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models.Logging;
 using System.Linq;
@@ -474,7 +474,7 @@ namespace RalvaRio.Core.PageModels
                         OpportunityId = int.Parse(opportunityId.ToString()),
                     };
 
-                    var response = await quoteWorksheetEndpoint.PostAsync<UrlAuthToken, Util.Models.Attachment>(attachment, false, queryParams: query);
+                    var response = await quoteWorksheetEndpoint.PostAsync<UrlAuthToken, Util.Models.Attachment>(attachment, false, query: query);
                     if (response?.Success != true || response.Result == null)
                     {
                         throw new Exception("There was an unknown exception while trying to get the worksheet url.");

@@ -1,19 +1,15 @@
 using System;
 using System.Text.RegularExpressions;
 using RalvaRio.Core;
-using RalvaRio.Core.ViewCells;
 using RalvaRio.Util;
 using RalvaRio.Util.Pages;
 using RalvaRio.Core.Pages;
 using RalvaRio.Core.PageModels;
-using RalvaRio.Basic.Model;
-using RalvaRio.Core.Util;
 using RalvaRio.Util.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
-using RalvaRio.Basic.Model.ModelState;
 using Microsoft.AppCenter.Analytics;
 using RalvaRio.Controls;
 

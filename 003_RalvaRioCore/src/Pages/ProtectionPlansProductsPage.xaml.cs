@@ -1,8 +1,6 @@
 using System;
 using RalvaRio.Core.Controls;
-using RalvaRio.Core.Helpers;
 using RalvaRio.Core.PageModels;
-using RalvaRio.Core.Responses;
 using RalvaRio.Util.PageInterfaces;
 using RalvaRio.Util.Pages;
 using FreshMvvm;

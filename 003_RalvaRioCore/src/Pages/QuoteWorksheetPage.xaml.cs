@@ -1,4 +1,3 @@
-using RalvaRio.Util.Managers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RalvaRio.Core.Models;
