@@ -1,17 +1,11 @@
-using RalvaRio.Core.Interfaces;
 using RalvaRio.Core.Models;
-using RalvaRio.Core.PageModelInterfaces;
 using RalvaRio.Core.Services;
 using RalvaRio.Util;
 using RalvaRio.Util.Extensions;
 using RalvaRio.Util.Models;
-using RalvaRio.Core.ViewModels;
 using Xamarin.Forms;
 using RalvaRio.Util.PageModels;
 using Rg.Plugins.Popup.Services;
-using RalvaRio.Util.PopupPages;
-using RalvaRio.Controls.Controls;
-using static RalvaRio.Util.Resources.Resources;
 
 namespace RalvaRio.Core.PageModels
 {

@@ -6,15 +6,13 @@ using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Core.Rules;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Newtonsoft.Json;
-using RalvaRio.Util.Services;
 using Newtonsoft.Json.Linq;
 using RalvaRio.Util.PageModels;
-using System.Diagnostics;
 using FreshMvvm;
 
 namespace RalvaRio.Core.PageModels

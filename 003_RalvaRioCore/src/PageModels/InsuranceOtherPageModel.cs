@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using Permissions = RalvaRio.Util.ServiceInterfaces.Permissions;
 using Xamarin.Forms;
 using FreshMvvm;
 using Rg.Plugins.Popup.Pages;
@@ -14,10 +15,9 @@ using RalvaRio.Util.PageModels;
 using RalvaRio.Core.Queries;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.Models;
-using RalvaRio.Core.Models.Interfaces;
 using RalvaRio.Util.ServiceInterfaces;
 using RalvaRio.Controls.FilePickerButton;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 
 namespace RalvaRio.Core.PageModels
 {
