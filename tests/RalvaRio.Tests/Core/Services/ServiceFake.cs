@@ -31,6 +31,12 @@ namespace RalvaRio.Tests.Core.Services
             catch (ResolutionException)
             {
             }
+            Register<T>();
+        }
+
+        /// <summary>Registers a fake as T's singleton in the app's container.</summary>
+        public static void Register<T>() where T : class
+        {
             T fake = Create<T>();
             object registration = typeof(IFreshIOC).GetMethod(nameof(IFreshIOC.Register)).MakeGenericMethod(typeof(T), fake.GetType()).Invoke(FreshIOC.Container, null);
             registration.GetType().GetField("Instance").SetValue(registration, fake);
