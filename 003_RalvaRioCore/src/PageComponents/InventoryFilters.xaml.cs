@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalvaRio.Core.PageComponents
 {
-    [XamlFilePath("PageComponents/InventoryFilters.xaml")]
     public partial class InventoryFilters : BasePopupPage
 	{
 		/// <summary>

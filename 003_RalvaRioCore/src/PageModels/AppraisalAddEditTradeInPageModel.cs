@@ -1,5 +1,4 @@
 using RalvaRio.Util.Attributes;
-using RalvaRio.Util.Exceptions;
 using RalvaRio.Util.PageModels;
 using System;
 using System.Windows.Input;

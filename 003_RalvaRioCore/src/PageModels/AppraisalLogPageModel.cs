@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using RalvaRio.Util;
-using RalvaRio.Util.ExtensionMethods;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.PageModels;

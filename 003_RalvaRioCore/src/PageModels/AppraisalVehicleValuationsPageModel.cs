@@ -1,8 +1,7 @@
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
-using RalvaRio.Util.Models.FilterControl;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageInterfaces;
 using RalvaRio.Util.PageModels;

@@ -1,4 +1,3 @@
-using RalvaRio.Core.Helpers;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util.ServiceInterfaces;
@@ -18,7 +17,7 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using RalvaRio.Util.Extensions;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 
 namespace RalvaRio.Core.PageModels
 {

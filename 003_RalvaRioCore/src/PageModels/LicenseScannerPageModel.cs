@@ -15,7 +15,6 @@
  using RalvaRio.Util.ServiceInterfaces;
 
  using RalvaRio.Core.Models;
- using RalvaRio.Core.Models.Navigation;
  using RalvaRio.Core.PageComponents;
  using RalvaRio.Core.Rules;
 

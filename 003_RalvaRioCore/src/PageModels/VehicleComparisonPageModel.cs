@@ -2,7 +2,7 @@ using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;

@@ -9,7 +9,7 @@ using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.Queries;
 using RalvaRio.Core.Rules;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
