@@ -122,9 +122,19 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 			static IntPtr n_Get_I (IntPtr jnienv, IntPtr native__this, int p0)
 			{
 				global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack.ReplaceASingleEntryList __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack.ReplaceASingleEntryList> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				// Get comes from the base list binding; the returned object becomes a local JNI
-				// handle for the Java caller.
+				// The returned object becomes a local JNI handle for the Java caller.
 				return JNIEnv.ToLocalJniHandle (__this.Get (p0));
+			}
+
+			[Register ("get", "(I)Ljava/lang/Object;", "GetGet_IHandler")]
+			public override unsafe global::Java.Lang.Object Get (int p0)
+			{
+				if (id_get_I == IntPtr.Zero)
+					id_get_I = JNIEnv.GetMethodID (class_ref, "get", "(I)Ljava/lang/Object;");
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_get_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "get", "(I)Ljava/lang/Object;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate cb_size;
@@ -211,10 +221,10 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 			global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Tracks.ReplaceSampleTrack> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The managed list is converted to a Java list local reference; a list that is not
 			// already Java-backed is copied into a new Java list.
-			return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.ISample>.ToLocalJniHandle (__this.Samples);
+			return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.ToLocalJniHandle (__this.Samples);
 		}
 
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.ISample> Samples {
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Googlecode.Mp4parser.Authoring.ISample> Samples {
 			[global::Android.Runtime.Register ("getSamples", "()Ljava/util/List;", "GetGetSamplesHandler")]
 			get {
 				if (id_getSamples == IntPtr.Zero)
@@ -222,9 +232,9 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 
 				try {
 					if (GetType () == ThresholdType)
-						return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getSamples), JniHandleOwnership.TransferLocalRef);
 					else
-						return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
+						return global::Android.Runtime.JavaList<global::Com.Googlecode.Mp4parser.Authoring.ISample>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSamples", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

@@ -171,6 +171,16 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 #pragma warning restore 0169
 
 		static IntPtr id_parseData_Ljava_nio_ByteBuffer_;
+		[Register ("parseData", "(Ljava/nio/ByteBuffer;)V", "GetParseData_Ljava_nio_ByteBuffer_Handler")]
+		protected override unsafe void ParseData (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parseData_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parseData_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parseData", "(Ljava/nio/ByteBuffer;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_parseData_Ljava_nio_ByteBuffer_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseData", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+		}
 
 		static Delegate cb_setJpg_arrayB;
 #pragma warning disable 0169
@@ -195,6 +205,25 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			if (p0 != null)
 				JNIEnv.CopyArray (p0, native_p0);
 		}
+
+		[Register ("setJpg", "([B)V", "GetSetJpg_arrayBHandler")]
+		public virtual unsafe void SetJpg (byte[] p0)
+		{
+			if (id_setJpg_arrayB == IntPtr.Zero)
+				id_setJpg_arrayB = JNIEnv.GetMethodID (class_ref, "setJpg", "([B)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setJpg_arrayB, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setJpg", "([B)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_setJpg_arrayB;
@@ -217,6 +246,25 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			// Java array unless the argument is null.
 			if (p0 != null)
 				JNIEnv.CopyArray (p0, native_p0);
+		}
+
+		[Register ("setPng", "([B)V", "GetSetPng_arrayBHandler")]
+		public virtual unsafe void SetPng (byte[] p0)
+		{
+			if (id_setPng_arrayB == IntPtr.Zero)
+				id_setPng_arrayB = JNIEnv.GetMethodID (class_ref, "setPng", "([B)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setPng_arrayB, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPng", "([B)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
 		}
 #pragma warning restore 0169
 
