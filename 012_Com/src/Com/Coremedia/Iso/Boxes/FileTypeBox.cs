@@ -129,10 +129,6 @@ namespace Com.Coremedia.Iso.Boxes {
 
 		static IntPtr id_getCompatibleBrands;
 		static IntPtr id_setCompatibleBrands_Ljava_util_List_;
-		/// <summary>
-		/// Only a getter is defined here. The setter IDs and the setter callback exist, but this
-		/// property has no set accessor.
-		/// </summary>
 		public virtual unsafe global::System.Collections.Generic.IList<string> CompatibleBrands {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='FileTypeBox']/method[@name='getCompatibleBrands' and count(parameter)=0]"
 			[Register ("getCompatibleBrands", "()Ljava/util/List;", "GetGetCompatibleBrandsHandler")]
@@ -150,6 +146,20 @@ namespace Com.Coremedia.Iso.Boxes {
 					return global::Android.Runtime.JavaList<string>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCompatibleBrands", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
+			}
+			[Register ("setCompatibleBrands", "(Ljava/util/List;)V", "GetSetCompatibleBrands_Ljava_util_List_Handler")]
+			set {
+				if (id_setCompatibleBrands_Ljava_util_List_ == IntPtr.Zero)
+					id_setCompatibleBrands_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setCompatibleBrands", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setCompatibleBrands_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCompatibleBrands", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
 			}
 		}
 
@@ -230,9 +240,6 @@ namespace Com.Coremedia.Iso.Boxes {
 
 		static IntPtr id_getMajorBrand;
 		static IntPtr id_setMajorBrand_Ljava_lang_String_;
-		/// <summary>
-		/// Only a getter is defined; the setter IDs are declared but never used here.
-		/// </summary>
 		public virtual unsafe string MajorBrand {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='FileTypeBox']/method[@name='getMajorBrand' and count(parameter)=0]"
 			[Register ("getMajorBrand", "()Ljava/lang/String;", "GetGetMajorBrandHandler")]
@@ -246,6 +253,20 @@ namespace Com.Coremedia.Iso.Boxes {
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMajorBrand", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
+			}
+			[Register ("setMajorBrand", "(Ljava/lang/String;)V", "GetSetMajorBrand_Ljava_lang_String_Handler")]
+			set {
+				if (id_setMajorBrand_Ljava_lang_String_ == IntPtr.Zero)
+					id_setMajorBrand_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMajorBrand", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMajorBrand_Ljava_lang_String_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMajorBrand", "(Ljava/lang/String;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
 			}
 		}
 
@@ -299,6 +320,18 @@ namespace Com.Coremedia.Iso.Boxes {
 					return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMinorVersion", "()J"));
 			} finally {
 			}
+			}
+			[Register ("setMinorVersion", "(J)V", "GetSetMinorVersion_JHandler")]
+			set {
+				if (id_setMinorVersion_J == IntPtr.Zero)
+					id_setMinorVersion_J = JNIEnv.GetMethodID (class_ref, "setMinorVersion", "(J)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMinorVersion_J, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMinorVersion", "(J)V"), new JValue (value));
+				} finally {
+				}
 			}
 		}
 

@@ -6,7 +6,7 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 	
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.coremedia.iso.boxes.sampleentry']/class[@name='TextSampleEntry']"
 	[global::Android.Runtime.Register("com/coremedia/iso/boxes/sampleentry/TextSampleEntry", DoNotGenerateAcw=true)]
-	public partial class TextSampleEntry : global::Com.Coremedia.Iso.Boxes.AbstractSampleEntry {
+	public partial class TextSampleEntry : global::Com.Coremedia.Iso.Boxes.Sampleentry.AbstractSampleEntry {
 		
 		/// <summary>
 		/// Four-character type code for this sample entry. Being a const, its value is compiled
@@ -175,6 +175,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setContinuousKaraoke", "(Z)V", "GetSetContinuousKaraoke_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setContinuousKaraoke", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -236,6 +243,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setFillTextRegion", "(Z)V", "GetSetFillTextRegion_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFillTextRegion", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -288,6 +302,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 						return JNIEnv.CallIntMethod (Handle, id_getHorizontalJustification);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getHorizontalJustification", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setHorizontalJustification", "(I)V", "GetSetHorizontalJustification_IHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHorizontalJustification", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -344,6 +365,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setScrollDirection", "(Z)V", "GetSetScrollDirection_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScrollDirection", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -396,6 +424,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setScrollIn", "(Z)V", "GetSetScrollIn_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScrollIn", "(Z)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -445,6 +480,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 						return JNIEnv.CallBooleanMethod (Handle, id_isScrollOut);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isScrollOut", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setScrollOut", "(Z)V", "GetSetScrollOut_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setScrollOut", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -501,6 +543,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				} finally {
 				}
 			}
+			[Register ("setVerticalJustification", "(I)V", "GetSetVerticalJustification_IHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVerticalJustification", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -550,6 +599,13 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 						return JNIEnv.CallBooleanMethod (Handle, id_isWriteTextVertically);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isWriteTextVertically", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setWriteTextVertically", "(Z)V", "GetSetWriteTextVertically_ZHandler")]
+			set {
+				try {
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setWriteTextVertically", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -722,6 +778,35 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 		}
 #pragma warning restore 0169
 
+		static IntPtr id_getBox_Ljava_nio_channels_WritableByteChannel_;
+		[Register ("getBox", "(Ljava/nio/channels/WritableByteChannel;)V", "GetGetBox_Ljava_nio_channels_WritableByteChannel_Handler")]
+		public override unsafe void GetBox (global::Java.Nio.Channels.IWritableByteChannel p0)
+		{
+			if (id_getBox_Ljava_nio_channels_WritableByteChannel_ == IntPtr.Zero)
+				id_getBox_Ljava_nio_channels_WritableByteChannel_ = JNIEnv.GetMethodID (class_ref, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V");
+			IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_getBox_Ljava_nio_channels_WritableByteChannel_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBox", "(Ljava/nio/channels/WritableByteChannel;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		static IntPtr id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_;
+		[Register ("parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V", "GetParse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_Handler")]
+		public override unsafe void Parse (global::Com.Googlecode.Mp4parser.IDataSource p0, global::Java.Nio.ByteBuffer p1, long p2, global::Com.Coremedia.Iso.IBoxParser p3)
+		{
+			if (id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ == IntPtr.Zero)
+				id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_ = JNIEnv.GetMethodID (class_ref, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_parse_Lcom_googlecode_mp4parser_DataSource_Ljava_nio_ByteBuffer_JLcom_coremedia_iso_BoxParser_, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Lcom/googlecode/mp4parser/DataSource;Ljava/nio/ByteBuffer;JLcom/coremedia/iso/BoxParser;)V"), new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3));
+		}
+
 		/// <summary>
 		/// Handler for the array setter. Java-side changes rely on the copy-back below.
 		/// </summary>
@@ -745,6 +830,26 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			if (p0 != null)
 				JNIEnv.CopyArray (p0, native_p0);
 		}
+
+		static IntPtr id_setBackgroundColorRgba_arrayI;
+		[Register ("setBackgroundColorRgba", "([I)V", "GetSetBackgroundColorRgba_arrayIHandler")]
+		public virtual unsafe void SetBackgroundColorRgba (int[] p0)
+		{
+			if (id_setBackgroundColorRgba_arrayI == IntPtr.Zero)
+				id_setBackgroundColorRgba_arrayI = JNIEnv.GetMethodID (class_ref, "setBackgroundColorRgba", "([I)V");
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setBackgroundColorRgba_arrayI, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBackgroundColorRgba", "([I)V"), new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
 #pragma warning restore 0169
 
 		/// <summary>
@@ -764,6 +869,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetBoxRecord (p0);
+		}
+
+		static IntPtr id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_;
+		[Register ("setBoxRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$BoxRecord;)V", "GetSetBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_Handler")]
+		public virtual unsafe void SetBoxRecord (global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord p0)
+		{
+			if (id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_ == IntPtr.Zero)
+				id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_ = JNIEnv.GetMethodID (class_ref, "setBoxRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$BoxRecord;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setBoxRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_BoxRecord_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBoxRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$BoxRecord;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
@@ -785,6 +905,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord p0 = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetStyleRecord (p0);
 		}
+
+		static IntPtr id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_;
+		[Register ("setStyleRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$StyleRecord;)V", "GetSetStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_Handler")]
+		public virtual unsafe void SetStyleRecord (global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord p0)
+		{
+			if (id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_ == IntPtr.Zero)
+				id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_ = JNIEnv.GetMethodID (class_ref, "setStyleRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$StyleRecord;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setStyleRecord_Lcom_coremedia_iso_boxes_sampleentry_TextSampleEntry_StyleRecord_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStyleRecord", "(Lcom/coremedia/iso/boxes/sampleentry/TextSampleEntry$StyleRecord;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		/// <summary>
@@ -805,6 +940,23 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 			// A null Java string arrives as a null managed string.
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetType (p0);
+		}
+
+		static IntPtr id_setType_Ljava_lang_String_;
+		[Register ("setType", "(Ljava/lang/String;)V", "GetSetType_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetType (string p0)
+		{
+			if (id_setType_Ljava_lang_String_ == IntPtr.Zero)
+				id_setType_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setType", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setType_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setType", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 #pragma warning restore 0169
 
@@ -928,6 +1080,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.GetContent (p0);
 			}
+
+			static IntPtr id_getContent_Ljava_nio_ByteBuffer_;
+			[Register ("getContent", "(Ljava/nio/ByteBuffer;)V", "GetGetContent_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void GetContent (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_getContent_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_getContent_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "getContent", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_getContent_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContent", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
+			}
 #pragma warning restore 0169
 
 			static Delegate cb_parse_Ljava_nio_ByteBuffer_;
@@ -948,6 +1115,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.BoxRecord> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.Parse (p0);
+			}
+
+			static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+			[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
 			}
 #pragma warning restore 0169
 
@@ -1061,6 +1243,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.GetContent (p0);
 			}
+
+			static IntPtr id_getContent_Ljava_nio_ByteBuffer_;
+			[Register ("getContent", "(Ljava/nio/ByteBuffer;)V", "GetGetContent_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void GetContent (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_getContent_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_getContent_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "getContent", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_getContent_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContent", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
+			}
 #pragma warning restore 0169
 
 			static Delegate cb_parse_Ljava_nio_ByteBuffer_;
@@ -1081,6 +1278,21 @@ namespace Com.Coremedia.Iso.Boxes.Sampleentry {
 				global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.Sampleentry.TextSampleEntry.StyleRecord> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 				__this.Parse (p0);
+			}
+
+			static IntPtr id_parse_Ljava_nio_ByteBuffer_;
+			[Register ("parse", "(Ljava/nio/ByteBuffer;)V", "GetParse_Ljava_nio_ByteBuffer_Handler")]
+			public virtual unsafe void Parse (global::Java.Nio.ByteBuffer p0)
+			{
+				if (id_parse_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+					id_parse_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parse", "(Ljava/nio/ByteBuffer;)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_parse_Ljava_nio_ByteBuffer_, new JValue (p0));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parse", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+				} finally {
+				}
 			}
 #pragma warning restore 0169
 
