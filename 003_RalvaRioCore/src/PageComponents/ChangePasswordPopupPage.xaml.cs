@@ -1,7 +1,5 @@
 using RalvaRio.Util.Attributes;
 using RalvaRio.Util.Pages;
-using RalvaRio.Util.Rendering;
-using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;

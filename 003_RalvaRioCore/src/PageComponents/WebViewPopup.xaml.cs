@@ -70,7 +70,7 @@ namespace RalvaRio.Core.PageComponents
         {
             // On Android the indicator stays four extra seconds after navigation; other platforms
             // hide it at once.
-            if (CrossDeviceInfo.Current.Platform == Platform.Android)
+            if (CrossDeviceInfo.Current.Platform == Plugin.DeviceInfo.Abstractions.Platform.Android)
                 await Task.Delay(TimeSpan.FromSeconds(4));
 
             pageModel.IsLoadingData = false;

@@ -185,6 +185,7 @@ namespace RalvaRio.Core.PageModels
 		public bool OverrideWindowOpenScript { get; set; } = true;
 		public List<UnsupportedUrl> UnsupportedUrls { get; set; } = new List<UnsupportedUrl>();
 		public bool IsBrowserBackEnabled { get; set; } = true;
+		public bool IsNavBarEnabled { get; set; } = true;
 
 		public Guid? WebViewId { get; set; }
 
@@ -316,7 +317,7 @@ namespace RalvaRio.Core.PageModels
 				filesEndpoint = ClientService.AppEndpoint<FileUrl>("Files");
 
 				// Setup the page source
-				PageSource = WebViewUtility.GetCRMPageSource(url, deleteDownloadedFile: true);
+				PageSource = WebViewUtility.GetCRMPageSource(url);
 			}
 			else if (PageType == WebPageTypes.Worksheet)
 			{
@@ -411,7 +412,7 @@ namespace RalvaRio.Core.PageModels
 			}
 			else
 			{
-				await NavigationService.PopPage(animate: true, modal: true);
+				await NavigationService.PopPage(animate: true);
 			}
 		}
 
@@ -627,14 +628,14 @@ namespace RalvaRio.Core.PageModels
 			}
 			else if (string.IsNullOrEmpty(backButtonConfirmMessage))
 			{
-				await NavigationService.PopPage(backButtonReturnValue, animate: true, modal: true);
+				await NavigationService.PopPage(backButtonReturnValue, animate: true);
 			}
 			else
 			{
 				var userConfirm = await CoreMethods.DisplayAlert("Confirmation Required", backButtonConfirmMessage, "OK", "CANCEL");
 
 				if (userConfirm)
-					await NavigationService.PopPage(backButtonReturnValue, animate: true, modal: true);
+					await NavigationService.PopPage(backButtonReturnValue, animate: true);
 			}
 		}
 
@@ -693,7 +694,7 @@ namespace RalvaRio.Core.PageModels
 		private async void UrlLoadRequestTimeoutCallback(bool stop)
 		{
 			if (stop)
-				await NavigationService.PopPage(backButtonReturnValue, animate: true, modal: true);
+				await NavigationService.PopPage(backButtonReturnValue, animate: true);
 		}
 
 		/// <summary>
