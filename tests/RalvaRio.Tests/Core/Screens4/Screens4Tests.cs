@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using RalvaRio.Core.Models;
+using RalvaRio.Core.PageComponents;
+using RalvaRio.Core.PageModels;
+using RalvaRio.Core.Pages;
+using RalvaRio.Tests.Core.Services;
+using RalvaRio.Tests.Util;
+using RalvaRio.Util.Helpers;
+using RalvaRio.Util.Models;
+using RalvaRio.Util.ServiceInterfaces;
+using Xamarin.Forms;
+using Xunit;
+
+namespace RalvaRio.Tests.Core.Screens4
+{
+    /// <summary>
+    /// The quote, credit, protection plan, e-sign and service equity screens' page models as the
+    /// app resolves them, with the client and navigation services stood in for.
+    /// </summary>
+    [Collection(nameof(ServiceFake))]
+    public class Screens4Tests
+    {
+        readonly List<string> calls = new List<string>();
+
+        public Screens4Tests()
+        {
+            FormsTestPlatform.Init();
+            ServiceFake.Handlers.Clear();
+            ServiceFake.Register<IClientService>();
+            ServiceFake.Register<INavigationService>();
+            ServiceFake.Handlers["PopPopupPage"] = args => { calls.Add("PopPopupPage"); return null; };
+        }
+
+        /// <summary>Every endpoint the page model opens is a T endpoint; its calls are recorded with their first argument.</summary>
+        void ServeEndpoint<T>(Func<object[], object> get) where T : class
+        {
+            ServiceFake.Handlers["AppEndpoint"] = args => { calls.Add((string)args[0]); return ServiceFake.Create<IEndpointService<T>>(); };
+            ServiceFake.Handlers["GetAsync"] = args => { calls.Add("GET " + args[0]); return get(args); };
+        }
+
+        [Fact]
+        public void EditingAPaymentGridColumnTakesOnlyANumericRateAndSendsTheEditedRow()
+        {
+            var pageModel = new EditQuoteGridPopupPageModel(2, 60, 3.9m, 0.55m, true);
+            Assert.Equal("3.9%", pageModel.SellRate);
+            Assert.False(pageModel.HasErrors);
+            EditableQuoteRow sent = null;
+            MessagingCenter.Subscribe<EditableQuoteRow>(this, "QuoteGridUpdate", row => sent = row);
+            try
+            {
+                pageModel.SellRate = "four";
+                pageModel.SaveButtonClickedCommand.Execute(null);
+                Assert.True(pageModel.HasErrors);
+                Assert.Equal("Please enter a valid rate.", pageModel.ValidationMessage);
+                Assert.Null(sent);
+                Assert.DoesNotContain("PopPopupPage", calls);
+
+                pageModel.SellRate = "4.25%";
+                pageModel.SaveButtonClickedCommand.Execute(null);
+                Assert.False(pageModel.HasErrors);
+                Assert.Equal((2, 60, 4.25m, 0.55m), (sent.Key, sent.Term, sent.SellRate, sent.ResidualFactor));
+                Assert.Contains("PopPopupPage", calls);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<EditableQuoteRow>(this, "QuoteGridUpdate");
+            }
+        }
+
+        [Fact]
+        public void QuoteHistoryListsTheQuoteVersionsOrTellsThereAreNone()
+        {
+            var versions = new[] { new QuoteHistory { Version = 1, StockNumber = "A1" }, new QuoteHistory { Version = 2, StockNumber = "A1" } };
+            ServeQuoteHistory(versions, success: true);
+            var page = new QuoteHistoryPage { BindingContext = new QuoteHistoryPageModel() };
+            var pageModel = (QuoteHistoryPageModel)page.BindingContext;
+            pageModel.Init(77);
+            Assert.Equal(2, pageModel.QuoteHistoryList.Count);
+            Assert.True(pageModel.ShowInstructions);
+            Assert.False(pageModel.ShowNoRecs);
+            Assert.Contains("QuoteHistory", calls);
+
+            ServeQuoteHistory(null, success: false);
+            pageModel = new QuoteHistoryPageModel();
+            pageModel.Init(78);
+            Assert.True(pageModel.ShowNoRecs);
+            Assert.False(pageModel.ShowInstructions);
+            Assert.True(FormsTestPlatform.LoggedExceptionFrom("GetHistory"));
+        }
+
+        void ServeQuoteHistory(QuoteHistory[] versions, bool success)
+            => ServeEndpoint<QuoteHistory>(args => new DefaultResponse<QuoteHistory> { Success = success, Results = versions });
+
+        [Fact]
+        public void CreditResultsLoadTheDetailOfThePickedLenderDecision()
+        {
+            var detail = new Decision { Tier = "A+" };
+            ServeEndpoint<Decision>(args => new DefaultResponse<Decision> { Success = true, Result = detail });
+            var message = new CreditApplicationResultMessage
+            {
+                Customer = new ALNOVIACustomer { Id = 42 },
+                CreditApplicant = new CreditApplicant(),
+                CreditDecisions = new CreditDecision { CreditDecisionID = 9 }
+            };
+
+            var page = PageModelHelper.ResolvePageModel<CreditApplicationResultsPageModel, CreditApplicationResultMessage>(message, true);
+
+            Assert.IsType<CreditApplicationResultsPage>(page);
+            var pageModel = Assert.IsType<CreditApplicationResultsPageModel>(page.BindingContext);
+            Assert.Same(detail, pageModel.CreditDecision);
+            Assert.Equal(new[] { "CreditApplication/PendingByCustomerId/42/Detail", "GET 9" }, calls);
+        }
+
+        [Fact]
+        public void QuoteScreensResolveToTheirPagesBoundToTheirPageModels()
+        {
+            ServeQuoteHistory(new QuoteHistory[0], success: true);
+            Assert.IsType<NorsaLinGridEditPageModel>(Assert.IsType<NorsaLinGridEditPage>(PageModelHelper.ResolvePageModel<NorsaLinGridEditPageModel>()).BindingContext);
+            Assert.IsType<QuoteHistoryPageModel>(Assert.IsType<QuoteHistoryPage>(PageModelHelper.ResolvePageModel<QuoteHistoryPageModel, int>(5)).BindingContext);
+        }
+    }
+}
