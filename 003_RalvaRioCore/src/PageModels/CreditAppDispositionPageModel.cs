@@ -69,7 +69,7 @@ namespace RalvaRio.Core.PageModels
             // Without a customer there is nothing to load, so the page closes itself instead.
             if (customer != null)
             {
-                var response = await CreditApplicantEndpoint.GetAsync(customer.Id, shouldLoad: false);
+                var response = await CreditApplicantEndpoint.GetAsync(customer.Id);
                 if (response == null || response.Result == null)
                 {
                     ResultMessage = "No Lender Requests Pending";

@@ -85,7 +85,7 @@ namespace RalvaRio.Core.PageModels
                 IsLoadingData = true;
                 // Asks the endpoint for the envelope template, not for an existing envelope.
                 var query = new EnvelopeQuery { Method = EnvelopeQuery.Methods.GetTemplate };
-                var response = await envelopeEndpoint.GetAsync(query, cacheResponse: false);
+                var response = await envelopeEndpoint.GetAsync(query);
                 if (response?.Result != null)
                 {
                     Envelope = response.Result;

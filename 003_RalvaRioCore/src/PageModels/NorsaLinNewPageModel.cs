@@ -25,14 +25,15 @@ using CalcConstants = RalvaRio.Util.Helpers.Constants.Calculators;
 using CustomerJourney = RalvaRio.Util.Helpers.Constants.CustomerJourney;
 using EstimateType = RalvaRio.Util.Helpers.Constants.Estimate.CalculatorType;
 using ExMessages = RalvaRio.Util.Helpers.Constants.Logging.ExceptionMessages;
-using LogTexts = RalvaRio.Core.Helpers.Constants.Logging.EventTexts;
 using PageTypes = RalvaRio.Util.Helpers.Constants.PageTypes;
-using Prospects = RalvaRio.Util.Helpers.Constants.Prospects;
 using Plugin.DeviceInfo;
 using Plugin.DeviceInfo.Abstractions;
 
 using RalvaRio.Core.Models.Logging;
+using RalvaRio.Core.Models.NorsaLin;
+using RalvaRio.Util.Models.Logging;
 using RalvaRio.Core.Models.MobileWorksheets;
+using Message = RalvaRio.Core.Models.MobileWorksheets.Message;
 using SocketIOClient;
 using Newtonsoft.Json;
 
@@ -1696,7 +1697,7 @@ namespace RalvaRio.Core.PageModels
 
             // On Android the PDF URL is wrapped in a server helper URL that downloads the PDF
             // before displaying it.
-            if (CrossDeviceInfo.Current.Platform == Platform.Android)
+            if (CrossDeviceInfo.Current.Platform == Plugin.DeviceInfo.Abstractions.Platform.Android)
             {
                 // We need to route android down a path where we can download it before displaying it
                 // The helper method knows how to do that so we call it
@@ -2762,7 +2763,7 @@ namespace RalvaRio.Core.PageModels
                 if (quoteViewUrlResult.Success)
                 {
                     var quoteViewUrl = quoteViewUrlResult.Result;
-                    if (quoteViewUrl.Status == DarwinResponseStatus.Success && !String.IsNullOrEmpty(quoteViewUrl.Url))
+                    if (quoteViewUrl.Status == QuoteViewUrlStatus.Success && !String.IsNullOrEmpty(quoteViewUrl.Url))
                     {
                         var webViewArgs = new WebViewPageModel.InitArgs();
                         webViewArgs.Url = quoteViewUrl.Url;

@@ -179,7 +179,7 @@ namespace RalvaRio.Core.PageModels
             // deal with data passed
             var initArgs = initData as InitArgs;
 
-            this.SetContext<InitArgs>(initArgs);
+            this.SetContext(initArgs);
 
             this.customer = initArgs.Customer;
             this.opportunity = initArgs.Opportunity;

@@ -401,14 +401,14 @@ namespace RalvaRio.Core.PageModels
         {
             base.Subscribe();
 
-            // Other components post RecalculateChanged when an option or a rate is edited. The
+            // Options and rates post Changed when they are edited. The
             // command only re-reads hasChanges here.
             MessagingCenter.Subscribe<EquityOptionsMessage>
             (
                 this, EquityOptionsMessage.StaticMessageName,
                 (result) =>
                 {
-                    if (result.MessageType == EquityOptionsMessage.MessageTypes.RecalculateChanged)
+                    if (result.MessageType == EquityOptionsMessage.MessageTypes.Changed)
                     {
                         RecalculateCommand.ChangeCanExecute();
                     }
@@ -989,7 +989,7 @@ namespace RalvaRio.Core.PageModels
                     {
                         Name = "Service Equity",
                         FileName = SelectedWorksheet.FileName,
-                        Html = worksheetResult.Worksheet.JavascriptStringDecodeHtml(trimContent: true)
+                        Html = StringUtility.JavascriptStringDecodeHtml(worksheetResult.Worksheet, true)
                     }
                 };
 

@@ -95,6 +95,8 @@ namespace RalvaRio.Core.Models.Logging
             Viewed,
             Updated,
             Submitted,
+            Offered,
+            PendingCreditApproval,
             Accepted,
             ExternalChanges,
             ViewMessages,

@@ -26,6 +26,9 @@ namespace RalvaRio.Core.Models.MobileWorksheets
   /// </summary>
   public class Message
   {
+    public const string action_messages = "messages";
+    public const string action_user_typing = "user_typing";
+    public const string action_offer_accepted = "offer_accepted";
     public string action { get; set; }
     public string room { get; set; }
     public Payload payload { get; set; }

@@ -42,7 +42,8 @@ namespace RalvaRio.Core.Models.Darwin.ProtectionPlans
         public enum MessageTypes
         {
             Changed,
-            MoreOptions
+            MoreOptions,
+            ProductSelected
         }
 
         #endregion

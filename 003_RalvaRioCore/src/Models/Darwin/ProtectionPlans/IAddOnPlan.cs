@@ -19,6 +19,9 @@ namespace RalvaRio.Core.Models.Darwin.ProtectionPlans
         bool IsAvailable { get; }
         bool IsSelected { get; set; }
         bool IsMoreOptionsEnabled { get; set; }
+        bool IsVisible { get; set; }
+        bool IsOption { get; set; }
+        bool NeedsRecalculation { get; set; }
         string MoreOptionsText { get; set; }
         bool IsDirty { get; }
 
