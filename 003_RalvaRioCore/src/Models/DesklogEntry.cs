@@ -16,6 +16,8 @@ namespace RalvaRio.Core.Models
         public string Salesperson { get; set; }
         public string Source { get; set; }
         public string NewUsed { get; set; }
+        public string Status { get; set; }
+        public string SubStatus { get; set; }
         public decimal? FrontGross { get; set; }
         public decimal? BackGross { get; set; }
         public DateTime Entry { get; set; }
