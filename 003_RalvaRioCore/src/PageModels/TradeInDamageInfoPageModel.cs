@@ -356,7 +356,7 @@ namespace RalvaRio.Core.PageModels
                 UtilsHelper.ImageUtility.GetFromRemoteUri(new Uri(DamageItem.ImageUrl), imageSource =>
                 {
                     DamageImageSource = imageSource;
-                }, localCache: localCacheUri);
+                }, downloadFilePath: localCacheUri);
             }
 
             // DamageId must match a DamageType member by number; Enum.Parse accepts numeric
