@@ -113,6 +113,56 @@ namespace RalvaRio.Tests.Core.Screens4
         }
 
         [Fact]
+        public void ACreditRequestNeedsNameAndSsnOfEachCheckedPersonAndTheWholeAddressOnceOneIsStarted()
+        {
+            ServiceFake.Register<IAppService>();
+            ServiceFake.Register<IFileService>();
+            ServiceFake.Handlers["Theme"] = args => new Theme();
+            var customer = new ALNOVIACustomer { id = 42, FirstName = "Ana", LastName = "Lee", Zip = "30301" };
+            var page = PageModelHelper.ResolvePageModel<CreditApplicationPageModel, ALNOVIACustomer>(customer);
+            Assert.IsType<CreditApplicationPage>(page);
+            var pageModel = Assert.IsType<CreditApplicationPageModel>(page.BindingContext);
+
+            pageModel.SaveReportClickedCommand.Execute(null);
+            Assert.Equal(("First", "SSN [Required]"), (pageModel.Labels.ApplicantFirst, pageModel.Labels.ApplicantSSN));
+            Assert.Equal(("Address Line 1 [Required]", "City [Required]", "Zip"), (pageModel.Labels.ApplicantStreet1, pageModel.Labels.ApplicantCity, pageModel.Labels.ApplicantZip));
+            Assert.False(pageModel.WaitingForServer);
+
+            pageModel.Applicant.Zip = " ";
+            pageModel.Applicant.SSN = "123456789";
+            pageModel.SelectedInquiryType = "Joint";
+            pageModel.SaveReportClickedCommand.Execute(null);
+            Assert.Equal(("SSN", "Address Line 1"), (pageModel.Labels.ApplicantSSN, pageModel.Labels.ApplicantStreet1));
+            Assert.Equal("First [Required]", pageModel.Labels.CoApplicantFirst);
+            Assert.False(pageModel.WaitingForServer);
+        }
+
+        [Fact]
+        public void CreditDispositionListsOnlyApprovedDecisionsOrSaysWhyThereAreNone()
+        {
+            CreditApplicant pending = null;
+            ServeEndpoint<CreditApplicant>(args => new DefaultResponse<CreditApplicant> { Success = true, Result = pending });
+            var customer = new ALNOVIACustomer { Id = 42 };
+            var page = PageModelHelper.ResolvePageModel<CreditAppDispositionPageModel, ALNOVIACustomer>(customer, true);
+            Assert.IsType<CreditAppDispositionPage>(page);
+            var pageModel = Assert.IsType<CreditAppDispositionPageModel>(page.BindingContext);
+            Assert.Equal("No Lender Requests Pending", pageModel.ResultMessage);
+            Assert.False(pageModel.ListVisible);
+            Assert.Equal(new[] { "CreditApplication/PendingByCustomerId", "GET 42" }, calls);
+
+            var declined = new CreditDecision { StatusCode = "D" };
+            var approved = new CreditDecision { StatusCode = "A" };
+            pending = new CreditApplicant { Submitted = DateTime.Today, CreditDecisions = new List<CreditDecision> { declined } };
+            pageModel.Init(customer);
+            Assert.Equal("Our Finance Team is Finding the Best Lender.", pageModel.ResultMessage);
+
+            pending.CreditDecisions.Add(approved);
+            pageModel.Init(customer);
+            Assert.True(pageModel.ListVisible);
+            Assert.Equal(new[] { approved }, pageModel.CreditDecisions);
+        }
+
+        [Fact]
         public void QuoteScreensResolveToTheirPagesBoundToTheirPageModels()
         {
             ServeQuoteHistory(new QuoteHistory[0], success: true);
