@@ -1,0 +1,17 @@
+using RalvaRio.Util.Pages;
+using Xamarin.Forms.Xaml;
+
+namespace RalvaRio.Core.Pages
+{
+    /// <summary>
+    /// The page of AppraisalVehicleValuationPageModel; all it shows comes from its XAML.
+    /// </summary>
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AppraisalVehicleValuationPage : BasePage
+    {
+        public AppraisalVehicleValuationPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
