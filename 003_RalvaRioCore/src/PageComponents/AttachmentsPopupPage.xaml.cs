@@ -1,10 +1,7 @@
 using System.Linq;
 using RalvaRio.Core.PageModels;
-using RalvaRio.Controls.Helpers;
 using RalvaRio.Util.Attributes;
 using RalvaRio.Util.Pages;
-using RalvaRio.Util.Rendering;
-using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;

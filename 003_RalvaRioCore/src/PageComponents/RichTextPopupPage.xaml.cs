@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Extensions;
 using RalvaRio.Util.Pages;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Util.Helpers;

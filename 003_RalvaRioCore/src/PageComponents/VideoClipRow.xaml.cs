@@ -42,7 +42,11 @@ namespace RalvaRio.Core.PageComponents
             // and the click is ignored.
             if (null != button)
             {
-               (this.BindingContext as CustomerVideoModel ).TrimClicked(button);
+               // As on the video card: the clip keeps its trim button and the button's command
+               // gets the clip.
+               var video = this.BindingContext as CustomerVideoModel;
+               video.TrimButton = button;
+               button.Command?.Execute(video);
             }
         }
 

@@ -1,7 +1,6 @@
 using Akavache;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
-using RalvaRio.Util.Models.FilterControl;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
 using Microsoft.AppCenter.Crashes;

@@ -1,7 +1,7 @@
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;

@@ -175,7 +175,7 @@ namespace RalvaRio.Core.PageModels
             // again in Dispose.
             MessagingCenter.Subscribe<DesklogStatsNyMessage>(this, "DesklogStatsNyMessage", async message =>
             {
-                if (message.Command == DesklogStatsNyMessage.Commands.Refresh)
+                if (message.Command == DesklogStatsNyMessage.CommandTypes.Refresh)
                 {
                     await Refresh(message.Callback);
                 }

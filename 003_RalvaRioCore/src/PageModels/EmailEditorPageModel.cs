@@ -6,7 +6,7 @@ using RalvaRio.Core.ViewModels;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
-using RalvaRio.Util.Models.RichTextMessage;
+using static RalvaRio.Util.Models.RichTextMessage;
 using RalvaRio.Util.PageModels;
 using FreshMvvm;
 using Thickness = Xamarin.Forms.Thickness;
@@ -281,7 +281,7 @@ namespace RalvaRio.Core.PageModels
         /// </summary>
         public void Save()
         {
-            RichTextViewModel.Save(CommandTypes.Dismiss,
+            RichTextViewModel.Save(CommandTypes.GetHtml,
                 async (result) =>
                 {
                     SharedData sharedData = new SharedData

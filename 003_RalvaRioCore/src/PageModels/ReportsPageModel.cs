@@ -6,7 +6,6 @@ using System.Windows.Input;
 
 using Xamarin.Forms;
 
-using RalvaRio.Core.Converters.ValueConverters;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
 using RalvaRio.Core.Rules;

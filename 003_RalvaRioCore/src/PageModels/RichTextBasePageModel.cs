@@ -9,15 +9,13 @@ using FreshMvvm;
 using Plugin.DeviceInfo;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using System.Collections.Generic;
 using System.Linq;
-using RalvaRio.Util.Helpers.WhiteListHelper;
 using Plugin.Connectivity;
 using Plugin.Connectivity.Abstractions;
 using System;
 using RalvaRio.Controls;
-using RalvaRio.Core.PageComponents.RichTextAttachments;
 
 using RichTextControl = RalvaRio.Controls.RichText;
 
@@ -434,7 +432,7 @@ namespace RalvaRio.Core.PageModels
 
                     // Parse the email
 
-                    var response = await templateEndpoint.PostAsync(messageBody, useHttpCache: false);
+                    var response = await templateEndpoint.PostAsync(messageBody);
                     // A failed call, a missing result or an empty body all count as failure, so
                     // ParsedHtml is never set to blank.
                     if ((response?.Success != true) || (response?.Result == null) || string.IsNullOrWhiteSpace(response.Result.Body))
@@ -445,7 +443,7 @@ namespace RalvaRio.Core.PageModels
             }
             catch (Exception ex)
             {
-                LogException(new ExceptionLoggingInfo(ex, Logger.CallerFullName(GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the document"), logCrashReport: true));
+                LogException(new ExceptionLoggingInfo(ex, Logger.CallerFullName(GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the document")));
             }
             finally
             {
@@ -499,7 +497,7 @@ namespace RalvaRio.Core.PageModels
                 {
                     // The email page is pushed before this editor is removed, so the navigation
                     // stack never lacks a visible page in between.
-                    await NavigationService.PushPage(PageModelHelper.ResolvePageModel<SendEmailPageModel, SavedArgs>(args, shouldAnimate: true));
+                    await NavigationService.PushPage(PageModelHelper.ResolvePageModel<SendEmailPageModel, SavedArgs>(args, showNavBar: true));
 
                     if (pageType == PageTypes.Popup)
                         await NavigationService.PopPopupPage(false, true);

@@ -1,8 +1,7 @@
 using RalvaRio.Core.Models;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.UtilsHelper;
-using RalvaRio.Util.Helpers.WhiteListHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
@@ -12,7 +11,6 @@ using Xamarin.Forms;
 using Plugin.Connectivity;
 using Plugin.Connectivity.Abstractions;
 using RalvaRio.Controls;
-using RalvaRio.Core.PageComponents.RichTextAttachments;
 
 
 namespace RalvaRio.Core.PageModels

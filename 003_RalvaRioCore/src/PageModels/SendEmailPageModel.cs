@@ -1,4 +1,3 @@
-using RalvaRio.Controls.Utilities.Extensions;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Models.Logging;
 using RalvaRio.Core.PageComponents;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using RalvaRio.Util.ImageHandling;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.PageModels;

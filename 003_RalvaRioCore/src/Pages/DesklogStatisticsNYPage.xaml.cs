@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using RalvaRio.Basic.Model;
 using RalvaRio.Controls;
 using RalvaRio.Core.Pages;
 using RalvaRio.Core.PageModels;

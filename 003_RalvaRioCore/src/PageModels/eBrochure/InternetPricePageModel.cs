@@ -16,7 +16,7 @@ using RalvaRio.Core.Models;
 using static RalvaRio.Util.Models.RichTextMessage;
 using static RalvaRio.Util.Models.SendEmailMessage;
 using RalvaRio.Core.Queries;
-using static RalvaRio.Core.PageModels.eBrochure.EmailEditorPageModel;
+using static RalvaRio.Core.PageModels.EmailEditorPageModel;
 
 namespace RalvaRio.Core.PageModels.eBrochure
 {

@@ -11,7 +11,7 @@ using static RalvaRio.Util.Models.SendEmailMessage;
 using RalvaRio.Core;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Core.Queries;
-using static RalvaRio.Core.PageModels.eBrochure.EmailEditorPageModel;
+using static RalvaRio.Core.PageModels.EmailEditorPageModel;
 using RalvaRio.Util.ServiceInterfaces;
 using static RalvaRio.Util.Helpers.Constants;
 using System.Linq.Expressions;

@@ -1,0 +1,12 @@
+using RalvaRio.Util.Pages;
+
+namespace RalvaRio.Core.Pages
+{
+    public partial class AppointmentsPage : BasePage
+    {
+        public AppointmentsPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
