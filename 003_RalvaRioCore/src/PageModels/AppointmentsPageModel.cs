@@ -3,14 +3,12 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants;
 using RalvaRio.Util.PageModels;
-using RalvaRio.Util.ViewModels.Input;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Util.Models.Logging;
-using RalvaRio.Core.PageModels.Customers;
 
 namespace RalvaRio.Core.PageModels
 {
