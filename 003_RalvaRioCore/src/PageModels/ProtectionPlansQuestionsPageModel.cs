@@ -6,8 +6,8 @@ using RalvaRio.Core.Models;
 using RalvaRio.Core.Models.Darwin.ProtectionPlans;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants.CustomerJourney;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.CustomerJourney;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
@@ -179,7 +179,7 @@ namespace RalvaRio.Core.PageModels
             // deal with data passed
             var initArgs = initData as InitArgs;
 
-            this.SetContext<InitArgs>(initArgs);
+            this.SetContext(initArgs);
 
             this.customer = initArgs.Customer;
             this.opportunity = initArgs.Opportunity;

@@ -7,13 +7,13 @@ using RalvaRio.Core.Models.LiteQuote;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.Queries;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using Plugin.DeviceInfo;
 using Plugin.DeviceInfo.Abstractions;
 using Xamarin.Forms;
@@ -401,14 +401,14 @@ namespace RalvaRio.Core.PageModels
         {
             base.Subscribe();
 
-            // Other components post RecalculateChanged when an option or a rate is edited. The
+            // Options and rates post Changed when they are edited. The
             // command only re-reads hasChanges here.
             MessagingCenter.Subscribe<EquityOptionsMessage>
             (
                 this, EquityOptionsMessage.StaticMessageName,
                 (result) =>
                 {
-                    if (result.MessageType == EquityOptionsMessage.MessageTypes.RecalculateChanged)
+                    if (result.MessageType == EquityOptionsMessage.MessageTypes.Changed)
                     {
                         RecalculateCommand.ChangeCanExecute();
                     }
@@ -989,7 +989,7 @@ namespace RalvaRio.Core.PageModels
                     {
                         Name = "Service Equity",
                         FileName = SelectedWorksheet.FileName,
-                        Html = worksheetResult.Worksheet.JavascriptStringDecodeHtml(trimContent: true)
+                        Html = StringUtility.JavascriptStringDecodeHtml(worksheetResult.Worksheet, true)
                     }
                 };
 
