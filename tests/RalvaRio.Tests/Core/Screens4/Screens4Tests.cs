@@ -163,6 +163,44 @@ namespace RalvaRio.Tests.Core.Screens4
         }
 
         [Fact]
+        public void ANewEnvelopeNeedsANameNoActiveEnvelopeOfTheOpportunityHas()
+        {
+            var listed = new[]
+            {
+                new Envelope { Name = "Purchase", IsActive = true, Status = Envelope.StatusTypes.Pending },
+                new Envelope { Name = "Lease", IsActive = true, Status = Envelope.StatusTypes.Cancelled }
+            };
+            ServeEndpoint<Envelope>(args => new DefaultResponse<Envelope> { Success = true, Results = listed });
+            ServiceFake.Handlers["PopPage"] = args => { calls.Add("PopPage " + (args[0] as Envelope)?.Name); return null; };
+            var list = PageModelHelper.ResolvePageModel<EnvelopesPageModel, EnvelopesPageModel.InitArgs>(new EnvelopesPageModel.InitArgs { Customer = new ALNOVIACustomer { OpportunityId = 5 } });
+            Assert.IsType<EnvelopesPage>(list);
+            Assert.Equal(2, ((EnvelopesPageModel)list.BindingContext).EnvelopeList.Count);
+            try
+            {
+                var envelope = new Envelope { Name = " " };
+                var popup = new EnvelopesNamePage { BindingContext = new EnvelopesNamePageModel() };
+                var pageModel = (EnvelopesNamePageModel)popup.BindingContext;
+                pageModel.Init(envelope);
+                Assert.False(pageModel.CreateCommand.CanExecute(null));
+
+                envelope.Name = "purchase";
+                Assert.True(pageModel.CreateCommand.CanExecute(null));
+                pageModel.CreateCommand.Execute(null);
+                Assert.StartsWith("An active envelope already exists", pageModel.ValidationMessage);
+                Assert.DoesNotContain("PopPage purchase", calls);
+
+                envelope.Name = "lease";
+                pageModel.CreateCommand.Execute(null);
+                Assert.True(envelope.IsExpanded);
+                Assert.Contains("PopPage lease", calls);
+            }
+            finally
+            {
+                ((EnvelopesPageModel)list.BindingContext).Dispose();
+            }
+        }
+
+        [Fact]
         public void QuoteScreensResolveToTheirPagesBoundToTheirPageModels()
         {
             ServeQuoteHistory(new QuoteHistory[0], success: true);
