@@ -201,6 +201,22 @@ namespace RalvaRio.Tests.Core.Screens4
         }
 
         [Fact]
+        public void TheFullCreditApplicationOpensTheCrmFormForTheCustomersDealOrCloses()
+        {
+            ServiceFake.Handlers["CurrentUser"] = args => new User { UserName = "ana", Password = "pw", CurrentChildCompanyId = 1, OriginalChildCompanyId = 1 };
+            ServiceFake.Handlers["PopPage"] = args => { calls.Add("PopPage"); return null; };
+            var customer = new ALNOVIACustomer { Id = 42, OpportunityId = 9, CompanyId = 3 };
+            var page = PageModelHelper.ResolvePageModel<CreditApplicationFullPageModel, CreditApplicationFullPageModel.InitArgs>(new CreditApplicationFullPageModel.InitArgs { Customer = customer });
+            Assert.IsType<CreditApplicationFullPage>(page);
+            var source = Assert.IsType<HtmlWebViewSource>(((CreditApplicationFullPageModel)page.BindingContext).PageSource);
+            Assert.Contains(UtilsHelper.UriUtils.Encode("CreditApplication/Index.aspx?DealID=9&PersonID=42&CompanyID=3"), source.Html);
+            Assert.DoesNotContain("PopPage", calls);
+
+            PageModelHelper.ResolvePageModel<CreditApplicationFullPageModel>(null);
+            Assert.Contains("PopPage", calls);
+        }
+
+        [Fact]
         public void QuoteScreensResolveToTheirPagesBoundToTheirPageModels()
         {
             ServeQuoteHistory(new QuoteHistory[0], success: true);
