@@ -8,7 +8,6 @@ using RalvaRio.Util.Helpers;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.ServiceInterfaces;
 using System.Security.Permissions;
-using RalvaRio.Core.Models.ViewModels;
 using RalvaRio.Core.Models.Logging;
 
 
@@ -70,7 +69,7 @@ namespace RalvaRio.Core.PageModels
             // Without a customer there is nothing to load, so the page closes itself instead.
             if (customer != null)
             {
-                var response = await CreditApplicantEndpoint.GetAsync(customer.Id, shouldLoad: false);
+                var response = await CreditApplicantEndpoint.GetAsync(customer.Id);
                 if (response == null || response.Result == null)
                 {
                     ResultMessage = "No Lender Requests Pending";

@@ -6,12 +6,10 @@ using System.Windows.Input;
 using RalvaRio.Controls.FilePickerButton;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Interfaces;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
-using RalvaRio.Util.Static;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -358,7 +356,7 @@ namespace RalvaRio.Core.PageModels
                 UtilsHelper.ImageUtility.GetFromRemoteUri(new Uri(DamageItem.ImageUrl), imageSource =>
                 {
                     DamageImageSource = imageSource;
-                }, localCache: localCacheUri);
+                }, downloadFilePath: localCacheUri);
             }
 
             // DamageId must match a DamageType member by number; Enum.Parse accepts numeric
