@@ -3,6 +3,7 @@ using RalvaRio.Util.ServiceInterfaces;
 using Rg.Plugins.Popup.Pages;
 using System;
 using Xamarin.Essentials;
+using Permissions = RalvaRio.Util.ServiceInterfaces.Permissions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using FreshMvvm;

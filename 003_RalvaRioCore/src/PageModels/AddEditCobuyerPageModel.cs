@@ -1085,7 +1085,7 @@ namespace RalvaRio.Core.PageModels
 
             await this.NavigationService.PushPage(
                 PageModelHelper.ResolvePageModel<LicenseScannerPageModel, LicenseScannerPageModel.InitArgs>(args, true),
-                deviceOrientation: DeviceOrientations.FullSensor);
+                orientation: DeviceOrientations.FullSensor);
         }
 
         /// <summary>
@@ -1583,7 +1583,7 @@ namespace RalvaRio.Core.PageModels
                 // The row is matched by number text, not by reference. With duplicate numbers, the
                 // first match supplies the id.
                 var index = this.Customer.Phones.FindIndex(x => x.FullNumber.Equals(Phone.FullNumber));
-                var theId = 0;
+                long theId = 0;
                 if (index != -1)
                 {
                     // id.Value throws for a phone not yet saved, whose id is null. The handler is
@@ -1646,7 +1646,7 @@ namespace RalvaRio.Core.PageModels
             if (await this.CoreMethods.DisplayAlert("Removing Email Address", "Are you sure you want to remove " + Email.Email + "?", "Yes", "No"))
             {
                 var index = this.Customer.EmailAddresses.FindIndex(x => x.Email.Equals(Email.Email));
-                var theId = 0;
+                long? theId = 0;
                 if (index != -1)
                 {
                     theId = this.Customer.EmailAddresses[index].id;

@@ -11,6 +11,7 @@ using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
+using RalvaRio.Util.ClassInterfaces.Notifications;
 
 namespace RalvaRio.Core.PageModels
 {

@@ -95,6 +95,9 @@ namespace RalvaRio.Core.PageModels
             }
         }
 
+        /// <summary>The page's buttons act only once its data has loaded.</summary>
+        public bool IsEnabled => !IsLoadingData;
+
         /// <summary>
         /// An offer counts as valid only when the opportunity has a sought vehicle and a quote with
         /// a positive QuoteId has been loaded; document signing is blocked otherwise.

@@ -1868,11 +1868,11 @@ namespace RalvaRio.Core.PageModels
                 return;
             }
 
-            EducationLevels = await GetListItemList((int)ListTypes.Education);
-            Regions = await GetListItemList((int)ListTypes.Region);
-            MaritalStatusList = await GetListItemList((int)ListTypes.MaritalStatus);
-            HobbyList = await GetListItemList((int)ListTypes.Hobby);
-            Languages = await GetListItemList((int)ListTypes.Languages);
+            EducationLevels = await GetListItemList(ListItem.TypeIds.Education);
+            Regions = await GetListItemList(ListItem.TypeIds.Region);
+            MaritalStatusList = await GetListItemList(ListItem.TypeIds.MaritalStatus);
+            HobbyList = await GetListItemList(ListItem.TypeIds.Hobby);
+            Languages = await GetListItemList(ListItem.TypeIds.Language);
             // Built locally rather than fetched. -1 is the blank row because 0 is a real count;
             // "6+" uses id 6.
             ChildrenCountList = new ListItemList()

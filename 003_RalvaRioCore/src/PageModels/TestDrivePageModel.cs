@@ -17,7 +17,6 @@ using Plugin.Geolocator.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Position = Plugin.Geolocator.Abstractions.Position;
-using RalvaRio.Controls.Controls.Maps;
 using RalvaRio.Controls.Models;
 using static RalvaRio.Util.Helpers.Constants.Services;
 
@@ -703,13 +702,13 @@ namespace RalvaRio.Core.PageModels
                             // Test Drive is added only once. Vehicle Interest is added as a
                             // prerequisite when missing, and the opportunity is saved only when
                             // something changed.
-                            if (!oppty.SalesSteps.Contains((int)Constants.Salesestep.Test_Drive))
+                            if (!oppty.SalesSteps.Contains((int)Constants.SalesStepType.Test_Drive))
                             {
-                                if (!oppty.SalesSteps.Contains((int)Constants.Salesestep.Vehicle_Interest))
+                                if (!oppty.SalesSteps.Contains((int)Constants.SalesStepType.Vehicle_Interest))
                                 {
-                                    oppty.SalesSteps.Add((int)Constants.Salesestep.Vehicle_Interest);
+                                    oppty.SalesSteps.Add((int)Constants.SalesStepType.Vehicle_Interest);
                                 }
-                                oppty.SalesSteps.Add((int)Constants.Salesestep.Test_Drive);
+                                oppty.SalesSteps.Add((int)Constants.SalesStepType.Test_Drive);
                                 await OpportunityQuery.PutOpportunityAsync(oppty);
                             }
                         }

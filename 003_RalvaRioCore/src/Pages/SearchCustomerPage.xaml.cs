@@ -73,7 +73,7 @@ namespace RalvaRio.Core.Pages
         public void ScrollTo<T>(T scrollToCustomer) where T : class
         {
             // Only acts on Android; on other platforms the call does nothing.
-            if (CrossDeviceInfo.Current.Platform == Platform.Android)
+            if (CrossDeviceInfo.Current.Platform == Plugin.DeviceInfo.Abstractions.Platform.Android)
             {
                 // Posted to the main thread because the list is changed from the page model, and
                 // ScrollTo must run after the list update.

@@ -78,6 +78,8 @@ namespace RalvaRio.Util.PageModels
             }
         }
 
+        /// <summary>Whether the page shows the base page's loading indicator while IsLoadingData (a page with its own sets false).</summary>
+        public bool UseDefaultLoadingIndicator { get; set; } = true;
         public virtual bool IsInitialized { get; protected set; }
         public bool IsDisposed { get; private set; }
         public double CurrentWidth { get; private set; }

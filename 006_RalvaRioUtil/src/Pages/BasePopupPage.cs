@@ -14,7 +14,7 @@ namespace RalvaRio.Util.Pages
         public FreshBasePageModel GetModel() => BindingContext as FreshBasePageModel;
 
         /// <summary>Closes the popup on top, this one.</summary>
-        public void Close() => ServiceHelper.NavigationService.PopPopupPage();
+        public Task Close() => ServiceHelper.NavigationService.PopPopupPage();
 
         public void Dispose() => Dispose(0);
 
