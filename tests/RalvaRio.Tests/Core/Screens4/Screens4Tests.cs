@@ -217,6 +217,27 @@ namespace RalvaRio.Tests.Core.Screens4
         }
 
         [Fact]
+        public void APlanQuestionPromptShowsTheInputItsControlTypeNames()
+        {
+            Type InputFor(string controlTypeName)
+            {
+                var view = new RalvaRio.Core.PageComponents.ProtectionPlans.Prompt
+                {
+                    BindingContext = new RalvaRio.Core.Models.Darwin.ProtectionPlans.Prompt { ControlTypeName = controlTypeName }
+                };
+                var container = view.FindByName<StackLayout>("ControlsContainer");
+                return container.Children.Count == 0 ? null : container.Children[0].GetType();
+            }
+
+            Assert.Equal(typeof(RalvaRio.Core.PageComponents.ProtectionPlans.TextBox), InputFor("Money"));
+            Assert.Equal(typeof(RalvaRio.Core.PageComponents.ProtectionPlans.LargeTextBox), InputFor("LargeTextbox"));
+            Assert.Equal(typeof(RalvaRio.Core.PageComponents.ProtectionPlans.DatePicker), InputFor("Date"));
+            Assert.Equal(typeof(RalvaRio.Core.PageComponents.ProtectionPlans.CheckBoxList), InputFor("Checkbox"));
+            Assert.Equal(typeof(RalvaRio.Core.PageComponents.ProtectionPlans.MultipleChoiceList), InputFor("MultipleChoice"));
+            Assert.Null(InputFor("checkbox"));
+        }
+
+        [Fact]
         public void QuoteScreensResolveToTheirPagesBoundToTheirPageModels()
         {
             ServeQuoteHistory(new QuoteHistory[0], success: true);
