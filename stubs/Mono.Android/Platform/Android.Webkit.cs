@@ -1,0 +1,115 @@
+// Stand-in for Mono.Android's Android.Webkit as the platform code (002) calls it: the web view, its clients,
+// settings and callbacks, and the MIME type map. No browser engine exists here: a web view keeps the address it
+// is given and tells its client the page started and finished; scripts give back no value.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.Webkit
+{
+	public interface IValueCallback : IJavaObject
+	{
+		void OnReceiveValue(Java.Lang.Object value);
+	}
+
+	public interface IWebResourceRequest : IJavaObject
+	{
+		Android.Net.Uri Url { get; }
+	}
+
+	public class WebSettings : Java.Lang.Object
+	{
+		public bool JavaScriptEnabled { get; set; }
+		public bool LoadWithOverviewMode { get; set; }
+		public bool UseWideViewPort { get; set; }
+		public bool BuiltInZoomControls { get; set; }
+		public bool DisplayZoomControls { get; set; } = true;
+		public bool AllowContentAccess { get; set; } = true;
+		public bool AllowFileAccess { get; set; }
+		public bool AllowFileAccessFromFileURLs { get; set; }
+		public bool AllowUniversalAccessFromFileURLs { get; set; }
+		public bool SupportZoom { get; private set; } = true;
+		public void SetSupportZoom(bool support) { SupportZoom = support; }
+	}
+
+	public class WebView : ViewGroup
+	{
+		WebViewClient client;
+
+		public WebView(Context context) : base(context) { }
+
+		public WebSettings Settings { get; } = new WebSettings();
+		public string Url { get; private set; }
+		public WebChromeClient ChromeClient { get; private set; }
+		public int InitialScale { get; private set; }
+
+		public void SetWebViewClient(WebViewClient client) { this.client = client; }
+		public void SetWebChromeClient(WebChromeClient client) { ChromeClient = client; }
+		public void SetInitialScale(int scaleInPercent) { InitialScale = scaleInPercent; }
+		public void ClearCache(bool includeDiskFiles) { }
+
+		public void LoadUrl(string url)
+		{
+			Url = url;
+			client?.OnPageStarted(this, url, null);
+			client?.OnPageFinished(this, url);
+		}
+
+		// No script engine runs the script: the callback gets no value.
+		public void EvaluateJavascript(string script, IValueCallback resultCallback) { resultCallback?.OnReceiveValue(null); }
+	}
+
+	public class WebViewClient : Java.Lang.Object
+	{
+		public virtual void OnPageStarted(WebView view, string url, Android.Graphics.Bitmap favicon) { }
+		public virtual void OnPageFinished(WebView view, string url) { }
+		public virtual bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request) => false;
+	}
+
+	public class WebChromeClient : Java.Lang.Object
+	{
+		public virtual bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams) => false;
+		public virtual void OnShowCustomView(View view, ICustomViewCallback callback) { }
+		public virtual void OnHideCustomView() { }
+
+		public interface ICustomViewCallback : IJavaObject
+		{
+			void OnCustomViewHidden();
+		}
+
+		public abstract class FileChooserParams : Java.Lang.Object
+		{
+			// The chosen files' addresses from a chooser's result: none when it was cancelled.
+			public static Android.Net.Uri[] ParseResult(int resultCode, Intent data)
+			{
+				if (resultCode != (int)Android.App.Result.Ok || data?.Data == null)
+					return null;
+				return new[] { data.Data };
+			}
+		}
+	}
+
+	public class MimeTypeMap : Java.Lang.Object
+	{
+		static readonly Dictionary<string, string> types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		{
+			["pdf"] = "application/pdf", ["jpg"] = "image/jpeg", ["jpeg"] = "image/jpeg", ["png"] = "image/png", ["gif"] = "image/gif",
+			["mp4"] = "video/mp4", ["mov"] = "video/quicktime", ["txt"] = "text/plain", ["html"] = "text/html", ["aac"] = "audio/aac",
+			["doc"] = "application/msword", ["docx"] = "application/vnd.openxmlformats-officedocument.wordprocessingml.document",
+		};
+
+		MimeTypeMap() { }
+		public static MimeTypeMap Singleton { get; } = new MimeTypeMap();
+
+		public string GetMimeTypeFromExtension(string extension) => extension != null && types.TryGetValue(extension, out var type) ? type : null;
+		public string GetExtensionFromMimeType(string mimeType)
+		{
+			foreach (var pair in types)
+				if (string.Equals(pair.Value, mimeType, StringComparison.OrdinalIgnoreCase))
+					return pair.Key;
+			return null;
+		}
+	}
+}
