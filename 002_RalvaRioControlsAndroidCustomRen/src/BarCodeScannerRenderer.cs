@@ -1,9 +1,12 @@
 using Android.Content;
 using Android.Widget;
+using RelativeLayout = Android.Widget.RelativeLayout;
 using RalvaRio.Core.Models;
 using RalvaRio.Util.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.BarCodeScanner), typeof(RalvaRio.Controls.Android.CustomRenderers.BarCodeScannerRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {

@@ -8,6 +8,8 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.CookieWebView), typeof(RalvaRio.Controls.Android.CustomRenderers.CookieWebViewRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
     /// <summary>
@@ -48,7 +50,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
             }
             catch (Exception ex)
             {
-                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(this.GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "render the HTML viewer"), userInterfaceFacing: true));
+                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(this.GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "render the HTML viewer"), showAlert: true));
             }
 
         }
@@ -129,7 +131,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
             }
             catch (Exception e)
             {
-                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(e, ServiceHelper.LoggingService.CallerFullName(this.GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "load the HTML content"), userInterfaceFacing: true));
+                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(e, ServiceHelper.LoggingService.CallerFullName(this.GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "load the HTML content"), showAlert: true));
             }
         }
 

@@ -5,6 +5,8 @@ using Xamarin.Forms.Platform.Android;
 
 using TextView = Android.Widget.TextView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.CustomButton), typeof(RalvaRio.Controls.Android.CustomRenderers.CustomButtonRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
     /// <summary>

@@ -4,8 +4,9 @@ using AndroidX.RecyclerView.Widget;
 using AView = Android.Views.View;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
-using DrawableCompat = AndroidX.Core.Graphics.Drawable.DrawableCompat;
 using R = Android.Resource;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.ExtendedCollectionView), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedCollectionViewRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {

@@ -4,7 +4,7 @@ using Android.Graphics.Drawables;
 using Android.Text;
 using Android.Views;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.ServiceHelper;
+using static RalvaRio.Util.Helpers.ServiceHelper;
 using RalvaRio.Util.Models.Logging;
 using System;
 using System.ComponentModel;
@@ -12,6 +12,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AND = Android.Widget;
 using AGraphics = Android.Graphics; 
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.ExtendedDatePicker), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedDatePickerRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {

@@ -10,10 +10,12 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 using R = Android.Resource;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Plugin.Iconize.IconButton), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedIconButtonRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
     /// <summary>
-    /// Icon button that replaces the native background with a ButtonDrawable whenever a non-default
+    /// Icon button that replaces the native background with its background colour whenever a non-default
     /// background colour is set.
     /// </summary>
     public class ExtendedIconButtonRenderer : Plugin.Iconize.IconButtonRenderer
@@ -49,9 +51,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
         {
             if (this.Element.BackgroundColor != global::Xamarin.Forms.Color.Default)
             {
-                var buttonDrawable = new ButtonDrawable(this.context);
-                buttonDrawable.Button = this.Element;
-                Control.SetBackground(buttonDrawable);
+                Control.SetBackgroundColor(this.Element.BackgroundColor.ToAndroid());
             }
         }
     }

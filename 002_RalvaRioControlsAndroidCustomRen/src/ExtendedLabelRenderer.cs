@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AndroidLabel = Android.Widget.TextView;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.ExtendedLabel), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedLabelRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {    
     /// <summary>

@@ -6,6 +6,8 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.MasterDetailPage), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedMasterDetailPageRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
     /// <summary>
@@ -44,7 +46,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     if (this.navContainer.Master?.Bounds != null)
                     {
                         // Calculate the correct point depending on the device's densigy
-                        double x = ev.RawX.ToActualPixels();
+                        double x = TouchableImageRenderer.DpToPixels(this.Context, ev.RawX);
 
                         // Close the MasterPage when the touch lands outside of it
                         if (x > this.navContainer.Master.Bounds.Width)

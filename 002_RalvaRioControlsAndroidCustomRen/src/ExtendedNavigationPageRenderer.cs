@@ -1,7 +1,10 @@
 using Android.Content;
 using Android.Views;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.NavigationPage), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedNavigationPageRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {

@@ -7,10 +7,13 @@ using AGraphics = Android.Graphics;
 using View = Android.Views.View;
 using Xamarin.Forms.Platform.Android.AppCompat;
 using Xamarin.Forms.Platform.Android;
+using PickerRenderer = Xamarin.Forms.Platform.Android.AppCompat.PickerRenderer;
 using Xamarin.Forms;
 using RalvaRio.Util.Models.Logging;
-using RalvaRio.Util.Helpers.ServiceHelper;
+using static RalvaRio.Util.Helpers.ServiceHelper;
 using RalvaRio.Util.Helpers;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.ExtendedPicker), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedPickerRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {

@@ -1,10 +1,11 @@
 using Android.Content;
 using RalvaRio.Util.Helpers;
-using Org.XmlPull.V1;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.RangeSlider.Forms;
 using R = Android.Resource;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.RangeSlider.Forms.RangeSlider), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedRangeSliderRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {

@@ -6,6 +6,8 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.ExtendedScrollView), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedScrollViewRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
     /// <summary>

@@ -1,12 +1,13 @@
 using Android.Content;
 using Android.Graphics;
-using AndroidX.Core.Graphics.Drawable;
 using RalvaRio.Controls;
 using RalvaRio.Controls.Android.CustomRenderers;
 using RalvaRio.Util.Helpers;
 using R = Android.Resource;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Switch), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedSwitchRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {

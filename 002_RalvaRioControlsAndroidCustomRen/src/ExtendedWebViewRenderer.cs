@@ -10,8 +10,8 @@ using RalvaRio.Controls.Android.Models;
 using RalvaRio.Core;
 using RalvaRio.Core.Services;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.ServiceHelper;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.ServiceHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using Java.Interop;
@@ -25,6 +25,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Permission = Android.Content.PM.Permission;
 using View = Android.Views.View;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.ExtendedWebView), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedWebViewRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
@@ -329,7 +331,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(
                          ex,
                          ServiceHelper.LoggingService.CallerFullName(this.GetType(), nameof(OnShowFileChooser)),
-                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "open the file picker"), showPageMessage: true));
+                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "open the file picker"), showAlert: true));
 
                 }
                 return false;
@@ -426,7 +428,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(
                          ex,
                          ServiceHelper.LoggingService.CallerFullName(this.GetType(), nameof(OnFilesChosen)),
-                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showPageMessage: true));
+                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showAlert: true));
                 }
             }
 
@@ -467,7 +469,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(
                          ex,
                          ServiceHelper.LoggingService.CallerFullName(this.GetType(), nameof(OnFileChosen)),
-                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showPageMessage: true));
+                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showAlert: true));
                 }
             }
         }

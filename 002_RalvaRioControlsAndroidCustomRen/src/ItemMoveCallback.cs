@@ -49,7 +49,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
         {
             if (viewHolder != null && actionState == ItemTouchHelper.ActionStateDrag)
             {
-                var message = new CollectionViewMessage(CollectionViewMessage.ActionTypes.DragStart) { SourceIndex = viewHolder.AdapterPosition };
+                var message = new CollectionViewMessage(CollectionViewMessage.ActionTypes.DragStarted) { SourceIndex = viewHolder.AdapterPosition };
                 MessagingCenter.Send(message, "CollectionViewMessage");
             }
 
@@ -72,7 +72,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                 }
                 // Per-step message still carries the step's own positions, unlike the Moved
                 // message sent on release.
-                var message = new CollectionViewMessage(CollectionViewMessage.ActionTypes.Moving) { SourceIndex = viewHolder.AdapterPosition, TargetIndex = target.AdapterPosition };
+                var message = new CollectionViewMessage(CollectionViewMessage.ActionTypes.ItemMoving) { SourceIndex = viewHolder.AdapterPosition, TargetIndex = target.AdapterPosition };
                 MessagingCenter.Send(message, "CollectionViewMessage");
                 // Returning true tells ItemTouchHelper the move was accepted; on an exception
                 // false is returned and the item stays in place.
@@ -87,7 +87,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
             try
             {
                 base.ClearView(recyclerView, viewHolder);
-                var message = new CollectionViewMessage(CollectionViewMessage.ActionTypes.DragStop) { SourceIndex = viewHolder.AdapterPosition };
+                var message = new CollectionViewMessage(CollectionViewMessage.ActionTypes.DragEnded) { SourceIndex = viewHolder.AdapterPosition };
                 MessagingCenter.Send(message, "CollectionViewMessage");
                 renderer.UpdateSpacing();
 
@@ -98,7 +98,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                 }
                 else
                 {
-                    var cMessage = new CollectionViewMessage(CollectionViewMessage.ActionTypes.Moved) { SourceIndex = LastMove.SourceIndex, TargetIndex = LastMove.TargetIndex };
+                    var cMessage = new CollectionViewMessage(CollectionViewMessage.ActionTypes.ItemMoved) { SourceIndex = LastMove.SourceIndex, TargetIndex = LastMove.TargetIndex };
                     MessagingCenter.Send(cMessage, "CollectionViewMessage");
                 }
             }

@@ -3,6 +3,8 @@ using Android.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.TouchableImage), typeof(RalvaRio.Controls.Android.CustomRenderers.TouchableImageRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
     public class TouchableImageRenderer : ImageRenderer

@@ -3,7 +3,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using RalvaRio.Core.Models;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models.Logging;
 using Xamarin.Forms;
 using AppHelper = RalvaRio.Util.Helpers.ServiceHelper;

@@ -12,6 +12,8 @@ using AView = Android.Views.View;
 using AppHelper = RalvaRio.Util.Helpers.ServiceHelper;
 using Constants = RalvaRio.Util.Helpers.Constants;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.WebAuthSessionView), typeof(RalvaRio.Controls.Android.CustomRenderers.WebAuthSessionViewRenderer))]
+
 namespace RalvaRio.Controls.Android.CustomRenderers
 {    
     /// <summary>

@@ -46,6 +46,13 @@ namespace Android.App
 		public Result ResultCode { get; private set; } = Result.Canceled;
 		public Intent ResultData { get; private set; }
 		public int ContentViewResource { get; private set; }
+		ScreenOrientation? requestedOrientation;
+		// Starts as the orientation the activity's manifest entry asks for.
+		public ScreenOrientation RequestedOrientation
+		{
+			get => requestedOrientation ?? ((ActivityAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ActivityAttribute)))?.ScreenOrientation ?? ScreenOrientation.Unspecified;
+			set => requestedOrientation = value;
+		}
 
 		// The activity's screen: no layout inflater exists here, so a content view is only remembered and a view
 		// is found only when it was added in code.
@@ -285,7 +292,7 @@ namespace Android.App
 		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
 		public LaunchMode LaunchMode { get; set; }
-		public ScreenOrientation ScreenOrientation { get; set; }
+		public ScreenOrientation ScreenOrientation { get; set; } = ScreenOrientation.Unspecified;
 		public ConfigChanges ConfigurationChanges { get; set; }
 		public bool Exported { get; set; }
 		public string Name { get; set; }

@@ -26,6 +26,7 @@ namespace Android.Content
 	{
 		public const string NotificationService = "notification";
 		public const string InputMethodService = "input_method";
+		public const string PrintService = "print";
 
 		// The device's storage for this app.
 		internal static readonly string DeviceStorage = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-device");
@@ -42,6 +43,7 @@ namespace Android.Content
 			{
 				case NotificationService: return NotificationManager.Device;
 				case InputMethodService: return Android.Views.InputMethods.InputMethodManager.Device;
+				case PrintService: return Android.Print.PrintManager.Device;
 				default: return null;
 			}
 		}
@@ -175,7 +177,7 @@ namespace Android.Content.PM
 
 	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
 
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4 }
+	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4, FullSensor = 10 }
 
 	[Flags]
 	public enum PackageInfoFlags { MetaData = 0x80 }

@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's smaller namespaces that the platform code (002, 004, 005) calls: Android.Net's
 // Uri, Android.Provider, Android.Text, Android.Util (display metrics, sizes, the log), Android.Manifest's
-// permission names, Android.Resource and Android.Runtime's ResourceIdManager. No device exists here: the log
-// goes to the console.
+// permission names, Android.Print, Android.Resource and Android.Runtime's ResourceIdManager. No device exists here: the log
+// goes to the console, and print jobs wait in the print manager.
 using System;
 using Android.Runtime;
 
@@ -111,5 +111,39 @@ namespace Android.Runtime
 	{
 		// The app's resource ids are fixed at build time here: there is nothing to update.
 		public static void UpdateIdValues() { }
+	}
+}
+
+namespace Android.Print
+{
+	public class PrintAttributes : Java.Lang.Object
+	{
+	}
+
+	public class PrintDocumentAdapter : Java.Lang.Object
+	{
+		internal PrintDocumentAdapter(string documentName, string content) { DocumentName = documentName; Content = content; }
+		public string DocumentName { get; }
+		public string Content { get; }
+	}
+
+	public class PrintJob : Java.Lang.Object
+	{
+		internal PrintJob(string name, PrintDocumentAdapter document) { Name = name; Document = document; }
+		public string Name { get; }
+		public PrintDocumentAdapter Document { get; }
+	}
+
+	// The device's print queue; no printer takes the jobs from it.
+	public class PrintManager : Java.Lang.Object
+	{
+		internal static readonly PrintManager Device = new PrintManager();
+		public System.Collections.Generic.List<PrintJob> PrintJobs { get; } = new System.Collections.Generic.List<PrintJob>();
+		public PrintJob Print(string printJobName, PrintDocumentAdapter documentAdapter, PrintAttributes attributes)
+		{
+			var job = new PrintJob(printJobName, documentAdapter);
+			PrintJobs.Add(job);
+			return job;
+		}
 	}
 }

@@ -57,6 +57,10 @@ namespace Android.Webkit
 			client?.OnPageFinished(this, url);
 		}
 
+		public string Data { get; private set; }
+		public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { Data = data; client?.OnPageFinished(this, baseUrl); }
+		public Android.Print.PrintDocumentAdapter CreatePrintDocumentAdapter(string documentName) => new Android.Print.PrintDocumentAdapter(documentName, Data);
+
 		// No script engine runs the script: the callback gets no value.
 		public void EvaluateJavascript(string script, IValueCallback resultCallback) { resultCallback?.OnReceiveValue(null); }
 	}
