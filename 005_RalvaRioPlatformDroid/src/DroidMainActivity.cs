@@ -22,7 +22,7 @@ using AndroidX.Core.Content;
 using RalvaRio.Core.DataProviders;
 using RalvaRio.Core.Services;
 using RalvaRio.Platform.Droid.Services;
-using RalvaRio.Platform.Droid.Helpers;
+using static RalvaRio.Platform.Droid.Helpers;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
@@ -138,8 +138,8 @@ namespace RalvaRio.Platform.Droid
             catch (Exception ex)
             {
                 ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                   callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "OnNewIntent"),
-                                                                                   displayAlert: false));
+                                                                                   caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "OnNewIntent"),
+                                                                                   showAlert: false));
             }
         }
 
@@ -253,16 +253,16 @@ namespace RalvaRio.Platform.Droid
                     {
                         Exception ex = new Exception("Google Play Services are not available. Error: " + GoogleApiAvailability.Instance.GetErrorString(resultCode));
                         ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                           callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PlayServicesAvailable"),
-                                                                                           displayAlert: false));
+                                                                                           caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PlayServicesAvailable"),
+                                                                                           showAlert: false));
 
                     }
                     else
                     {
                         Exception ex = new Exception("Google Play Services are not available.");
                         ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                           callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PlayServicesAvailable"),
-                                                                                           displayAlert: false));
+                                                                                           caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PlayServicesAvailable"),
+                                                                                           showAlert: false));
                         // Without Play Services push cannot work and the user cannot fix it, so
                         // the activity is closed. The rest of OnCreate still runs.
                         Finish();
@@ -278,9 +278,9 @@ namespace RalvaRio.Platform.Droid
             catch (Exception ex)
             {
                 ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                   callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PlayServicesAvailable"),
-                                                                                   displayAlert: false,
-                                                                                   message: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "check google play services availability")));
+                                                                                   caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PlayServicesAvailable"),
+                                                                                   showAlert: false,
+                                                                                   appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "check google play services availability")));
             }
 
             return false;
@@ -298,9 +298,9 @@ namespace RalvaRio.Platform.Droid
             catch (Exception ex)
             {
                 ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                   callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "StartActivity"),
-                                                                                   displayAlert: true,
-                                                                                   message: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "open the view")));
+                                                                                   caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "StartActivity"),
+                                                                                   showAlert: true,
+                                                                                   appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "open the view")));
             }
         }
         private Action<int, Result, Intent> activityResultCallback;
@@ -328,9 +328,9 @@ namespace RalvaRio.Platform.Droid
             catch (Exception ex)
             {
                 ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                   callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "OnActivityResult"),
-                                                                                   displayAlert: true,
-                                                                                   message: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "handle the data returned from the view")));
+                                                                                   caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "OnActivityResult"),
+                                                                                   showAlert: true,
+                                                                                   appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "handle the data returned from the view")));
             }
         }
 
@@ -443,8 +443,8 @@ namespace RalvaRio.Platform.Droid
             catch (Exception ex)
             {
                 ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                   callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PerformAction"),
-                                                                                   displayAlert: false));
+                                                                                   caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "PerformAction"),
+                                                                                   showAlert: false));
             }
         }
 

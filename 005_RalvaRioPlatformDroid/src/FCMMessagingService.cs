@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Firebase.Messaging;
 using Android.Util;
-using Android.Gms.Tasks;
 using Java.IO;
 
 using RalvaRio.Util.Helpers;
@@ -44,8 +43,8 @@ namespace RalvaRio.Platform.Droid
             catch (Exception ex)
             {
                 ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex: ex,
-                                                                                   callerName: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "OnMessageReceived"),
-                                                                                   displayAlert: false));
+                                                                                   caller: ServiceHelper.LoggingService.CallerFullName(this.GetType(), "OnMessageReceived"),
+                                                                                   showAlert: false));
             }
         }
     }

@@ -5,8 +5,8 @@ namespace RalvaRio.Droid.Services
 {
     public class ALNOVIAAppService : DroidAppService
     {
-        public ALNOVIAAppService(ILoggingService loggingService)
-            : base(loggingService)
+        public ALNOVIAAppService(IPersistenceService persistenceService, ILoggingService loggingService)
+            : base(persistenceService, loggingService)
         {
             // Raw resource ids set after the base constructor, replacing any icons it assigned.
             Theme.AppIconId = 2131230809;

@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Core.Pages.BarCodeScanPage), typeof(RalvaRio.Platform.Droid.CustomRenderers.BarCodeScanPageRenderer))]
+
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
     using Android.Animation;
@@ -7,7 +9,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
     using RalvaRio.Platform.Droid.CustomRenderers;
     using RalvaRio.Platform.Droid.NativeViewControllers;
     using RalvaRio.Util.Helpers;
-    using RalvaRio.Util.Helpers.ServiceHelper;
+    using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms;

@@ -3,11 +3,11 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
     using System;
     using Android.Graphics;
     using Com.Briretec.Syvavo.Droid.Bridge;
-    using Com.Briretec.Syvavo.Droid.Bridge.Common;
+    using static Com.Briretec.Syvavo.Droid.Bridge.Common;
     using RalvaRio.Core.Models;
     using RalvaRio.Core.Models.Logging;
     using RalvaRio.Util.Helpers;
-    using RalvaRio.Util.Helpers.ServiceHelper;
+    using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models;
     using RalvaRio.Util.Models.Logging;
     using System.IO;

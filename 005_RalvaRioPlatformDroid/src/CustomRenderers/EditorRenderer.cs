@@ -1,9 +1,11 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Editor), typeof(RalvaRio.Platform.Droid.CustomRenderers.EditorRenderer))]
+
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
     using Android.Content;
     using Android.Graphics;
     using Android.Graphics.Drawables;
-    using RalvaRio.Util.Helpers.ServiceHelper;
+    using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms.Platform.Android;
 

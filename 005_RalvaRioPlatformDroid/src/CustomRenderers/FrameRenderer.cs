@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Frame), typeof(RalvaRio.Platform.Droid.CustomRenderers.FrameRenderer))]
+
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
     using System;
@@ -6,7 +8,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
     using AndroidX.Core.Content;
     using RalvaRio.Core.Pages;
     using RalvaRio.Platform.Droid.CustomRenderers;
-    using RalvaRio.Util.Helpers.ServiceHelper;
+    using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms.Platform.Android;
 

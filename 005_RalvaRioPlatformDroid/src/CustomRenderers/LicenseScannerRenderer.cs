@@ -8,7 +8,7 @@ using Android.Graphics;
 using Android.Widget;
 using Android.OS;
 using Com.Briretec.Syvavo.Droid.Bridge;
-using Com.Briretec.Syvavo.Droid.Bridge.Common;
+using static Com.Briretec.Syvavo.Droid.Bridge.Common;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Core.Pages;
 using RalvaRio.Core.Rules;
@@ -17,9 +17,11 @@ using RalvaRio.Core.Models.Logging;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.ServiceInterfaces;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Core.Pages.LicenseScannerPage), typeof(RalvaRio.Platform.Droid.CustomRenderers.LicenseScannerRenderer))]
 
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
@@ -200,7 +202,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
             }
             catch (Exception ex)
             {
-                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(InitScanner)), string.Format(ExceptionMessages.GenericExceptionFormat, "initialize the license scanner"), showAlert: true, alertDelay: SendAlertDelay));
+                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(InitScanner)), string.Format(ExceptionMessages.GenericExceptionFormat, "initialize the license scanner"), showAlert: true, sendAlertDelay: SendAlertDelay));
                 GoBack();
             }
         }
@@ -221,7 +223,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
             }
             catch (Exception ex)
             {
-                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(StartScanner)), string.Format(ExceptionMessages.GenericExceptionFormat, "start the license scanner"), showAlert: true, alertDelay: SendAlertDelay));
+                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(StartScanner)), string.Format(ExceptionMessages.GenericExceptionFormat, "start the license scanner"), showAlert: true, sendAlertDelay: SendAlertDelay));
                 GoBack();
             }
         }
@@ -292,7 +294,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
             }
             catch (Exception ex)
             {
-                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(OnElementChanged)), string.Format(ExceptionMessages.GenericExceptionFormat, "initialize the license scanner"), showAlert: true, alertDelay: SendAlertDelay));
+                ServiceHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(OnElementChanged)), string.Format(ExceptionMessages.GenericExceptionFormat, "initialize the license scanner"), showAlert: true, sendAlertDelay: SendAlertDelay));
             }
         }
         #endregion

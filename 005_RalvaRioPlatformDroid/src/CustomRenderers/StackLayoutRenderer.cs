@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.StackLayout), typeof(RalvaRio.Platform.Droid.CustomRenderers.StackLayoutRenderer))]
+
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
     using Android.Content;

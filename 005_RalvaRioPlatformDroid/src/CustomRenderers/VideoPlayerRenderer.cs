@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Core.Pages.VideoPlayerPage), typeof(RalvaRio.Platform.Droid.CustomRenderers.VideoPlayerRenderer))]
+
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
     using System;
@@ -10,7 +12,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
     using RalvaRio.Core.PageModels;
     using RalvaRio.Platform.Droid.CustomRenderers;
     using RalvaRio.Platform.Droid.NativeViewControllers;
-    using RalvaRio.Util.Helpers.ServiceHelper;
+    using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms.Platform.Android;
 

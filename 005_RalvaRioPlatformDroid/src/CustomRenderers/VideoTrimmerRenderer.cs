@@ -1,3 +1,5 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Core.Pages.VideoTrimmerPage), typeof(RalvaRio.Platform.Droid.CustomRenderers.VideoTrimmerRenderer))]
+
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
     using System;
@@ -11,7 +13,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
     using RalvaRio.Platform.Droid.CustomRenderers;
     using RalvaRio.Platform.Droid.NativeViewControllers;
     using RalvaRio.Util.Helpers;
-    using RalvaRio.Util.Helpers.ServiceHelper;
+    using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms.Platform.Android;
     using static RalvaRio.Util.Helpers.UtilsHelper;

@@ -42,7 +42,7 @@ namespace RalvaRio.Platform.Droid.NativeViewControllers
       }
       catch (Exception ex)
       {
-        ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(ex, callerFullName: ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(OnCreate))));
+        ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(OnCreate))));
 
         Failed();
       }
@@ -116,7 +116,7 @@ namespace RalvaRio.Platform.Droid.NativeViewControllers
       }
       catch (Exception ex)
       {
-        ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(ex, callerFullName: ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(OnError))));
+        ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(ex, caller: ServiceHelper.LoggingService.CallerFullName(GetType(), nameof(OnError))));
         Failed();
       }
     }

@@ -5,8 +5,8 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views.InputMethods;
 using RalvaRio.Core.Services;
-using RalvaRio.Platform.Droid.Helpers;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Platform.Droid.Helpers;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Plugin.CurrentActivity;
@@ -44,7 +44,7 @@ namespace RalvaRio.Platform.Droid.Services
 				}
 				catch (Exception exception)
 				{
-					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "get the app package name"), showMessage: false));
+					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "get the app package name"), showAlert: false));
 				}
 				return null;
 			}
@@ -103,7 +103,7 @@ namespace RalvaRio.Platform.Droid.Services
 				}
 				catch (Exception exception)
 				{
-					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "determine whether the app is in the foreground"), showMessage: false));
+					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "determine whether the app is in the foreground"), showAlert: false));
 				}
 				return isInForeground;
 			}
@@ -159,7 +159,7 @@ namespace RalvaRio.Platform.Droid.Services
 			}
 			catch (Exception exception)
 			{
-				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "open the devices settings app"), showMessage: false));
+				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "open the devices settings app"), showAlert: false));
 			}
 		}
 
@@ -188,7 +188,7 @@ namespace RalvaRio.Platform.Droid.Services
 			}
 			catch (Exception exception)
 			{
-				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "hide the system keyboard"), showMessage: false));
+				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "hide the system keyboard"), showAlert: false));
 			}
 		}
 	}

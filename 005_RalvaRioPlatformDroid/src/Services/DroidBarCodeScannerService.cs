@@ -1,8 +1,8 @@
 using Android.Views;
 using Com.Cognex.Mobile.Barcode.Sdk;
 using RalvaRio.Core.Services;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Plugin.CurrentActivity;

@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Graphics;
 using Android.Media;
-using Android.Media.Session;
 using Android.OS;
 using Android.Provider;
 using Android.Util;

@@ -12,10 +12,10 @@ using AndroidX.Core.Content;
 
 using RalvaRio.Core.Services;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.Models.Security;
-using RalvaRio.Util.Models.Security.Biometrics;
+using static RalvaRio.Util.Models.Security.Biometrics;
 using RalvaRio.Util.ServiceInterfaces;
 
 using Java.Lang;

@@ -32,9 +32,7 @@ using Java.Util.Concurrent;
 using Android.Hardware;
 using Android.Widget;
 using Android.Content;
-using XamarinDataManLibrary;
 using File = Java.IO.File;
-using static Android.Provider.Contacts;
 using Android.Content.Res;
 
 using Java.Nio;
