@@ -247,7 +247,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
 
                     var opts = extendedWebView.FilePickerOptions.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries).Select(o =>
                     {
-                        return o.ToEnum<ExtendedWebView.FilePickerOptionTypes>(ExtendedWebView.FilePickerOptionTypes.All);
+                        return EnumUtility.ToEnum<ExtendedWebView.FilePickerOptionTypes>(o, ExtendedWebView.FilePickerOptionTypes.All);
                     }).ToList();
 
                     if (!opts.Any())
@@ -485,7 +485,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
 
             public void OnReceiveValue(Java.Lang.Object value)
             {
-                clientCallback?.Invoke((value?.ToString()).JavascriptStringDecodeHtml(true));
+                clientCallback?.Invoke(StringUtility.JavascriptStringDecodeHtml(value?.ToString(), true));
             }
         }
     }

@@ -15,7 +15,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
     /// Base for the activity that receives the browser redirect; subclasses supply the intent
     /// filter. It classifies the returned URI and sends one SSOMessage on resume.
     /// </summary>
-    public abstract class WebAuthCallbackActivity : Activity
+    public abstract class WebAuthCallbackActivity : global::Android.App.Activity
     {
         // ============================================================
         // Data

@@ -351,7 +351,7 @@ namespace RalvaRio.Platform.Droid
 
                 case TrimMemory.RunningCritical:
                 case TrimMemory.Complete:
-                    severity = AppEventLoggingInfo.LowMemorySeverityLevels.Severe;
+                    severity = AppEventLoggingInfo.LowMemorySeverityLevels.Critical;
                     break;
             }
 
@@ -398,7 +398,7 @@ namespace RalvaRio.Platform.Droid
         // geolocator when the app goes to the background.
         protected override void OnPause()
         {
-            ServiceHelper.LoggingService.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Background));
+            ServiceHelper.LoggingService.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Paused));
             MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Pause, PerformAction), "AppEvent");
             base.OnPause();
         }
@@ -406,7 +406,7 @@ namespace RalvaRio.Platform.Droid
         protected override void OnResume()
         {
             base.OnResume();
-            ServiceHelper.LoggingService.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Active));
+            ServiceHelper.LoggingService.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Resumed));
             MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Resume, PerformAction), "AppEvent");
             // When the app returns to the foreground, background location updates are always
             // stopped.
@@ -415,7 +415,7 @@ namespace RalvaRio.Platform.Droid
 
         protected override void OnDestroy()
         {
-            ServiceHelper.LoggingService.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Terminating));
+            ServiceHelper.LoggingService.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.Terminated));
             MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Destroy), "AppEvent");
             base.OnDestroy();
         }

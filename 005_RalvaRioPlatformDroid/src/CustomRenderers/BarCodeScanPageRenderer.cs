@@ -2,7 +2,6 @@
 
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
-    using Android.Animation;
     using Android.Content;
     using RalvaRio.Core.Models;
     using RalvaRio.Core.Pages;

@@ -8,6 +8,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
     using AndroidX.Core.Content;
     using RalvaRio.Core.Pages;
     using RalvaRio.Platform.Droid.CustomRenderers;
+    using RalvaRio.Util.Helpers;
     using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms.Platform.Android;

@@ -12,6 +12,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
     using RalvaRio.Core.PageModels;
     using RalvaRio.Platform.Droid.CustomRenderers;
     using RalvaRio.Platform.Droid.NativeViewControllers;
+    using RalvaRio.Util.Helpers;
     using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms.Platform.Android;

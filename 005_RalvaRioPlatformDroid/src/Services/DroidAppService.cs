@@ -70,7 +70,7 @@ namespace RalvaRio.Platform.Droid.Services
 		{
 			get
 			{
-				double screenWidth = Android.Content.Res.Resources.System.DisplayMetrics.WidthPixels.ToActualPixels();
+				double screenWidth = ToActualPixels(Android.Content.Res.Resources.System.DisplayMetrics.WidthPixels);
 				// Return device independent pixels
 				return screenWidth;
 			}
@@ -81,7 +81,7 @@ namespace RalvaRio.Platform.Droid.Services
 		{
 			get
 			{
-				double screenHeight = Android.Content.Res.Resources.System.DisplayMetrics.HeightPixels.ToActualPixels();
+				double screenHeight = ToActualPixels(Android.Content.Res.Resources.System.DisplayMetrics.HeightPixels);
 				// Return device independent pixels
 				return screenHeight;
 			}

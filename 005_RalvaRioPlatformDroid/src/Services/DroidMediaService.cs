@@ -61,7 +61,7 @@ namespace RalvaRio.Platform.Droid.Services
             }
             catch (Exception e)
             {
-                MediaExceptionLoggingInfo info = new MediaExceptionLoggingInfo(e, Logger.CallerFullName(GetType(), "StitchVideos"));
+                MediaExceptionLoggingInfo info = new MediaExceptionLoggingInfo(e, Logger.CallerFullName(GetType(), "StitchVideos"), null);
                 info.StitchPaths = paths;
                 Logger.LogException(info);
             }
