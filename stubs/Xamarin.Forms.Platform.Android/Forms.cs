@@ -19,6 +19,7 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 
 [assembly: Xamarin.Forms.Dependency(typeof(Deserializer))]
+[assembly: Xamarin.Forms.Dependency(typeof(ResourcesProvider))]
 
 namespace Xamarin.Forms
 {
@@ -151,6 +152,24 @@ namespace Xamarin.Forms.Platform.Android
 		public override Size PixelScreenSize => new Size(Metrics.WidthPixels, Metrics.HeightPixels);
 		public override Size ScaledScreenSize => new Size(Metrics.WidthPixels / Metrics.Density, Metrics.HeightPixels / Metrics.Density);
 		public override double ScalingFactor => Metrics.Density;
+	}
+
+	// The device styles (Device.Styles) in the sizes Forms gives them on Android.
+	sealed class ResourcesProvider : ISystemResourcesProvider
+	{
+		public IResourceDictionary GetSystemResources()
+		{
+			var resources = new ResourceDictionary();
+			resources[Device.Styles.TitleStyleKey] = LabelStyle(24);
+			resources[Device.Styles.SubtitleStyleKey] = LabelStyle(16);
+			resources[Device.Styles.BodyStyleKey] = LabelStyle(14);
+			resources[Device.Styles.CaptionStyleKey] = LabelStyle(12);
+			resources[Device.Styles.ListItemTextStyleKey] = LabelStyle(16);
+			resources[Device.Styles.ListItemDetailTextStyleKey] = LabelStyle(14);
+			return resources;
+		}
+
+		static Style LabelStyle(double fontSize) => new Style(typeof(Label)) { Setters = { new Setter { Property = Label.FontSizeProperty, Value = fontSize } } };
 	}
 
 	// Keeps Application.Properties in the app's storage, as Forms' Android deserializer does.

@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Forms.Platform.Android's FormsAppCompatActivity: the activity that hosts a Forms app.
-// LoadApplication makes the app current; the activity's life cycle starts, sleeps and resumes it as Forms does
+// LoadApplication makes the app current and shows its main page; the activity's life cycle starts, sleeps and resumes it as Forms does
 // on Android; the back button goes to the app's current page, and closes the activity when no page takes it.
 using System;
 using System.Linq;
@@ -30,6 +30,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			this.application = application ?? throw new ArgumentNullException(nameof(application));
 			Xamarin.Forms.Application.Current = application;
+			new Platform(application);
 			OnStateChanged();
 		}
 
