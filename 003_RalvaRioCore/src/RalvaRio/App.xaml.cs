@@ -1,10 +1,9 @@
-using RalvaRio.Controls.ControlInterfaces;
 using RalvaRio.Core.Services;
 using RalvaRio.Util.ClassInterfaces;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.Constants;
-using RalvaRio.Util.Helpers.Constants.Configuration;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Util.Helpers.Constants;
+using static RalvaRio.Util.Helpers.Constants.Configuration;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
@@ -23,7 +22,7 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 
 
-[assembly: Xamarin.Forms.Xaml.XmlnsDefinition("http://xamarin.com/schemas/2014/forms", "RalvaRio.Controls.CustomControls", AssemblyName = ApplicationConfiguration.assemblyName)]
+[assembly: Xamarin.Forms.XmlnsDefinition("http://xamarin.com/schemas/2014/forms", "RalvaRio.Controls.CustomControls", AssemblyName = "RalvaRio.Core")]
 
 namespace RalvaRio
 {
@@ -65,7 +64,7 @@ namespace RalvaRio
 			Iconize.With(new FontAwesomeBrandsModule()).With(new FontAwesomeRegularModule()).With(new FontAwesomeSolidModule()).With(new MaterialModule());
 			SetupNavigation();
 			// Android only: the window resizes for the soft keyboard instead of panning.
-			Xamarin.Forms.Application.Current.On<Android>().SetWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
+			Xamarin.Forms.Application.Current.On<Android>().UseWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
 
 			MessagingCenter.Subscribe<AppEventMessage>
 			(this, AppEventMessage.MessageNames.AppEvent, async (message) =>
@@ -155,13 +154,13 @@ namespace RalvaRio
 				// OnStart loads.
 				if (await Crashes.HasCrashedInLastSessionAsync())
 				{
-					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(await Crashes.GetLastSessionCrashReportAsync(), CrashReportLoggingInfo.EventTypes.CrashReport);
+					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(await Crashes.GetLastSessionCrashReportAsync(), CrashReportLoggingInfo.EventTypes.HasCrashed);
 					loggingInfo.User = UserLoggingInfo.LastLoggedInUser;
 					logger.LogEvent(loggingInfo);
 				}
 				Crashes.FailedToSendErrorReport += (sender, e) =>
 				{
-					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(e.Report, CrashReportLoggingInfo.EventTypes.FailedToSendErrorReport);
+					CrashReportLoggingInfo loggingInfo = new CrashReportLoggingInfo(e.Report, CrashReportLoggingInfo.EventTypes.SendReportFailed);
 					loggingInfo.User = UserLoggingInfo.LastLoggedInUser;
 					logger.LogEvent(loggingInfo);
 				};

@@ -161,10 +161,6 @@ namespace Com.Coremedia.Iso.Boxes
 
         static IntPtr id_getLanguage;
         static IntPtr id_setLanguage_Ljava_lang_String_;
-        /// <summary>
-        /// Only a getter is bound to Java. The setter IDs and callbacks declared around it serve
-        /// the Java-side callback path into managed code.
-        /// </summary>
         public unsafe virtual string Language {
             [global::Android.Runtime.Register ("getLanguage", "()Ljava/lang/String;", "GetGetLanguageHandler")]
             get {
@@ -180,6 +176,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setLanguage", "(Ljava/lang/String;)V", "GetSetLanguage_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setLanguage_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setLanguage_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setLanguage", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setLanguage_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLanguage", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb_getRatingCriteria;
@@ -230,6 +240,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRatingCriteria", "(Ljava/lang/String;)V", "GetSetRatingCriteria_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setRatingCriteria_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setRatingCriteria_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRatingCriteria", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRatingCriteria_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRatingCriteria", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb_getRatingEntity;
@@ -280,6 +304,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRatingEntity", "(Ljava/lang/String;)V", "GetSetRatingEntity_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setRatingEntity_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setRatingEntity_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRatingEntity", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRatingEntity_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRatingEntity", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb_getRatingInfo;
@@ -330,6 +368,20 @@ namespace Com.Coremedia.Iso.Boxes
                 } finally {
                 }
             }
+        	[Register ("setRatingInfo", "(Ljava/lang/String;)V", "GetSetRatingInfo_Ljava_lang_String_Handler")]
+        	set {
+        		if (id_setRatingInfo_Ljava_lang_String_ == IntPtr.Zero)
+        			id_setRatingInfo_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRatingInfo", "(Ljava/lang/String;)V");
+        		IntPtr native_value = JNIEnv.NewString (value);
+        		try {
+        			if (GetType () == ThresholdType)
+        				JNIEnv.CallVoidMethod (Handle, id_setRatingInfo_Ljava_lang_String_, new JValue (native_value));
+        			else
+        				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRatingInfo", "(Ljava/lang/String;)V"), new JValue (native_value));
+        		} finally {
+        			JNIEnv.DeleteLocalRef (native_value);
+        		}
+        	}
         }
 
         static Delegate cb__parseDetails_Ljava_nio_ByteBuffer_;

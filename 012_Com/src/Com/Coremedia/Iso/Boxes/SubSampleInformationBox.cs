@@ -154,8 +154,6 @@ namespace Com.Coremedia.Iso.Boxes {
 		{
 			global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox __this = global::Java.Lang.Object.GetObject<global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IList<global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox.SubSampleEntry> p0 = global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox.SubSampleEntry>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			// Entries has no managed setter in this class, so this assignment only builds if a
-			// partial part or a subclass supplies one.
 			__this.Entries = p0;
 		}
 #pragma warning restore 0169
@@ -178,6 +176,20 @@ namespace Com.Coremedia.Iso.Boxes {
 					else
 						return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.SubSampleInformationBox.SubSampleEntry>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getEntries", "()Ljava/util/List;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
+				}
+			}
+			[Register ("setEntries", "(Ljava/util/List;)V", "GetSetEntries_Ljava_util_List_Handler")]
+			set {
+				if (id_setEntries_Ljava_util_List_ == IntPtr.Zero)
+					id_setEntries_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "setEntries", "(Ljava/util/List;)V");
+				IntPtr native_value = global::Android.Runtime.JavaList<Com.Coremedia.Iso.Boxes.SubSampleInformationBox.SubSampleEntry>.ToLocalJniHandle (value);
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setEntries_Ljava_util_List_, new JValue (native_value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEntries", "(Ljava/util/List;)V"), new JValue (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}
@@ -315,8 +327,7 @@ namespace Com.Coremedia.Iso.Boxes {
 			static IntPtr id_getSampleDelta;
 			static IntPtr id_setSampleDelta_J;
 			/// <summary>
-			/// This is a 64-bit Java long, so the full value passes through unchanged. A setter
-			/// callback is registered, but this wrapper exposes only the getter.
+			/// This is a 64-bit Java long, so the full value passes through unchanged.
 			/// </summary>
 			public virtual unsafe long SampleDelta {
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes']/class[@name='SubSampleInformationBox$SubSampleEntry']/method[@name='getSampleDelta' and count(parameter)=0]"
@@ -336,6 +347,18 @@ namespace Com.Coremedia.Iso.Boxes {
 					}
 				}
 
+				[Register ("setSampleDelta", "(J)V", "GetSetSampleDelta_JHandler")]
+				set {
+					if (id_setSampleDelta_J == IntPtr.Zero)
+						id_setSampleDelta_J = JNIEnv.GetMethodID (class_ref, "setSampleDelta", "(J)V");
+					try {
+						if (GetType () == ThresholdType)
+							JNIEnv.CallVoidMethod (Handle, id_setSampleDelta_J, new JValue (value));
+						else
+							JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSampleDelta", "(J)V"), new JValue (value));
+					} finally {
+					}
+				}
 			}
 
 			static Delegate cb_getSubsampleCount;
@@ -525,6 +548,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setDiscardable", "(I)V", "GetSetDiscardable_IHandler")]
+					set {
+						if (id_setDiscardable_I == IntPtr.Zero)
+							id_setDiscardable_I = JNIEnv.GetMethodID (class_ref, "setDiscardable", "(I)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setDiscardable_I, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDiscardable", "(I)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 				static Delegate cb_getReserved;
@@ -581,6 +616,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setReserved", "(J)V", "GetSetReserved_JHandler")]
+					set {
+						if (id_setReserved_J == IntPtr.Zero)
+							id_setReserved_J = JNIEnv.GetMethodID (class_ref, "setReserved", "(J)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setReserved_J, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReserved", "(J)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 				static Delegate cb_getSubsamplePriority;
@@ -635,6 +682,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setSubsamplePriority", "(I)V", "GetSetSubsamplePriority_IHandler")]
+					set {
+						if (id_setSubsamplePriority_I == IntPtr.Zero)
+							id_setSubsamplePriority_I = JNIEnv.GetMethodID (class_ref, "setSubsamplePriority", "(I)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setSubsamplePriority_I, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSubsamplePriority", "(I)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 				static Delegate cb_getSubsampleSize;
@@ -691,6 +750,18 @@ namespace Com.Coremedia.Iso.Boxes {
 						}
 					}
 
+					[Register ("setSubsampleSize", "(J)V", "GetSetSubsampleSize_JHandler")]
+					set {
+						if (id_setSubsampleSize_J == IntPtr.Zero)
+							id_setSubsampleSize_J = JNIEnv.GetMethodID (class_ref, "setSubsampleSize", "(J)V");
+						try {
+							if (GetType () == ThresholdType)
+								JNIEnv.CallVoidMethod (Handle, id_setSubsampleSize_J, new JValue (value));
+							else
+								JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSubsampleSize", "(J)V"), new JValue (value));
+						} finally {
+						}
+					}
 				}
 
 			} // class SubsampleEntry

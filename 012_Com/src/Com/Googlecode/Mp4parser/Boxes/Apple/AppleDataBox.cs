@@ -9,7 +9,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 	/// com/googlecode/mp4parser/boxes/apple/AppleDataBox
 	/// </java-name>
     [global::Android.Runtime.RegisterAttribute("com/googlecode/mp4parser/boxes/apple/AppleDataBox", DoNotGenerateAcw=true)]
-    public abstract partial class AppleDataBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox 
+    public abstract partial class AppleDataBox : global::Com.Googlecode.Mp4parser.AbstractBox 
 	{
 		/// <summary>
 		/// The base class keeps its own class-handle cache, separate from the one in subclasses
@@ -140,6 +140,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 				} finally {
 				}
 			}
+			[Register ("setDataCountry", "(I)V", "GetSetDataCountry_IHandler")]
+			set {
+				if (id_setDataCountry_I == IntPtr.Zero)
+					id_setDataCountry_I = JNIEnv.GetMethodID (class_ref, "setDataCountry", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataCountry_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataCountry", "(I)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getDataLanguage;
@@ -193,6 +205,18 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 						return JNIEnv.CallIntMethod (Handle, id_getDataLanguage);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDataLanguage", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setDataLanguage", "(I)V", "GetSetDataLanguage_IHandler")]
+			set {
+				if (id_setDataLanguage_I == IntPtr.Zero)
+					id_setDataLanguage_I = JNIEnv.GetMethodID (class_ref, "setDataLanguage", "(I)V");
+				try {
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDataLanguage_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataLanguage", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}
@@ -373,6 +397,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.ParseDataLength4ccTypeCountryLanguageAndReturnRest (p0));
 			return __ret;
 		}
+
+		[Register ("parseDataLength4ccTypeCountryLanguageAndReturnRest", "(Ljava/nio/ByteBuffer;)Ljava/nio/ByteBuffer;", "GetParseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_Handler")]
+		protected virtual unsafe global::Java.Nio.ByteBuffer ParseDataLength4ccTypeCountryLanguageAndReturnRest (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "parseDataLength4ccTypeCountryLanguageAndReturnRest", "(Ljava/nio/ByteBuffer;)Ljava/nio/ByteBuffer;");
+			try {
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallObjectMethod (Handle, id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "parseDataLength4ccTypeCountryLanguageAndReturnRest", "(Ljava/nio/ByteBuffer;)Ljava/nio/ByteBuffer;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 #pragma warning restore 0169
 
 		static IntPtr id_parseDataLength4ccTypeCountryLanguageAndReturnRest_Ljava_nio_ByteBuffer_;
@@ -415,6 +453,20 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 			global::Com.Googlecode.Mp4parser.Boxes.Apple.AppleDataBox __this = global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Boxes.Apple.AppleDataBox> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Java.Nio.ByteBuffer p0 = global::Java.Lang.Object.GetObject<global::Java.Nio.ByteBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.WriteDataLength4ccTypeCountryLanguage (p0);
+		}
+
+		[Register ("writeDataLength4ccTypeCountryLanguage", "(Ljava/nio/ByteBuffer;)V", "GetWriteDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_Handler")]
+		protected virtual unsafe void WriteDataLength4ccTypeCountryLanguage (global::Java.Nio.ByteBuffer p0)
+		{
+			if (id_writeDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_ == IntPtr.Zero)
+				id_writeDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_ = JNIEnv.GetMethodID (class_ref, "writeDataLength4ccTypeCountryLanguage", "(Ljava/nio/ByteBuffer;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_writeDataLength4ccTypeCountryLanguage_Ljava_nio_ByteBuffer_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeDataLength4ccTypeCountryLanguage", "(Ljava/nio/ByteBuffer;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 #pragma warning restore 0169
 
