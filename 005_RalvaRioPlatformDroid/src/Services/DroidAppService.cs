@@ -50,7 +50,7 @@ namespace RalvaRio.Platform.Droid.Services
 			}
 		}
 
-		public override AppTypes AppType => AppTypes.Android;
+		public override AppTypes AppType => AppTypes.ALNOVIA;
 		private string appPath;
 		public override string AppPath => appPath;
 

@@ -67,13 +67,13 @@ namespace RalvaRio.Platform.Droid.Services
             {
                 switch (SupportedBiometrics())
                 {
-                    case AuthTypes.Fingerprint:
+                    case AuthTypes.TouchID:
                         return "Fingerprint Scan";
-                    case AuthTypes.Face:
+                    case AuthTypes.FaceID:
                         return "Face Scan";
-                    case AuthTypes.Iris:
+                    case AuthTypes.IrisScan:
                         return "Iris Scan";
-                    case AuthTypes.Biometric:
+                    case AuthTypes.Biometrics:
                         return "Biometrics";
                     default:
                         return null;
@@ -95,7 +95,7 @@ namespace RalvaRio.Platform.Droid.Services
             try
             {
                 if (CanPerformBiometricsAuth())
-                    result = AuthTypes.Biometric;
+                    result = AuthTypes.Biometrics;
             }
             catch (System.Exception ex)
             {
@@ -211,7 +211,7 @@ namespace RalvaRio.Platform.Droid.Services
         {
             CryptoResult retVal = new CryptoResult
             {
-                StatusCode = CryptoResult.StatusCodes.Error,
+                StatusCode = CryptoResult.StatusCodes.Failed,
             };
 
             try
@@ -230,12 +230,12 @@ namespace RalvaRio.Platform.Droid.Services
             }
             catch (System.Exception ex)
             {
-                retVal.ErrorCode = ErrorCodes.Unknown;
+                retVal.ErrorCode = ErrorCodes.Exception;
                 // UserNotAuthenticatedException means the key's authentication requirement was not
-                // met. Callers see this as KeyNotGenerated.
+                // met. Callers see this as UserNotAuthorized.
                 if (ex is Android.Security.Keystore.UserNotAuthenticatedException)
                 {
-                    retVal.ErrorCode = ErrorCodes.KeyNotGenerated;
+                    retVal.ErrorCode = ErrorCodes.UserNotAuthorized;
                 }
                 else if (ex is Android.Security.Keystore.KeyPermanentlyInvalidatedException)
                 {
@@ -256,7 +256,7 @@ namespace RalvaRio.Platform.Droid.Services
         {
             CryptoResult retVal = new CryptoResult
             {
-                StatusCode = CryptoResult.StatusCodes.Error,
+                StatusCode = CryptoResult.StatusCodes.Failed,
             };
 
             try
@@ -275,11 +275,11 @@ namespace RalvaRio.Platform.Droid.Services
             }
             catch (System.Exception ex)
             {
-                retVal.ErrorCode = ErrorCodes.Unknown;
+                retVal.ErrorCode = ErrorCodes.Exception;
                 // Same exception mapping as Encrypt, so callers can handle both directions alike.
                 if (ex is Android.Security.Keystore.UserNotAuthenticatedException)
                 {
-                    retVal.ErrorCode = ErrorCodes.KeyNotGenerated;
+                    retVal.ErrorCode = ErrorCodes.UserNotAuthorized;
                 }
                 else if (ex is Android.Security.Keystore.KeyPermanentlyInvalidatedException)
                 {
