@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Android.App;
 using RalvaRio.Core.Services;
+using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Android.Webkit;

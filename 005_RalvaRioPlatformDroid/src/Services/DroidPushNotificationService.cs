@@ -7,7 +7,6 @@ using Android.OS;
 using AndroidX.Core.App;
 using AndroidX.Preference;
 using RalvaRio.Core.Services;
-using RalvaRio.Util.Enums;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
@@ -122,12 +121,12 @@ namespace RalvaRio.Platform.Droid.Services
                     ringtone.Play();
                 }
 
-                // Only the Unknown event type posts a system notification here. Other types are
+                // Only the Invalid (unknown) event type posts a system notification here. Other types are
                 // handled only by the base class.
                 switch (pushNotification.EventType)
                 {
 
-                    case PushNotificationEventType.Unknown:
+                    case PushNotification.NotificationEventTypes.Invalid:
                         {
                             Intent intent = new Intent(context, mainActivityType);
                             PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.OneShot);
