@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's smaller namespaces that the platform code (002, 004, 005) calls: Android.Net's
 // Uri, Android.Provider, Android.Text, Android.Util (display metrics, sizes, the log), Android.Manifest's
 // permission names, Android.Print, Android.Resource and Android.Runtime's ResourceIdManager. No device exists here: the log
-// goes to the console, and print jobs wait in the print manager.
+// goes to the debug output (as logcat, not the screen), and print jobs wait in the print manager.
 using System;
 using Android.Runtime;
 
@@ -81,7 +81,7 @@ namespace Android.Util
 
 	public static class Log
 	{
-		public static int Debug(string tag, string msg) { Console.WriteLine("D/" + tag + ": " + msg); return 0; }
+		public static int Debug(string tag, string msg) { System.Diagnostics.Debug.WriteLine("D/" + tag + ": " + msg); return 0; }
 	}
 }
 
