@@ -215,20 +215,21 @@ namespace Android.Content.Res
 		// Resources/values files beside them (embedded as resources of that assembly).
 		public string GetString(int id)
 		{
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies().Where(assembly => !assembly.IsDynamic))
 			{
+				var valueFiles = assembly.GetManifestResourceNames().Where(name => name.Contains(".values.")).ToList();
+				if (valueFiles.Count == 0)
+					continue;
 				var strings = assembly.GetTypes().Where(type => type.Name == "String" && type.DeclaringType?.Name == "Resource");
-				foreach (var field in strings.SelectMany(type => type.GetFields(BindingFlags.Public | BindingFlags.Static)))
+				var field = strings.SelectMany(type => type.GetFields(BindingFlags.Public | BindingFlags.Static)).FirstOrDefault(candidate => candidate.GetValue(null) is int value && value == id);
+				if (field == null)
+					continue;
+				foreach (var resourceName in valueFiles)
 				{
-					if (!(field.GetValue(null) is int value) || value != id)
-						continue;
-					foreach (var resourceName in assembly.GetManifestResourceNames().Where(name => name.Contains("values")))
-					{
-						using var stream = assembly.GetManifestResourceStream(resourceName);
-						var match = XDocument.Load(stream).Root.Elements("string").FirstOrDefault(element => (string)element.Attribute("name") == field.Name);
-						if (match != null)
-							return match.Value;
-					}
+					using var stream = assembly.GetManifestResourceStream(resourceName);
+					var match = XDocument.Load(stream).Root.Elements("string").FirstOrDefault(element => (string)element.Attribute("name") == field.Name);
+					if (match != null)
+						return match.Value;
 				}
 			}
 			throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
