@@ -10,8 +10,8 @@ using RalvaRio.Controls.Android.Models;
 using RalvaRio.Core;
 using RalvaRio.Core.Services;
 using RalvaRio.Util.Helpers;
-using RalvaRio.Util.Helpers.ServiceHelper;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.ServiceHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using Java.Interop;
@@ -25,6 +25,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Permission = Android.Content.PM.Permission;
 using View = Android.Views.View;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Controls.ExtendedWebView), typeof(RalvaRio.Controls.Android.CustomRenderers.ExtendedWebViewRenderer))]
 
 namespace RalvaRio.Controls.Android.CustomRenderers
 {
@@ -245,7 +247,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
 
                     var opts = extendedWebView.FilePickerOptions.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries).Select(o =>
                     {
-                        return o.ToEnum<ExtendedWebView.FilePickerOptionTypes>(ExtendedWebView.FilePickerOptionTypes.All);
+                        return EnumUtility.ToEnum<ExtendedWebView.FilePickerOptionTypes>(o, ExtendedWebView.FilePickerOptionTypes.All);
                     }).ToList();
 
                     if (!opts.Any())
@@ -329,7 +331,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(
                          ex,
                          ServiceHelper.LoggingService.CallerFullName(this.GetType(), nameof(OnShowFileChooser)),
-                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "open the file picker"), showPageMessage: true));
+                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "open the file picker"), showAlert: true));
 
                 }
                 return false;
@@ -426,7 +428,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(
                          ex,
                          ServiceHelper.LoggingService.CallerFullName(this.GetType(), nameof(OnFilesChosen)),
-                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showPageMessage: true));
+                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showAlert: true));
                 }
             }
 
@@ -467,7 +469,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     ServiceHelper.LoggingService.LogException<ExceptionLoggingInfo>(new ExceptionLoggingInfo(
                          ex,
                          ServiceHelper.LoggingService.CallerFullName(this.GetType(), nameof(OnFileChosen)),
-                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showPageMessage: true));
+                         string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "pick the file(s)"), showAlert: true));
                 }
             }
         }
@@ -483,7 +485,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
 
             public void OnReceiveValue(Java.Lang.Object value)
             {
-                clientCallback?.Invoke((value?.ToString()).JavascriptStringDecodeHtml(true));
+                clientCallback?.Invoke(StringUtility.JavascriptStringDecodeHtml(value?.ToString(), true));
             }
         }
     }

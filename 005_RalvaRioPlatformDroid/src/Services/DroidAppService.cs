@@ -5,8 +5,8 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views.InputMethods;
 using RalvaRio.Core.Services;
-using RalvaRio.Platform.Droid.Helpers;
-using RalvaRio.Util.Helpers.Constants.Logging;
+using static RalvaRio.Platform.Droid.Helpers;
+using static RalvaRio.Util.Helpers.Constants.Logging;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Plugin.CurrentActivity;
@@ -44,13 +44,13 @@ namespace RalvaRio.Platform.Droid.Services
 				}
 				catch (Exception exception)
 				{
-					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "get the app package name"), showMessage: false));
+					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "get the app package name"), showAlert: false));
 				}
 				return null;
 			}
 		}
 
-		public override AppTypes AppType => AppTypes.Android;
+		public override AppTypes AppType => AppTypes.ALNOVIA;
 		private string appPath;
 		public override string AppPath => appPath;
 
@@ -70,7 +70,7 @@ namespace RalvaRio.Platform.Droid.Services
 		{
 			get
 			{
-				double screenWidth = Android.Content.Res.Resources.System.DisplayMetrics.WidthPixels.ToActualPixels();
+				double screenWidth = ToActualPixels(Android.Content.Res.Resources.System.DisplayMetrics.WidthPixels);
 				// Return device independent pixels
 				return screenWidth;
 			}
@@ -81,7 +81,7 @@ namespace RalvaRio.Platform.Droid.Services
 		{
 			get
 			{
-				double screenHeight = Android.Content.Res.Resources.System.DisplayMetrics.HeightPixels.ToActualPixels();
+				double screenHeight = ToActualPixels(Android.Content.Res.Resources.System.DisplayMetrics.HeightPixels);
 				// Return device independent pixels
 				return screenHeight;
 			}
@@ -103,7 +103,7 @@ namespace RalvaRio.Platform.Droid.Services
 				}
 				catch (Exception exception)
 				{
-					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "determine whether the app is in the foreground"), showMessage: false));
+					LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "determine whether the app is in the foreground"), showAlert: false));
 				}
 				return isInForeground;
 			}
@@ -159,7 +159,7 @@ namespace RalvaRio.Platform.Droid.Services
 			}
 			catch (Exception exception)
 			{
-				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "open the devices settings app"), showMessage: false));
+				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "open the devices settings app"), showAlert: false));
 			}
 		}
 
@@ -188,7 +188,7 @@ namespace RalvaRio.Platform.Droid.Services
 			}
 			catch (Exception exception)
 			{
-				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "hide the system keyboard"), showMessage: false));
+				LogException(new ExceptionLoggingInfo(exception, Logger.CallerFullName(GetType()), string.Format(ExceptionMessages.GenericExceptionFormat, "hide the system keyboard"), showAlert: false));
 			}
 		}
 	}
