@@ -3,7 +3,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using RalvaRio.Core.Models;
-using RalvaRio.Util.Helpers.UtilsHelper;
+using static RalvaRio.Util.Helpers.UtilsHelper;
 using RalvaRio.Util.Models.Logging;
 using Xamarin.Forms;
 using AppHelper = RalvaRio.Util.Helpers.ServiceHelper;
@@ -15,7 +15,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
     /// Base for the activity that receives the browser redirect; subclasses supply the intent
     /// filter. It classifies the returned URI and sends one SSOMessage on resume.
     /// </summary>
-    public abstract class WebAuthCallbackActivity : Activity
+    public abstract class WebAuthCallbackActivity : global::Android.App.Activity
     {
         // ============================================================
         // Data

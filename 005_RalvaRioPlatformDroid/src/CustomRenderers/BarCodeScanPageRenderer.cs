@@ -1,13 +1,14 @@
+[assembly: Xamarin.Forms.ExportRenderer(typeof(RalvaRio.Core.Pages.BarCodeScanPage), typeof(RalvaRio.Platform.Droid.CustomRenderers.BarCodeScanPageRenderer))]
+
 namespace RalvaRio.Platform.Droid.CustomRenderers
 {
-    using Android.Animation;
     using Android.Content;
     using RalvaRio.Core.Models;
     using RalvaRio.Core.Pages;
     using RalvaRio.Platform.Droid.CustomRenderers;
     using RalvaRio.Platform.Droid.NativeViewControllers;
     using RalvaRio.Util.Helpers;
-    using RalvaRio.Util.Helpers.ServiceHelper;
+    using static RalvaRio.Util.Helpers.ServiceHelper;
     using RalvaRio.Util.Models;
     using RalvaRio.Util.Models.Logging;
     using Xamarin.Forms;

@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Graphics;
 using Android.Media;
-using Android.Media.Session;
 using Android.OS;
 using Android.Provider;
 using Android.Util;
@@ -62,7 +61,7 @@ namespace RalvaRio.Platform.Droid.Services
             }
             catch (Exception e)
             {
-                MediaExceptionLoggingInfo info = new MediaExceptionLoggingInfo(e, Logger.CallerFullName(GetType(), "StitchVideos"));
+                MediaExceptionLoggingInfo info = new MediaExceptionLoggingInfo(e, Logger.CallerFullName(GetType(), "StitchVideos"), null);
                 info.StitchPaths = paths;
                 Logger.LogException(info);
             }
