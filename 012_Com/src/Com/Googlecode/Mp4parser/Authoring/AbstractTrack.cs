@@ -39,6 +39,14 @@ namespace Com.Googlecode.Mp4parser.Authoring {
 			}
 		}
 
+		public virtual unsafe IList<global::Com.Coremedia.Iso.Boxes.SampleDependencyTypeBox.Entry> SampleDependencies {
+			[Register ("getSampleDependencies", "()Ljava/util/List;", "")]
+			get {
+				const string __id = "getSampleDependencies.()Ljava/util/List;";
+				return global::Android.Runtime.JavaList<global::Com.Coremedia.Iso.Boxes.SampleDependencyTypeBox.Entry>.FromJniHandle (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
 		public abstract string Handler {
 			[Register ("getHandler", "()Ljava/lang/String;", "")] get;
 		}

@@ -73,10 +73,39 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks
 		}
 
 		/// <summary>
-		/// These constructor method IDs are declared but never assigned in this file.
+		/// The (DataSource, String) constructor ID is declared but never assigned in this file.
 		/// </summary>
 		static IntPtr id_ctor_Lcom_googlecode_mp4parser_DataSource_Ljava_lang_String_;
 		static IntPtr id_ctor_Lcom_googlecode_mp4parser_DataSource_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AACTrackImpl']/constructor[@name='AACTrackImpl' and count(parameter)=1 and parameter[1][@type='com.googlecode.mp4parser.DataSource']]"
+		[Register (".ctor", "(Lcom/googlecode/mp4parser/DataSource;)V", "")]
+		public unsafe AACTrackImpl (global::Com.Googlecode.Mp4parser.IDataSource dataSource) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue ((dataSource == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dataSource).Handle);
+				if (GetType () != typeof (AACTrackImpl)) {
+					SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/googlecode/mp4parser/DataSource;)V", __args),
+						JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/googlecode/mp4parser/DataSource;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_googlecode_mp4parser_DataSource_ == IntPtr.Zero)
+					id_ctor_Lcom_googlecode_mp4parser_DataSource_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/googlecode/mp4parser/DataSource;)V");
+				SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_googlecode_mp4parser_DataSource_, __args),
+					JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_googlecode_mp4parser_DataSource_, __args);
+			} finally {
+				global::System.GC.KeepAlive (dataSource);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AACTrackImpl']/method[@name='getHandler' and count(parameter)=0]"
 		static Delegate cb_getHandler;
 #pragma warning disable 0169

@@ -46,6 +46,39 @@ namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 		}
 
 		static IntPtr id_ctor_arrayLcom_googlecode_mp4parser_authoring_Track_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AppendTrack']/constructor[@name='AppendTrack' and count(parameter)=1 and parameter[1][@type='com.googlecode.mp4parser.authoring.Track...']]"
+		[Register (".ctor", "([Lcom/googlecode/mp4parser/authoring/Track;)V", "")]
+		public unsafe AppendTrack (params global::Com.Googlecode.Mp4parser.Authoring.ITrack[] tracks) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_tracks = JNIEnv.NewArray (tracks);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_tracks);
+				if (GetType () != typeof (AppendTrack)) {
+					SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "([Lcom/googlecode/mp4parser/authoring/Track;)V", __args),
+						JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "([Lcom/googlecode/mp4parser/authoring/Track;)V", __args);
+					return;
+				}
+
+				if (id_ctor_arrayLcom_googlecode_mp4parser_authoring_Track_ == IntPtr.Zero)
+					id_ctor_arrayLcom_googlecode_mp4parser_authoring_Track_ = JNIEnv.GetMethodID (class_ref, "<init>", "([Lcom/googlecode/mp4parser/authoring/Track;)V");
+				SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_arrayLcom_googlecode_mp4parser_authoring_Track_, __args),
+					JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_arrayLcom_googlecode_mp4parser_authoring_Track_, __args);
+			} finally {
+				if (tracks != null) {
+					JNIEnv.CopyArray (native_tracks, tracks);
+					JNIEnv.DeleteLocalRef (native_tracks);
+				}
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AppendTrack']/method[@name='getHandler' and count(parameter)=0]"
 		[Register ("getHandler", "()Ljava/lang/String;", "GetGetHandlerHandler")]
 		public override unsafe string Handler {

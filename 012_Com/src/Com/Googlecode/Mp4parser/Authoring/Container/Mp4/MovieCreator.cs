@@ -28,8 +28,8 @@ namespace Com.Googlecode.Mp4parser.Authoring.Container.Mp4 {
 		protected MovieCreator (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		/// <summary>
-		/// Only id_ctor is used here; the build ids are kept beside it and are never assigned in
-		/// this class.
+		/// id_build_Lcom_googlecode_mp4parser_DataSource_ is kept beside the others and is never
+		/// assigned in this class.
 		/// </summary>
 		static IntPtr id_ctor;
 		static IntPtr id_build_Lcom_googlecode_mp4parser_DataSource_;
@@ -63,6 +63,22 @@ namespace Com.Googlecode.Mp4parser.Authoring.Container.Mp4 {
 					JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.container.mp4']/class[@name='MovieCreator']/method[@name='build' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("build", "(Ljava/lang/String;)Lcom/googlecode/mp4parser/authoring/Movie;", "")]
+		public static unsafe global::Com.Googlecode.Mp4parser.Authoring.Movie Build (string p0)
+		{
+			if (id_build_Ljava_lang_String_ == IntPtr.Zero)
+				id_build_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "build", "(Ljava/lang/String;)Lcom/googlecode/mp4parser/authoring/Movie;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				return global::Java.Lang.Object.GetObject<global::Com.Googlecode.Mp4parser.Authoring.Movie> (JNIEnv.CallStaticObjectMethod (class_ref, id_build_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
 	}
