@@ -1,10 +1,12 @@
+using System.Windows.Input;
 using Xamarin.Forms;
 
 namespace RalvaRio.Controls
 {
     /// <summary>
     /// Picker in the theme's font; the Android renderer draws a drop-down arrow while HasIcon is
-    /// set and greys the text while the picker is disabled.
+    /// set and greys the text while the picker is disabled. Command and CommandParameter hold what
+    /// the page runs when an item is picked.
     /// </summary>
     public class ExtendedPicker : Picker
     {
@@ -15,6 +17,24 @@ namespace RalvaRio.Controls
         {
             get => (bool)GetValue(HasIconProperty);
             set => SetValue(HasIconProperty, value);
+        }
+
+        public static readonly BindableProperty CommandProperty = BindableProperty.Create(
+            nameof(Command), typeof(ICommand), typeof(ExtendedPicker));
+
+        public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(
+            nameof(CommandParameter), typeof(object), typeof(ExtendedPicker));
+
+        public ICommand Command
+        {
+            get => (ICommand)GetValue(CommandProperty);
+            set => SetValue(CommandProperty, value);
+        }
+
+        public object CommandParameter
+        {
+            get => GetValue(CommandParameterProperty);
+            set => SetValue(CommandParameterProperty, value);
         }
     }
 }

@@ -18,15 +18,15 @@ namespace RalvaRio.Core.Models
         public string NewUsed { get; set; }
         public string Status { get; set; }
         public string SubStatus { get; set; }
-        public decimal? FrontGross { get; set; }
-        public decimal? BackGross { get; set; }
+        public decimal FrontGross { get; set; }
+        public decimal BackGross { get; set; }
         public DateTime Entry { get; set; }
         public string Comments { get; set; }
 
-        public string StatisticsType { get; set; }
+        public long StatisticsType { get; set; }
         public DateTime StartDate { get; set; }
         public DateTime EndDate { get; set; }
-        public int? DeptFilterId { get; set; }
+        public int DeptFilterId { get; set; }
 
         /// <summary>
         /// A new internet lead as a desk log row, so both lists of the leads page hold one type.

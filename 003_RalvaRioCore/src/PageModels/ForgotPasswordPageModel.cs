@@ -294,10 +294,10 @@ namespace RalvaRio.Core.PageModels
         public async void BeginClicked()
         {
             IsLoadingData = true;
-            // An unknown user surfaces through IncorrectUser and UserFailedMessage (and the
-            // endpoint's own error notice: its string overload has no silent option).
+            // The error notice is off so an unknown user surfaces only through IncorrectUser
+            // and UserFailedMessage.
             var response = await passwordRecoveryEndpoint.GetAsync(
-                username);
+                username, silent: true);
             // A null response or result leaves the username panel shown and sets no error, so the
             // user can retry.
             if (response?.Result != null)
@@ -436,7 +436,7 @@ namespace RalvaRio.Core.PageModels
             IncorrectUser = false;
             // The username and PIN are placed in the URL path unescaped, so a value holding a
             // slash changes which route is called.
-            var response = await passwordRecoveryEndpoint.GetAsync($"{username}/VerifyPin/{AccountRecoveryChallenge.Pin}");
+            var response = await passwordRecoveryEndpoint.GetAsync($"{username}/VerifyPin/{AccountRecoveryChallenge.Pin}", silent: true);
             if (response?.Result != null)
             {
                 AccountRecoveryChallenge = response.Result;

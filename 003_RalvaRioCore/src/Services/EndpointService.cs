@@ -265,9 +265,9 @@ namespace RalvaRio.Core.Services
             return await GenericGetAsyncCall<T>(endPoint + "/" + entityId, cancelPreviousRequests, retryCommand, logNulls: logNulls);
         }
 
-        public async Task<DefaultResponse<T>> GetAsync(string entity, bool cancelPreviousRequests = false, ICommand retryCommand = null, bool logNulls = false)
+        public async Task<DefaultResponse<T>> GetAsync(string entity, bool cancelPreviousRequests = false, ICommand retryCommand = null, bool logNulls = false, bool silent = false)
         {
-            return await GenericGetAsyncCall<T>(endPoint + "/" + entity, cancelPreviousRequests, retryCommand, logNulls: logNulls);
+            return await GenericGetAsyncCall<T>(endPoint + "/" + entity, cancelPreviousRequests, retryCommand, silent, logNulls);
         }
 
         /// <summary>

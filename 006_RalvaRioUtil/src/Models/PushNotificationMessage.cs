@@ -35,7 +35,12 @@ namespace RalvaRio.Util.Models
         public PushNotification PushNotification { get; set; }
     }
 
+    /// <summary>What the server says about a test notification; ErrorCode 1 is a bad token.</summary>
     public class SendNotificationResponse
     {
+        public bool Success { get; set; }
+        public string ErrorText { get; set; }
+        public string FriendlyErrorText { get; set; }
+        public int ErrorCode { get; set; }
     }
 }

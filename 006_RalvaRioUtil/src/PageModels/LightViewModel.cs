@@ -2,6 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
+using RalvaRio.Util.Helpers;
+using RalvaRio.Util.Models.Logging;
+using RalvaRio.Util.ServiceInterfaces;
 
 namespace RalvaRio.Util.PageModels
 {
@@ -11,6 +14,10 @@ namespace RalvaRio.Util.PageModels
         public event PropertyChangedEventHandler PropertyChanged;
 
         public bool IsDisposed { get; private set; }
+
+        public ILoggingService Logger => ServiceHelper.LoggingService;
+
+        public void LogException(ExceptionLoggingInfo exceptionInfo) => Logger.LogException(exceptionInfo);
 
         public void RaisePropertyChanged([CallerMemberName] string propertyName = null)
             => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

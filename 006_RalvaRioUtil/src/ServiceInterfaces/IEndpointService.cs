@@ -53,7 +53,7 @@ namespace RalvaRio.Util.ServiceInterfaces
             ICommand retryCommand = null, bool logNulls = false);
 
         Task<DefaultResponse<T>> GetAsync(string entity, bool cancelPreviousRequests = false,
-            ICommand retryCommand = null, bool logNulls = false);
+            ICommand retryCommand = null, bool logNulls = false, bool silent = false);
 
         /// <summary>
         /// acceptNoContent lets an empty response count as success instead of an error.

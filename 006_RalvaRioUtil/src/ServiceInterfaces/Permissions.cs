@@ -141,6 +141,7 @@ namespace RalvaRio.Util.ServiceInterfaces
         Sales,
         Send_Text_Message,
         TextCustomer,
-        Use_Click_To_Call
+        Use_Click_To_Call,
+        CrmReports
     }
 }
