@@ -432,7 +432,7 @@ namespace RalvaRio.Core.PageModels
 
                     // Parse the email
 
-                    var response = await templateEndpoint.PostAsync(messageBody);
+                    var response = await templateEndpoint.PostAsync<EmailTemplate, ContactMessageBody>(messageBody);
                     // A failed call, a missing result or an empty body all count as failure, so
                     // ParsedHtml is never set to blank.
                     if ((response?.Success != true) || (response?.Result == null) || string.IsNullOrWhiteSpace(response.Result.Body))

@@ -431,10 +431,10 @@ namespace RalvaRio.Core.PageModels
             catch (Exception e)
             {
                 LogException(new ExceptionLoggingInfo(
-                    exception: e,
-                    callerFrom: Logger.CallerFullName(GetType()),
-                    alertMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the email templates"),
-                    displayToUser: true
+                    ex: e,
+                    caller: Logger.CallerFullName(GetType()),
+                    appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the email templates"),
+                    showAlert: true
                 ));
             }
             finally
@@ -479,10 +479,10 @@ namespace RalvaRio.Core.PageModels
             catch (Exception e)
             {
                 LogException(new ExceptionLoggingInfo(
-                    exception: e,
-                    callerFrom: Logger.CallerFullName(GetType()),
-                    alertMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get email template " + template?.Name),
-                    displayToUser: true
+                    ex: e,
+                    caller: Logger.CallerFullName(GetType()),
+                    appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get email template " + template?.Name),
+                    showAlert: true
                 ));
             }
             finally
@@ -611,10 +611,10 @@ namespace RalvaRio.Core.PageModels
             catch (Exception e)
             {
                 LogException(new ExceptionLoggingInfo(
-                    exception: e,
-                    callerFrom: Logger.CallerFullName(GetType()),
-                    alertMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the email message"),
-                    displayToUser: true
+                    ex: e,
+                    caller: Logger.CallerFullName(GetType()),
+                    appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "parse the email message"),
+                    showAlert: true
                 ));
             }
             finally
@@ -641,10 +641,10 @@ namespace RalvaRio.Core.PageModels
             catch (Exception e)
             {
                 LogException(new ExceptionLoggingInfo(
-                    exception: e,
-                    callerFrom: Logger.CallerFullName(GetType()),
-                    alertMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the customer data"),
-                    displayToUser: true
+                    ex: e,
+                    caller: Logger.CallerFullName(GetType()),
+                    appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the customer data"),
+                    showAlert: true
                 ));
             }
 
@@ -739,10 +739,10 @@ namespace RalvaRio.Core.PageModels
             catch (Exception e)
             {
                 LogException(new ExceptionLoggingInfo(
-                    exception: e,
-                    callerFrom: Logger.CallerFullName(GetType()),
-                    alertMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the workflow"),
-                    displayToUser: true
+                    ex: e,
+                    caller: Logger.CallerFullName(GetType()),
+                    appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the workflow"),
+                    showAlert: true
                 ));
             }
 
@@ -854,13 +854,15 @@ namespace RalvaRio.Core.PageModels
                 if (isVideoMail)
                     Logger.LogEvent(OpptyEventLoggingInfo.CreateAmplitudeEvent(
                         customer: this.customer,
-                        dealId: customer?.OpportunityId,
+                        opptyId: customer?.OpportunityId,
+                        oppty: null,
                         eventName: Constants.Logging.AmplitudeEvents.EmailVideo
                     ));
                 else
                     Logger.LogEvent(OpptyEventLoggingInfo.CreateAmplitudeEvent(
                         customer: this.customer,
-                        dealId: customer?.OpportunityId,
+                        opptyId: customer?.OpportunityId,
+                        oppty: null,
                         eventName: Constants.Logging.AmplitudeEvents.SendEmail
                     ));
 
@@ -870,7 +872,8 @@ namespace RalvaRio.Core.PageModels
                 {
                     Logger.LogEvent(ActivityLoggingInfo.CreateAmplitudeEvent(
                         customer: this.customer,
-                        dealId: (long?)Email.ActivityToComplete?.OpportunityId,
+                        opptyId: (long?)Email.ActivityToComplete?.OpportunityId,
+                        oppty: null,
                         activity: Email.ActivityToComplete,
                         eventType: ActivityLoggingInfo.EventTypes.Created
                     ));
@@ -897,10 +900,10 @@ namespace RalvaRio.Core.PageModels
                     Email.Attachments = emailAttachmentsUndo;
 
                 LogException(new ExceptionLoggingInfo(
-                    exception: e,
-                    callerFrom: Logger.CallerFullName(GetType()),
-                    alertMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "send the email"),
-                    displayToUser: true
+                    ex: e,
+                    caller: Logger.CallerFullName(GetType()),
+                    appMessage: string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "send the email"),
+                    showAlert: true
                 ));
             }
 

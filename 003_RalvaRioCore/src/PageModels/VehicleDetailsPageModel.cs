@@ -10,6 +10,7 @@ using RalvaRio.Core.Queries;
 using RalvaRio.Core.Rules;
 using RalvaRio.Util.Helpers;
 using static RalvaRio.Util.Helpers.Constants.Logging;
+using RalvaRio.Util.Models;
 using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;

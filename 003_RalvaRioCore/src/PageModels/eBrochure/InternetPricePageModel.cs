@@ -146,7 +146,7 @@ namespace RalvaRio.Core.PageModels.eBrochure
             {
                 if (!eBrochureData.InternetPriceDisplay.HasValue)
                 {
-                    DisplayConfirmation(title, "The internet price has not been entered. Would you like to continue without an internet price?", OnInputConfirmation, actionLabel: "Yes", cancelLabel: "No");
+                    DisplayConfirmation(title, "The internet price has not been entered. Would you like to continue without an internet price?", OnInputConfirmation, okText: "Yes", cancelText: "No");
 
                     return false;
                 }

@@ -1015,11 +1015,11 @@ namespace RalvaRio.Core.PageModels.eBrochure
             eBrochureData.Trim = SelectedTrim.Trim;
 
             eBrochureData.ExteriorColor = SelectedExteriorColor?.Description;
-            eBrochureData.eBrochure.ExteriorColorId = SelectedExteriorColor?.Id;
+            eBrochureData.eBrochure.ExteriorColorId = SelectedExteriorColor?.Id?.ToString();
             eBrochureData.eBrochure.ExteriorColor = SelectedExteriorColor;
 
             eBrochureData.InteriorColor = SelectedInteriorColor?.Description;
-            eBrochureData.eBrochure.InteriorColorId = SelectedInteriorColor?.Id;
+            eBrochureData.eBrochure.InteriorColorId = SelectedInteriorColor?.Id?.ToString();
             eBrochureData.eBrochure.InteriorColor = SelectedInteriorColor;
 
             eBrochureData.MSRP = msrp;

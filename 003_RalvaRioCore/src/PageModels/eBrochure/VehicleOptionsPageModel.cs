@@ -94,7 +94,7 @@ namespace RalvaRio.Core.PageModels.eBrochure
                     Method = VehicleAutoDataOptionQuery.Methods.ByBrochure
                 };
 
-                DefaultResponse<Dictionary<string, List<AutoDataOption>>> response = await vehicleOptionsEndpoint.PostAsync(eBrochureData, query: query);
+                DefaultResponse<Dictionary<string, List<AutoDataOption>>> response = await vehicleOptionsEndpoint.PostOAsync(eBrochureData, query: query);
                 if (response?.Success != true || response?.Result == null) throw new Exception("An unknown exception occurred while trying to get the vehicle options.");
 
                 Dictionary<string, List<AutoDataOption>> allCategories = response.Result;
@@ -153,7 +153,7 @@ namespace RalvaRio.Core.PageModels.eBrochure
                     Method = BrochureQuery.Methods.UpdateVehicle
                 };
 
-                DefaultResponse response = await brochureEndpoint.PostAsync(eBrochureData, query: query);
+                DefaultResponse<eBrochureData> response = await brochureEndpoint.PostAsync(eBrochureData, query: query);
                 if (response?.Success != true) throw new Exception("An unknown exception occurred while trying to update the vehicle.");
 
                 success = true;
