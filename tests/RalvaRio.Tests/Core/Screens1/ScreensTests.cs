@@ -35,6 +35,7 @@ namespace RalvaRio.Tests.Core.Screens1
         [InlineData(typeof(ManagerOverridePageModel), typeof(ManagerOverridePage))]
         [InlineData(typeof(WebViewPopupPageModel), typeof(WebViewPopupPage))]
         [InlineData(typeof(PinnedPageModel), typeof(PinnedPage))]
+        [InlineData(typeof(NotificationsPageModel), typeof(NotificationsPage))]
         public void Each_page_model_resolves_to_its_page_bound_to_it(Type pageModelType, Type pageType)
         {
             object initData = pageModelType == typeof(WebViewPopupPageModel) ? new WebViewPopupPageModel.InitArgs { Url = "https://example.test/" } : null;
@@ -123,6 +124,28 @@ namespace RalvaRio.Tests.Core.Screens1
             Assert.Equal("Invalid credentials.", model.ValidationMessage);
             Assert.True(model.HasErrors);
             Assert.DoesNotContain("PopPopupPage", ScreenServices.Calls);
+        }
+
+        [Fact]
+        public void The_queue_switch_runs_its_command_only_once_connected_and_the_leads_switch_always()
+        {
+            var bar = new SalesmanHeaderBar();
+            var queueRuns = 0;
+            var leadRuns = 0;
+            var queueSwitch = bar.FindByName<RalvaRio.Controls.ExtendedSwitch>("QueuePositionSwitch");
+            var leadsSwitch = bar.FindByName<RalvaRio.Controls.ExtendedSwitch>("LeadsSwitch");
+            queueSwitch.Command = new Command(() => queueRuns++);
+            leadsSwitch.Command = new Command(() => leadRuns++);
+
+            bar.FindByName<Label>("InitLabel").IsVisible = true;
+            queueSwitch.IsToggled = true;
+            Assert.Equal(0, queueRuns);
+            bar.FindByName<Label>("InitLabel").IsVisible = false;
+            queueSwitch.IsToggled = false;
+            Assert.Equal(1, queueRuns);
+
+            leadsSwitch.IsToggled = true;
+            Assert.Equal(1, leadRuns);
         }
     }
 }

@@ -63,6 +63,7 @@ namespace RalvaRio.Tests.Core.Screens3
             Resolve<AppraisalAddEditTradeInPageModel, AppraisalAddEditTradeInPage>(null);
             Resolve<EnhancedScanResultPageModel, EnhancedScanResultPage>(null);
             Resolve<VinScannerPageModel, VinScannerPage>(null);
+            Resolve<InventoryPageModel, InventoryPage>(null);
         }
 
         [Fact]

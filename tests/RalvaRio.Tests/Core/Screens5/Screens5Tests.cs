@@ -230,5 +230,27 @@ namespace RalvaRio.Tests.Core.Screens5
             Assert.True(pageModel.SpotSelected);
             Assert.False(pageModel.NewUsedVisible);
         }
+
+        [Fact]
+        public void ATappedStatisticListsItsEntriesForItsRangeAndDepartment_AndOtherInitDataLoadsNothing()
+        {
+            ServeEndpoints(ServiceFake.Create<IEndpointService<DesklogEntry>>());
+            ServiceFake.Handlers["GetAsync"] = args =>
+            {
+                calls.Add("GET " + ((IQuery)args[0]).BuildUrl());
+                return new DefaultResponse<DesklogEntry> { Success = true, Results = new[] { new DesklogEntry { CustomerID = 1001 } } };
+            };
+            var pageModel = new DeskLogEntryPageModel();
+            var day = new DateTime(2024, 5, 2);
+
+            pageModel.InitializeData(new DesklogEntry { StatisticsType = 512, StartDate = day, EndDate = day, DeptFilterId = 7 }).Wait();
+            Assert.Contains($"GET /byDept/7?startDate={day:d}&endDate={day:d}&statisticType=512", calls);
+            Assert.Equal(new[] { 1001 }, pageModel.DesklogEntryList.Select(e => e.CustomerID));
+
+            calls.Clear();
+            ServeEndpoints(ServiceFake.Create<IEndpointService<DesklogEntry>>());
+            new DeskLogEntryPageModel().InitializeData(512).Wait();
+            Assert.DoesNotContain(calls, call => call.StartsWith("GET"));
+        }
     }
 }
