@@ -4,10 +4,12 @@ using RalvaRio.Core.Models;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Core.Pages;
+using RalvaRio.Core.Queries;
 using RalvaRio.Tests.Core.Services;
 using RalvaRio.Tests.Util;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
+using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
@@ -235,6 +237,30 @@ namespace RalvaRio.Tests.Core.Screens4
             Assert.Equal(typeof(RalvaRio.Core.PageComponents.ProtectionPlans.CheckBoxList), InputFor("Checkbox"));
             Assert.Equal(typeof(RalvaRio.Core.PageComponents.ProtectionPlans.MultipleChoiceList), InputFor("MultipleChoice"));
             Assert.Null(InputFor("checkbox"));
+        }
+
+        [Fact]
+        public void SigningAPendingEnvelopeAsksForTheNextSignerAndReportsTheServersError()
+        {
+            EnvelopeQuery.Methods? asked = null;
+            ServeEndpoint<Envelope>(args => null);
+            ServiceFake.Handlers["PostAsync"] = args =>
+            {
+                asked = ((EnvelopeQuery)args[4]).Method;
+                return new DefaultResponse<Envelope> { Success = true, Result = new Envelope { ErrorMessage = "No signer left." } };
+            };
+            ServiceFake.Handlers["PushPage"] = args => { calls.Add("PushPage"); return null; };
+            var envelope = new Envelope { Name = "Purchase", Status = Envelope.StatusTypes.Pending };
+            var popup = new EnvelopesStartPage { BindingContext = new EnvelopesStartPageModel() };
+            var pageModel = (EnvelopesStartPageModel)popup.BindingContext;
+            pageModel.Init(envelope);
+
+            pageModel.StartCommand.Execute(null);
+
+            Assert.Equal(EnvelopeQuery.Methods.GetNextSigningUrl, asked);
+            Assert.Contains(FormsTestPlatform.Logger.Logged, info => info is ExceptionLoggingInfo error && error.Exception.Message.EndsWith(" No signer left."));
+            Assert.DoesNotContain("PushPage", calls);
+            Assert.False(pageModel.IsLoadingData);
         }
 
         [Fact]
