@@ -59,7 +59,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
             this.scannerContainer.SetZ(float.MaxValue);
             this.SetNativeControl(this.scannerContainer);
 
-            var message = new BarCodeScannerMessage(BarCodeScannerMessage.ActionTypes.Start)
+            var message = new BarCodeScannerMessage(BarCodeScannerMessage.ActionTypes.Config)
             {
                 ScannerContainer = this.scannerContainer
             };
