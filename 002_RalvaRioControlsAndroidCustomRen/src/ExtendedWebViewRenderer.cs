@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Webkit;
 using AndroidX.Core.Content;
 using RalvaRio.Controls.Android.Models;
+using RalvaRio.Controls.FilePickerButton;
 using RalvaRio.Core;
 using RalvaRio.Core.Services;
 using RalvaRio.Util.Helpers;
