@@ -63,11 +63,11 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
 				}
             });
 
-            // The Container message lets another component supply the scanner view, so
+            // The Config message lets another component supply the scanner view, so
             // OnSizeChanged will not create a second one.
             MessagingCenter.Subscribe<BarCodeScannerMessage>(this, "BarCodeScannerMessage", result =>
             {
-                if (result.ActionType == BarCodeScannerMessage.ActionTypes.Container)
+                if (result.ActionType == BarCodeScannerMessage.ActionTypes.Config)
                 {
                     if (result.ScannerContainer == null || barCodeScanPage == null)
                     {
@@ -76,7 +76,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
 
                     this.barCodeScanPage.ScannerContainer = result.ScannerContainer;
                 }
-                else if (result.ActionType == BarCodeScannerMessage.ActionTypes.GoBack)
+                else if (result.ActionType == BarCodeScannerMessage.ActionTypes.Close)
                 {
                     ServiceHelper.NavigationService.PopPage(null);
                 }
