@@ -87,7 +87,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
                         this.renderer.PageModel?.Opportunity,
                         this.renderer.CurrentSubscription,
                         this.renderer.CurrentScanMode,
-                        LicenseScannerEventLoggingInfo.EventTypes.Error,
+                        LicenseScannerEventLoggingInfo.EventTypes.ProcessStateUpdated,
                         updatedArgs.CurrentState.ToString()));
                 }
             }
@@ -185,7 +185,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
                     this.renderer.PageModel?.Opportunity,
                     this.renderer.CurrentSubscription,
                     this.renderer.CurrentScanMode,
-                    LicenseScannerEventLoggingInfo.EventTypes.Results,
+                    LicenseScannerEventLoggingInfo.EventTypes.ResultReceived,
                     result.AssureIdResult));
 
                 // The record goes to the renderer only after the results event is logged; any
@@ -226,7 +226,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
                 this.renderer.PageModel?.Opportunity,
                 this.renderer.CurrentSubscription,
                 this.renderer.CurrentScanMode,
-                LicenseScannerEventLoggingInfo.EventTypes.ScanMode,
+                LicenseScannerEventLoggingInfo.EventTypes.ModeToggled,
                 scanMode.ToString()));
 
             // The event above logs the old mode before the new ordinal-mapped mode is stored.
@@ -249,7 +249,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
                 this.renderer.PageModel?.Opportunity,
                 this.renderer.CurrentSubscription,
                 this.renderer.CurrentScanMode,
-                LicenseScannerEventLoggingInfo.EventTypes.Exit));
+                LicenseScannerEventLoggingInfo.EventTypes.Canceled));
 
             this.renderer.GoBack();
         }

@@ -143,14 +143,14 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
         /// <param name="context">The context.<param>
         public LicenseScannerRenderer(Android.Content.Context context) : base(context)
         {
-            // The subscription lets a StartScan message restart the scanner without the page being
+            // The subscription lets a Restart message restart the scanner without the page being
             // rebuilt.
             this.context = context;
 
             // Init scanner control view
             MessagingCenter.Subscribe<LicenseScannerMessage>(this, "LicenseScannerMessage", (LicenseScannerMessage result) =>
             {                
-                if (result.Command == LicenseScannerMessage.CommandTypes.StartScan)
+                if (result.Command == LicenseScannerMessage.CommandTypes.Restart)
                 {
                     InitScanner();
                 }
@@ -187,13 +187,13 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
                 // goes ahead, in basic mode, once the alert is closed.
                 if (!string.IsNullOrEmpty(subscriptionMessage))
                 {
-                    ServiceHelper.LoggingService.LogEvent(LicenseScannerEventLoggingInfo.CreateAppCenterEvent(PageModel?.Customer, PageModel?.Opportunity?.id, PageModel?.Opportunity, CurrentSubscription, CurrentScanMode, LicenseScannerEventLoggingInfo.EventTypes.ConfigurationError));
+                    ServiceHelper.LoggingService.LogEvent(LicenseScannerEventLoggingInfo.CreateAppCenterEvent(PageModel?.Customer, PageModel?.Opportunity?.id, PageModel?.Opportunity, CurrentSubscription, CurrentScanMode, LicenseScannerEventLoggingInfo.EventTypes.ImproperSetup));
 
                     // Default to basic
                     InitInfo.ScanMode = ScanModes.Basic;
                     InitInfo.ShowScanModeButton = false;
 
-                    MessagingCenter.Send<AlertMessage>(new AlertMessage("License Scanner", subscriptionMessage, AlertMessage.AlertTypes.Normal, new Action(StartScanner), "OK"), "AlertMessage");
+                    MessagingCenter.Send<AlertMessage>(new AlertMessage("License Scanner", subscriptionMessage, 0, new Action(StartScanner), "OK"), "AlertMessage");
                 }
                 else
                 {
@@ -327,7 +327,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
                     if (PageModel == null)
                         return;
 
-                    PageModel.DisplayAlert("License Scanner", exitMessage, AlertMessage.AlertTypes.Normal, buttonText: "OK");
+                    PageModel.DisplayAlert("License Scanner", exitMessage, 0, accept: "OK");
 
                     await PageModel.GoBack();
                     ReleaseResources();
