@@ -1,0 +1,235 @@
+// Stand-in for the Android device that runs the app: it starts the app of RalvaRio.Droid as Android does from
+// its manifest (the [Application] class, then the MainLauncher activity through its life cycle), and works
+// its screen as a finger would, one typed command at a time.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+using Xamarin.Forms;
+
+namespace AndroidHost
+{
+    public sealed class AndroidDevice
+    {
+        // The app installed on this device.
+        const string AppAssembly = "RalvaRio.Droid";
+        // Where the app reads the server's address.
+        public const string ApiUrlVariable = "RALVARIO_API_URL";
+
+        static readonly TimeSpan CommandQuiet = TimeSpan.FromMilliseconds(100);
+        static readonly TimeSpan CommandLimit = TimeSpan.FromSeconds(3);
+        static readonly TimeSpan WaitQuiet = TimeSpan.FromMilliseconds(300);
+        static readonly TimeSpan WaitLimit = TimeSpan.FromSeconds(30);
+
+        readonly MainLooper looper = new MainLooper();
+        Android.App.Application application;
+        Activity activity;
+
+        AndroidDevice() { }
+
+        public bool HasQuit { get; private set; }
+
+        public static AndroidDevice Start(string apiUrl = null)
+        {
+            if (apiUrl != null)
+                System.Environment.SetEnvironmentVariable(ApiUrlVariable, apiUrl);
+            var types = Assembly.Load(AppAssembly).GetTypes();
+            var applicationType = types.SingleOrDefault(type => type.IsDefined(typeof(ApplicationAttribute)));
+            var launcherType = types.SingleOrDefault(type => type.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
+                ?? throw new InvalidOperationException($"{AppAssembly} has no MainLauncher activity to start.");
+
+            var device = new AndroidDevice();
+            device.looper.Invoke(() =>
+            {
+                if (applicationType != null)
+                {
+                    device.application = (Android.App.Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+                    device.application.OnCreate();
+                }
+                device.activity = (Activity)Activator.CreateInstance(launcherType);
+                device.Call("OnCreate", new Bundle());
+                device.Call("OnStart");
+                device.Call("OnResume");
+            });
+            device.looper.Settle(WaitQuiet, WaitLimit, true, () => Dialog.Showing != null);
+            return device;
+        }
+
+        // Runs one command line and gives what it says, followed by the screen.
+        public string Run(string line)
+        {
+            if (HasQuit)
+                return "The app is closed.\n";
+            var words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            var command = words.Length == 0 ? "" : words[0].ToLowerInvariant();
+            var rest = words.Length > 1 ? words[1].Trim() : "";
+            var output = new StringBuilder();
+            string said;
+            try
+            {
+                said = command switch
+                {
+                    "screen" => null,
+                    "wait" => looper.Settle(WaitQuiet, WaitLimit, true, () => Dialog.Showing != null) ? null : "The app is still busy.",
+                    "quit" => Quit(),
+                    _ => looper.Invoke(() => Execute(command, rest)),
+                };
+            }
+            catch (Exception exception)
+            {
+                said = $"The app threw: {exception}";
+            }
+            if (said != null)
+                output.AppendLine(said);
+            if (!HasQuit && command != "wait" && command != "screen")
+                looper.Settle(CommandQuiet, CommandLimit, true, () => Dialog.Showing != null);
+            looper.Invoke(() =>
+            {
+                foreach (var exception in looper.Uncaught)
+                    output.AppendLine($"The app threw on its main thread: {exception}");
+                looper.Uncaught.Clear();
+            });
+            if (!HasQuit && activity.IsFinishing)
+            {
+                Quit();
+                output.AppendLine("The activity has finished: the app is closed.");
+            }
+            if (!HasQuit)
+                output.Append(looper.Invoke(() => Screen.Read().Text));
+            return output.ToString();
+        }
+
+        string Execute(string command, string rest)
+        {
+            var screen = Screen.Read();
+            var (name, value) = SplitFirst(rest);
+            switch (command)
+            {
+                case "type":
+                    if (Find(screen, name)?.Element is not InputView input)
+                        return $"No Entry, Editor or SearchBar named '{name}' on this screen.";
+                    ((IElementController)input).SetValueFromRenderer(InputView.TextProperty, value);
+                    return null;
+                case "tap":
+                    var target = Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
+                    if (target?.Tap == null)
+                        return screen.Alert != null ? "An alert is open: answer it." : $"Nothing tappable named or showing '{rest}' on this screen.";
+                    if (target.Element is VisualElement visual && !visual.IsEnabled || target.Element is MenuItem item && !item.IsEnabled)
+                        return $"'{rest}' is disabled.";
+                    target.Tap();
+                    return null;
+                case "pick":
+                    return Pick(Find(screen, name)?.Element, name, value);
+                case "toggle":
+                    switch (Find(screen, rest)?.Element)
+                    {
+                        case Switch toggleSwitch:
+                            ((IElementController)toggleSwitch).SetValueFromRenderer(Switch.IsToggledProperty, !toggleSwitch.IsToggled);
+                            return null;
+                        case CheckBox checkBox:
+                            ((IElementController)checkBox).SetValueFromRenderer(CheckBox.IsCheckedProperty, !checkBox.IsChecked);
+                            return null;
+                        default:
+                            return $"No Switch or CheckBox named '{rest}' on this screen.";
+                    }
+                case "answer":
+                    if (screen.Alert == null)
+                        return "No alert is open.";
+                    return screen.Alert.Click(screen.Alert.Buttons.FirstOrDefault(button => string.Equals(button, rest, StringComparison.OrdinalIgnoreCase)) ?? rest)
+                        ? null : $"The alert has no button '{rest}'.";
+                case "back":
+                    if (screen.Alert != null)
+                        return "An alert is open: answer it.";
+                    activity.OnBackPressed();
+                    return null;
+                case "menu":
+                    // As the drawer's swipe or the navigation bar's menu button opens it.
+                    if (screen.SideMenuPage != null)
+                        ((IElementController)screen.SideMenuPage).SetValueFromRenderer(MasterDetailPage.IsPresentedProperty, true);
+                    else if (screen.FlyoutPage != null)
+                        ((IElementController)screen.FlyoutPage).SetValueFromRenderer(FlyoutPage.IsPresentedProperty, true);
+                    else
+                        return "This screen has no side menu.";
+                    return null;
+                default:
+                    return $"Unknown command '{command}'. Commands: screen, type NAME TEXT, tap TARGET, pick NAME ITEM, toggle NAME, answer BUTTON, back, menu, wait, quit.";
+            }
+        }
+
+        static string Pick(Element element, string name, string value)
+        {
+            switch (element)
+            {
+                case Picker picker:
+                    var index = picker.Items.ToList().FindIndex(item => string.Equals(item, value, StringComparison.OrdinalIgnoreCase));
+                    if (index < 0)
+                        return $"Picker '{name}' has no choice '{value}'.";
+                    ((IElementController)picker).SetValueFromRenderer(Picker.SelectedIndexProperty, index);
+                    return null;
+                case DatePicker datePicker:
+                    if (!DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date))
+                        return $"'{value}' is not a date.";
+                    ((IElementController)datePicker).SetValueFromRenderer(DatePicker.DateProperty, date.Date);
+                    return null;
+                case TimePicker timePicker:
+                    if (!TimeSpan.TryParse(value, CultureInfo.CurrentCulture, out var time))
+                        return $"'{value}' is not a time.";
+                    ((IElementController)timePicker).SetValueFromRenderer(TimePicker.TimeProperty, time);
+                    return null;
+                default:
+                    return $"No Picker, DatePicker or TimePicker named '{name}' on this screen.";
+            }
+        }
+
+        // A control by its name (x:Name), else by the text it shows.
+        static Control Find(Screen screen, string target) =>
+            screen.Controls.FirstOrDefault(control => string.Equals(control.Name, target, StringComparison.OrdinalIgnoreCase))
+            ?? screen.Controls.FirstOrDefault(control => !control.IsRow && string.Equals(control.Text, target, StringComparison.OrdinalIgnoreCase));
+
+        static (string, string) SplitFirst(string text)
+        {
+            var parts = text.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            return (parts.Length > 0 ? parts[0] : "", parts.Length > 1 ? parts[1] : "");
+        }
+
+        // Android ends the activity: it pauses, stops and is destroyed.
+        string Quit()
+        {
+            if (HasQuit)
+                return null;
+            try
+            {
+                looper.Invoke(() =>
+                {
+                    Call("OnPause");
+                    Call("OnStop");
+                    Call("OnDestroy");
+                });
+            }
+            finally
+            {
+                looper.Quit();
+                HasQuit = true;
+            }
+            return "The app is closed.";
+        }
+
+        // The activity's life-cycle methods are protected: Android calls them from outside the app's code.
+        void Call(string lifecycleMethod, params object[] arguments)
+        {
+            var method = typeof(Activity).GetMethod(lifecycleMethod, BindingFlags.Instance | BindingFlags.NonPublic, arguments.Select(argument => argument.GetType()).ToArray());
+            try
+            {
+                method.Invoke(activity, arguments);
+            }
+            catch (TargetInvocationException exception)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(exception.InnerException).Throw();
+            }
+        }
+    }
+}
