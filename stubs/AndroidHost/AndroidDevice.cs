@@ -2,6 +2,7 @@
 // its manifest (the [Application] class, then the MainLauncher activity through its life cycle), and works
 // its screen as a finger would, one typed command at a time.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -28,6 +29,7 @@ namespace AndroidHost
         readonly MainLooper looper = new MainLooper();
         Android.App.Application application;
         Activity activity;
+        List<Page> pagesOnScreen = new List<Page>();
 
         AndroidDevice() { }
 
@@ -55,7 +57,7 @@ namespace AndroidHost
                 device.Call("OnStart");
                 device.Call("OnResume");
             });
-            device.looper.Settle(WaitQuiet, WaitLimit, true, () => Dialog.Showing != null);
+            device.Settle(WaitQuiet, WaitLimit);
             return device;
         }
 
@@ -74,7 +76,7 @@ namespace AndroidHost
                 said = command switch
                 {
                     "screen" => null,
-                    "wait" => looper.Settle(WaitQuiet, WaitLimit, true, () => Dialog.Showing != null) ? null : "The app is still busy.",
+                    "wait" => Settle(WaitQuiet, WaitLimit) ? null : "The app is still busy.",
                     "quit" => Quit(),
                     _ => looper.Invoke(() => Execute(command, rest)),
                 };
@@ -86,13 +88,9 @@ namespace AndroidHost
             if (said != null)
                 output.AppendLine(said);
             if (!HasQuit && command != "wait" && command != "screen")
-                looper.Settle(CommandQuiet, CommandLimit, true, () => Dialog.Showing != null);
-            looper.Invoke(() =>
-            {
-                foreach (var exception in looper.Uncaught)
-                    output.AppendLine($"The app threw on its main thread: {exception}");
-                looper.Uncaught.Clear();
-            });
+                Settle(CommandQuiet, CommandLimit);
+            while (looper.Uncaught.TryDequeue(out var exception))
+                output.AppendLine($"The app threw on its main thread: {exception}");
             if (!HasQuit && activity.IsFinishing)
             {
                 Quit();
@@ -101,6 +99,38 @@ namespace AndroidHost
             if (!HasQuit)
                 output.Append(looper.Invoke(() => Screen.Read().Text));
             return output.ToString();
+        }
+
+        // Lets the app's queued work run, and puts the pages it now shows on the screen, until nothing changes.
+        bool Settle(TimeSpan quiet, TimeSpan limit)
+        {
+            var settled = true;
+            do
+                settled &= looper.Settle(quiet, limit, true, () => Dialog.Showing != null);
+            while (looper.Invoke(() =>
+            {
+                try { return ShowPages(); }
+                catch (Exception exception) { looper.Uncaught.Enqueue(exception); return false; }
+            }));
+            return settled;
+        }
+
+        // What Forms' page renderers do as pages come onto the screen and leave it: a page leaving it disappears,
+        // a page coming onto it is enabled on the platform (its pending alerts open) and appears.
+        bool ShowPages()
+        {
+            var pages = Screen.PagesOnScreen();
+            var leaving = pagesOnScreen.Where(page => !pages.Contains(page)).Reverse().ToList();
+            var coming = pages.Where(page => !pagesOnScreen.Contains(page)).ToList();
+            pagesOnScreen = pages;
+            foreach (var page in leaving)
+                ((IPageController)page).SendDisappearing();
+            foreach (var page in coming)
+            {
+                page.IsPlatformEnabled = true;
+                ((IPageController)page).SendAppearing();
+            }
+            return leaving.Count + coming.Count > 0;
         }
 
         string Execute(string command, string rest)

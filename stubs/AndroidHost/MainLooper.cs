@@ -3,7 +3,6 @@
 // Xamarin.Android's synchronization context posts to the looper.
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 
@@ -24,9 +23,14 @@ namespace AndroidHost
         }
 
         // What the app threw on the main thread and nothing caught (Android would show "the app has stopped").
-        public List<Exception> Uncaught { get; } = new List<Exception>();
+        public ConcurrentQueue<Exception> Uncaught { get; } = new ConcurrentQueue<Exception>();
 
-        public override void Post(SendOrPostCallback callback, object state) { queue.Add((callback, state)); }
+        // Once the app's process has ended, what its threads still post is dropped, as on a dead looper.
+        public override void Post(SendOrPostCallback callback, object state)
+        {
+            if (!queue.IsAddingCompleted)
+                queue.Add((callback, state));
+        }
 
         public override void Send(SendOrPostCallback callback, object state)
         {
@@ -83,7 +87,7 @@ namespace AndroidHost
             {
                 handling = true;
                 try { callback(state); }
-                catch (Exception exception) { Uncaught.Add(exception); }
+                catch (Exception exception) { Uncaught.Enqueue(exception); }
                 finally
                 {
                     handling = false;

@@ -61,6 +61,45 @@ namespace AndroidHost
             return screen;
         }
 
+        // The pages that Android's renderers have on the screen: the main page or the top modal page, and down
+        // from it what each container shows (a side-menu page its menu and its detail, a navigation page its top
+        // page, a tabbed page its current tab); then the top popup page.
+        public static List<Page> PagesOnScreen()
+        {
+            var pages = new List<Page>();
+            var mainPage = Xamarin.Forms.Application.Current?.MainPage;
+            if (mainPage != null)
+                AddShown(mainPage.Navigation.ModalStack.LastOrDefault() ?? mainPage, pages);
+            var popup = PopupNavigation.Instance.PopupStack.LastOrDefault();
+            if (popup != null)
+                pages.Add(popup);
+            return pages;
+        }
+
+        static void AddShown(Page page, List<Page> pages)
+        {
+            if (page == null)
+                return;
+            pages.Add(page);
+            switch (page)
+            {
+                case MasterDetailPage masterDetail:
+                    AddShown(masterDetail.Master, pages);
+                    AddShown(masterDetail.Detail, pages);
+                    break;
+                case FlyoutPage flyout:
+                    AddShown(flyout.Flyout, pages);
+                    AddShown(flyout.Detail, pages);
+                    break;
+                case NavigationPage navigation:
+                    AddShown(navigation.CurrentPage, pages);
+                    break;
+                case MultiPage<Page> multiPage:
+                    AddShown(multiPage.CurrentPage, pages);
+                    break;
+            }
+        }
+
         // A container page shows one of its pages: the side menu when it is open, else the detail; a navigation
         // page its top page; a tabbed page its current tab. Toolbar items of every page on the way are shown.
         void ReadPage(Page page, string layer)
