@@ -54,6 +54,15 @@ namespace RalvaRio.Core.PageModels
             public string ApplicationName { get; set; }
         }
 
+        /// <summary>
+        /// The organizer's activity-type ids (OrganizerItem.ActivityTypeId): the activity kinds' own
+        /// values where one matches, and the kinds the activity enum lacks after them.
+        /// </summary>
+        static class ActivityTypes
+        {
+            public enum Type { APPOINTMENT = Models.ActivityTypes.Appointment, PHONE_CALL = Models.ActivityTypes.PhoneCall, EMAIL = Models.ActivityTypes.SendEmail, TEXT = Models.ActivityTypes.WebUp + 1, INTERNAL_EMAIL, MASS_EMAIL }
+        }
+
         public bool HasActivated;
         public bool IsConnectedOrConnecting
         {
@@ -609,6 +618,23 @@ namespace RalvaRio.Core.PageModels
             VisibleOrganizerActivities = new SmartCollection<OrganizerItem>();
             OrganizerActivities = new SmartCollection<OrganizerItem>();
             SearchCustomer = new SearchCustomerPageModel();
+
+            LoadAppointmentsCommand = new Command(RefreshAppointments);
+            LoadOrganizerCommand = new Command(RefreshOrganizer);
+            AppointmentButtonClickedCommand = new Command(AppointmentButtonClicked);
+            WorkingButtonClickedCommand = new Command(WorkingButtonClicked);
+            MyDayClickedCommand = new Command(MyDayClicked);
+            OrganizerClickedCommand = new Command(OrganizerClicked);
+            AddCustomerClickedCommand = new Command(AddCustomerClicked);
+            OrganizerAllClickedCommand = new Command(OrganizerAllClicked);
+            OrganizerTextClickedCommand = new Command(OrganizerTextClicked);
+            OrganizerAppointmentsClickedCommand = new Command(OrganizerAppointmentsClicked);
+            OrganizerPhoneClickedCommand = new Command(OrganizerPhoneClicked);
+            OrganizerEmailClickedCommand = new Command(OrganizerEmailsClicked);
+            OnPointSwitchClickedCommand = new Command(OnPointSwitchClicked);
+            LeadSwitchClickedCommand = new Command(LeadSwitchClicked);
+            AppointmentCommentsImageClickCommand = new Command<object>(CommentsImageClicked);
+            ShowroomCommentsImageClickCommand = new Command<object>(CommentsImageClicked);
 
             LeadAcceptanceEndpoint = ClientService.AppEndpoint<LeadToggle>("Employee/LeadAcceptance");
             LeadAcceptanceToggleEndpoint = ClientService.AppEndpoint<LeadToggle>("Employee/LeadAcceptance/Toggle");
