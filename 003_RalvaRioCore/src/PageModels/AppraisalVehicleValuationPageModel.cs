@@ -169,7 +169,7 @@ namespace RalvaRio.Core.PageModels
         {
             // Checked against the impersonated user, so the permission follows whoever is being
             // acted as.
-            get => PermissionService.HavePermissionImpersonatedUser(Permissions.AppraisalValidate);
+            get => PermissionService.HavePermissionImpersonatedUser(RalvaRio.Util.ServiceInterfaces.Permissions.AppraisalValidate);
         }
 
         public ManheimReport ManheimReport

@@ -660,7 +660,7 @@ namespace RalvaRio.Core.PageModels
             var pageContext = GetContext<TradeEvaluationPageModel.PageContext>();
             if (pageContext != null)
             {
-                pageContext.Prospect?.Dispose();
+                pageContext.Prospect?.Customer?.Dispose();
                 pageContext.Prospect = null;
             }
             base.DisposeContext();

@@ -127,6 +127,8 @@ namespace RalvaRio.Core.Services
             }
         }
 
+        public string UserToken => CurrentUser?.SessionId;
+
         public Constants.Environments CurrentEnvironment
         {
             get

@@ -433,6 +433,9 @@ namespace RalvaRio.Core.Services
             }
         }
 
+        public Task PushPage<TPageModel, TInitData>(TInitData initData, DeviceOrientations? orientation = null) where TPageModel : FreshBasePageModel
+            => PushPage(initData.ResolvePageModel<TPageModel, TInitData>(), orientation);
+
         public async Task PushPage(Page pageToPush, DeviceOrientations? orientation = null)
         {
             try

@@ -29,6 +29,14 @@ namespace RalvaRio.Util.Helpers
             RaiseReset();
         }
 
+        public void InsertRange(int index, IEnumerable<T> items)
+        {
+            CheckReentrancy();
+            foreach (var item in items ?? Enumerable.Empty<T>())
+                Items.Insert(index++, item);
+            RaiseReset();
+        }
+
         /// <summary>
         /// Replaces the contents with the items. They are read before the list is cleared, so a
         /// query over this list itself may be passed; null leaves the list empty.

@@ -32,6 +32,8 @@ namespace RalvaRio.Util.ServiceInterfaces
         string QuoteNegotiationUrl { get; }
 
         User CurrentUser { get; }
+        /// <summary>The signed-in user's server session, which the quote chat connection sends.</summary>
+        string UserToken { get; }
         bool HasPremium { get; set; }
         bool IsLoggedInUserValid { get; }
 

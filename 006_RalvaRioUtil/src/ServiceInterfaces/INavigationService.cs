@@ -39,6 +39,7 @@ namespace RalvaRio.Util.ServiceInterfaces
         /// A given orientation is applied for the page; null leaves the current one.
         /// </summary>
         Task PushPage(Page pageToPush, DeviceOrientations? orientation = null);
+        Task PushPage<TPageModel, TInitData>(TInitData initData, DeviceOrientations? orientation = null) where TPageModel : FreshBasePageModel;
         /// <summary>
         /// dispose true disposes the removed page; reverseInit goes to the page revealed.
         /// </summary>

@@ -56,6 +56,7 @@ namespace RalvaRio.Tests.Core.Rules
             public string OnPointUrl { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
             public string TextingUrl => throw new NotSupportedException();
             public string QuoteNegotiationUrl => throw new NotSupportedException();
+            public string UserToken => throw new NotSupportedException();
             public bool IsLoggedInUserValid => throw new NotSupportedException();
             public NotificationSubscriberRegistrationStates NotificationSubscriberRegistrationState => throw new NotSupportedException();
             public IEndpointService<T> AppEndpoint<T>(string endPoint) => throw new NotSupportedException();
