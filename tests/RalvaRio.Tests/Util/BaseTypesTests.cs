@@ -50,7 +50,7 @@ namespace RalvaRio.Tests.Util
         }
 
         [Fact]
-        public void SmartCollection_ResetReplacesEverythingWithOneNotice()
+        public void SmartCollection_EachBulkChangeGivesOneNotice()
         {
             var list = new SmartCollection<int>(new[] { 1, 2, 3, 4 });
             var notices = new List<NotifyCollectionChangedAction>();
@@ -60,10 +60,12 @@ namespace RalvaRio.Tests.Util
             Assert.Equal(new[] { 2, 4 }, list);
 
             list.AddRange(new[] { 6, 8 });
+            list.InsertRange(1, new[] { 3, 5 });
+            Assert.Equal(new[] { 2, 3, 5, 4, 6, 8 }, list);
             list.Reset(null);
 
             Assert.Empty(list);
-            Assert.Equal(new[] { NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Reset }, notices);
+            Assert.Equal(Enumerable.Repeat(NotifyCollectionChangedAction.Reset, 4), notices);
         }
 
         [Fact]
