@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RalvaRio.Core.Models;
+using RalvaRio.Core.Models.Darwin.ProtectionPlans;
 using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Core.Pages;
@@ -261,6 +262,37 @@ namespace RalvaRio.Tests.Core.Screens4
             Assert.Contains(FormsTestPlatform.Logger.Logged, info => info is ExceptionLoggingInfo error && error.Exception.Message.EndsWith(" No signer left."));
             Assert.DoesNotContain("PushPage", calls);
             Assert.False(pageModel.IsLoadingData);
+        }
+
+        [Fact]
+        public void AddingOneTermOfAPlanRemovesTheOtherTermsOfThatPlanAndAsksForARecalculation()
+        {
+            ServiceFake.Register<IAppService>();
+            ServiceFake.Handlers["Theme"] = args => new Theme();
+            var plan24 = new AddOn { DealerProductId = 1, Term = 24 };
+            var plan36 = new AddOn { DealerProductId = 1, Term = 36 };
+            var otherPlan = new AddOn { DealerProductId = 2, Term = 24 };
+            var page = new ProtectionPlansProductsPage { BindingContext = new ProtectionPlansProductsPageModel() };
+            var pageModel = (ProtectionPlansProductsPageModel)page.BindingContext;
+            pageModel.AddOnPlans = new SmartCollection<IAddOnPlan>(new IAddOnPlan[] { plan24, plan36, otherPlan });
+            try
+            {
+                Assert.False(pageModel.RecalculateCommand.CanExecute(null));
+                plan24.AddCommand.Execute(null);
+                otherPlan.AddCommand.Execute(null);
+                plan36.AddCommand.Execute(null);
+                Assert.Equal((false, true, true), (plan24.IsSelected, plan36.IsSelected, otherPlan.IsSelected));
+                Assert.Equal("REMOVE PLAN", plan36.AddButtonText);
+                Assert.True(pageModel.RecalculateCommand.CanExecute(null));
+
+                plan36.AddCommand.Execute(null);
+                otherPlan.AddCommand.Execute(null);
+                Assert.False(pageModel.RecalculateCommand.CanExecute(null));
+            }
+            finally
+            {
+                pageModel.Dispose();
+            }
         }
 
         [Fact]

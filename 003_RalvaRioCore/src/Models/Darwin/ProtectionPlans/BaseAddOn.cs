@@ -252,7 +252,7 @@ namespace RalvaRio.Core.Models.Darwin.ProtectionPlans
 
                     // Sent only on a real change, so setting the same value does not trigger a
                     // recalculation.
-                    MessagingCenter.Send(new AddOnMessage(this, AddOnMessage.MessageTypes.Changed), AddOnMessage.StaticMessageName);
+                    MessagingCenter.Send(new AddOnMessage(this, AddOnMessage.MessageTypes.ProductSelected), AddOnMessage.StaticMessageName);
                 }
             }
         }
