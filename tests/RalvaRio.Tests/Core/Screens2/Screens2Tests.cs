@@ -1,11 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using FreshMvvm;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Core.Pages;
-using RalvaRio.Core.Services;
-using RalvaRio.Tests.Controls;
 using RalvaRio.Tests.Core.Services;
+using RalvaRio.Tests.Util;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.ServiceInterfaces;
@@ -20,13 +22,34 @@ namespace RalvaRio.Tests.Core.Screens2
     [Collection(nameof(ServiceFake))]
     public class Screens2Tests
     {
+        private readonly List<string> calls = new List<string>();
+
         public Screens2Tests()
         {
-            FormsPlatform.Init();
-            FreshIOC.Container.Register<ILoggingService, LoggingService>();
+            FormsTestPlatform.Init();
             ServiceFake.Register<IClientService>();
             ServiceFake.Register<INavigationService>();
+            ServiceFake.Handlers.Clear();
             ServiceFake.Handlers["CurrentUser"] = args => new User { CurrentUserId = 7, CurrentCompanyId = 3 };
+            ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] == "Inventory" ? ServiceFake.Create<IEndpointService<InventorySearchTrimmed>>()
+                : (string)args[0] == "VirtualLot" ? ServiceFake.Create<IEndpointService<SoughtVehicle>>() : null;
+            ServiceFake.Handlers["PostAsync"] = args => { calls.Add("POST"); return null; };
+            ServiceFake.Handlers["PutAsync"] = args => { calls.Add("PUT"); return null; };
+        }
+
+        private static TPage Resolve<TPageModel, TPage>(object initData) where TPageModel : FreshBasePageModel
+        {
+            var page = initData.ResolvePageModel<TPageModel>(true);
+            Assert.IsType<TPageModel>(page.BindingContext);
+            return Assert.IsType<TPage>(page);
+        }
+
+        [Fact]
+        public void EachScreenResolvesToItsPageBoundToItsPageModel()
+        {
+            Resolve<CustomerProfilePageModel, CustomerProfilePage>(new ALNOVIACustomer { id = 42 });
+            Resolve<AddEditCustomerDetailsPageModel, AddEditCustomerDetailsPage>(new CustomerSearch { SearchString = "Ann" });
+            Resolve<TestDriveSummaryPageModel, TestDriveSummaryPage>(new TestDriveSummaryRowModel());
         }
 
         [Fact]
@@ -56,13 +79,92 @@ namespace RalvaRio.Tests.Core.Screens2
         }
 
         [Fact]
-        public void CustomerQuestionsPageResolvesBoundToItsPageModel()
+        public void AddingACustomerTakesTheNameFromTheSearchAndSavesOnlyWithFirstAndLastName()
         {
-            var customer = new ALNOVIACustomer { id = 42 };
-            var page = PageModelHelper.ResolvePageModel<CustomerProfilePageModel, ALNOVIACustomer>(customer, true);
+            var page = Resolve<AddEditCustomerDetailsPageModel, AddEditCustomerDetailsPage>(new CustomerSearch { SearchString = " Ann Marie Lee " });
+            var pageModel = (AddEditCustomerDetailsPageModel)page.BindingContext;
+            Assert.Equal("Ann", pageModel.Customer.FirstName);
+            Assert.Equal("Marie Lee", pageModel.Customer.LastName);
+            Assert.Equal(3, pageModel.Customer.CompanyId);
+            Assert.Equal("Add Customer", pageModel.PageTitle);
+            Assert.True(pageModel.IsValid);
 
-            Assert.IsType<CustomerProfilePage>(page);
-            Assert.IsType<CustomerProfilePageModel>(page.BindingContext);
+            pageModel.Customer.LastName = " ";
+            Assert.False(pageModel.IsValid);
+        }
+
+        [Fact]
+        public void TheCustomerPageIsTitledForEditingACustomerOrAddingAnOpportunity()
+        {
+            var customer = new ALNOVIACustomer { id = 42, FirstName = "Ann", LastName = "Lee" };
+
+            var edit = new AddEditCustomerDetailsPageModel();
+            edit.Init(new Prospect { Customer = customer });
+            Assert.Equal("Edit Customer", edit.PageTitle);
+
+            var newOpportunity = new AddEditCustomerDetailsPageModel();
+            newOpportunity.Init(new Prospect { Customer = customer, Opportunity = new Opportunity() });
+            Assert.Equal("New Opportunity", newOpportunity.PageTitle);
+            Assert.False(newOpportunity.IsNewCustomer);
+        }
+
+        [Fact]
+        public void GreetOffersTheMakesInThePriceRangeCountedByNewOrUsed()
+        {
+            var pageModel = new GreetPageModel();
+            pageModel.OriginalInventoryTrimmed = new List<InventorySearchTrimmed>
+            {
+                new InventorySearchTrimmed { Make = "Ford", MakeId = 1, Model = "Focus", NewUsed = "New", Price = 21000m },
+                new InventorySearchTrimmed { Make = "FORD", MakeId = 1, Model = "Escape", NewUsed = "Used", Price = 18500m },
+                new InventorySearchTrimmed { Make = "Kia", MakeId = 2, Model = "Soul", NewUsed = "Used", Price = 300000m },
+            };
+
+            pageModel.FilterInventory();
+            Assert.Equal(18.5f, pageModel.LowPrice);
+            Assert.Equal(21f, pageModel.HighPrice);
+            Assert.Equal(new[] { "Ford (1)" }, pageModel.MakeTypes.Select(make => make.DisplayText));
+
+            pageModel.UsedFilter = true;
+            Assert.Equal(new[] { "Ford (2)" }, pageModel.MakeTypes.Select(make => make.DisplayText));
+
+            pageModel.NewFilter = false;
+            pageModel.LowPrice = 19;
+            pageModel.FilterInventory(true);
+            Assert.Empty(pageModel.MakeTypes);
+        }
+
+        [Fact]
+        public async Task AVehicleIsFoundByStockOrVinAndAddedAsNewOrMadePrimary()
+        {
+            var inventory = new[]
+            {
+                new InventorySearchTrimmed { StockNumber = "XAB123", Vin = "1FTEW1EP5JFA00001" },
+                new InventorySearchTrimmed { StockNumber = "K77", Vin = "KNDJ23AU0M7000002" },
+            };
+            ServiceFake.Handlers["GetAsync"] = args => new DefaultResponse<InventorySearchTrimmed> { Results = inventory };
+            var opportunity = new Opportunity { id = 7001, SoughtVehicles = new List<SoughtVehicle> { new SoughtVehicle { StockNumber = "K77" } } };
+            var pageModel = new CustomerVehicleAddPopupPageModel(Opportunity: opportunity);
+            pageModel.SearchForVehicle("ab12");
+            Assert.Equal("XAB123", Assert.Single(pageModel.MatchedInventory).StockNumber);
+            pageModel.SearchForVehicle("m7000");
+            Assert.Equal("K77", Assert.Single(pageModel.MatchedInventory).StockNumber);
+
+            await pageModel.AddRemoveVehicleClicked(inventory[0]);
+            await pageModel.AddRemoveVehicleClicked(inventory[1]);
+            Assert.Equal(new[] { "POST", "PUT" }, calls);
+        }
+
+        [Fact]
+        public void InsuranceTabsShowOneAtATime()
+        {
+            ServiceFake.Register<IPermissionService>();
+            var pageModel = new InsuranceOtherPageModel(ServiceFake.Create<IAppService>(), ServiceFake.Create<IFileService>());
+            Assert.True(pageModel.InsuranceSelected);
+
+            pageModel.TabClickedCommand.Execute("Personal");
+            Assert.True(pageModel.PersonalSelected);
+            Assert.False(pageModel.InsuranceSelected);
+            Assert.False(pageModel.OtherSelected);
         }
     }
 }
