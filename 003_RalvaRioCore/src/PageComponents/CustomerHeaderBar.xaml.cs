@@ -521,7 +521,7 @@ namespace RalvaRio.Core.PageComponents
 
                         // The event name and the analytics prefix both follow the status returned
                         // by the server.
-                        OpptyEventLoggingInfo eventInfo = OpptyEventLoggingInfo.CreateCombinedEvent(Customer, Opportunity?.id, Opportunity, msg, amplitudePrefix);
+                        OpptyEventLoggingInfo eventInfo = OpptyEventLoggingInfo.CreateCombinedEvent(Customer, Opportunity?.id, Opportunity, msg, amplitudePrefix, null);
                         ServiceHelper.LoggingService.LogEvent(eventInfo);
                     } 
                 }
