@@ -23,7 +23,8 @@ namespace AndroidHost
 
         static readonly TimeSpan CommandQuiet = TimeSpan.FromMilliseconds(100);
         static readonly TimeSpan CommandLimit = TimeSpan.FromSeconds(3);
-        static readonly TimeSpan WaitQuiet = TimeSpan.FromMilliseconds(300);
+        // A wait outlasts the app's longest delayed hop to the main thread (1000 ms), which no queue shows while it runs.
+        static readonly TimeSpan WaitQuiet = TimeSpan.FromMilliseconds(1100);
         static readonly TimeSpan WaitLimit = TimeSpan.FromSeconds(30);
 
         readonly MainLooper looper = new MainLooper();
