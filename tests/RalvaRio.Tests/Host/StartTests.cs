@@ -9,9 +9,9 @@ namespace RalvaRio.Tests.Host
     // navigation), through the device's stand-in in a process of its own, as on the device.
     public class StartTests
     {
-        static string RunDevice(params string[] commands)
+        internal static string RunDevice(string hostArguments, params string[] commands)
         {
-            var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll"))
+            var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll") + " " + hostArguments)
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
@@ -29,7 +29,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void StartShowsTheLoginPageAndBackOnItAsksToExit()
         {
-            var screens = RunDevice("back", "answer Cancel").Split("> ");
+            var screens = RunDevice("", "back", "answer Cancel").Split("> ");
 
             var login = screens[0];
             Assert.Contains("Page LoginPage", login);
