@@ -50,10 +50,14 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("Page HomePage", screens[7]);
         }
 
-        [Fact]
-        public void WrongPasswordShowsAuthorizationFailedAndStaysOnLogin()
+        // An expired password answers AuthStatus PasswordExpired with IsAuthorized false: CheckUserAuthStatus
+        // has no case for it and LoginPageModel alerts as for a wrong password (HomePageModel.CheckPasswordExpired is never called).
+        [Theory]
+        [InlineData("sortiz", "wrong")]
+        [InlineData("lchen", "Expired#3")]
+        public void WrongOrExpiredPasswordShowsAuthorizationFailedAndStaysOnLogin(string userName, string password)
         {
-            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry wrong", "tap LoginButton", "wait").Split("> ");
+            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait").Split("> ");
 
             Assert.Contains("Alert: Authorization Failed", screens[4]);
             Assert.Contains("Page LoginPage", screens[4]);
