@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using FreshMvvm;
 using RalvaRio.Tests.Controls;
+using RalvaRio.Tests.Core.Services;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.ServiceInterfaces;
 
@@ -49,15 +50,7 @@ namespace RalvaRio.Tests.Core.Screens1
                 Calls.Add(name);
             object result = Handlers.TryGetValue(name, out var handler) ? handler(args) : null;
             Type type = method.ReturnType;
-            if (type == typeof(void) || type == typeof(Task)) return result ?? Task.CompletedTask;
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
-            {
-                if (result != null && type.IsInstanceOfType(result)) return result;
-                Type inner = type.GetGenericArguments()[0];
-                object value = result ?? (inner.IsValueType ? Activator.CreateInstance(inner) : null);
-                return typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(inner).Invoke(null, new[] { value });
-            }
-            return result ?? (type.IsValueType ? Activator.CreateInstance(type) : type.IsInterface ? Fake(type) : null);
+            return ServiceFake.Answer(type, result ?? (type.IsInterface ? Fake(type) : null));
         }
     }
 }

@@ -45,8 +45,12 @@ namespace RalvaRio.Tests.Core.Services
         protected override object Invoke(MethodInfo method, object[] args)
         {
             string name = method.Name.StartsWith("get_") ? method.Name.Substring(4) : method.Name;
-            object result = Handlers.TryGetValue(name, out var handler) ? handler(args) : null;
-            Type type = method.ReturnType;
+            return Answer(method.ReturnType, Handlers.TryGetValue(name, out var handler) ? handler(args) : null);
+        }
+
+        /// <summary>The handler's result as the return type wants it, else the type's default (a finished task for async methods).</summary>
+        public static object Answer(Type type, object result)
+        {
             if (type == typeof(void) || type == typeof(Task)) return result ?? Task.CompletedTask;
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
             {
