@@ -6,7 +6,7 @@ namespace RalvaRio.Controls
     /// <summary>
     /// Picker in the theme's font; the Android renderer draws a drop-down arrow while HasIcon is
     /// set and greys the text while the picker is disabled. Command and CommandParameter hold what
-    /// the page runs when an item is picked.
+    /// the page runs when an item is picked. PickerEnabled turns the picker on and off.
     /// </summary>
     public class ExtendedPicker : Picker
     {
@@ -25,6 +25,10 @@ namespace RalvaRio.Controls
         public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(
             nameof(CommandParameter), typeof(object), typeof(ExtendedPicker));
 
+        public static readonly BindableProperty PickerEnabledProperty = BindableProperty.Create(
+            nameof(PickerEnabled), typeof(bool), typeof(ExtendedPicker), true,
+            propertyChanged: (bindable, oldValue, newValue) => ((ExtendedPicker)bindable).IsEnabled = (bool)newValue);
+
         public ICommand Command
         {
             get => (ICommand)GetValue(CommandProperty);
@@ -35,6 +39,12 @@ namespace RalvaRio.Controls
         {
             get => GetValue(CommandParameterProperty);
             set => SetValue(CommandParameterProperty, value);
+        }
+
+        public bool PickerEnabled
+        {
+            get => (bool)GetValue(PickerEnabledProperty);
+            set => SetValue(PickerEnabledProperty, value);
         }
     }
 }
