@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using FreshMvvm;
+using RalvaRio.Controls;
 using RalvaRio.Core.Models;
+using RalvaRio.Core.PageComponents;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Core.Pages;
 using RalvaRio.Tests.Core.Services;
@@ -11,6 +13,8 @@ using RalvaRio.Tests.Util;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.ServiceInterfaces;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace RalvaRio.Tests.Core.Screens2
@@ -29,8 +33,9 @@ namespace RalvaRio.Tests.Core.Screens2
             FormsTestPlatform.Init();
             ServiceFake.Register<IClientService>();
             ServiceFake.Register<INavigationService>();
+            ServiceFake.Register<IPermissionService>();
             ServiceFake.Handlers.Clear();
-            ServiceFake.Handlers["CurrentUser"] = args => new User { CurrentUserId = 7, CurrentCompanyId = 3 };
+            ServiceFake.Handlers["CurrentUser"] = args => new User { CurrentUserId = 7, CurrentCompanyId = 3, ImpersonatedCompany = new Company { Id = 3 } };
             ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] == "Inventory" ? ServiceFake.Create<IEndpointService<InventorySearchTrimmed>>()
                 : (string)args[0] == "VirtualLot" ? ServiceFake.Create<IEndpointService<SoughtVehicle>>() : null;
             ServiceFake.Handlers["PostAsync"] = args => { calls.Add("POST"); return null; };
@@ -50,6 +55,7 @@ namespace RalvaRio.Tests.Core.Screens2
             Resolve<CustomerProfilePageModel, CustomerProfilePage>(new ALNOVIACustomer { id = 42 });
             Resolve<AddEditCustomerDetailsPageModel, AddEditCustomerDetailsPage>(new CustomerSearch { SearchString = "Ann" });
             Resolve<TestDriveSummaryPageModel, TestDriveSummaryPage>(new TestDriveSummaryRowModel());
+            Resolve<AddEditCobuyerPageModel, AddEditCobuyerPage>(new CustomerRelationshipMessage { OpportunityId = 7001, CurrentCustomer = new ALNOVIACustomer { id = 42 } });
         }
 
         [Fact]
@@ -165,6 +171,61 @@ namespace RalvaRio.Tests.Core.Screens2
             Assert.True(pageModel.PersonalSelected);
             Assert.False(pageModel.InsuranceSelected);
             Assert.False(pageModel.OtherSelected);
+        }
+
+        [Fact]
+        public void ACobuyerIsSavedOnlyWhenCompleteAsARelationshipOfTheCurrentCustomer()
+        {
+            var alerts = new List<string>();
+            var popped = new List<object>();
+            ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] == "RelationshipTypes" ? ServiceFake.Create<IEndpointService<RelationshipType>>()
+                : (string)args[0] == "CustomerRelationships" ? ServiceFake.Create<IEndpointService<CustomerRelationship>>() : null;
+            ServiceFake.Handlers["GetAsync"] = args => new DefaultResponse<RelationshipType> { Results = new[] { new RelationshipType { Id = 2, Name = "Spouse" } } };
+            ServiceFake.Handlers["PutAsync"] = args => new DefaultResponse<CustomerRelationship> { Result = (CustomerRelationship)args[0] };
+            ServiceFake.Handlers["PopPage"] = args => { popped.Add(args[0]); return null; };
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, alert) => { alerts.Add(alert.Message); alert.SetResult(true); });
+            try
+            {
+                var page = Resolve<AddEditCobuyerPageModel, AddEditCobuyerPage>(new CustomerRelationshipMessage { OpportunityId = 7001, CurrentCustomer = new ALNOVIACustomer { id = 42 } });
+                typeof(VisualElement).GetProperty("IsPlatformEnabled").SetValue(page, true);
+                var pageModel = (AddEditCobuyerPageModel)page.BindingContext;
+                pageModel.Customer.City = "Dayton";
+                pageModel.SaveCustomerClickCommand.Execute(null);
+                Assert.Equal("Please complete the following fields:\n - Last Name\n - Relationship type\n- Zip\n- State\n- County\n", Assert.Single(alerts));
+                Assert.Empty(popped);
+
+                pageModel.Customer.City = null;
+                pageModel.Customer.LastName = "Lee";
+                pageModel.SelectedRelationshipType = Assert.Single(pageModel.RelationshipTypes);
+                pageModel.SaveCustomerClickCommand.Execute(null);
+                var saved = Assert.IsType<CustomerRelationship>(Assert.Single(popped));
+                Assert.Equal((42, 7001, 2), (saved.PersonId, saved.Opportunityid, saved.RelationshipTypeId));
+                Assert.Empty(saved.Customer.Phones);
+                Assert.Null(saved.Customer.PostalAddress);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(this, "Xamarin.SendAlert");
+            }
+        }
+
+        [Fact]
+        public void TheOpportunityPickersFollowTheirLayoutAndAChosenSourceOpensTheSubSources()
+        {
+            var view = new AddEditOpportunityInformationView();
+            var layout = view.FindByName<StackLayout>("PickerLayout");
+            var sourcePicker = view.FindByName<ExtendedPicker>("upsourcepicker");
+            var subSourcePicker = view.FindByName<ExtendedPicker>("SubSourcePicker");
+            Assert.False(subSourcePicker.IsEnabled);
+
+            layout.IsEnabled = false;
+            Assert.False(sourcePicker.IsEnabled);
+            Assert.False(view.FindByName<ExtendedPicker>("uptypepicker").IsEnabled);
+
+            layout.IsEnabled = true;
+            sourcePicker.ItemsSource = new[] { new Source { Id = 1, Name = "Walk-in" } };
+            ((IElementController)sourcePicker).SetValueFromRenderer(Picker.SelectedIndexProperty, 0);
+            Assert.True(subSourcePicker.IsEnabled);
         }
     }
 }
