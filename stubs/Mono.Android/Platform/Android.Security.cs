@@ -1,8 +1,11 @@
 // Stand-in for Mono.Android's Android.Security.Keystore, Java.Security and Javax.Crypto as the security
-// service (005) calls them: the device's AndroidKeyStore, which keeps secret keys by alias for the life of
-// the process, and AES ciphers that do real encryption with those keys (.NET's AES underneath).
+// service (005) calls them: the device's AndroidKeyStore, which keeps secret keys by alias between runs (in
+// the device's storage), and AES ciphers that do real encryption with those keys (.NET's AES underneath).
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using Android.Runtime;
 using Java.Security;
@@ -76,10 +79,22 @@ namespace Java.Security
 		public KeyStoreException(string message) : base(message) { }
 	}
 
-	// The device's key store: keys by alias, kept as long as the process lives.
+	// The device's key store: keys by alias, kept in the device's storage between runs.
 	public class KeyStore : Java.Lang.Object
 	{
-		internal static readonly ConcurrentDictionary<string, IKey> AndroidKeyStore = new ConcurrentDictionary<string, IKey>();
+		static readonly string StoreFile = Path.Combine(Android.Content.Context.DeviceStorage, "keystore.json");
+		internal static readonly ConcurrentDictionary<string, IKey> AndroidKeyStore = new ConcurrentDictionary<string, IKey>(File.Exists(StoreFile)
+			? System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, byte[]>>(File.ReadAllText(StoreFile)).Select(entry => KeyValuePair.Create(entry.Key, (IKey)new Javax.Crypto.SecretKey(entry.Value)))
+			: Enumerable.Empty<KeyValuePair<string, IKey>>());
+
+		internal static void Save()
+		{
+			lock (AndroidKeyStore)
+			{
+				Directory.CreateDirectory(Android.Content.Context.DeviceStorage);
+				File.WriteAllText(StoreFile, System.Text.Json.JsonSerializer.Serialize(AndroidKeyStore.ToDictionary(entry => entry.Key, entry => ((Javax.Crypto.SecretKey)entry.Value).Encoded)));
+			}
+		}
 
 		bool loaded;
 
@@ -95,7 +110,7 @@ namespace Java.Security
 		public void Load(ILoadStoreParameter param) { loaded = true; }
 		public bool IsKeyEntry(string alias) => Loaded().ContainsKey(alias);
 		public IKey GetKey(string alias, char[] password) => Loaded().TryGetValue(alias, out var key) ? key : null;
-		public void DeleteEntry(string alias) { Loaded().TryRemove(alias, out _); }
+		public void DeleteEntry(string alias) { Loaded().TryRemove(alias, out _); Save(); }
 
 		ConcurrentDictionary<string, IKey> Loaded() => loaded ? AndroidKeyStore : throw new KeyStoreException("Uninitialized keystore");
 
@@ -147,6 +162,7 @@ namespace Javax.Crypto
 		{
 			var key = new SecretKey(RandomNumberGenerator.GetBytes(32));
 			KeyStore.AndroidKeyStore[spec.KeystoreAlias] = key;
+			KeyStore.Save();
 			return key;
 		}
 	}

@@ -11,19 +11,46 @@ namespace RalvaRio.Tests.Host
     {
         internal static string RunDevice(string hostArguments, params string[] commands)
         {
+            return RunDevice(hostArguments, null, null, commands);
+        }
+
+        // storage: the device's storage, kept between runs given the same, else a new one removed at the end. At a
+        // null command the device first does the commands before it, then betweenCommands runs.
+        internal static string RunDevice(string hostArguments, DirectoryInfo storage, Action betweenCommands, params string[] commands)
+        {
+            var newStorage = storage == null ? Directory.CreateTempSubdirectory() : null;
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll") + " " + hostArguments)
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
+                Environment = { ["TMPDIR"] = (storage ?? newStorage).FullName },
             };
             using var device = Process.Start(start);
-            device.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
+            var errors = device.StandardError.ReadToEndAsync();
+            var screensBefore = "";
+            foreach (var command in commands)
+            {
+                device.StandardInput.Write((command ?? "screen") + "\n");
+                if (command != null)
+                    continue;
+                // The device reads "screen" once it has done the commands before it.
+                string line;
+                while ((line = device.StandardOutput.ReadLine()) != null)
+                {
+                    screensBefore += line + "\n";
+                    if (line == "> screen")
+                        break;
+                }
+                betweenCommands();
+            }
+            device.StandardInput.Write("quit\n");
             device.StandardInput.Close();
             var screens = device.StandardOutput.ReadToEndAsync();
-            var errors = device.StandardError.ReadToEndAsync();
-            Assert.True(device.WaitForExit(120000), "the device did not quit");
-            return screens.Result + errors.Result;
+            var quit = device.WaitForExit(120000);
+            newStorage?.Delete(true);
+            Assert.True(quit, "the device did not quit");
+            return screensBefore + screens.Result + errors.Result;
         }
 
         [Fact]
