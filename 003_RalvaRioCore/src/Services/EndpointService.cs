@@ -746,16 +746,16 @@ namespace RalvaRio.Core.Services
             return defaultResponse;
         }
 
-        /// <summary>
-        /// Logs every non-success status as an ERROR event. Only 401 changes the response, by
-        /// setting RequestFailed and broadcasting the "Unauthorized" message. Other statuses leave
-        /// RequestFailed false and Success false.
-        /// </summary>
         public void CancelAllRequests()
         {
             httpClient.CancelPendingRequests();
         }
 
+        /// <summary>
+        /// Logs every non-success status as an ERROR event. Only 401 changes the response, by
+        /// setting RequestFailed and broadcasting the "Unauthorized" message. Other statuses leave
+        /// RequestFailed false and Success false.
+        /// </summary>
         private void CheckBadStatusCodes(HttpResponseMessage response, BaseResponse baseResponse, string endPointString, ICommand retryCommand, HttpVerbs httpVerb, string jsonContent = "", bool silent = false)
         {
             Logger.LogEvent(new EndpointEventLoggingInfo(endPoint, httpVerb, endPointString, type: EndpointEventLoggingInfo.EventTypes.ERROR, statusCode: response?.StatusCode));
