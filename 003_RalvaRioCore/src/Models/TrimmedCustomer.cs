@@ -7,6 +7,8 @@ namespace RalvaRio.Core.Models
     public class TrimmedCustomer
     {
         public int? CustomerId { get; set; }
+        public string FullName { get; set; }
+        public string PrimaryPhone { get; set; }
         public string MatchPercentage { get; set; }
         public int? OpportunityStatusId { get; set; }
     }
