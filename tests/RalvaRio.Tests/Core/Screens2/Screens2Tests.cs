@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using FreshMvvm;
 using RalvaRio.Core.Models;
@@ -8,9 +9,12 @@ using RalvaRio.Core.PageModels;
 using RalvaRio.Core.Pages;
 using RalvaRio.Tests.Core.Services;
 using RalvaRio.Tests.Util;
+using RalvaRio.Util.ClassInterfaces.Notifications;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.ServiceInterfaces;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace RalvaRio.Tests.Core.Screens2
@@ -50,6 +54,9 @@ namespace RalvaRio.Tests.Core.Screens2
             Resolve<CustomerProfilePageModel, CustomerProfilePage>(new ALNOVIACustomer { id = 42 });
             Resolve<AddEditCustomerDetailsPageModel, AddEditCustomerDetailsPage>(new CustomerSearch { SearchString = "Ann" });
             Resolve<TestDriveSummaryPageModel, TestDriveSummaryPage>(new TestDriveSummaryRowModel());
+            ServiceFake.Register<IPermissionService>();
+            Resolve<CompleteActivityPageModel, CompleteActivityPage>(new OrganizerItem { id = 901 });
+            Resolve<CompleteActivityPageModel, CompleteActivityPage>(new ActivityHistory { id = 901 });
         }
 
         [Fact]
@@ -152,6 +159,101 @@ namespace RalvaRio.Tests.Core.Screens2
             await pageModel.AddRemoveVehicleClicked(inventory[0]);
             await pageModel.AddRemoveVehicleClicked(inventory[1]);
             Assert.Equal(new[] { "POST", "PUT" }, calls);
+        }
+
+        /// <summary>
+        /// The complete-activity page on screen as its callers open it, with its endpoints
+        /// answering GETs in the order the page model makes them (the user is employee 7 of child
+        /// company 4).
+        /// </summary>
+        private CompleteActivityPage OpenCompleteActivity(object initData, params object[] answers)
+        {
+            ServiceFake.Register<IPermissionService>();
+            ServiceFake.Handlers["CurrentUser"] = args => new User { CurrentUserId = 7, ImpersonatedUser = new UserRoles { id = 7 }, ImpersonatedCompany = new Company { ChildId = 4 } };
+            var endpoints = new Queue<object>(new object[] { ServiceFake.Create<IEndpointService<ALNOVIACustomer>>(), ServiceFake.Create<IEndpointService<Activity>>(),
+                ServiceFake.Create<IEndpointService<Workflows>>(), ServiceFake.Create<IEndpointService<Employee>>(), ServiceFake.Create<IEndpointService<StatusItem>>(),
+                ServiceFake.Create<IEndpointService<WorkflowOutcome>>(), ServiceFake.Create<IEndpointService<WorkflowOutcome>>() });
+            ServiceFake.Handlers["AppEndpoint"] = args => endpoints.Dequeue();
+            var gets = new Queue<object>(answers);
+            ServiceFake.Handlers["GetAsync"] = args => { calls.Add("GET " + args[0]); return gets.Dequeue(); };
+            ServiceFake.Handlers["PopPage"] = args => { calls.Add("POP " + args[0]); return null; };
+            var completeActivityPage = Resolve<CompleteActivityPageModel, CompleteActivityPage>(initData);
+            typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).SetValue(completeActivityPage, true);
+            return completeActivityPage;
+        }
+
+        private static readonly Employee[] Salespeople = { new Employee { id = 7, FirstName = "Ann", LastName = "Lee" }, new Employee { id = 8, FirstName = "Bob", LastName = "Ray" } };
+
+        private static readonly WorkflowOutcome[] Outcomes =
+        {
+            new WorkflowOutcome { id = 31, Name = "Appointment", ActivityType = ActivityTypes.Appointment, IsActive = true, SortOrder = 2 },
+            new WorkflowOutcome { id = 32, Name = "Call again", ActivityType = ActivityTypes.PhoneCall, IsActive = true, IsDefault = true, SortOrder = 1 },
+            new WorkflowOutcome { id = 33, Name = "Retired step", IsActive = false },
+        };
+
+        [Fact]
+        public void CompletingATaskNamesEveryMissingField_ThenSavesItWithTheQuickCommentsAndCloses()
+        {
+            Activity saved = null;
+            ServiceFake.Handlers["PutAsync"] = args => { saved = (Activity)args[0]; return new DefaultResponse<Activity> { Result = saved }; };
+            var organizerItem = new OrganizerItem { id = 901 };
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (sender, alert) => { calls.Add(alert.Message); alert.SetResult(false); });
+            // The task's owner (12) has left, so nobody is preset to take the next step.
+            var page = OpenCompleteActivity(organizerItem,
+                new DefaultResponse<Activity> { Result = new Activity { Id = 901, Name = "Call back", Type = ActivityTypes.PhoneCall, CustomerId = 42, CurrentOwnerId = 12, UserComments = "Wants a call" } },
+                new DefaultResponse<ALNOVIACustomer> { Result = new ALNOVIACustomer { id = 42, Id = 42 } },
+                new DefaultResponse<Employee> { Results = Salespeople },
+                new DefaultResponse<StatusItem> { Results = new StatusItem[0] },
+                new DefaultResponse<WorkflowOutcome> { Results = Outcomes });
+            try
+            {
+                Assert.Equal("COMPLETE ACTIVITY", page.FindByName<Button>("CompleteButton").Text);
+                Assert.Equal(new[] { "Call again" }, page.FindByName<Picker>("NextActivityPicker").Items);
+                page.FindByName<Button>("CompleteButton").SendClicked();
+                Assert.Contains("Please complete the following fields:\n -Next Assigned To\n", calls);
+                Assert.Null(saved);
+
+                page.FindByName<Picker>("NextActivitySalesmanPicker").SelectedIndex = 1;
+                page.FindByName<Switch>("NoAnswerSwitch").IsToggled = true;
+                page.FindByName<Switch>("LeftMessageSwitch").IsToggled = true;
+                page.FindByName<Switch>("SentTextSwitch").IsToggled = true;
+                page.FindByName<Switch>("SentTextSwitch").IsToggled = false;
+                page.FindByName<Button>("CompleteButton").SendClicked();
+                Assert.Equal((8, 32, 7), (saved.NextEmployeeId, saved.StatusId, saved.CompletedById));
+                Assert.Equal("(Left Message)(No Answer)Wants a call", saved.UserComments);
+                Assert.Equal("POP " + organizerItem, calls.Last());
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(this, "Xamarin.SendAlert");
+            }
+        }
+
+        [Fact]
+        public void ANewTaskForACustomerIsPostedAsAnOpenManualTaskOfTheDefaultWorkflow_WithAppointmentsOnlyForACustomerWithADeal()
+        {
+            Activity posted = null;
+            ServiceFake.Handlers["PostAsync"] = args => { posted = (Activity)args[0]; return new DefaultResponse<Activity> { Result = posted }; };
+            object[] Answers() => new object[]
+            {
+                new DefaultResponse<Workflows> { Results = new[] { new Workflows { Id = 1, Name = "Service" }, new Workflows { Id = 2, Name = "Default" } } },
+                new DefaultResponse<Employee> { Results = Salespeople },
+                new DefaultResponse<WorkflowOutcome> { Results = Outcomes },
+            };
+            var withoutDeal = OpenCompleteActivity(new ALNOVIACustomer { id = 42, Id = 42 }, Answers());
+            Assert.Equal(new[] { "Call again" }, withoutDeal.FindByName<Picker>("NextActivityPicker").Items);
+
+            var page = OpenCompleteActivity(new ALNOVIACustomer { id = 42, Id = 42, OpportunityId = 7001 }, Answers());
+            Assert.Equal("GET 2", calls[calls.Count - 1]);
+            Assert.Equal("SCHEDULE ACTIVITY", page.FindByName<Button>("CompleteButton").Text);
+            Assert.Equal(new[] { "Call again", "Appointment" }, page.FindByName<Picker>("NextActivityPicker").Items);
+            Assert.Same(Salespeople[0], page.FindByName<Picker>("NextActivitySalesmanPicker").SelectedItem);
+            page.FindByName<Picker>("NextActivityPicker").SelectedIndex = 1;
+            page.FindByName<Button>("CompleteButton").SendClicked();
+
+            Assert.Equal((0L, ActivityStatus.Open, true, ActivityTypes.Appointment, 31), (posted.Id, posted.Status, posted.IsManualTask, posted.Type, posted.CreateTaskId));
+            Assert.Equal((42, 7001, 7, 4), (posted.CustomerId, posted.OpportunityId, posted.CurrentOwnerId, posted.CompanyId));
+            Assert.Equal("POP ", calls.Last());
         }
 
         [Fact]
