@@ -36,7 +36,6 @@ namespace RalvaRio.Tests.Core.Screens1
         [InlineData(typeof(WebViewPopupPageModel), typeof(WebViewPopupPage))]
         [InlineData(typeof(PinnedPageModel), typeof(PinnedPage))]
         [InlineData(typeof(NotificationsPageModel), typeof(NotificationsPage))]
-        [InlineData(typeof(AnalyticsDetailsPageModel), typeof(AnalyticsDetailsPage))]
         public void Each_page_model_resolves_to_its_page_bound_to_it(Type pageModelType, Type pageType)
         {
             object initData = pageModelType == typeof(WebViewPopupPageModel) ? new WebViewPopupPageModel.InitArgs { Url = "https://example.test/" } : null;
