@@ -39,7 +39,7 @@ namespace RalvaRio.Tests.Host
             }
         }
 
-        static Process StartServer(int port)
+        internal static Process StartServer(int port)
         {
             var start = new ProcessStartInfo("dotnet", $"{Path.Combine(AppContext.BaseDirectory, "RalvaRio.Server.dll")} --urls http://127.0.0.1:{port}")
             {
@@ -53,7 +53,7 @@ namespace RalvaRio.Tests.Host
             return server;
         }
 
-        static void Stop(Process server)
+        internal static void Stop(Process server)
         {
             server.Kill(true);
             server.WaitForExit();
