@@ -97,14 +97,19 @@ namespace RalvaRio.Server
                     : Store.Flag(login, "IsLocked") ? UserLocked
                     : Store.Flag(login, "PasswordExpired") ? PasswordExpired
                     : Authorized;
-                if (status != Authorized)
+                // A refused user is the app's User with no one signed in (no roles, products or departments); an expired
+                // password signs in, flagged, so that the app asks for a new one.
+                if (status != Authorized && status != PasswordExpired)
                 {
                     return Program.Json(new JsonObject
                     {
                         ["AuthStatus"] = status,
                         ["IsAuthorized"] = false,
-                        ["PasswordExpired"] = status == PasswordExpired,
+                        ["PasswordExpired"] = false,
                         ["NotAuthorizedMessage"] = status == UserNotFound ? "The user name or password is not correct." : "The account cannot sign in.",
+                        ["ImpersonatedCompany"] = new JsonObject { ["Products"] = new JsonArray() },
+                        ["OriginalUser"] = new JsonObject { ["id"] = 0, ["Roles"] = new JsonArray() },
+                        ["ImpersonatedUser"] = new JsonObject { ["id"] = 0, ["Roles"] = new JsonArray(), ["Departments"] = new JsonArray() },
                     });
                 }
 
@@ -262,7 +267,7 @@ namespace RalvaRio.Server
 
             return new JsonObject
             {
-                ["AuthStatus"] = Authorized,
+                ["AuthStatus"] = Store.Flag(session.Login, "PasswordExpired") ? PasswordExpired : Authorized,
                 ["IsAuthorized"] = true,
                 ["NotAuthorizedMessage"] = null,
                 ["OriginalCompanyId"] = Store.Number(original, "CompanyId"),

@@ -283,7 +283,10 @@ namespace RalvaRio.Core.Services
                         currentUser.SSOCompanyName = company;
                         this.HasPremium = this.hasPremium ?? this.CurrentUser.ImpersonatedCompany?.Products?.Contains("Norsalin_S", StringComparer.OrdinalIgnoreCase) == true;
                         currentUser.HasPremium = this.HasPremium;
-                        MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.AuthSuccessful), "AppEvent");
+                        if (currentUser.IsAuthorized)
+                        {
+                            MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.AuthSuccessful), "AppEvent");
+                        }
 
                         if (currentUser.OriginalUser.id != currentUser.ImpersonatedUser.id)
                         {
