@@ -239,7 +239,7 @@ namespace RalvaRio.Core.Services
 
         public BiometricsSettingTypes BiometricsSetting()
         {
-            var setting = BiometricsSettingTypes.NoBiometrics;
+            var setting = BiometricsSettingTypes.NotSet;
 
             if (Xamarin.Forms.Application.Current.Properties.ContainsKey(BIOMETRICS_SETTING))
             {

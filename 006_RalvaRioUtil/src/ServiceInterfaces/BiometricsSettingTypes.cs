@@ -12,6 +12,6 @@ namespace RalvaRio.Util.ServiceInterfaces
         UseBiometrics = Enabled,
         Used = Enabled,
         NotUsed = Disabled,
-        NoBiometrics
+        NoBiometrics = Disabled
     }
 }
