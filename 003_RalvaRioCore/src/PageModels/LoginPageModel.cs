@@ -723,11 +723,12 @@ namespace RalvaRio.Core.PageModels
             return success;
         }
 
-        private void ExitDemoModeClicked()
+        private async void ExitDemoModeClicked()
         {
             logoClickCount = 0;
             ExitDemoVisible = false;
 
+            await ClientService.Logout();
             ServiceEnvironment = ClientService.DefaultBaseUrl;
         }
 
