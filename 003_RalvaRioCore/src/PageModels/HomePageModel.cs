@@ -726,6 +726,8 @@ namespace RalvaRio.Core.PageModels
 
             await CheckLeadAcceptance();
 
+            await CheckPasswordExpired();
+
             if (ClientService.HasPremium)
                 Logger.LogEvent(CustomEventLoggingInfo.CreateAmplitudeEvent(Constants.Logging.AmplitudeEvents.ViewAppointments, true));
 
