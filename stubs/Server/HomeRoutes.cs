@@ -139,7 +139,8 @@ namespace RalvaRio.Server
                 ["ActivityTypeId"] = Store.Number(activity, "Type"),
                 ["ActivityTypeName"] = Store.Text(activity, "TypeName"),
                 ["AssignedUserId"] = Store.Number(activity, "CurrentOwnerId"),
-                ["DeptType"] = Store.Number(activity, "DepartmentId"),
+                ["DeptType"] = store.All("companies").SelectMany(company => Store.Field(company, "Departments") as JsonArray ?? new JsonArray()).OfType<JsonObject>()
+                    .Where(department => Store.IdOf(department) == Store.Number(activity, "DepartmentId")).Select(department => Store.Text(department, "Name")).FirstOrDefault(),
                 ["CustomerId"] = Store.Number(activity, "CustomerId"),
                 ["CustomerName"] = CustomerName(store, Store.Number(activity, "CustomerId")),
                 ["OpportunityId"] = Store.Number(activity, "OpportunityId"),

@@ -721,6 +721,7 @@ namespace RalvaRio.Core.PageModels
 
             Appointments.Clear();
             OrganizerActivities.Clear();
+            CheckPermissions();
 
             await LoadPrimaryData();
 
