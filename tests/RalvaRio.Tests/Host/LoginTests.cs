@@ -74,11 +74,9 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("Page HomePage", screens[7]);
         }
 
-        // An expired password answers AuthStatus PasswordExpired with IsAuthorized false: CheckUserAuthStatus
-        // has no case for it and LoginPageModel alerts as for a wrong password (HomePageModel.CheckPasswordExpired is never called).
+        // (An expired password signs in, and Home asks for a new one: SignInTests.)
         [Theory]
         [InlineData("sortiz", "wrong")]
-        [InlineData("lchen", "Expired#3")]
         public void WrongOrExpiredPasswordShowsAuthorizationFailedAndStaysOnLogin(string userName, string password)
         {
             var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait").Split("> ");
