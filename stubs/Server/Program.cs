@@ -53,7 +53,7 @@ namespace RalvaRio.Server
             CustomerRoutes.Map(api, store);
             ActivityRoutes.Map(api, store);
             StockRoutes.Map(api, store);
-            SignInRoutes.Map(api, store);
+            SignInRoutes.Map(app, api, store);
 
             app.Run();
         }

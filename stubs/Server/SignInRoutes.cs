@@ -1,14 +1,25 @@
 // Stands for the CRM server's sign-in services beside POST Auth: password recovery (the user's
 // challenge question, a PIN sent to the user's e-mail, a new password), from
 // data/passwordrecovery.json and users.json. The PIN is the one that the recovery record holds:
-// the stand-in sends nothing.
+// the stand-in sends nothing. And for the OnPoint service on the CRM's web host: the up-queue
+// (/rt/crmsignalr/api/norsalinonpoint/, the employees' QueuePosition) and its SignalR hub
+// (/rt/crmsignalr/signalr/signalr, OnPointHub), in the ASP.NET SignalR 2 protocol that the app's client
+// speaks, as far as the app uses it: negotiate, connect (server-sent events or long polling),
+// start, send (Activate joins the caller's group, notifyClients sends updateView to the others
+// in it), poll, abort.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading;
+using System.Threading.Channels;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
+using Microsoft.AspNetCore.WebUtilities;
 
 namespace RalvaRio.Server
 {
@@ -22,8 +33,10 @@ namespace RalvaRio.Server
             public string ResetToken { get; set; }
         }
 
-        public static void Map(RouteGroupBuilder api, Store store)
+        public static void Map(WebApplication app, RouteGroupBuilder api, Store store)
         {
+            MapOnPoint(app, store);
+
             // Challenge token -> recovery under way.
             ConcurrentDictionary<string, Recovery> recoveries = new ConcurrentDictionary<string, Recovery>();
 
@@ -108,6 +121,181 @@ namespace RalvaRio.Server
                     recoveries.TryRemove(token, out _);
                 }
                 return Program.Json(new JsonObject { ["success"] = true, ["failureReason"] = null });
+            });
+        }
+            /// <summary>One SignalR connection: its group and the messages waiting for its transport.</summary>
+        class HubClient
+        {
+            public string Group { get; set; }
+            public Channel<JsonNode> Messages { get; } = Channel.CreateUnbounded<JsonNode>();
+        }
+
+        static void MapOnPoint(WebApplication app, Store store)
+        {
+            const string OnPoint = "/rt/crmsignalr/api/norsalinonpoint/";
+            // The client's HubConnection adds its default "/signalr" to the app's hub address.
+            const string Hub = "/rt/crmsignalr/signalr/signalr/";
+
+            // The queue of the user's company and department: its employees with a position.
+            List<JsonObject> Queue(JsonObject user, long departmentId) => store.All("employees")
+                .Where(employee => Store.Number(employee, "CompanyId") == Store.Number(user, "CompanyId") && Store.Number(employee, "ChildCompanyId") == Store.Number(user, "ChildCompanyId")
+                    && (Store.Field(employee, "DepartmentIds") as JsonArray)?.Any(id => id?.ToString() == departmentId.ToString()) == true
+                    && long.TryParse(Store.Text(employee, "QueuePosition"), out _))
+                .OrderBy(employee => Store.Number(employee, "QueuePosition")).ToList();
+
+            // The user goes to the end of his department's queue, unless he is in it.
+            app.MapPost(OnPoint + "AddUserToQueue", async (HttpContext context) =>
+            {
+                JsonObject model = await Program.Body(context.Request);
+                JsonObject user = model == null ? null : store.Find("employees", Store.Number(model, "userId"));
+                if (user == null) return Results.NotFound();
+                lock (store.Gate)
+                {
+                    List<JsonObject> queue = Queue(user, Store.Number(model, "departmentId"));
+                    if (!queue.Contains(user))
+                    {
+                        user["QueuePosition"] = (queue.Count + 1).ToString();
+                    }
+                }
+                return Program.Json(model);
+            });
+
+            // The user leaves the queue; those behind him move up.
+            app.MapPost(OnPoint + "RemoveUserFromQueue", async (HttpContext context) =>
+            {
+                JsonObject model = await Program.Body(context.Request);
+                JsonObject user = model == null ? null : store.Find("employees", Store.Number(model, "userId"));
+                if (user == null) return Results.NotFound();
+                lock (store.Gate)
+                {
+                    List<JsonObject> queue = Queue(user, Store.Number(model, "departmentId"));
+                    queue.Remove(user);
+                    user["QueuePosition"] = "NOT AVAILABLE";
+                    for (int index = 0; index < queue.Count; index++)
+                    {
+                        queue[index]["QueuePosition"] = (index + 1).ToString();
+                    }
+                }
+                return Program.Json(JsonValue.Create(true));
+            });
+
+            ConcurrentDictionary<string, HubClient> clients = new ConcurrentDictionary<string, HubClient>();
+            HubClient ClientOf(HttpContext context) => clients.TryGetValue(context.Request.Query["connectionToken"].ToString(), out HubClient client) ? client : null;
+            JsonObject Response(IEnumerable<JsonNode> messages, bool initialized = false)
+            {
+                JsonObject response = new JsonObject { ["C"] = DateTime.UtcNow.Ticks.ToString(), ["M"] = new JsonArray(messages.ToArray()) };
+                if (initialized) response["S"] = 1;
+                return response;
+            }
+
+            app.MapGet(Hub + "negotiate", (HttpContext context) =>
+            {
+                string token = Guid.NewGuid().ToString("N");
+                clients[token] = new HubClient();
+                return Program.Json(new JsonObject
+                {
+                    ["Url"] = Hub.TrimEnd('/'),
+                    ["ConnectionToken"] = token,
+                    ["ConnectionId"] = token,
+                    ["KeepAliveTimeout"] = null,
+                    ["DisconnectTimeout"] = 30.0,
+                    ["ConnectionTimeout"] = 110.0,
+                    ["TryWebSockets"] = false,
+                    ["ProtocolVersion"] = context.Request.Query["clientProtocol"].ToString(),
+                    ["TransportConnectTimeout"] = 5.0,
+                    ["LongPollDelay"] = 0.0,
+                });
+            });
+
+            // Server-sent events: the stream stays open and carries each message as it comes;
+            // long polling: the first answer says initialized, the polls then wait for messages.
+            app.MapGet(Hub + "connect", async (HttpContext context) =>
+            {
+                HubClient client = ClientOf(context);
+                if (client == null) { context.Response.StatusCode = StatusCodes.Status404NotFound; return; }
+                if (context.Request.Query["transport"] != "serverSentEvents")
+                {
+                    context.Response.ContentType = "application/json";
+                    await context.Response.WriteAsync(Response(new JsonNode[0], true).ToJsonString());
+                    return;
+                }
+                context.Response.ContentType = "text/event-stream";
+                await context.Response.WriteAsync("data: initialized\n\n");
+                await context.Response.WriteAsync("data: " + Response(new JsonNode[0], true).ToJsonString() + "\n\n");
+                await context.Response.Body.FlushAsync();
+                try
+                {
+                    while (await client.Messages.Reader.WaitToReadAsync(context.RequestAborted))
+                    {
+                        List<JsonNode> messages = new List<JsonNode>();
+                        while (client.Messages.Reader.TryRead(out JsonNode message)) messages.Add(message);
+                        await context.Response.WriteAsync("data: " + Response(messages).ToJsonString() + "\n\n");
+                        await context.Response.Body.FlushAsync();
+                    }
+                }
+                catch (OperationCanceledException)
+                {
+                }
+            });
+
+            app.MapMethods(Hub + "poll", new[] { "GET", "POST" }, async (HttpContext context) =>
+            {
+                HubClient client = ClientOf(context);
+                if (client == null) return Results.NotFound();
+                List<JsonNode> messages = new List<JsonNode>();
+                using (CancellationTokenSource wait = CancellationTokenSource.CreateLinkedTokenSource(context.RequestAborted))
+                {
+                    wait.CancelAfter(TimeSpan.FromSeconds(20));
+                    try
+                    {
+                        await client.Messages.Reader.WaitToReadAsync(wait.Token);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                    }
+                }
+                while (client.Messages.Reader.TryRead(out JsonNode message)) messages.Add(message);
+                return Program.Json(Response(messages));
+            });
+
+            app.MapGet(Hub + "start", () => Program.Json(new JsonObject { ["Response"] = "started" }));
+            app.MapGet(Hub + "ping", () => Program.Json(new JsonObject { ["Response"] = "pong" }));
+
+            app.MapPost(Hub + "abort", (HttpContext context) =>
+            {
+                clients.TryRemove(context.Request.Query["connectionToken"].ToString(), out HubClient client);
+                client?.Messages.Writer.TryComplete();
+                return Results.Ok();
+            });
+
+            // A hub call: {"H": hub, "M": method, "A": arguments, "I": call id}, answered with its id.
+            app.MapPost(Hub + "send", async (HttpContext context) =>
+            {
+                HubClient client = ClientOf(context);
+                // The form (data=...) comes without a content type, so it is read by hand.
+                using StreamReader reader = new StreamReader(context.Request.Body);
+                string data = QueryHelpers.ParseQuery(await reader.ReadToEndAsync())["data"].ToString();
+                JsonObject call = string.IsNullOrEmpty(data) ? null : JsonNode.Parse(data) as JsonObject;
+                if (client == null || call == null) return Results.NotFound();
+                JsonObject connection = (Store.Field(call, "A") as JsonArray)?.FirstOrDefault() as JsonObject;
+                string method = Store.Text(call, "M") ?? "";
+                if (method.Equals("Activate", StringComparison.OrdinalIgnoreCase))
+                {
+                    client.Group = Store.Text(connection, "GroupName");
+                }
+                else if (method.Equals("notifyClients", StringComparison.OrdinalIgnoreCase))
+                {
+                    string group = Store.Text(connection, "GroupName");
+                    foreach (HubClient other in clients.Values.Where(other => other != client && other.Group == group))
+                    {
+                        other.Messages.Writer.TryWrite(new JsonObject { ["H"] = Store.Text(call, "H"), ["M"] = "updateView", ["A"] = new JsonArray() });
+                    }
+                }
+                else
+                {
+                    return Program.Json(new JsonObject { ["I"] = Store.Text(call, "I"), ["E"] = $"OnPointHub has no method {method}." });
+                }
+                return Program.Json(new JsonObject { ["I"] = Store.Text(call, "I") });
             });
         }
     }

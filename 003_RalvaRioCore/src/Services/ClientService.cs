@@ -32,6 +32,9 @@ namespace RalvaRio.Core.Services
         private static string signalRUrl = "https://www.dealercrm.example/rt/crmsignalr/signalr";
         private static string baseUrl = originalBaseUrl;
 
+        // RALVARIO_API_URL points the addresses that the environment derives (SignalR, OnPoint, texting, the CRM pages) at its server too.
+        private static string OnApiHost(string url) => System.Environment.GetEnvironmentVariable("RALVARIO_API_URL") is string api ? new Uri(new Uri(api), new Uri(url).PathAndQuery).ToString() : url;
+
         // Members ******************************************************************************
         private IEndpointService<User> authEndpoint;
         private IEndpointService<NotificationSubscribers> notificationSubscriberEndpoint;
@@ -81,7 +84,7 @@ namespace RalvaRio.Core.Services
         {
             get
             {
-                return GetCRMLoginBaseUrl();
+                return OnApiHost(GetCRMLoginBaseUrl());
             }
         }
         public string CRMLoginUrl
@@ -95,14 +98,14 @@ namespace RalvaRio.Core.Services
         {
             get
             {
-                return GetCRMBaseUrl();
+                return OnApiHost(GetCRMBaseUrl());
             }
         }
         public string TextingUrl
         {
             get
             {
-                return GetTextingUrl();
+                return OnApiHost(GetTextingUrl());
             }
         }
 
@@ -110,7 +113,7 @@ namespace RalvaRio.Core.Services
         {
             get
             {
-                return GetQuoteNegotiationUrl();
+                return OnApiHost(GetQuoteNegotiationUrl());
             }
         }
 
@@ -715,7 +718,7 @@ namespace RalvaRio.Core.Services
                     return;
                 }
 
-                signalRUrl = GetSignalRUrl();
+                signalRUrl = OnApiHost(GetSignalRUrl());
                 AppGlobalData.Current_CompanyHasOnPoint = currentUser.ImpersonatedCompany.Products.Contains("OnPoint");
                 AppGlobalData.Current_SignalR_URL = signalRUrl;
                 AppGlobalData.Current_SignalR_Group = "";
@@ -729,7 +732,7 @@ namespace RalvaRio.Core.Services
                     }
                 }
 
-                OnPointUrl = GetOnPointUrl();
+                OnPointUrl = OnApiHost(GetOnPointUrl());
             }
             catch (Exception ex)
             {
