@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // Signing in, Home and the shell, through the device's stand-in against one server's stand-in for the class.
+    public class SignInTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public SignInTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        static string[] Login(string userName, string password)
+        {
+            return new[] { $"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait" };
+        }
+
+        // The server refuses a wrong password and a locked user; the app reads its answer through and alerts.
+        [Fact]
+        public void AWrongPasswordAndALockedUserAreRefusedOnTheLoginPage()
+        {
+            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK" }).Concat(Login("pquinn", "Locked#4")).ToArray());
+
+            Assert.Contains("Alert: Authorization Failed", screens[4]);
+            Assert.Contains("Page LoginPage", screens[5]);
+            Assert.DoesNotContain("Alert:", screens[5]);
+            Assert.Contains("Alert: Authorization Failed", screens[9]);
+            Assert.DoesNotContain("Page HomePage", string.Join("", screens));
+        }
+
+        // Three taps on the logo choose the demo address; Exit demo goes back to the server's, where the login goes.
+        [Fact]
+        public void ExitDemoGoesBackToTheServer()
+        {
+            var screens = fixture.Run(new[] { "tap Logo", "tap Logo", "tap Logo", "tap ExitDemoButton" }.Concat(ServerFixture.Salesperson).ToArray());
+
+            Assert.DoesNotContain("Button ExitDemoButton", screens[2]);
+            Assert.Contains("Button ExitDemoButton: Exit demo", screens[3]);
+            Assert.DoesNotContain("Button ExitDemoButton", screens[4]);
+            Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[8]);
+        }
+
+        // Forgot password: the challenge question (a wrong answer once), the PIN sent, a new password that logs in.
+        [Fact]
+        public void ForgotPasswordRecoversWithTheQuestionAndPinAndLogsIn()
+        {
+            var screens = fixture.Run("tap ForgotPasswordButton", "wait", "type UsernameEntry rhale", "tap BeginButton", "wait",
+                "type AnswerEntry Roosevelt", "tap QuestionNextButton", "wait", "type AnswerEntry Lincoln Elementary", "tap QuestionNextButton", "wait",
+                "type PinEntry 771203", "tap VerifyPinButton", "wait",
+                "type NewPasswordEntry Recovered#61", "type NewPasswordConfirmationEntry Recovered#61", "tap ChangePasswordButton", "wait");
+
+            Assert.Contains("QuestionLabel: What was the name of your first school?", screens[5]);
+            Assert.Contains("QuestionLabel: What was the name of your first school?", screens[8]);
+            Assert.Contains("AnswerEntry: \"\"", screens[8]);
+            Assert.Contains("PinSentToLabel: r****@riverside-motors.example", screens[11]);
+            Assert.Contains("NewPasswordEntry", screens[14]);
+            Assert.Contains("SalesPersonLabel: Robin Hale", screens[18]);
+        }
+
+        // An expired password signs in to Home, which asks for a new one (a too-short one once); the new one logs in.
+        [Fact]
+        public void AnExpiredPasswordIsChangedOnHomeAndTheNewOneLogsIn()
+        {
+            var screens = fixture.Run(Login("lchen", "Expired#3").Concat(new[]
+            {
+                "type CurrentPasswordEntry Expired#3", "type NewPasswordEntry Short#1", "type ReNewPasswordEntry Short#1", "tap SubmitButton",
+                "type NewPasswordEntry Renewed#33", "type ReNewPasswordEntry Renewed#33", "tap SubmitButton", "wait", "menu", "tap LOGOUT", "wait",
+            }).Concat(Login("lchen", "Renewed#33")).ToArray());
+
+            Assert.Contains("Popup Page ChangePasswordPopupPage", screens[4]);
+            Assert.Contains("PasswordErrorLabel: The Password must be 8 to 32 characters in length.", screens[8]);
+            Assert.DoesNotContain("ChangePasswordPopupPage", screens[12]);
+            Assert.Contains("Page LoginPage", screens[15]);
+            Assert.Contains("SalesPersonLabel: Lee Chen", screens[19]);
+            Assert.DoesNotContain("ChangePasswordPopupPage", screens[19]);
+        }
+
+        // Home shows My Day (a premium company) and, behind its button, the organizer with its filters.
+        [Fact]
+        public void HomeShowsMyDayAndTheOrganizerWithItsFilters()
+        {
+            var screens = fixture.Run(ServerFixture.Salesperson.Concat(new[] { "tap OrganizerButton", "wait", "tap OrganizerPhoneButton", "tap OrganizerAppointmentsButton" }).ToArray());
+
+            Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Delivery Appointment", screens[4]);
+            Assert.DoesNotContain("OrganizerListView", screens[4]);
+            Assert.Contains("ListView OrganizerListView" + Environment.NewLine + "    - Delivery Appointment Sales", screens[6]);
+            Assert.DoesNotContain("Delivery Appointment", screens[7]);
+            Assert.Contains("    - Delivery Appointment Sales", screens[8]);
+        }
+    }
+}
