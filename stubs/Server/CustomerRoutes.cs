@@ -58,10 +58,11 @@ namespace RalvaRio.Server
                         ["Company"] = Store.Text(store.All("companies").FirstOrDefault(company => Store.Number(company, "Id") == Store.Number(deal, "CompanyId")), "Name"),
                     }).ToArray())));
 
-            // Deals: GET ?customerId[&Id], PUT, POST, as stored.
-            Program.MapRecords(api, store, "Opportunities", "opportunities", "DateIn");
+            // Deals: GET ?customerId[&Id] (the customer's current deal, one object), PUT, POST, as stored.
+            Program.MapRecords(api, store, "Opportunities", "opportunities", "DateIn", single: true);
 
-            // Deals that came in over the query's dates, with their customer's name.
+            // Deals that came in over the query's dates, as the app's Prospects (PersonId: the
+            // customer; nliColorId: the deal's status), with their customer's name.
             api.MapGet("Prospects", (HttpContext context) =>
             {
                 Session session = context.Session();
@@ -71,6 +72,8 @@ namespace RalvaRio.Server
                     .Select(deal =>
                     {
                         JsonObject prospect = Store.Copy(deal);
+                        prospect["PersonId"] = Store.Number(deal, "CustomerId");
+                        prospect["nliColorId"] = Store.Number(deal, "StatusId");
                         prospect["CustomerName"] = HomeRoutes.CustomerName(store, Store.Number(deal, "CustomerId"));
                         prospect["Salesperson"] = HomeRoutes.EmployeeName(store, Store.Number(deal, "PrimarySalespersonId"));
                         return (JsonNode)prospect;
@@ -87,7 +90,7 @@ namespace RalvaRio.Server
         {
             string first = Store.Text(customer, "FirstName") ?? "", last = Store.Text(customer, "LastName") ?? "";
             if (string.Equals(string.Join(" ", words), first + " " + last, StringComparison.OrdinalIgnoreCase)) return 100;
-            string phones = string.Concat((Store.Field(customer, "Phones") as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(phone => Digits(Store.Text(phone, "Number")) + " "));
+            string phones = string.Concat((Store.Field(customer, "Phones") as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(phone => Digits(Store.Text(phone, "PhoneNumber")) + " "));
             string emails = string.Concat((Store.Field(customer, "EmailAddresses") as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(email => Store.Text(email, "Email") + " "));
             int matched = words.Count(word =>
                 first.StartsWith(word, StringComparison.OrdinalIgnoreCase) || last.StartsWith(word, StringComparison.OrdinalIgnoreCase)
@@ -101,7 +104,7 @@ namespace RalvaRio.Server
             return new string((text ?? "").Where(char.IsDigit).ToArray());
         }
 
-        /// <summary>The app's TrimmedCustomer: the customer with his latest deal's status.</summary>
+        /// <summary>The app's TrimmedCustomer: the customer with his latest deal's status and the match as text ("100%").</summary>
         static JsonObject Trimmed(Store store, JsonObject customer, int percentage)
         {
             long id = Store.IdOf(customer);
@@ -117,14 +120,14 @@ namespace RalvaRio.Server
                 ["FirstName"] = Store.Text(customer, "FirstName"),
                 ["LastName"] = Store.Text(customer, "LastName"),
                 ["FullName"] = Store.Text(customer, "FirstName") + " " + Store.Text(customer, "LastName"),
-                ["PrimaryPhone"] = Store.Text(phone, "Number"),
+                ["PrimaryPhone"] = Store.Text(phone, "FullNumber"),
                 ["PrimaryEmail"] = Store.Text(email, "Email"),
                 ["City"] = Store.Text(address, "City"),
                 ["State"] = Store.Text(address, "State"),
                 ["OpportunityId"] = deal == null ? null : Store.IdOf(deal),
                 ["OpportunityStatusId"] = deal == null ? null : Store.Number(deal, "StatusId"),
                 ["OpportunityStatus"] = Store.Text(deal, "Status"),
-                ["MatchPercentage"] = percentage,
+                ["MatchPercentage"] = percentage + "%",
             };
         }
     }

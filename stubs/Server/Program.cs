@@ -74,18 +74,24 @@ namespace RalvaRio.Server
 
         /// <summary>
         /// The plain paths of one kind of record: GET path (the session company's records, kept
-        /// when they match the query's parameters and, with a date field, its dates), GET
+        /// when they match the query's parameters and, with a date field, its dates; with single,
+        /// the newest of them as one object, a parameter of 0 standing for none), GET
         /// path/{id}, POST path (stored under a new id), PUT path (saved), DELETE path/{id}.
         /// </summary>
-        public static void MapRecords(RouteGroupBuilder api, Store store, string path, string collection, string dateField = null)
+        public static void MapRecords(RouteGroupBuilder api, Store store, string path, string collection, string dateField = null, bool single = false)
         {
             api.MapGet(path, (HttpContext context) =>
             {
-                IEnumerable<JsonObject> records = Store.Matching(store.All(collection).Where(context.Session().Sees), context.Request.Query, "startDate", "endDate", "start", "end", "SearchDate", "lastEditDate");
+                string[] unset = single ? context.Request.Query.Where(parameter => parameter.Value == "0").Select(parameter => parameter.Key).ToArray() : new string[0];
+                IEnumerable<JsonObject> records = Store.Matching(store.All(collection).Where(context.Session().Sees), context.Request.Query, unset.Concat(new[] { "startDate", "endDate", "start", "end", "SearchDate", "lastEditDate" }).ToArray());
                 if (dateField != null && DateParameters.Any(name => context.Request.Query.ContainsKey(name)))
                 {
                     (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
                     records = Store.Between(records, dateField, start, end);
+                }
+                if (single)
+                {
+                    return Json(records.OrderByDescending(Store.IdOf).FirstOrDefault() is JsonObject newest ? Store.Copy(newest) : null);
                 }
                 return Json(new JsonArray(records.Select(record => (JsonNode)Store.Copy(record)).ToArray()));
             });
