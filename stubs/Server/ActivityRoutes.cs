@@ -18,25 +18,45 @@ namespace RalvaRio.Server
             // GET ?opportunityId&desklogVisitId, GET /{id}, POST (a new activity or note), PUT (completed).
             Program.MapRecords(api, store, "Activities", "activities", "DueDate");
 
-            // The customer's done activities, newest first.
+            // The customer's activities as the app's ActivityHistory: the open ones "Scheduled"
+            // (soonest first), then the done ones "Completed" (newest first), with their deal.
             api.MapGet("ActivityHistory", (HttpContext context, long customerId) =>
-                Program.Json(new JsonArray(store.All("activities").Where(context.Session().Sees)
-                    .Where(activity => Store.Number(activity, "CustomerId") == customerId && Store.Date(activity, "CompletedDate") != null)
-                    .OrderByDescending(activity => Store.Date(activity, "CompletedDate"))
-                    .Select(activity => (JsonNode)new JsonObject
+            {
+                List<JsonObject> activities = store.All("activities").Where(context.Session().Sees)
+                    .Where(activity => Store.Number(activity, "CustomerId") == customerId).ToList();
+                IEnumerable<JsonObject> ordered = activities.Where(activity => Store.Date(activity, "CompletedDate") == null).OrderBy(activity => Store.Date(activity, "DueDate"))
+                    .Concat(activities.Where(activity => Store.Date(activity, "CompletedDate") != null).OrderByDescending(activity => Store.Date(activity, "CompletedDate")));
+                return Program.Json(new JsonArray(ordered.Select((activity, order) =>
+                {
+                    JsonObject deal = store.Find("opportunities", Store.Number(activity, "OpportunityId"));
+                    DateTime? completed = Store.Date(activity, "CompletedDate");
+                    return (JsonNode)new JsonObject
                     {
                         ["id"] = Store.IdOf(activity),
+                        ["Order"] = order,
+                        ["Category"] = completed == null ? "Scheduled" : "Completed",
                         ["Name"] = Store.Text(activity, "Name"),
-                        ["Category"] = Store.Text(activity, "TypeName"),
                         ["TaskTypeID"] = Store.Number(activity, "Type"),
-                        ["DueDate"] = Store.Field(activity, "DueDate")?.DeepClone(),
-                        ["CompletedDate"] = Store.Field(activity, "CompletedDate")?.DeepClone(),
+                        ["DueDate"] = Store.Stamp(Store.Date(activity, "DueDate")),
+                        ["DueDateFormatted"] = Formatted(Store.Date(activity, "DueDate")),
+                        ["CompletedDate"] = Store.Stamp(completed ?? DateTime.MinValue),
+                        ["CompletedDateFormatted"] = Formatted(completed),
+                        ["ClosedDate"] = Store.Stamp(completed ?? DateTime.MinValue),
                         ["AssignedToId"] = Store.Number(activity, "CurrentOwnerId"),
                         ["AssignedTo"] = HomeRoutes.EmployeeName(store, Store.Number(activity, "CurrentOwnerId")),
                         ["CompletedBy"] = HomeRoutes.EmployeeName(store, Store.Number(activity, "CompletedById")),
                         ["Comment"] = Store.Text(activity, "UserComments"),
                         ["OpptyId"] = Store.Number(activity, "OpportunityId"),
-                    }).ToArray())));
+                        ["OpptyDateIn"] = Store.Stamp(Store.Date(deal, "DateIn") ?? DateTime.MinValue),
+                        ["OpptyDateInFormatted"] = Formatted(Store.Date(deal, "DateIn")),
+                        ["OpptyUpType"] = Store.Text(Store.Field(deal, "UpType") as JsonObject, "Name"),
+                        ["OpptySource"] = Store.Text(deal, "SourceName"),
+                        ["OpptyStatus"] = Store.Text(deal, "Status"),
+                        ["OpptySubStatus"] = Store.Text(deal, "SubStatus"),
+                        ["OpptyPrimarySalesperson"] = HomeRoutes.EmployeeName(store, Store.Number(deal, "PrimarySalespersonId")),
+                    };
+                }).ToArray()));
+            });
 
             // GET ?startDate&endDate&statisticType, and by department: DesklogEntries/byDept/{id}?...
             Program.MapRecords(api, store, "DesklogEntries", "desklogentries", "DateIn");
@@ -58,6 +78,11 @@ namespace RalvaRio.Server
 
             Program.MapRecords(api, store, "StatusList", "statuslist");
             Program.MapRecords(api, store, "Workflows", "workflows");
+        }
+
+        static string Formatted(DateTime? date)
+        {
+            return date?.ToString("M/d/yyyy h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         static JsonObject CompanyStatistics(Store store, HttpContext context, long? departmentId)
