@@ -20,11 +20,12 @@ namespace RalvaRio.Server
 
             api.MapGet("Inventory/VIN/{vin}", (HttpContext context, string vin) => Program.Json(ByVin(store, context, vin)));
 
-            // GET ?vin | ?stockNumber | ?vehicleId, GET /{id}.
+            // GET ?vin | ?stockNumber | ?vehicleId, GET /{id}; with none of them, no vehicle.
             api.MapGet("Vehicles", (HttpContext context) =>
             {
                 string vehicleId = context.Request.Query["vehicleId"];
-                JsonObject vehicle = Store.Matching(store.All("vehicles").Where(context.Session().Sees), context.Request.Query, "vehicleId", "companyId", "childCompanyId")
+                bool asked = new[] { "vin", "stockNumber" }.Any(name => !string.IsNullOrEmpty(context.Request.Query[name])) || (!string.IsNullOrEmpty(vehicleId) && vehicleId != "0");
+                JsonObject vehicle = !asked ? null : Store.Matching(store.All("vehicles").Where(context.Session().Sees), context.Request.Query, "vehicleId", "companyId", "childCompanyId")
                     .FirstOrDefault(record => string.IsNullOrEmpty(vehicleId) || vehicleId == "0" || Store.IdOf(record).ToString() == vehicleId);
                 return Program.Json(vehicle == null ? null : Store.Copy(vehicle));
             });
@@ -37,18 +38,18 @@ namespace RalvaRio.Server
             api.MapGet("VehicleMakes", (HttpContext context, int year) =>
                 Program.Json(new JsonArray(store.All("vehicles").Where(vehicle => Store.Number(vehicle, "Year") == year)
                     .GroupBy(vehicle => Store.Number(vehicle, "MakeId")).OrderBy(group => Store.Text(group.First(), "Make"))
-                    .Select(group => (JsonNode)new JsonObject { ["Id"] = group.Key, ["Name"] = Store.Text(group.First(), "Make") }).ToArray())));
+                    .Select(group => (JsonNode)new JsonObject { ["id"] = group.Key, ["Make"] = Store.Text(group.First(), "Make") }).ToArray())));
 
             api.MapGet("VehicleModels", (HttpContext context, int year, long makeID) =>
                 Program.Json(new JsonArray(store.All("vehicles").Where(vehicle => Store.Number(vehicle, "Year") == year && Store.Number(vehicle, "MakeId") == makeID)
-                    .Select(vehicle => Store.Text(vehicle, "Model")).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(model => model)
-                    .Select(model => (JsonNode)new JsonObject { ["Name"] = model }).ToArray())));
+                    .GroupBy(vehicle => Store.Number(vehicle, "ModelId")).OrderBy(group => Store.Text(group.First(), "Model"))
+                    .Select(group => (JsonNode)new JsonObject { ["id"] = group.Key, ["Model"] = Store.Text(group.First(), "Model") }).ToArray())));
         }
 
         static JsonObject ByVin(Store store, HttpContext context, string vin)
         {
             JsonObject vehicle = store.All("vehicles").Where(context.Session().Sees)
-                .FirstOrDefault(record => string.Equals(Store.Text(record, "VIN"), vin, StringComparison.OrdinalIgnoreCase));
+                .FirstOrDefault(record => string.Equals(Store.Text(record, "Vin"), vin, StringComparison.OrdinalIgnoreCase));
             return vehicle == null ? null : Store.Copy(vehicle);
         }
     }
