@@ -58,14 +58,10 @@ namespace RalvaRio.Server
                 }).ToArray()));
             });
 
-            // GET ?startDate&endDate&statisticType, and by department: DesklogEntries/byDept/{id}?...
-            Program.MapRecords(api, store, "DesklogEntries", "desklogentries", "DateIn");
-            api.MapGet("DesklogEntries/byDept/{departmentId:long}", (HttpContext context, long departmentId) =>
-            {
-                (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
-                return Program.Json(new JsonArray(Store.Between(Store.Matching(store.All("desklogentries").Where(context.Session().Sees), context.Request.Query, "startDate", "endDate"), "DateIn", start, end)
-                    .Where(entry => Store.Number(entry, "DepartmentId") == departmentId).Select(entry => (JsonNode)Store.Copy(entry)).ToArray()));
-            });
+            // GET ?startDate&endDate&statisticType: the entries of those days that count for the
+            // statistic (a bit of their StatisticsType), and by department: DesklogEntries/byDept/{id}?...
+            api.MapGet("DesklogEntries", (HttpContext context) => Program.Json(DesklogEntries(store, context, null)));
+            api.MapGet("DesklogEntries/byDept/{departmentId:long}", (HttpContext context, long departmentId) => Program.Json(DesklogEntries(store, context, departmentId)));
 
             // The company's (or one department's) desk log numbers over the query's dates.
             api.MapGet("DesklogStatisticsFull", (HttpContext context) => Program.Json(CompanyStatistics(store, context, null)));
@@ -85,10 +81,19 @@ namespace RalvaRio.Server
             return date?.ToString("M/d/yyyy h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        static JsonArray DesklogEntries(Store store, HttpContext context, long? departmentId)
+        {
+            (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
+            long statistic = long.TryParse(context.Request.Query["statisticType"], out long asked) ? asked : 0;
+            return new JsonArray(Store.Between(store.All("desklogentries").Where(context.Session().Sees), "Entry", start, end)
+                .Where(entry => (departmentId == null || Store.Number(entry, "DepartmentId") == departmentId) && (statistic == 0 || HomeRoutes.Is(entry, statistic)))
+                .OrderBy(entry => Store.Date(entry, "Entry")).Select(entry => (JsonNode)Store.Copy(entry)).ToArray());
+        }
+
         static JsonObject CompanyStatistics(Store store, HttpContext context, long? departmentId)
         {
             (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
-            List<JsonObject> entries = Store.Between(store.All("desklogentries").Where(context.Session().Sees), "DateIn", start, end)
+            List<JsonObject> entries = Store.Between(store.All("desklogentries").Where(context.Session().Sees), "Entry", start, end)
                 .Where(entry => departmentId == null || Store.Number(entry, "DepartmentId") == departmentId).ToList();
             return HomeRoutes.Statistics(entries, start, end);
         }

@@ -159,14 +159,15 @@ namespace RalvaRio.Server
                     .ToArray()));
             });
 
-            // Manager override: another employee's credentials, answered with that employee's roles.
+            // Manager override: another employee's credentials, answered with that employee's roles;
+            // credentials that match no user are answered with no one (id 0, no roles).
             api.MapPost("User", async (HttpContext context) =>
             {
                 JsonObject body = await Program.Body(context.Request) ?? new JsonObject();
                 JsonObject login = store.All("users").FirstOrDefault(user => string.Equals(Store.Text(user, "UserName"), Store.Text(body, "Name"), StringComparison.OrdinalIgnoreCase)
                     && Store.Text(user, "Password") == Store.Text(body, "Password") && Store.Flag(user, "IsActive"));
                 JsonObject employee = login == null ? null : store.Find("employees", Store.Number(login, "EmployeeId"));
-                return employee == null ? Results.Unauthorized() : Program.Json(RolesOf(store, employee, null));
+                return Program.Json(employee == null ? new JsonObject { ["id"] = 0, ["Roles"] = new JsonArray(), ["Departments"] = new JsonArray() } : RolesOf(store, employee, null));
             });
 
             api.MapGet("ChangePassword/GetPasswordCriteria", () => Program.Json(store.All("passwordcriteria").FirstOrDefault()?.DeepClone()));

@@ -59,9 +59,12 @@ namespace RalvaRio.Server
             {
                 Session session = context.Session();
                 (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
-                List<JsonObject> entries = Store.Between(store.All("desklogentries").Where(session.Sees), "DateIn", start, end)
+                List<JsonObject> entries = Store.Between(store.All("desklogentries").Where(session.Sees), "Entry", start, end)
                     .Where(entry => Store.Number(entry, "SalespersonId") == session.CurrentUserId).ToList();
-                return Program.Json(Statistics(entries, start, end));
+                JsonObject statistics = Statistics(entries, start, end);
+                statistics["Appointments"] = Store.Between(store.All("activities").Where(session.Sees), "DueDate", start, end)
+                    .Count(activity => Store.Number(activity, "CurrentOwnerId") == session.CurrentUserId && IsAppointment(activity));
+                return Program.Json(statistics);
             });
 
             api.MapGet("MyDayAppointments", (HttpContext context) =>
@@ -76,9 +79,9 @@ namespace RalvaRio.Server
                     ["ID"] = Store.Number(activity, "CustomerId"),
                     ["ActivityId"] = Store.IdOf(activity),
                     ["OpportunityId"] = Store.Number(activity, "OpportunityId"),
-                    ["CustomerName"] = CustomerName(store, Store.Number(activity, "CustomerId")),
-                    ["Name"] = Store.Text(activity, "Name"),
-                    ["AppointmentDate"] = Store.Field(activity, "DueDate")?.DeepClone(),
+                    ["Name"] = CustomerName(store, Store.Number(activity, "CustomerId")),
+                    ["ActivityName"] = Store.Text(activity, "Name"),
+                    ["DueDate"] = Store.Field(activity, "DueDate")?.DeepClone(),
                     ["Comment"] = Store.Text(activity, "UserComments"),
                 }).ToArray()));
             });
@@ -87,16 +90,16 @@ namespace RalvaRio.Server
             api.MapGet("MyDayShowroom", (HttpContext context) =>
             {
                 Session session = context.Session();
-                IEnumerable<JsonObject> visits = Store.Between(store.All("desklogentries").Where(session.Sees), "DateIn", DateTime.Today, DateTime.Today)
+                IEnumerable<JsonObject> visits = Store.Between(store.All("desklogentries").Where(session.Sees), "Entry", DateTime.Today, DateTime.Today)
                     .Where(entry => Store.Text(entry, "Source") == "Showroom" && !Store.Flag(entry, "LeftShowroom"))
-                    .OrderBy(entry => Store.Date(entry, "DateIn"));
+                    .OrderBy(entry => Store.Date(entry, "Entry"));
                 return Program.Json(new JsonArray(visits.Select(entry => (JsonNode)new JsonObject
                 {
                     ["ID"] = Store.Number(entry, "CustomerId"),
                     ["DesklogVisitId"] = Store.IdOf(entry),
-                    ["CustomerName"] = CustomerName(store, Store.Number(entry, "CustomerId")),
+                    ["Name"] = CustomerName(store, Store.Number(entry, "CustomerId")),
                     ["Salesperson"] = EmployeeName(store, Store.Number(entry, "SalespersonId")),
-                    ["DateIn"] = Store.Field(entry, "DateIn")?.DeepClone(),
+                    ["Entry"] = Store.Field(entry, "Entry")?.DeepClone(),
                     ["Comments"] = Store.Text(entry, "Comments"),
                 }).ToArray()));
             });
@@ -158,29 +161,55 @@ namespace RalvaRio.Server
             return person;
         }
 
-        /// <summary>Counts of desk log entries by source and outcome, as DesklogStatisticsFull names them.</summary>
+        /// <summary>
+        /// Counts of desk log entries by the app's statistic bits (an entry's StatisticsType holds
+        /// each kind it counts for, as DeskLogEntryPageModel names them), as DesklogStatisticsFull
+        /// and DesklogStatistics name them.
+        /// </summary>
         public static JsonObject Statistics(List<JsonObject> entries, DateTime? start, DateTime? end)
         {
-            int Count(Func<JsonObject, bool> which) => entries.Count(which);
-            bool Sold(JsonObject entry) => Store.Flag(entry, "Sold");
-            bool New(JsonObject entry) => Store.Flag(entry, "IsNew");
-            bool From(JsonObject entry, string source) => Store.Text(entry, "Source") == source;
+            int Count(long bits) => entries.Count(entry => Is(entry, bits));
+            decimal Sum(string field) => entries.Where(entry => Is(entry, 1)).Sum(entry => decimal.TryParse(Store.Text(entry, field), out decimal value) ? value : 0);
             return new JsonObject
             {
                 ["StartDate"] = Store.Stamp(start),
                 ["EndDate"] = Store.Stamp(end),
-                ["Total"] = entries.Count,
-                ["Sold"] = Count(Sold),
-                ["SoldNew"] = Count(entry => Sold(entry) && New(entry)),
-                ["SoldUsed"] = Count(entry => Sold(entry) && !New(entry)),
-                ["SoldTotal"] = Count(Sold),
-                ["Showroom"] = Count(entry => From(entry, "Showroom")),
-                ["ShowroomSold"] = Count(entry => From(entry, "Showroom") && Sold(entry)),
-                ["Internet"] = Count(entry => From(entry, "Internet")),
-                ["InternetSold"] = Count(entry => From(entry, "Internet") && Sold(entry)),
-                ["Phone"] = Count(entry => From(entry, "Phone")),
-                ["PhoneSold"] = Count(entry => From(entry, "Phone") && Sold(entry)),
+                ["Ups"] = Count(8 | 512 | 2048 | 8192),
+                ["Sold"] = Count(1),
+                ["SoldNew"] = Count(2),
+                ["SoldUsed"] = Count(4),
+                ["SoldTotal"] = Count(1),
+                ["Showroom"] = Count(8),
+                ["ShowroomSold"] = Count(16),
+                ["ShowroomSoldNew"] = Count(134217728),
+                ["ShowroomSoldUsed"] = Count(268435456),
+                ["Internet"] = Count(512),
+                ["InternetSold"] = Count(1024),
+                ["InternetSoldNew"] = Count(536870912),
+                ["InternetSoldUsed"] = Count(1073741824),
+                ["Phone"] = Count(2048),
+                ["PhoneSold"] = Count(4096),
+                ["PhoneSoldNew"] = Count(2147483648),
+                ["PhoneSoldUsed"] = Count(4294967296),
+                ["LeadLink"] = Count(8192),
+                ["LeadLinkSold"] = Count(16384),
+                ["CampaignSoldNew"] = Count(8589934592),
+                ["CampaignSoldUsed"] = Count(17179869184),
+                ["BeBack"] = Count(32768),
+                ["WriteUp"] = Count(262144),
+                ["Demo"] = Count(524288),
+                ["Appraisal"] = Count(1048576),
+                ["TurnedOver"] = Count(2097152),
+                ["OverMinutes"] = Count(4194304),
+                ["FrontGP"] = Sum("FrontGross"),
+                ["TotalGP"] = Sum("FrontGross") + Sum("BackGross"),
             };
+        }
+
+        /// <summary>Whether the entry counts for any of the statistic bits.</summary>
+        public static bool Is(JsonObject entry, long bits)
+        {
+            return (Store.Number(entry, "StatisticsType") & bits) != 0;
         }
     }
 }

@@ -209,13 +209,14 @@ namespace RalvaRio.Server
             return start == null && end == null ? (DateTime.Today, DateTime.Today) : (start, end);
         }
 
-        /// <summary>Keeps the records whose date field lies in [start, end] (whole days when only dates are given).</summary>
+        /// <summary>
+        /// Keeps the records whose date field lies in the days from start to end, whole days as
+        /// the app's date pickers mean them (Today sends start = end = now).
+        /// </summary>
         public static IEnumerable<JsonObject> Between(IEnumerable<JsonObject> records, string dateField, DateTime? start, DateTime? end)
         {
-            if (end != null && end.Value.TimeOfDay == TimeSpan.Zero)
-            {
-                end = end.Value.AddDays(1).AddTicks(-1);
-            }
+            start = start?.Date;
+            end = end?.Date.AddDays(1).AddTicks(-1);
             return records.Where(record =>
             {
                 DateTime? date = Date(record, dateField);
