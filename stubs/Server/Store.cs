@@ -66,7 +66,10 @@ namespace RalvaRio.Server
             }
         }
 
-        /// <summary>Replaces the record of the same id, or adds it when its id is new or unset.</summary>
+        /// <summary>
+        /// Replaces the record of the same id, keeping the stored fields that the app's copy does
+        /// not carry (its model lacks them: a deal's DateIn); adds it when its id is new or unset.
+        /// </summary>
         public JsonObject Save(string collection, JsonObject record)
         {
             lock (Gate)
@@ -77,6 +80,13 @@ namespace RalvaRio.Server
                 if (index < 0)
                 {
                     return Add(collection, record);
+                }
+                foreach (KeyValuePair<string, JsonNode> stored in records[index].AsObject().ToList())
+                {
+                    if (!Has(record, stored.Key))
+                    {
+                        record[stored.Key] = stored.Value?.DeepClone();
+                    }
                 }
                 records[index] = record;
                 return record;
