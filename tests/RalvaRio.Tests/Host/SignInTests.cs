@@ -79,17 +79,26 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("ChangePasswordPopupPage", screens[19]);
         }
 
-        // Home shows My Day (a premium company) and, behind its button, the organizer with its filters.
+        // Home shows My Day (a premium company) and, behind its button, the organizer: each filter shows its
+        // activities, an organizer item opens Complete Activity, an appointment its customer's journey.
         [Fact]
         public void HomeShowsMyDayAndTheOrganizerWithItsFilters()
         {
-            var screens = fixture.Run(ServerFixture.Salesperson.Concat(new[] { "tap OrganizerButton", "wait", "tap OrganizerPhoneButton", "tap OrganizerAppointmentsButton" }).ToArray());
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "tap OrganizerButton", "wait", "tap OrganizerTextButton", "tap OrganizerAppointmentsButton", "tap OrganizerPhoneButton", "tap OrganizerEmailButton",
+                "tap OrganizerAllButton", "tap Phone Call", "wait", "back", "tap MyDayButton", "tap Alex Becker", "wait",
+            }).ToArray());
 
-            Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Delivery Appointment", screens[4]);
+            Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Alex Becker", screens[4]);
             Assert.DoesNotContain("OrganizerListView", screens[4]);
-            Assert.Contains("ListView OrganizerListView" + Environment.NewLine + "    - Delivery Appointment Sales", screens[6]);
-            Assert.DoesNotContain("Delivery Appointment", screens[7]);
-            Assert.Contains("    - Delivery Appointment Sales", screens[8]);
+            Assert.Contains("    - Text Message Sales" + Environment.NewLine + "  Button", screens[7]);
+            Assert.Contains("    - Sales Appointment Sales" + Environment.NewLine + "  Button", screens[8]);
+            Assert.Contains("    - Phone Call Sales" + Environment.NewLine + "  Button", screens[9]);
+            Assert.Contains("    - Send Email Sales" + Environment.NewLine + "  Button", screens[10]);
+            Assert.Equal(4, screens[11].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
+            Assert.Contains("Page CompleteActivityPage", screens[13]);
+            Assert.Contains("Page CustomerJourneyPage", screens[17]);
         }
     }
 }
