@@ -51,7 +51,7 @@ namespace RalvaRio.Server
         }
 
         /// <summary>
-        /// Lets through what needs no session (signing in, the heartbeat, password recovery) and
+        /// Lets through what needs no session (signing in, the heartbeat, password recovery, single sign-on) and
         /// requests with an open session's cookie, which it hands on in the request's items.
         /// </summary>
         public bool Admit(HttpContext context)
@@ -69,7 +69,8 @@ namespace RalvaRio.Server
             }
             return (resource.Equals("Auth", StringComparison.OrdinalIgnoreCase) && HttpMethods.IsPost(context.Request.Method))
                 || resource.Equals("Heartbeat", StringComparison.OrdinalIgnoreCase)
-                || resource.StartsWith("SecuritySettings/PasswordRecovery", StringComparison.OrdinalIgnoreCase);
+                || resource.StartsWith("SecuritySettings/PasswordRecovery", StringComparison.OrdinalIgnoreCase)
+                || resource.StartsWith("auth/sso/", StringComparison.OrdinalIgnoreCase);
         }
     }
 

@@ -1,12 +1,14 @@
-// Stands for the CRM server's sign-in services beside POST Auth: password recovery (the user's
-// challenge question, a PIN sent to the user's e-mail, a new password), from
-// data/passwordrecovery.json and users.json. The PIN is the one that the recovery record holds:
-// the stand-in sends nothing. And for the OnPoint service on the CRM's web host: the up-queue
-// (/rt/crmsignalr/api/norsalinonpoint/, the employees' QueuePosition) and its SignalR hub
-// (/rt/crmsignalr/signalr/signalr, OnPointHub), in the ASP.NET SignalR 2 protocol that the app's client
-// speaks, as far as the app uses it: negotiate, connect (server-sent events or long polling),
-// start, send (Activate joins the caller's group, notifyClients sends updateView to the others
-// in it), poll, abort.
+// Stands for the CRM server's sign-in services beside POST Auth:
+// - password recovery (the user's challenge question, a PIN sent to the user's e-mail, a new
+//   password), from data/passwordrecovery.json and users.json; the PIN is the one that the
+//   recovery record holds: the stand-in sends nothing;
+// - single sign-on (auth/sso/...): a tenant's sign-in service signs its user (users.json's
+//   SSOTenant) in at once with a new token that POST Auth accepts, and its sign-out ends it;
+// - the OnPoint service on the CRM's web host: the up-queue (/rt/crmsignalr/api/norsalinonpoint/,
+//   the employees' QueuePosition) and its SignalR hub (/rt/crmsignalr/signalr/signalr, OnPointHub)
+//   in the ASP.NET SignalR 2 protocol that the app's client speaks, as far as the app uses it:
+//   negotiate, connect (server-sent events or long polling), start, send (Activate joins the
+//   caller's group, notifyClients sends updateView to the others in it), poll, abort.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -36,6 +38,39 @@ namespace RalvaRio.Server
         public static void Map(WebApplication app, RouteGroupBuilder api, Store store)
         {
             MapOnPoint(app, store);
+
+            // Single sign-on, as the tenant's sign-in service answers it: the tenant's user is signed in at once
+            // with a new token, and the CRM's result page hands it to the app's callback address.
+            api.MapGet("auth/sso/login/{tenant}", (HttpContext context, string tenant) =>
+            {
+                JsonObject login = store.All("users").FirstOrDefault(user => string.Equals(Store.Text(user, "SSOTenant"), tenant, StringComparison.OrdinalIgnoreCase) && Store.Flag(user, "IsActive"));
+                string returnUrl = context.Request.Query["returnUrl"].ToString();
+                if (login == null || string.IsNullOrEmpty(returnUrl)) return Results.NotFound();
+                string token = Guid.NewGuid().ToString("N");
+                lock (store.Gate)
+                {
+                    login["SSOAuthToken"] = token;
+                }
+                return Results.Redirect(returnUrl + (returnUrl.Contains('?') ? "&" : "?") + "authtoken=" + token);
+            });
+
+            // The CRM's result page: auth/sso/result/{app's scheme}/{platform} sends the token on to the app.
+            api.MapGet("auth/sso/result/{scheme}/{platform}", (HttpContext context, string scheme) =>
+                Results.Redirect($"{scheme}://sso?authtoken={Uri.EscapeDataString(context.Request.Query["authtoken"].ToString())}"));
+
+            // Signing out of the tenant ends its token, then returns to the address given.
+            api.MapGet("auth/sso/logout/{tenant}", (HttpContext context, string tenant) =>
+            {
+                lock (store.Gate)
+                {
+                    foreach (JsonObject login in store.All("users").Where(user => string.Equals(Store.Text(user, "SSOTenant"), tenant, StringComparison.OrdinalIgnoreCase)))
+                    {
+                        login["SSOAuthToken"] = null;
+                    }
+                }
+                string returnUrl = context.Request.Query["returnUrl"].ToString();
+                return string.IsNullOrEmpty(returnUrl) ? Results.Ok() : Results.Redirect(returnUrl);
+            });
 
             // Challenge token -> recovery under way.
             ConcurrentDictionary<string, Recovery> recoveries = new ConcurrentDictionary<string, Recovery>();
