@@ -12,9 +12,9 @@ namespace RalvaRio.Core.Models
             SingleSignOnSuccessful,
             SingleSignOnUnsuccessful,
             SingleSignOnCancelled,
-            Authorized,
-            AuthorizationFailed,
-            BiometricsNotSupported,
+            Authorized = SingleSignOnSuccessful,
+            AuthorizationFailed = SingleSignOnUnsuccessful,
+            BiometricsNotSupported = SingleSignOnCancelled,
             LogoutSuccessful
         }
 

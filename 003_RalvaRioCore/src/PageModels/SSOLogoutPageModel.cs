@@ -54,8 +54,8 @@ namespace RalvaRio.Core.PageModels
 
         private void GeneratePageSource()
         {
-            // The return address is fixed here, not taken from the client's base URL.
-            this.PageSource = SSOTenant.LogoutUrl(this.companyName, "?returnUrl=https://mobile.showroom-portal.example/alnovia/api/Auth&mobile=true");
+            // The return address is the client's Auth endpoint, where SSOLogoutPage finishes.
+            this.PageSource = SSOTenant.LogoutUrl(this.companyName, $"?returnUrl={ClientService.DefaultBaseUrl}Auth&mobile=true");
         }
 
         /// <summary>

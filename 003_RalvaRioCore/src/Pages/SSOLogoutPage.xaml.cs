@@ -24,9 +24,10 @@ namespace RalvaRio.Core.Pages
 
         void WebOnEndNavigating(object sender, RalvaRio.Controls.CookieNavigatedEventArgs e)
         {
-            // Logout finishes only when navigation lands exactly on one of the two Auth endpoints,
-            // or on any URL starting with the sign-out prefix (matched ignoring case).
+            // Logout finishes only when navigation lands exactly on one of the Auth endpoints (the
+            // client's own among them), or on any URL starting with the sign-out prefix (matched ignoring case).
             if (
+                (e.Url == pageModel.ClientService.DefaultBaseUrl + "Auth") ||
                 (e.Url == "https://qa-mobile.crm-vendor.example/alnovia/api/Auth") ||
                 (e.Url == "https://mobile.crm-vendor.example/alnovia/api/Auth") ||
                 (e.Url.StartsWith("https://corp.sts.automaker.example/adfs/ls/?wa=wsignout", StringComparison.OrdinalIgnoreCase))
