@@ -67,7 +67,6 @@ namespace RalvaRio.Tests.Host
 
             Assert.Contains("Page HomePage", screens[4]);
             Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[4]);
-            Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d"), screens[4]);
             Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - ", screens[4]);
             Assert.Contains("Label: LOGOUT (tappable)", screens[5]);
             Assert.Contains("Page LoginPage", screens[7]);

@@ -92,6 +92,7 @@ namespace RalvaRio.Tests.Host
 
             Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Alex Becker", screens[4]);
             Assert.DoesNotContain("OrganizerListView", screens[4]);
+            Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d"), screens[6]);
             Assert.Contains("    - Text Message Sales" + Environment.NewLine + "  Button", screens[7]);
             Assert.Contains("    - Sales Appointment Sales" + Environment.NewLine + "  Button", screens[8]);
             Assert.Contains("    - Phone Call Sales" + Environment.NewLine + "  Button", screens[9]);
@@ -99,6 +100,45 @@ namespace RalvaRio.Tests.Host
             Assert.Equal(4, screens[11].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
             Assert.Contains("Page CompleteActivityPage", screens[13]);
             Assert.Contains("Page CustomerJourneyPage", screens[17]);
+        }
+
+        // The side menu shows dmorgan's 15 items and each opens its page; LOGOUT returns to login, where back asks to exit.
+        [Fact]
+        public void TheMenuOpensEachPageAndLogoutReturnsToLogin()
+        {
+            var pages = new[]
+            {
+                ("HOME", "HomePage"), ("PROSPECTS", "ProspectsPage"), ("SEARCH CUSTOMERS", "SearchCustomerPage"), ("RECENTLY ACTIONED", "RecentlyActionedCustomerPage"),
+                ("INTERNET LEADS", "InternetLeadsPage"), ("REPORTS", "ReportsPage"), ("DESKLOG STATISTICS", "DeskLogStatsPage"), ("MANAGER DASHBOARD", "DesklogStatisticsNYPage"),
+                ("SERVICE EQUITY", "ServiceEquityPage"), ("APPRAISAL LOG", "AppraisalLogPage"), ("INVENTORY", "InventoryPage"), ("VEHICLE COMPARISON", "VehicleComparisonPage"),
+                ("TEXTING", "TextingPage"), ("EMAIL", "EmailPage"),
+            };
+            var screens = fixture.Run(ServerFixture.Manager.Concat(pages.SelectMany(page => new[] { "menu", "tap " + page.Item1 }))
+                .Concat(new[] { "menu", "tap LOGOUT", "wait", "back" }).ToArray());
+
+            Assert.Equal(15, screens[5].Split(Environment.NewLine).Count(line => line.EndsWith(" (tappable)") && line.StartsWith("  Label: ")));
+            for (var index = 0; index < pages.Length; index++)
+            {
+                Assert.Contains("Page " + pages[index].Item2 + ":", screens[6 + 2 * index]);
+            }
+            Assert.Contains("Page LoginPage", screens[6 + 2 * pages.Length + 1]);
+            Assert.Contains("Alert: Exit Application", screens[6 + 2 * pages.Length + 2]);
+        }
+
+        // Joining the OnPoint queue gives the salesperson his position; when another user leaves the queue, his
+        // notifyClients reaches the first through OnPointHub's updateView and the first's position moves up.
+        [Fact]
+        public void JoiningTheQueueGivesAPositionThatAnotherUsersChangeUpdates()
+        {
+            string[] manager = null;
+            var screens = StartTests.RunDevice($"--api http://127.0.0.1:{fixture.Port}/alnovia/api/", null,
+                () => manager = fixture.Run(ServerFixture.Manager.Concat(new[] { "wait", "toggle QueuePositionSwitch", "wait" }).ToArray()),
+                ServerFixture.Salesperson.Concat(new[] { "wait", "toggle QueuePositionSwitch", "wait", null, "wait" }).ToArray()).Split("> ");
+
+            Assert.Contains("QueuePositionLabel: NOT AVAILABLE", screens[5]);
+            Assert.Contains("QueuePositionLabel: 3", screens[7]);
+            Assert.Contains("QueuePositionLabel: NOT AVAILABLE", manager[7]);
+            Assert.Contains("QueuePositionLabel: 2", screens[9]);
         }
     }
 }

@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using RalvaRio.Core.Services;
 using RalvaRio.Tests.Util;
 using RalvaRio.Util.Models;
+using RalvaRio.Util.Models.Logging;
 using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
@@ -108,6 +109,28 @@ namespace RalvaRio.Tests.Core.Services
             await Serve(clientService).LoginAsync("sam", "secret", rememberPassword: true);
             Assert.True((await clientService.ReauthorizeUserAsync()).IsAuthorized);
             Assert.Equal(2, server.Posts);
+        }
+
+        [Fact]
+        public async Task Only_an_authorized_login_is_announced_as_successful()
+        {
+            var clientService = Create();
+            var events = new List<AppEventMessage.EventTypes>();
+            MessagingCenter.Subscribe<AppEventMessage>(this, "AppEvent", message => events.Add(message.AppEvent));
+            try
+            {
+                server.AuthStatus = AuthStatus.UserLocked;
+                await clientService.LoginAsync("sam", "secret");
+                Assert.DoesNotContain(AppEventMessage.EventTypes.AuthSuccessful, events);
+
+                server.AuthStatus = AuthStatus.Authorized;
+                await Serve(clientService).LoginAsync("sam", "secret");
+                Assert.Contains(AppEventMessage.EventTypes.AuthSuccessful, events);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<AppEventMessage>(this, "AppEvent");
+            }
         }
     }
 }
