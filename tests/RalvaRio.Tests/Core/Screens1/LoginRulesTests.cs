@@ -1,6 +1,9 @@
+using System.Threading.Tasks;
 using FreshMvvm;
+using RalvaRio.Controls;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.PageModels;
+using RalvaRio.Core.Pages;
 using RalvaRio.Tests.Core.Rules;
 using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
@@ -54,6 +57,24 @@ namespace RalvaRio.Tests.Core.Screens1
             {
                 MessagingCenter.Unsubscribe<SSOMessage>(model, nameof(SSOMessage));
             }
+        }
+
+        // The single sign-on logout returns to the client's Auth endpoint, which is where its page finishes (to login).
+        [Fact]
+        public async Task The_sso_logout_returns_where_its_page_finishes()
+        {
+            ScreenServices.Reset();
+            ScreenServices.Handlers["DefaultBaseUrl"] = args => Server;
+            var model = new SSOLogoutPageModel();
+            await model.InitializeData(new SSOMessage { CompanyName = "BraneRen" });
+            var page = new SSOLogoutPage(model);
+            var returnUrl = model.PageSource.Substring(model.PageSource.IndexOf("returnUrl=") + "returnUrl=".Length).Split('&')[0];
+
+            page.FindByName<CookieWebView>("WebView").OnNavigated(new CookieNavigatedEventArgs { Url = returnUrl });
+
+            Assert.StartsWith(Server + "auth/sso/logout/braneren?", model.PageSource);
+            Assert.Equal(Server + "Auth", returnUrl);
+            Assert.Contains("GoToLogin", ScreenServices.Calls);
         }
     }
 }
