@@ -208,6 +208,9 @@ namespace RalvaRio.Platform.Droid
 
         public override void OnBackPressed()
         {
+            // An open popup takes the back press first: Rg.Plugins.Popup closes the one on top.
+            if (Rg.Plugins.Popup.Popup.SendBackPressed())
+                return;
             INavigationService navigation = FreshIOC.Container.Resolve<INavigationService>();
             // Resolve result is checked for null. When it is null, back presses are swallowed and
             // the activity stays open.

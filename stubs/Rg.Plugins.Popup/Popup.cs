@@ -1,5 +1,6 @@
 // Stand-in for Rg.Plugins.Popup: popup pages shown over the app's pages, kept on their own stack,
-// with Appearing and Disappearing sent as they are pushed and popped.
+// with Appearing and Disappearing sent as they are pushed and popped; Android's back button closes
+// the popup on top when the activity hands it on (Popup.SendBackPressed).
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -11,6 +12,24 @@ namespace Rg.Plugins.Popup
     {
         /// <summary>Takes the Android activity; there is nothing to set up here.</summary>
         public static void Init(object context) { }
+
+        /// <summary>
+        /// Android's back button: with a popup open, the popup on top is asked (its
+        /// OnBackButtonPressed) and, unless it keeps itself open, popped; true then. Without one,
+        /// backPressedHandler runs and false is returned.
+        /// </summary>
+        public static bool SendBackPressed(Action backPressedHandler = null)
+        {
+            var popupStack = Services.PopupNavigation.Instance.PopupStack;
+            if (popupStack.Count > 0)
+            {
+                if (!popupStack[popupStack.Count - 1].SendBackButtonPressed())
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => await Services.PopupNavigation.Instance.PopAsync());
+                return true;
+            }
+            backPressedHandler?.Invoke();
+            return false;
+        }
     }
 }
 

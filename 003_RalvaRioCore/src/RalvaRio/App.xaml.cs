@@ -14,6 +14,7 @@ using Microsoft.AppCenter.Crashes;
 using Plugin.Iconize;
 using Plugin.Iconize.Fonts;
 using System;
+using System.Net.Http;
 using System.Reflection;
 using System.Threading.Tasks;
 using Utils = RalvaRio.Util.Helpers.UtilsHelper;
@@ -36,6 +37,8 @@ namespace RalvaRio
 		/// </summary>
 		private static bool checkUserOnResume = false;
 		private FrameworkSettings startupSettings;
+		/// <summary>Set while a 401 logs in again, so the 401s of other requests meanwhile start no second login.</summary>
+		private bool reauthorizing = false;
 
 		private ILoggingService _logger;
 		/// <summary>
@@ -89,6 +92,56 @@ namespace RalvaRio
 					default:
 						break;
 				}
+			});
+
+			// Alerts, handled exceptions and confirmations sent from anywhere are shown over the
+			// current page, once, here.
+			MessagingCenter.Subscribe<AlertMessage>(this, AlertMessage.MessageNames.AlertMessage, ShowAlert);
+			MessagingCenter.Subscribe<AlertMessage>(this, Events.HandledException, ShowAlert);
+			MessagingCenter.Subscribe<AlertMessage>(this, "Unauthorized", ShowAlert);
+			MessagingCenter.Subscribe<ConfirmMessage>(this, ConfirmMessage.MessageName, (message) => Device.BeginInvokeOnMainThread(async () =>
+				message.Callback?.Invoke(await MainPage.DisplayAlert(message.Title, message.Message, message.AcceptButtonText, message.CancelButtonText))));
+
+			// A 401 (EndpointService, or DataService once its own new login failed) logs in again
+			// with the kept credentials, as DataService does; when that fails, the login page shows
+			// with the "Unauthorized" alert, as on resume.
+			MessagingCenter.Subscribe<HttpResponseMessage>(this, "Unauthorized", async (response) =>
+			{
+				if (reauthorizing || ServiceHelper.ClientService?.CurrentUser?.IsAuthorized != true)
+					return;
+				reauthorizing = true;
+				try
+				{
+					if ((await ServiceHelper.ClientService.ReauthorizeUserAsync())?.IsAuthorized != true)
+					{
+						logger.LogEvent(new AppEventLoggingInfo(AppEventLoggingInfo.EventTypes.LoginUnauthorized));
+						await ServiceHelper.ClientService.Logout(false);
+						await ServiceHelper.NavigationService.GoToLogin();
+						Device.BeginInvokeOnMainThread(() =>
+						{
+							MessagingCenter.Send(new AlertMessage("Unauthorized", ExceptionMessages.AuthorizationException), AlertMessage.MessageNames.AlertMessage);
+						});
+					}
+				}
+				catch (Exception exception)
+				{
+					logger.LogException(new ExceptionLoggingInfo(exception, logger.CallerFullName(GetType(), "Unauthorized"), string.Format(ExceptionMessages.GenericExceptionFormat, "log in again")));
+				}
+				reauthorizing = false;
+			});
+		}
+
+		/// <summary>
+		/// Shows the alert after its delay; its callback runs once it is closed.
+		/// </summary>
+		private void ShowAlert(AlertMessage message)
+		{
+			Device.BeginInvokeOnMainThread(async () =>
+			{
+				if (message.Delay > 0)
+					await Task.Delay(message.Delay);
+				await MainPage.DisplayAlert(message.Title, message.Message, message.Accept);
+				message.Callback?.Invoke();
 			});
 		}
 

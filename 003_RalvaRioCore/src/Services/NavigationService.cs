@@ -647,7 +647,9 @@ namespace RalvaRio.Core.Services
                     var popUpPage = PopupNavigation.Instance.PopupStack.Last<PopupPage>();
                     var popUpPageModel = popUpPage.GetModel() as BasePageModel;
                     await PopupNavigation.Instance.PopAsync(animated);
-                    if (dispose)
+                    // A popup that shares the page model of its page (CustomerFilters, InventoryFilters)
+                    // leaves that page model, and its own binding to it, to the page.
+                    if (dispose && (popUpPageModel?.CurrentPage == null || popUpPageModel.CurrentPage == popUpPage))
                     {
                         popUpPage.BindingContext = null;
                         popUpPageModel?.Dispose();
