@@ -115,14 +115,16 @@ namespace Android.App
 
 	public partial class Dialog
 	{
-		// The dialog on the device's screen, until it is answered or dismissed.
-		public static Dialog Showing { get; private set; }
+		// The dialogs on the device's screen, each until it is answered or dismissed; the one shown
+		// last is on top, and answering it uncovers the one below.
+		static readonly List<Dialog> shown = new List<Dialog>();
+		public static Dialog Showing => shown.Count > 0 ? shown[shown.Count - 1] : null;
 
 		protected Dialog() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 
-		public bool IsShowing => Showing == this;
-		public void Show() { Showing = this; }
-		public void Dismiss() { if (Showing == this) Showing = null; }
+		public bool IsShowing => shown.Contains(this);
+		public void Show() { shown.Remove(this); shown.Add(this); }
+		public void Dismiss() { shown.Remove(this); }
 	}
 
 	public class DialogClickEventArgs : EventArgs

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
@@ -63,43 +64,47 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void LoginReachesHomeAndLogoutFromTheMenuReturnsToLogin()
         {
-            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", "menu", "tap LOGOUT", "wait").Split("> ");
+            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", "answer OK", "menu", "tap LOGOUT", "wait").Split("> ");
 
             Assert.Contains("Page HomePage", screens[4]);
             Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[4]);
             Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d"), screens[4]);
             Assert.Contains("ListView OrganizerListView" + Environment.NewLine + "    - ", screens[4]);
-            Assert.Contains("Label: LOGOUT (tappable)", screens[5]);
-            Assert.Contains("Page LoginPage", screens[7]);
-            Assert.DoesNotContain("Page HomePage", screens[7]);
+            Assert.Contains("Label: LOGOUT (tappable)", screens[6]);
+            Assert.Contains("Page LoginPage", screens[8]);
+            Assert.DoesNotContain("Page HomePage", screens[8]);
         }
 
         // An expired password answers AuthStatus PasswordExpired with IsAuthorized false: CheckUserAuthStatus
         // has no case for it and LoginPageModel alerts as for a wrong password (HomePageModel.CheckPasswordExpired is never called).
+        // The handled exceptions of the refused login (ClientService.LoginAsync, the framework settings' 401) alert too.
         [Theory]
         [InlineData("sortiz", "wrong")]
         [InlineData("lchen", "Expired#3")]
         public void WrongOrExpiredPasswordShowsAuthorizationFailedAndStaysOnLogin(string userName, string password)
         {
-            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait").Split("> ");
+            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait",
+                "answer OK", "answer OK", "answer OK").Split("> ");
 
-            Assert.Contains("Alert: Authorization Failed", screens[4]);
-            Assert.Contains("Page LoginPage", screens[4]);
-            Assert.DoesNotContain("Page HomePage", screens[4]);
+            Assert.Contains(screens.Skip(4), screen => screen.Contains("Alert: Authorization Failed"));
+            Assert.Contains("Page LoginPage", screens[7]);
+            Assert.DoesNotContain("Alert:", screens[7]);
+            Assert.DoesNotContain(screens, screen => screen.Contains("Page HomePage"));
         }
 
-        // After the server forgets the session, a page on EndpointService gets 401 and stays empty (it sends
-        // "Unauthorized", which nothing subscribes to); the home page's DataService logs in again with the kept
-        // password and retries, after which that page gets its data.
+        // After the server forgets the session, a page on EndpointService gets 401 and stays empty; its "Unauthorized"
+        // logs in again with the kept password (App, as DataService does), so the next page on EndpointService
+        // (PROSPECTS, then the same page again) gets its data. The new login may alert as the first did.
         [Fact]
-        public void AfterTheServerForgetsTheSessionTheHomePageLogsInAgain()
+        public void AfterTheServerForgetsTheSessionA401LogsInAgain()
         {
-            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", ServerRestarts,
-                "menu", "tap RECENTLY ACTIONED", "wait", "menu", "tap HOME", "wait", "menu", "tap RECENTLY ACTIONED", "wait").Split("> ");
+            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", "answer OK", ServerRestarts,
+                "menu", "tap RECENTLY ACTIONED", "wait", "answer OK", "menu", "tap PROSPECTS", "wait", "menu", "tap RECENTLY ACTIONED", "wait").Split("> ");
 
-            Assert.Contains("EmployeePicker: ()", screens[8]);
-            Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[11]);
-            Assert.Contains("EmployeePicker: Sam Ortiz", screens[14]);
+            Assert.Contains("EmployeePicker: ()", screens[9]);
+            Assert.Contains("Page ProspectsPage", screens[13]);
+            Assert.Contains("EmployeePicker: Sam Ortiz", screens[16]);
+            Assert.DoesNotContain("Page LoginPage", screens[16]);
         }
 
         // Remember me keeps the user and password in the device's secure storage, and the next start logs in
@@ -112,7 +117,7 @@ namespace RalvaRio.Tests.Host
         {
             var deviceStorage = Directory.CreateTempSubdirectory();
             RunDeviceAgainstServer(deviceStorage, "type UserNameEntry sortiz", "type PasswordEntry Showroom#2", rememberMe ? "toggle RememberPasswordSwitch" : "screen",
-                "tap LoginButton", "wait", "menu", logOut ? "tap LOGOUT" : "screen", "wait");
+                "tap LoginButton", "wait", "answer OK", "menu", logOut ? "tap LOGOUT" : "screen", "wait");
             var screens = RunDeviceAgainstServer(deviceStorage, "wait").Split("> ");
 
             deviceStorage.Delete(true);
