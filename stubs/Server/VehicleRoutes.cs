@@ -1,9 +1,13 @@
 // Stands for the CRM server's paths of the showroom journey and the vehicles a customer looks at:
 // the company's journey steps and sub-steps (data/customerjourneysteps.json), the customer's
-// status on them computed from his deal's records, and the panel the desk log shows him on.
+// status on them computed from his deal's records, and the panel the desk log shows him on; the
+// deal's virtual lot (its sought vehicles, kept on the opportunity), the vehicles' inventory items
+// and their window stickers, made as PDF files from the vehicle's record.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Text;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -16,6 +20,186 @@ namespace RalvaRio.Server
         public static void Map(RouteGroupBuilder api, Store store)
         {
             MapJourney(api, store);
+            MapLot(api, store);
+            MapInventoryItems(api, store);
+        }
+
+        static void MapLot(RouteGroupBuilder api, Store store)
+        {
+            // POST: a vehicle added to the deal's lot; the first one is the deal's primary vehicle.
+            api.MapPost("VirtualLot", async (HttpContext context) =>
+            {
+                JsonObject vehicle = await Program.Body(context.Request);
+                if (vehicle == null) return Results.BadRequest();
+                lock (store.Gate)
+                {
+                    JsonObject deal = store.Find("opportunities", Store.Number(vehicle, "OpportunityId"));
+                    if (deal == null) return Results.NotFound();
+                    long id = store.All("opportunities").SelectMany(record => SoughtVehicles(record)).Select(Store.IdOf).DefaultIfEmpty(0).Max() + 1;
+                    vehicle["id"] = id;
+                    vehicle["SoughtVehicleId"] = id;
+                    Lot(deal).Add(vehicle);
+                    if (Store.Field(deal, "SoughtVehicle") is not JsonObject || Store.Flag(vehicle, "IsPrimaryVehicle"))
+                    {
+                        deal["SoughtVehicle"] = Store.Copy(vehicle);
+                    }
+                    return Program.Json(Store.Copy(vehicle));
+                }
+            });
+
+            // PUT: a lot vehicle saved; the one marked primary becomes the deal's primary vehicle.
+            api.MapPut("VirtualLot", async (HttpContext context) =>
+            {
+                JsonObject vehicle = await Program.Body(context.Request);
+                if (vehicle == null) return Results.BadRequest();
+                lock (store.Gate)
+                {
+                    long id = Store.IdOf(vehicle);
+                    JsonObject deal = DealOfLotVehicle(store, Store.Number(vehicle, "OpportunityId"), id);
+                    if (deal == null) return Results.NotFound();
+                    JsonArray lot = Lot(deal);
+                    int index = lot.Select(node => Store.IdOf(node.AsObject())).ToList().IndexOf(id);
+                    if (index < 0) return Results.NotFound();
+                    lot[index] = vehicle;
+                    if (Store.Flag(vehicle, "IsPrimaryVehicle"))
+                    {
+                        foreach (JsonObject other in lot.OfType<JsonObject>().Where(other => other != vehicle))
+                            other["IsPrimaryVehicle"] = false;
+                        deal["SoughtVehicle"] = Store.Copy(vehicle);
+                    }
+                    return Program.Json(Store.Copy(vehicle));
+                }
+            });
+
+            // DELETE ?companyId&childCompanyId&soughtVehicleId&opptyId: a vehicle off the lot; when it was the primary one, the next takes its place.
+            api.MapDelete("VirtualLot", (long? soughtVehicleId, long? opptyId) =>
+            {
+                lock (store.Gate)
+                {
+                    JsonObject deal = DealOfLotVehicle(store, opptyId ?? 0, soughtVehicleId ?? 0);
+                    JsonArray lot = deal == null ? null : Lot(deal);
+                    JsonNode found = lot?.FirstOrDefault(node => Store.IdOf(node.AsObject()) == soughtVehicleId);
+                    if (found == null) return Results.NotFound();
+                    lot.Remove(found);
+                    if (Store.Field(deal, "SoughtVehicle") is JsonObject primary && Store.IdOf(primary) == soughtVehicleId)
+                    {
+                        deal["SoughtVehicle"] = lot.FirstOrDefault() is JsonNode next ? Store.Copy(next.AsObject()) : null;
+                    }
+                    return Results.Ok();
+                }
+            });
+        }
+
+        static IEnumerable<JsonObject> SoughtVehicles(JsonObject deal)
+        {
+            return (Store.Field(deal, "SoughtVehicles") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>();
+        }
+
+        static JsonArray Lot(JsonObject deal)
+        {
+            if (Store.Field(deal, "SoughtVehicles") is not JsonArray lot)
+            {
+                lot = new JsonArray();
+                deal["SoughtVehicles"] = lot;
+            }
+            return lot;
+        }
+
+        /// <summary>The deal named, else the one whose lot holds the vehicle.</summary>
+        static JsonObject DealOfLotVehicle(Store store, long dealId, long soughtVehicleId)
+        {
+            return (dealId > 0 ? store.Find("opportunities", dealId) : null)
+                ?? store.All("opportunities").FirstOrDefault(deal => SoughtVehicles(deal).Any(vehicle => Store.IdOf(vehicle) == soughtVehicleId));
+        }
+
+        /// <summary>The app's InventoryItem.ItemTypes, numbered from 1.</summary>
+        static readonly string[] ItemTypes =
+        {
+            "WindowStickerUrl", "APlanPrice", "XPlanPrice", "PEPCode", "Rebate1", "MScanVehicleId", "MScanOptionCode", "ImportedImagesTimestamp", "IsEZTransfer",
+            "VehHoldExpiration", "OffRoadVehicle", "ChromeID", "EcomPhoneDeskingPrice", "EcomEmailPrice", "CostcoEmailPrice", "CostcoDeskingPrice", "Warranty",
+            "UniqueID", "MSRPEmailPrice", "DealerPACode",
+        };
+
+        static void MapInventoryItems(RouteGroupBuilder api, Store store)
+        {
+            // GET /VIN/{vin}/{type}, /{vehicleId}/{type}: the vehicle's item of that type (by name or number); /VIN/{vin}, ?vehicleId: all its items.
+            api.MapGet("InventoryItem/VIN/{vin}/{type}", (HttpContext context, string vin, string type) => Program.Json(Item(Vehicle(store, context, vin, 0), type)));
+            api.MapGet("InventoryItem/{vehicleId:long}/{type}", (HttpContext context, long vehicleId, string type) => Program.Json(Item(Vehicle(store, context, null, vehicleId), type)));
+            api.MapGet("InventoryItem/VIN/{vin}", (HttpContext context, string vin) => Program.Json(Items(Vehicle(store, context, vin, 0))));
+            api.MapGet("InventoryItem", (HttpContext context, long? vehicleId) => Program.Json(Items(Vehicle(store, context, null, vehicleId ?? 0))));
+
+            // GET Helper/GetPDF/File.pdf?base64Url: the PDF at the address (its Base64, made safe for a query as UriUtils does); a window sticker is made from its vehicle.
+            api.MapGet("Helper/GetPDF/File.pdf", (HttpContext context, string base64Url) =>
+            {
+                string address;
+                try
+                {
+                    address = Encoding.UTF8.GetString(Convert.FromBase64String((base64Url ?? "").Replace("||PLUS||", "+").Replace("||FWSLH||", "/").Replace("||EQLS||", "=")));
+                }
+                catch (FormatException)
+                {
+                    return Results.BadRequest();
+                }
+                JsonObject vehicle = store.All("vehicles").Where(context.Session().Sees).FirstOrDefault(record =>
+                    (Store.Field(record, "InventoryItems") as JsonArray)?.OfType<JsonObject>().Any(item => Store.Number(item, "InventoryItemTypeId") == 1 && Store.Text(item, "Value") == address) == true);
+                return vehicle == null ? Results.NotFound() : Results.File(WindowSticker(vehicle), "application/pdf", "File.pdf");
+            });
+        }
+
+        static JsonObject Vehicle(Store store, HttpContext context, string vin, long vehicleId)
+        {
+            return store.All("vehicles").Where(context.Session().Sees).FirstOrDefault(vehicle => vin != null
+                ? string.Equals(Store.Text(vehicle, "Vin"), vin, StringComparison.OrdinalIgnoreCase)
+                : Store.IdOf(vehicle) == vehicleId);
+        }
+
+        static JsonArray Items(JsonObject vehicle)
+        {
+            return vehicle == null ? null : new JsonArray((Store.Field(vehicle, "InventoryItems") as JsonArray)?.Select(item => item.DeepClone()).ToArray() ?? new JsonNode[0]);
+        }
+
+        static JsonObject Item(JsonObject vehicle, string type)
+        {
+            int number = int.TryParse(type, out int parsed) ? parsed : Array.FindIndex(ItemTypes, name => string.Equals(name, type, StringComparison.OrdinalIgnoreCase)) + 1;
+            JsonObject item = (Store.Field(vehicle, "InventoryItems") as JsonArray)?.OfType<JsonObject>().FirstOrDefault(record => Store.Number(record, "InventoryItemTypeId") == number);
+            return item == null ? null : Store.Copy(item);
+        }
+
+        /// <summary>A one-page PDF: the vehicle's year, make, model, trim, VIN, stock number, colours, mileage and prices.</summary>
+        public static byte[] WindowSticker(JsonObject vehicle)
+        {
+            string[] lines =
+            {
+                $"{Store.Text(vehicle, "Year")} {Store.Text(vehicle, "Make")} {Store.Text(vehicle, "Model")} {Store.Text(vehicle, "Trim")}",
+                $"VIN {Store.Text(vehicle, "Vin")}   Stock {Store.Text(vehicle, "StockNumber")}",
+                $"Exterior {Store.Text(vehicle, "ExteriorColor")}   Interior {Store.Text(vehicle, "InteriorColor")}   Miles {Store.Text(vehicle, "Mileage")}",
+                $"MSRP {Store.Text(vehicle, "MSRP")}   Price {Store.Text(vehicle, "RetailPrice") ?? Store.Text(vehicle, "Price")}",
+            };
+            StringBuilder content = new StringBuilder("BT /F1 14 Tf 50 740 Td 20 TL\n");
+            foreach (string line in lines)
+                content.Append('(').Append(line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*\n");
+            content.Append("ET");
+            string[] objects =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                $"<< /Length {Encoding.ASCII.GetByteCount(content.ToString())} >>\nstream\n{content}\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+            };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int index = 0; index < objects.Length; index++)
+            {
+                offsets.Add(Encoding.ASCII.GetByteCount(pdf.ToString()));
+                pdf.Append($"{index + 1} 0 obj\n{objects[index]}\nendobj\n");
+            }
+            int xref = Encoding.ASCII.GetByteCount(pdf.ToString());
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append(offset.ToString("D10", CultureInfo.InvariantCulture)).Append(" 00000 n \n");
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         static void MapJourney(RouteGroupBuilder api, Store store)
