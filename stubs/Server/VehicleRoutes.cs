@@ -38,10 +38,11 @@ namespace RalvaRio.Server
                     long id = store.All("opportunities").SelectMany(record => SoughtVehicles(record)).Select(Store.IdOf).DefaultIfEmpty(0).Max() + 1;
                     vehicle["id"] = id;
                     vehicle["SoughtVehicleId"] = id;
-                    Lot(deal).Add(vehicle);
+                    JsonArray lot = Lot(deal);
+                    lot.Add(vehicle);
                     if (Store.Field(deal, "SoughtVehicle") is not JsonObject || Store.Flag(vehicle, "IsPrimaryVehicle"))
                     {
-                        deal["SoughtVehicle"] = Store.Copy(vehicle);
+                        MakePrimary(deal, lot, vehicle);
                     }
                     return Program.Json(Store.Copy(vehicle));
                 }
@@ -63,9 +64,7 @@ namespace RalvaRio.Server
                     lot[index] = vehicle;
                     if (Store.Flag(vehicle, "IsPrimaryVehicle"))
                     {
-                        foreach (JsonObject other in lot.OfType<JsonObject>().Where(other => other != vehicle))
-                            other["IsPrimaryVehicle"] = false;
-                        deal["SoughtVehicle"] = Store.Copy(vehicle);
+                        MakePrimary(deal, lot, vehicle);
                     }
                     return Program.Json(Store.Copy(vehicle));
                 }
@@ -83,11 +82,21 @@ namespace RalvaRio.Server
                     lot.Remove(found);
                     if (Store.Field(deal, "SoughtVehicle") is JsonObject primary && Store.IdOf(primary) == soughtVehicleId)
                     {
-                        deal["SoughtVehicle"] = lot.FirstOrDefault() is JsonNode next ? Store.Copy(next.AsObject()) : null;
+                        if (lot.FirstOrDefault() is JsonObject next)
+                            MakePrimary(deal, lot, next);
+                        else
+                            deal["SoughtVehicle"] = null;
                     }
                     return Results.Ok();
                 }
             });
+        }
+
+        static void MakePrimary(JsonObject deal, JsonArray lot, JsonObject vehicle)
+        {
+            foreach (JsonObject other in lot.OfType<JsonObject>())
+                other["IsPrimaryVehicle"] = other == vehicle;
+            deal["SoughtVehicle"] = Store.Copy(vehicle);
         }
 
         static IEnumerable<JsonObject> SoughtVehicles(JsonObject deal)
