@@ -22,6 +22,28 @@ namespace RalvaRio.Server
             MapJourney(api, store);
             MapLot(api, store);
             MapInventoryItems(api, store);
+            MapSharedInventory(api, store);
+        }
+
+        static void MapSharedInventory(RouteGroupBuilder api, Store store)
+        {
+            // The dealers of the session's company whose stock it may show: each child company, as the app's SharedInventoryCompany.
+            api.MapGet("SharedInventoryCompany", (HttpContext context) =>
+                Program.Json(new JsonArray(store.All("companies").Where(company => Store.Number(company, "Id") == context.Session().CompanyId)
+                    .Select(company => (JsonNode)new JsonObject { ["CompanyId"] = Store.Number(company, "ChildId"), ["Company"] = Store.Text(company, "Name") }).ToArray())));
+
+            // POST [SharedInventoryCompany]: the vehicles in stock of the dealers chosen.
+            api.MapPost("Inventory", async (HttpContext context) =>
+            {
+                using System.IO.StreamReader reader = new System.IO.StreamReader(context.Request.Body);
+                JsonArray dealers = JsonNode.Parse(await reader.ReadToEndAsync()) as JsonArray;
+                if (dealers == null) return Results.BadRequest();
+                List<long> chosen = dealers.OfType<JsonObject>().Select(dealer => Store.Number(dealer, "CompanyId")).ToList();
+                long companyId = context.Session().CompanyId;
+                return Program.Json(new JsonArray(store.All("vehicles")
+                    .Where(vehicle => Store.Number(vehicle, "CompanyId") == companyId && chosen.Contains(Store.Number(vehicle, "ChildCompanyId")) && Store.Flag(vehicle, "InStock"))
+                    .Select(vehicle => (JsonNode)Store.Copy(vehicle)).ToArray()));
+            });
         }
 
         static void MapLot(RouteGroupBuilder api, Store store)
