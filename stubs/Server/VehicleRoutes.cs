@@ -23,6 +23,31 @@ namespace RalvaRio.Server
             MapLot(api, store);
             MapInventoryItems(api, store);
             MapSharedInventory(api, store);
+            MapTrims(api, store);
+        }
+
+        static void MapTrims(RouteGroupBuilder api, Store store)
+        {
+            // GET ?year&Model&make: the trims of that year, make and model (VehicleTrimWithAcode: the same, each with its Acode).
+            foreach (string path in new[] { "VehicleTrims", "VehicleTrimWithAcode" })
+            {
+                api.MapGet(path, (HttpContext context) =>
+                {
+                    IQueryCollection query = context.Request.Query;
+                    return Program.Json(new JsonArray(store.All("vehicletrims")
+                        .Where(trim => Store.Text(trim, "Year") == query["year"].ToString()
+                            && string.Equals(Store.Text(trim, "Make"), query["make"].ToString(), StringComparison.OrdinalIgnoreCase)
+                            && string.Equals(Store.Text(trim, "Model"), query["Model"].ToString(), StringComparison.OrdinalIgnoreCase))
+                        .OrderBy(trim => Store.Text(trim, "Trim"))
+                        .Select(trim => (JsonNode)Store.Copy(trim)).ToArray()));
+                });
+            }
+
+            // GET ?trimId, GET /ByAcode/{acode}: the trim's manufacturer data.
+            api.MapGet("VehicleManufactureData", (long? trimId) =>
+                Program.Json(store.All("vehiclemanufacturedata").FirstOrDefault(data => Store.Number(data, "TrimId") == trimId) is JsonObject data ? Store.Copy(data) : null));
+            api.MapGet("VehicleManufactureData/ByAcode/{acode}", (string acode) =>
+                Program.Json(store.All("vehiclemanufacturedata").FirstOrDefault(data => string.Equals(Store.Text(data, "Acode"), acode, StringComparison.OrdinalIgnoreCase)) is JsonObject data ? Store.Copy(data) : null));
         }
 
         static void MapSharedInventory(RouteGroupBuilder api, Store store)
