@@ -24,6 +24,27 @@ namespace RalvaRio.Server
             MapInventoryItems(api, store);
             MapSharedInventory(api, store);
             MapTrims(api, store);
+            MapSearchFilter(api, store);
+        }
+
+        static void MapSearchFilter(RouteGroupBuilder api, Store store)
+        {
+            // GET ?customerId: the customer's saved vehicle search (greet), or a blank one (MakeId 0: none saved).
+            api.MapGet("NorsaLinSearchFilter", (long? customerId) =>
+                Program.Json(store.All("norsalinsearchfilters").LastOrDefault(filter => Store.Number(filter, "CustomerId") == customerId) is JsonObject saved
+                    ? Store.Copy(saved)
+                    : new JsonObject { ["id"] = 0, ["CustomerId"] = customerId ?? 0, ["MakeId"] = 0, ["Model"] = "", ["MinPrice"] = 0, ["MaxPrice"] = 0, ["VehicleConditionId"] = 0, ["IsActive"] = true }));
+
+            // PUT: the customer's search saved in place of his earlier one.
+            api.MapPut("NorsaLinSearchFilter", async (HttpContext context) =>
+            {
+                JsonObject filter = await Program.Body(context.Request);
+                if (filter == null) return Results.BadRequest();
+                JsonObject earlier = store.All("norsalinsearchfilters").LastOrDefault(saved => Store.Number(saved, "CustomerId") == Store.Number(filter, "CustomerId"));
+                if (earlier != null) filter["id"] = Store.IdOf(earlier);
+                filter["IsActive"] = true;
+                return Program.Json(Store.Copy(store.Save("norsalinsearchfilters", filter)));
+            });
         }
 
         static void MapTrims(RouteGroupBuilder api, Store store)
