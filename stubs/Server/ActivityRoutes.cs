@@ -15,8 +15,8 @@ namespace RalvaRio.Server
     {
         public static void Map(RouteGroupBuilder api, Store store)
         {
-            // GET ?opportunityId&desklogVisitId, GET /{id}, POST (a new activity or note), PUT (completed).
-            Program.MapRecords(api, store, "Activities", "activities", "DueDate");
+            // GET ?opportunityId&desklogVisitId (the deal's newest activity, one object as FinishPageModel reads it), GET /{id}, POST (a new activity or note), PUT (completed).
+            Program.MapRecords(api, store, "Activities", "activities", "DueDate", single: true);
 
             // The customer's activities as the app's ActivityHistory: the open ones "Scheduled"
             // (soonest first), then the done ones "Completed" (newest first), with their deal.

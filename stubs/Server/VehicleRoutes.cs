@@ -25,6 +25,19 @@ namespace RalvaRio.Server
             MapSharedInventory(api, store);
             MapTrims(api, store);
             MapSearchFilter(api, store);
+
+            // PUT: a finished test drive's summary with its route, kept with the deal's test drives under a new TestDriveId (or saved in place of its own).
+            api.MapPut("TestDrive", async (HttpContext context) =>
+            {
+                JsonObject drive = await Program.Body(context.Request);
+                if (drive == null) return Results.BadRequest();
+                long id = Store.Number(drive, "TestDriveId");
+                if (id > 0) drive["id"] = id;
+                JsonObject saved = store.Save("testdrives", drive);
+                saved["TestDriveId"] = Store.IdOf(saved);
+                saved["IsActive"] = true;
+                return Program.Json(Store.Copy(saved));
+            });
         }
 
         static void MapSearchFilter(RouteGroupBuilder api, Store store)
