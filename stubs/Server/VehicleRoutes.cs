@@ -25,6 +25,7 @@ namespace RalvaRio.Server
             MapSharedInventory(api, store);
             MapTrims(api, store);
             MapSearchFilter(api, store);
+            MapBrochures(api, store);
 
             // PUT: a finished test drive's summary with its route, kept with the deal's test drives under a new TestDriveId (or saved in place of its own).
             api.MapPut("TestDrive", async (HttpContext context) =>
@@ -38,6 +39,91 @@ namespace RalvaRio.Server
                 saved["IsActive"] = true;
                 return Program.Json(Store.Copy(saved));
             });
+        }
+
+        static void MapBrochures(RouteGroupBuilder api, Store store)
+        {
+            // POST ByBrochure (eBrochureData): the options of the brochure's trim (its Acode), by group, those chosen before marked.
+            api.MapPost("VehicleAutoDataOptionMap/ByBrochure", async (HttpContext context) =>
+            {
+                JsonObject brochure = await Program.Body(context.Request);
+                if (brochure == null) return Results.BadRequest();
+                JsonObject inner = Store.Field(brochure, "eBrochure") as JsonObject;
+                string acode = Store.Text(inner, "Acode");
+                List<string> chosen = ((Store.Field(inner, "SelectedVehicleOptions") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()).Select(option => Store.Text(option, "OptCode")).ToList();
+                JsonObject groups = new JsonObject();
+                foreach (IGrouping<string, JsonObject> group in store.All("autodataoptions").Where(option => string.Equals(Store.Text(option, "Acode"), acode, StringComparison.OrdinalIgnoreCase)).GroupBy(option => Store.Text(option, "Group")))
+                {
+                    groups[group.Key] = new JsonArray(group.Select(option =>
+                    {
+                        JsonObject copy = Store.Copy(option);
+                        copy["VehicleId"] = Store.Field(brochure, "VehicleId")?.DeepClone();
+                        copy["Selected"] = chosen.Contains(Store.Text(option, "OptCode"));
+                        return (JsonNode)copy;
+                    }).ToArray());
+                }
+                return Program.Json(groups);
+            });
+
+            // POST /UpdateVehicle (eBrochureData): the stock vehicle's trim, colours and options as the brochure shows them.
+            api.MapPost("Brochure/UpdateVehicle", async (HttpContext context) =>
+            {
+                JsonObject brochure = await Program.Body(context.Request);
+                if (brochure == null) return Results.BadRequest();
+                JsonObject inner = Store.Field(brochure, "eBrochure") as JsonObject;
+                long vehicleId = Store.Number(brochure, "VehicleId");
+                JsonObject earlier = store.All("brochurevehicles").FirstOrDefault(record => Store.Number(record, "VehicleId") == vehicleId);
+                store.Save("brochurevehicles", new JsonObject
+                {
+                    ["id"] = earlier == null ? 0 : Store.IdOf(earlier),
+                    ["VehicleId"] = vehicleId,
+                    ["Acode"] = Store.Text(inner, "Acode"),
+                    ["ExteriorColorId"] = Store.Text(inner, "ExteriorColorId"),
+                    ["InteriorColorId"] = Store.Text(inner, "InteriorColorId"),
+                    ["SelectedVehicleOptions"] = Store.Field(inner, "SelectedVehicleOptions")?.DeepClone(),
+                });
+                return Program.Json(brochure);
+            });
+
+            // POST (eBrochureData): the brochure saved under its id, with its preview address and the merge code that puts its link in an e-mail.
+            api.MapPost("Brochure", async (HttpContext context) =>
+            {
+                JsonObject brochure = await Program.Body(context.Request);
+                if (brochure == null) return Results.BadRequest();
+                JsonObject inner = Store.Field(brochure, "eBrochure") as JsonObject ?? new JsonObject();
+                brochure["eBrochure"] = inner;
+                brochure["CompanyId"] = context.Session().CompanyId;
+                inner["CompanyId"] = context.Session().CompanyId;
+                long id = Store.Number(inner, "Id");
+                brochure["id"] = id;
+                JsonObject saved = store.Save("brochures", brochure);
+                id = Store.IdOf(saved);
+                inner["Id"] = id;
+                string preview = $"{context.Request.Scheme}://{context.Request.Host}/ebrochure/{id}";
+                saved["PreviewUrl"] = preview;
+                saved["MergeCode"] = $"[eBrochure:{id}]";
+                saved["EncodedMergeCode"] = $"<a href=\"{preview}\">Your {Store.Text(saved, "Year")} {Store.Text(saved, "Make")} {Store.Text(saved, "Model")} eBrochure</a>";
+                return Program.Json(Store.Copy(saved));
+            });
+        }
+
+        /// <summary>The brochure's page as the customer's browser shows it: the vehicle, the chosen options, the message and the price when shown.</summary>
+        public static IResult BrochurePage(Store store, long id)
+        {
+            JsonObject brochure = store.Find("brochures", id);
+            if (brochure == null) return Results.NotFound();
+            JsonObject inner = Store.Field(brochure, "eBrochure") as JsonObject;
+            string Encode(string text) => System.Net.WebUtility.HtmlEncode(text ?? "");
+            StringBuilder page = new StringBuilder("<!DOCTYPE html><html><body>");
+            page.Append($"<h1>{Encode(Store.Text(brochure, "Year"))} {Encode(Store.Text(brochure, "Make"))} {Encode(Store.Text(brochure, "Model"))} {Encode(Store.Text(brochure, "Trim"))}</h1>");
+            page.Append($"<p>{Encode(Store.Text(inner, "Text") ?? Store.Text(brochure, "Text"))}</p><ul>");
+            foreach (JsonObject option in (Store.Field(inner, "SelectedVehicleOptions") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                page.Append($"<li>{Encode(Store.Text(option, "Title"))}</li>");
+            page.Append("</ul>");
+            if (Store.Flag(inner, "ShowPrice") || Store.Flag(brochure, "ShowPrice"))
+                page.Append($"<p>Internet price {Encode(Store.Text(brochure, "InternetPrice"))}</p>");
+            page.Append("</body></html>");
+            return Results.Content(page.ToString(), "text/html");
         }
 
         static void MapSearchFilter(RouteGroupBuilder api, Store store)
