@@ -54,7 +54,7 @@ namespace RalvaRio.Server
             ActivityRoutes.Map(api, store);
             StockRoutes.Map(api, store);
             VehicleRoutes.Map(api, store);
-            app.MapGet("/ebrochure/{id:long}", (long id) => VehicleRoutes.BrochurePage(store, id));
+            VehicleRoutes.MapPages(app, store);
 
             app.Run();
         }

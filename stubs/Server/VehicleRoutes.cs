@@ -26,6 +26,7 @@ namespace RalvaRio.Server
             MapTrims(api, store);
             MapSearchFilter(api, store);
             MapBrochures(api, store);
+            MapPhotos(api, store);
 
             // PUT: a finished test drive's summary with its route, kept with the deal's test drives under a new TestDriveId (or saved in place of its own).
             api.MapPut("TestDrive", async (HttpContext context) =>
@@ -124,6 +125,59 @@ namespace RalvaRio.Server
                 page.Append($"<p>Internet price {Encode(Store.Text(brochure, "InternetPrice"))}</p>");
             page.Append("</body></html>");
             return Results.Content(page.ToString(), "text/html");
+        }
+
+        /// <summary>The pages a browser or an image view opens without the app's session: a brochure's page and a stock photo's picture.</summary>
+        public static void MapPages(IEndpointRouteBuilder app, Store store)
+        {
+            app.MapGet("/ebrochure/{id:long}", (long id) => BrochurePage(store, id));
+            app.MapGet("/vehiclephotos/{id:long}.jpg", (long id) =>
+                store.Find("vehiclephotopictures", id) is JsonObject picture && Store.Text(picture, "base64Image") is string data
+                    ? Results.File(Convert.FromBase64String(data), "image/jpeg") : Results.NotFound());
+        }
+
+        static void MapPhotos(RouteGroupBuilder api, Store store)
+        {
+            // GET ?vehicleId: the vehicle's stock photos in their order.
+            api.MapGet("VehiclePhoto", (HttpContext context, long? vehicleId) =>
+                Program.Json(new JsonArray(store.All("vehiclephotos").Where(photo => Store.Number(photo, "VehicleId") == vehicleId && Store.Flag(photo, "Active"))
+                    .OrderBy(photo => Store.Number(photo, "Order")).Select(photo => (JsonNode)Store.Copy(photo)).ToArray())));
+
+            // POST: a new photo; its picture is kept apart and served at its PhotoURL.
+            api.MapPost("VehiclePhoto", async (HttpContext context) =>
+            {
+                JsonObject photo = await Program.Body(context.Request);
+                if (photo == null) return Results.BadRequest();
+                string picture = Store.Text(photo, "base64Image");
+                photo.Remove("base64Image");
+                photo["Id"] = 0;
+                JsonObject saved = store.Add("vehiclephotos", photo);
+                long id = Store.IdOf(saved);
+                saved["id"] = id;
+                saved["Id"] = id;
+                store.Save("vehiclephotopictures", new JsonObject { ["id"] = id, ["base64Image"] = picture });
+                saved["PhotoURL"] = $"{context.Request.Scheme}://{context.Request.Host}/vehiclephotos/{id}.jpg";
+                return Program.Json(Store.Copy(saved));
+            });
+
+            // PUT [photos]: each saved (its label, order, export and active flags); the list comes back as saved.
+            api.MapPut("VehiclePhoto", async (HttpContext context) =>
+            {
+                using System.IO.StreamReader reader = new System.IO.StreamReader(context.Request.Body);
+                if (JsonNode.Parse(await reader.ReadToEndAsync()) is not JsonArray photos) return Results.BadRequest();
+                JsonArray saved = new JsonArray();
+                foreach (JsonObject photo in photos.OfType<JsonObject>().ToList())
+                {
+                    photos.Remove(photo);
+                    photo.Remove("base64Image");
+                    if (store.Find("vehiclephotos", Store.IdOf(photo)) is JsonObject stored)
+                    {
+                        photo["PhotoURL"] = Store.Field(stored, "PhotoURL")?.DeepClone();
+                        saved.Add(Store.Copy(store.Save("vehiclephotos", photo)));
+                    }
+                }
+                return Program.Json(saved);
+            });
         }
 
         static void MapSearchFilter(RouteGroupBuilder api, Store store)
