@@ -54,6 +54,8 @@ namespace RalvaRio.Server
             ActivityRoutes.Map(api, store);
             StockRoutes.Map(api, store);
             SignInRoutes.Map(app, api, store);
+            VehicleRoutes.Map(api, store);
+            VehicleRoutes.MapPages(app, store);
 
             app.Run();
         }
