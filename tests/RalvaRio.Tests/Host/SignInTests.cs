@@ -19,16 +19,20 @@ namespace RalvaRio.Tests.Host
             return new[] { $"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait" };
         }
 
+        // Closes the alert that a login may leave (the push registration's, while the device has no token).
+        static readonly string[] Alerts = { "answer OK" };
+
         // The server refuses a wrong password and a locked user; the app reads its answer through and alerts.
         [Fact]
         public void AWrongPasswordAndALockedUserAreRefusedOnTheLoginPage()
         {
-            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK" }).Concat(Login("pquinn", "Locked#4")).ToArray());
+            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4")).Concat(new[] { "answer OK", "answer OK" }).ToArray());
 
             Assert.Contains("Alert: Authorization Failed", screens[4]);
-            Assert.Contains("Page LoginPage", screens[5]);
-            Assert.DoesNotContain("Alert:", screens[5]);
-            Assert.Contains("Alert: Authorization Failed", screens[9]);
+            Assert.Contains("Page LoginPage", screens[6]);
+            Assert.DoesNotContain("Alert:", screens[6]);
+            Assert.Contains("Alert: Authorization Failed", screens[10]);
+            Assert.DoesNotContain("Alert:", screens[12]);
             Assert.DoesNotContain("Page HomePage", string.Join("", screens));
         }
 
@@ -65,18 +69,18 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AnExpiredPasswordIsChangedOnHomeAndTheNewOneLogsIn()
         {
-            var screens = fixture.Run(Login("lchen", "Expired#3").Concat(new[]
+            var screens = fixture.Run(Login("lchen", "Expired#3").Concat(Alerts).Concat(new[]
             {
                 "type CurrentPasswordEntry Expired#3", "type NewPasswordEntry Short#1", "type ReNewPasswordEntry Short#1", "tap SubmitButton",
                 "type NewPasswordEntry Renewed#33", "type ReNewPasswordEntry Renewed#33", "tap SubmitButton", "wait", "menu", "tap LOGOUT", "wait",
             }).Concat(Login("lchen", "Renewed#33")).ToArray());
 
             Assert.Contains("Popup Page ChangePasswordPopupPage", screens[4]);
-            Assert.Contains("PasswordErrorLabel: The Password must be 8 to 32 characters in length.", screens[8]);
-            Assert.DoesNotContain("ChangePasswordPopupPage", screens[12]);
-            Assert.Contains("Page LoginPage", screens[15]);
-            Assert.Contains("SalesPersonLabel: Lee Chen", screens[19]);
-            Assert.DoesNotContain("ChangePasswordPopupPage", screens[19]);
+            Assert.Contains("PasswordErrorLabel: The Password must be 8 to 32 characters in length.", screens[9]);
+            Assert.DoesNotContain("ChangePasswordPopupPage", screens[13]);
+            Assert.Contains("Page LoginPage", screens[16]);
+            Assert.Contains("SalesPersonLabel: Lee Chen", screens[20]);
+            Assert.DoesNotContain("ChangePasswordPopupPage", screens[20]);
         }
 
         // Home shows My Day (a premium company) and, behind its button, the organizer: each filter shows its
@@ -84,7 +88,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void HomeShowsMyDayAndTheOrganizerWithItsFilters()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            var screens = fixture.Run(ServerFixture.Manager.Concat(Alerts).Concat(new[]
             {
                 "tap OrganizerButton", "wait", "tap OrganizerTextButton", "tap OrganizerAppointmentsButton", "tap OrganizerPhoneButton", "tap OrganizerEmailButton",
                 "tap OrganizerAllButton", "tap Phone Call", "wait", "back", "tap MyDayButton", "tap Alex Becker", "wait",
@@ -92,14 +96,14 @@ namespace RalvaRio.Tests.Host
 
             Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Alex Becker", screens[4]);
             Assert.DoesNotContain("OrganizerListView", screens[4]);
-            Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d"), screens[6]);
-            Assert.Contains("    - Text Message Sales" + Environment.NewLine + "  Button", screens[7]);
-            Assert.Contains("    - Sales Appointment Sales" + Environment.NewLine + "  Button", screens[8]);
-            Assert.Contains("    - Phone Call Sales" + Environment.NewLine + "  Button", screens[9]);
-            Assert.Contains("    - Send Email Sales" + Environment.NewLine + "  Button", screens[10]);
-            Assert.Equal(4, screens[11].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
-            Assert.Contains("Page CompleteActivityPage", screens[13]);
-            Assert.Contains("Page CustomerJourneyPage", screens[17]);
+            Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d"), screens[7]);
+            Assert.Contains("    - Text Message Sales" + Environment.NewLine + "  Button", screens[8]);
+            Assert.Contains("    - Sales Appointment Sales" + Environment.NewLine + "  Button", screens[9]);
+            Assert.Contains("    - Phone Call Sales" + Environment.NewLine + "  Button", screens[10]);
+            Assert.Contains("    - Send Email Sales" + Environment.NewLine + "  Button", screens[11]);
+            Assert.Equal(4, screens[12].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
+            Assert.Contains("Page CompleteActivityPage", screens[14]);
+            Assert.Contains("Page CustomerJourneyPage", screens[18]);
         }
 
         // The side menu shows dmorgan's 15 items and each opens its page; LOGOUT returns to login, where back asks to exit.
@@ -113,16 +117,17 @@ namespace RalvaRio.Tests.Host
                 ("SERVICE EQUITY", "ServiceEquityPage"), ("APPRAISAL LOG", "AppraisalLogPage"), ("INVENTORY", "InventoryPage"), ("VEHICLE COMPARISON", "VehicleComparisonPage"),
                 ("TEXTING", "TextingPage"), ("EMAIL", "EmailPage"),
             };
-            var screens = fixture.Run(ServerFixture.Manager.Concat(pages.SelectMany(page => new[] { "menu", "tap " + page.Item1 }))
+            // A page whose data the server does not answer yet alerts (handled exceptions): those alerts are closed.
+            var screens = fixture.Run(ServerFixture.Manager.Concat(Alerts).Concat(pages.SelectMany(page => new[] { "menu", "tap " + page.Item1, "wait", "answer OK", "answer OK" }))
                 .Concat(new[] { "menu", "tap LOGOUT", "wait", "back" }).ToArray());
 
-            Assert.Equal(15, screens[5].Split(Environment.NewLine).Count(line => line.EndsWith(" (tappable)") && line.StartsWith("  Label: ")));
+            Assert.Equal(15, screens[6].Split(Environment.NewLine).Count(line => line.EndsWith(" (tappable)") && line.StartsWith("  Label: ")));
             for (var index = 0; index < pages.Length; index++)
             {
-                Assert.Contains("Page " + pages[index].Item2 + ":", screens[6 + 2 * index]);
+                Assert.Contains("Page " + pages[index].Item2 + ":", screens[7 + 5 * index]);
             }
-            Assert.Contains("Page LoginPage", screens[6 + 2 * pages.Length + 1]);
-            Assert.Contains("Alert: Exit Application", screens[6 + 2 * pages.Length + 2]);
+            Assert.Contains("Page LoginPage", screens[6 + 5 * pages.Length + 2]);
+            Assert.Contains("Alert: Exit Application", screens[6 + 5 * pages.Length + 3]);
         }
 
         // Joining the OnPoint queue gives the salesperson his position; when another user leaves the queue, his
@@ -132,13 +137,13 @@ namespace RalvaRio.Tests.Host
         {
             string[] manager = null;
             var screens = StartTests.RunDevice($"--api http://127.0.0.1:{fixture.Port}/alnovia/api/", null,
-                () => manager = fixture.Run(ServerFixture.Manager.Concat(new[] { "wait", "toggle QueuePositionSwitch", "wait" }).ToArray()),
-                ServerFixture.Salesperson.Concat(new[] { "wait", "toggle QueuePositionSwitch", "wait", null, "wait" }).ToArray()).Split("> ");
+                () => manager = fixture.Run(ServerFixture.Manager.Concat(Alerts).Concat(new[] { "wait", "toggle QueuePositionSwitch", "wait" }).ToArray()),
+                ServerFixture.Salesperson.Concat(Alerts).Concat(new[] { "wait", "toggle QueuePositionSwitch", "wait", null, "wait" }).ToArray()).Split("> ");
 
-            Assert.Contains("QueuePositionLabel: NOT AVAILABLE", screens[5]);
-            Assert.Contains("QueuePositionLabel: 3", screens[7]);
-            Assert.Contains("QueuePositionLabel: NOT AVAILABLE", manager[7]);
-            Assert.Contains("QueuePositionLabel: 2", screens[9]);
+            Assert.Contains("QueuePositionLabel: NOT AVAILABLE", screens[6]);
+            Assert.Contains("QueuePositionLabel: 3", screens[8]);
+            Assert.Contains("QueuePositionLabel: NOT AVAILABLE", manager[8]);
+            Assert.Contains("QueuePositionLabel: 2", screens[10]);
         }
     }
 }
