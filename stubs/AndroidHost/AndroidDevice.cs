@@ -117,7 +117,8 @@ namespace AndroidHost
         }
 
         // What Forms' page renderers do as pages come onto the screen and leave it: a page leaving it disappears,
-        // a page coming onto it is enabled on the platform (its pending alerts open) and appears.
+        // a page coming onto it is enabled on the platform (its pending alerts open) and appears; then the
+        // platform renders what the screen shows.
         bool ShowPages()
         {
             var pages = Screen.PagesOnScreen();
@@ -131,7 +132,8 @@ namespace AndroidHost
                 page.IsPlatformEnabled = true;
                 ((IPageController)page).SendAppearing();
             }
-            return leaving.Count + coming.Count > 0;
+            var renderersChanged = Xamarin.Forms.Platform.Android.Platform.Render(pagesOnScreen, activity);
+            return leaving.Count + coming.Count > 0 || renderersChanged;
         }
 
         string Execute(string command, string rest)

@@ -6,9 +6,12 @@ using System;
 using System.ComponentModel;
 using Android.Content;
 using Android.Views;
+using Xamarin.Forms.Internals;
 using AWidget = global::Android.Widget;
 using AView = global::Android.Views.View;
 using AColor = global::Android.Graphics.Color;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.WebView), typeof(Xamarin.Forms.Platform.Android.WebViewRenderer))]
 
 namespace Xamarin.Forms
 {
@@ -47,17 +50,29 @@ namespace Xamarin.Forms.Platform.Android
 		public VisualElementChangedEventArgs(VisualElement oldElement, VisualElement newElement) : base(oldElement, newElement) { }
 	}
 
+	// What the platform knows of a renderer: it hands it its element and disposes it when the element leaves the screen.
+	public interface IVisualElementRenderer : IRegisterable, IDisposable
+	{
+		VisualElement Element { get; }
+		AView View { get; }
+		void SetElement(VisualElement element);
+	}
+
 	public abstract class FormsViewGroup : ViewGroup
 	{
 		protected FormsViewGroup(Context context) : base(context) { }
 	}
 
-	public abstract class VisualElementRenderer<TElement> : FormsViewGroup where TElement : VisualElement
+	public abstract class VisualElementRenderer<TElement> : FormsViewGroup, IVisualElementRenderer where TElement : VisualElement
 	{
 		protected VisualElementRenderer(Context context) : base(context) { }
 
 		public TElement Element { get; private set; }
 		public ViewGroup ViewGroup => this;
+
+		VisualElement IVisualElementRenderer.Element => Element;
+		AView IVisualElementRenderer.View => this;
+		void IVisualElementRenderer.SetElement(VisualElement element) { SetElement((TElement)element); }
 
 		public void SetElement(TElement element)
 		{
@@ -165,10 +180,58 @@ namespace Xamarin.Forms.Platform.Android
 		protected override AWidget.Switch CreateNativeControl() => new AWidget.Switch(Context);
 	}
 
-	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
+	// As Forms' web view renderer: the native web view gets a client that tells the element of its navigations, and
+	// loads the element's source, again when the source changes.
+	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>, IWebViewDelegate
 	{
 		public WebViewRenderer(Context context) : base(context) { }
 		protected override global::Android.Webkit.WebView CreateNativeControl() => new global::Android.Webkit.WebView(Context);
+
+		protected override void OnElementChanged(ElementChangedEventArgs<WebView> e)
+		{
+			base.OnElementChanged(e);
+			if (e.NewElement == null)
+				return;
+			Control.SetWebViewClient(new FormsWebViewClient(this));
+			e.NewElement.Source?.Load(this);
+		}
+
+		protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			base.OnElementPropertyChanged(sender, e);
+			if (e.PropertyName == WebView.SourceProperty.PropertyName)
+				Element.Source?.Load(this);
+		}
+
+		public void LoadHtml(string html, string baseUrl) { Control.LoadDataWithBaseURL(baseUrl ?? "file:///android_asset/", html, "text/html", "UTF-8", null); }
+		public void LoadUrl(string url) { Control.LoadUrl(url); }
+
+		sealed class FormsWebViewClient : global::Android.Webkit.WebViewClient
+		{
+			readonly WebViewRenderer renderer;
+
+			public FormsWebViewClient(WebViewRenderer renderer) { this.renderer = renderer; }
+
+			IWebViewController Element => renderer.Element;
+
+			public override void OnPageStarted(global::Android.Webkit.WebView view, string url, global::Android.Graphics.Bitmap favicon)
+			{
+				Element?.SendNavigating(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url));
+			}
+
+			public override bool ShouldOverrideUrlLoading(global::Android.Webkit.WebView view, global::Android.Webkit.IWebResourceRequest request)
+			{
+				var url = request.Url.ToString();
+				var args = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url);
+				Element?.SendNavigating(args);
+				return args.Cancel;
+			}
+
+			public override void OnPageFinished(global::Android.Webkit.WebView view, string url)
+			{
+				Element?.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success));
+			}
+		}
 	}
 
 	public class FrameRenderer : VisualElementRenderer<Frame>
@@ -176,11 +239,12 @@ namespace Xamarin.Forms.Platform.Android
 		public FrameRenderer(Context context) : base(context) { }
 	}
 
-	public class ScrollViewRenderer : FormsViewGroup
+	public class ScrollViewRenderer : FormsViewGroup, IVisualElementRenderer
 	{
 		public ScrollViewRenderer(Context context) : base(context) { }
 
 		public VisualElement Element { get; private set; }
+		AView IVisualElementRenderer.View => this;
 
 		public void SetElement(VisualElement element)
 		{

@@ -86,6 +86,19 @@ namespace Android.Views
 		public virtual void Draw(Canvas canvas) { }
 		protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
 
+		public int Width { get; private set; }
+		public int Height { get; private set; }
+
+		// The view is placed: a new size is told to it, as Android's layout pass does.
+		public void Layout(int l, int t, int r, int b)
+		{
+			int oldWidth = Width, oldHeight = Height;
+			Width = r - l;
+			Height = b - t;
+			if (Width != oldWidth || Height != oldHeight)
+				OnSizeChanged(Width, Height, oldWidth, oldHeight);
+		}
+
 		public class TouchEventArgs : EventArgs
 		{
 			public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }

@@ -1,8 +1,12 @@
 // Stand-in for Mono.Android's Android.Webkit as the platform code (002) calls it: the web view, its clients,
 // settings and callbacks, and the MIME type map. No browser engine exists here: a web view keeps the address it
-// is given and tells its client the page started and finished; scripts give back no value.
+// is given and tells its client the page started and finished; an address on this machine is fetched, and a
+// redirect that it answers is a navigation that the client may take over (ShouldOverrideUrlLoading), as Android's
+// web view follows it; a script gives back what Android gives for a page without it ("null").
 using System;
 using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading;
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -50,19 +54,47 @@ namespace Android.Webkit
 		public void SetInitialScale(int scaleInPercent) { InitialScale = scaleInPercent; }
 		public void ClearCache(bool includeDiskFiles) { }
 
+		static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+
 		public void LoadUrl(string url)
 		{
 			Url = url;
 			client?.OnPageStarted(this, url, null);
-			client?.OnPageFinished(this, url);
+			if (!System.Uri.TryCreate(url, UriKind.Absolute, out var address) || !address.IsLoopback || !address.Scheme.StartsWith("http"))
+			{
+				client?.OnPageFinished(this, url);
+				return;
+			}
+			var mainThread = SynchronizationContext.Current;
+			http.GetAsync(address).ContinueWith(task =>
+			{
+				var location = task.IsCompletedSuccessfully && (int)task.Result.StatusCode / 100 == 3 ? task.Result.Headers.Location : null;
+				void Loaded()
+				{
+					if (location == null)
+						client?.OnPageFinished(this, url);
+					else if (client?.ShouldOverrideUrlLoading(this, new ResourceRequest(new System.Uri(address, location).ToString())) != true)
+						LoadUrl(new System.Uri(address, location).ToString());
+				}
+				if (mainThread == null)
+					Loaded();
+				else
+					mainThread.Post(state => Loaded(), null);
+			});
+		}
+
+		sealed class ResourceRequest : Java.Lang.Object, IWebResourceRequest
+		{
+			public ResourceRequest(string url) { Url = Android.Net.Uri.Parse(url); }
+			public Android.Net.Uri Url { get; }
 		}
 
 		public string Data { get; private set; }
 		public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { Data = data; client?.OnPageFinished(this, baseUrl); }
 		public Android.Print.PrintDocumentAdapter CreatePrintDocumentAdapter(string documentName) => new Android.Print.PrintDocumentAdapter(documentName, Data);
 
-		// No script engine runs the script: the callback gets no value.
-		public void EvaluateJavascript(string script, IValueCallback resultCallback) { resultCallback?.OnReceiveValue(null); }
+		// No script engine runs the script: the callback gets what Android gives for a page without it, the JSON "null".
+		public void EvaluateJavascript(string script, IValueCallback resultCallback) { resultCallback?.OnReceiveValue(new Java.Lang.String("null")); }
 	}
 
 	public class WebViewClient : Java.Lang.Object
