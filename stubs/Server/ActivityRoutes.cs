@@ -18,34 +18,50 @@ namespace RalvaRio.Server
             // GET ?opportunityId&desklogVisitId, GET /{id}, POST (a new activity or note), PUT (completed).
             Program.MapRecords(api, store, "Activities", "activities", "DueDate");
 
-            // The customer's done activities, newest first.
+            // The customer's activities as the app's ActivityHistory: the open ones "Scheduled"
+            // (soonest first), then the done ones "Completed" (newest first), with their deal.
             api.MapGet("ActivityHistory", (HttpContext context, long customerId) =>
-                Program.Json(new JsonArray(store.All("activities").Where(context.Session().Sees)
-                    .Where(activity => Store.Number(activity, "CustomerId") == customerId && Store.Date(activity, "CompletedDate") != null)
-                    .OrderByDescending(activity => Store.Date(activity, "CompletedDate"))
-                    .Select(activity => (JsonNode)new JsonObject
+            {
+                List<JsonObject> activities = store.All("activities").Where(context.Session().Sees)
+                    .Where(activity => Store.Number(activity, "CustomerId") == customerId).ToList();
+                IEnumerable<JsonObject> ordered = activities.Where(activity => Store.Date(activity, "CompletedDate") == null).OrderBy(activity => Store.Date(activity, "DueDate"))
+                    .Concat(activities.Where(activity => Store.Date(activity, "CompletedDate") != null).OrderByDescending(activity => Store.Date(activity, "CompletedDate")));
+                return Program.Json(new JsonArray(ordered.Select((activity, order) =>
+                {
+                    JsonObject deal = store.Find("opportunities", Store.Number(activity, "OpportunityId"));
+                    DateTime? completed = Store.Date(activity, "CompletedDate");
+                    return (JsonNode)new JsonObject
                     {
                         ["id"] = Store.IdOf(activity),
+                        ["Order"] = order,
+                        ["Category"] = completed == null ? "Scheduled" : "Completed",
                         ["Name"] = Store.Text(activity, "Name"),
-                        ["Category"] = Store.Text(activity, "TypeName"),
                         ["TaskTypeID"] = Store.Number(activity, "Type"),
-                        ["DueDate"] = Store.Field(activity, "DueDate")?.DeepClone(),
-                        ["CompletedDate"] = Store.Field(activity, "CompletedDate")?.DeepClone(),
+                        ["DueDate"] = Store.Stamp(Store.Date(activity, "DueDate")),
+                        ["DueDateFormatted"] = Formatted(Store.Date(activity, "DueDate")),
+                        ["CompletedDate"] = Store.Stamp(completed ?? DateTime.MinValue),
+                        ["CompletedDateFormatted"] = Formatted(completed),
+                        ["ClosedDate"] = Store.Stamp(completed ?? DateTime.MinValue),
                         ["AssignedToId"] = Store.Number(activity, "CurrentOwnerId"),
                         ["AssignedTo"] = HomeRoutes.EmployeeName(store, Store.Number(activity, "CurrentOwnerId")),
                         ["CompletedBy"] = HomeRoutes.EmployeeName(store, Store.Number(activity, "CompletedById")),
                         ["Comment"] = Store.Text(activity, "UserComments"),
                         ["OpptyId"] = Store.Number(activity, "OpportunityId"),
-                    }).ToArray())));
-
-            // GET ?startDate&endDate&statisticType, and by department: DesklogEntries/byDept/{id}?...
-            Program.MapRecords(api, store, "DesklogEntries", "desklogentries", "DateIn");
-            api.MapGet("DesklogEntries/byDept/{departmentId:long}", (HttpContext context, long departmentId) =>
-            {
-                (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
-                return Program.Json(new JsonArray(Store.Between(Store.Matching(store.All("desklogentries").Where(context.Session().Sees), context.Request.Query, "startDate", "endDate"), "DateIn", start, end)
-                    .Where(entry => Store.Number(entry, "DepartmentId") == departmentId).Select(entry => (JsonNode)Store.Copy(entry)).ToArray()));
+                        ["OpptyDateIn"] = Store.Stamp(Store.Date(deal, "DateIn") ?? DateTime.MinValue),
+                        ["OpptyDateInFormatted"] = Formatted(Store.Date(deal, "DateIn")),
+                        ["OpptyUpType"] = Store.Text(Store.Field(deal, "UpType") as JsonObject, "Name"),
+                        ["OpptySource"] = Store.Text(deal, "SourceName"),
+                        ["OpptyStatus"] = Store.Text(deal, "Status"),
+                        ["OpptySubStatus"] = Store.Text(deal, "SubStatus"),
+                        ["OpptyPrimarySalesperson"] = HomeRoutes.EmployeeName(store, Store.Number(deal, "PrimarySalespersonId")),
+                    };
+                }).ToArray()));
             });
+
+            // GET ?startDate&endDate&statisticType: the entries of those days that count for the
+            // statistic (a bit of their StatisticsType), and by department: DesklogEntries/byDept/{id}?...
+            api.MapGet("DesklogEntries", (HttpContext context) => Program.Json(DesklogEntries(store, context, null)));
+            api.MapGet("DesklogEntries/byDept/{departmentId:long}", (HttpContext context, long departmentId) => Program.Json(DesklogEntries(store, context, departmentId)));
 
             // The company's (or one department's) desk log numbers over the query's dates.
             api.MapGet("DesklogStatisticsFull", (HttpContext context) => Program.Json(CompanyStatistics(store, context, null)));
@@ -60,10 +76,24 @@ namespace RalvaRio.Server
             Program.MapRecords(api, store, "Workflows", "workflows");
         }
 
+        static string Formatted(DateTime? date)
+        {
+            return date?.ToString("M/d/yyyy h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        static JsonArray DesklogEntries(Store store, HttpContext context, long? departmentId)
+        {
+            (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
+            long statistic = long.TryParse(context.Request.Query["statisticType"], out long asked) ? asked : 0;
+            return new JsonArray(Store.Between(store.All("desklogentries").Where(context.Session().Sees), "Entry", start, end)
+                .Where(entry => (departmentId == null || Store.Number(entry, "DepartmentId") == departmentId) && (statistic == 0 || HomeRoutes.Is(entry, statistic)))
+                .OrderBy(entry => Store.Date(entry, "Entry")).Select(entry => (JsonNode)Store.Copy(entry)).ToArray());
+        }
+
         static JsonObject CompanyStatistics(Store store, HttpContext context, long? departmentId)
         {
             (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
-            List<JsonObject> entries = Store.Between(store.All("desklogentries").Where(context.Session().Sees), "DateIn", start, end)
+            List<JsonObject> entries = Store.Between(store.All("desklogentries").Where(context.Session().Sees), "Entry", start, end)
                 .Where(entry => departmentId == null || Store.Number(entry, "DepartmentId") == departmentId).ToList();
             return HomeRoutes.Statistics(entries, start, end);
         }
