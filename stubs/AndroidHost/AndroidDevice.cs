@@ -117,8 +117,8 @@ namespace AndroidHost
         }
 
         // What Forms' page renderers do as pages come onto the screen and leave it: a page leaving it disappears,
-        // a page coming onto it is enabled on the platform (its pending alerts open) and appears; then the
-        // platform renders what the screen shows.
+        // a page coming onto it is enabled on the platform (its pending alerts open), gets its renderers (the
+        // platform renders what the screen shows) and appears.
         bool ShowPages()
         {
             var pages = Screen.PagesOnScreen();
@@ -128,11 +128,10 @@ namespace AndroidHost
             foreach (var page in leaving)
                 ((IPageController)page).SendDisappearing();
             foreach (var page in coming)
-            {
                 page.IsPlatformEnabled = true;
-                ((IPageController)page).SendAppearing();
-            }
             var renderersChanged = Xamarin.Forms.Platform.Android.Platform.Render(pagesOnScreen, activity);
+            foreach (var page in coming)
+                ((IPageController)page).SendAppearing();
             return leaving.Count + coming.Count > 0 || renderersChanged;
         }
 

@@ -27,7 +27,9 @@ namespace Xamarin.Forms.Platform.Android
 			var rendererType = Registrar.Registered.GetHandlerTypeForObject(element);
 			if (rendererType == null)
 				return null;
-			var renderer = (IVisualElementRenderer)Activator.CreateInstance(rendererType, context);
+			// A renderer without a constructor that takes the context is made with none, as Forms' registrar does.
+			var renderer = (IVisualElementRenderer)(rendererType.GetConstructor(new[] { typeof(global::Android.Content.Context) }) != null
+				? Activator.CreateInstance(rendererType, context) : Activator.CreateInstance(rendererType));
 			renderer.SetElement(element);
 			return renderer;
 		}

@@ -180,10 +180,12 @@ namespace Xamarin.Forms.Platform.Android
 		protected override AWidget.Switch CreateNativeControl() => new AWidget.Switch(Context);
 	}
 
-	// As Forms' web view renderer: the native web view gets a client that tells the element of its navigations, and
-	// loads the element's source, again when the source changes.
+	// As Forms' web view renderer: the element's source is loaded, again when it changes; each navigation is told to
+	// the element first (Navigating, which may cancel it), and its end after (Navigated).
 	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>, IWebViewDelegate
 	{
+		FormsWebViewClient client;
+
 		public WebViewRenderer(Context context) : base(context) { }
 		protected override global::Android.Webkit.WebView CreateNativeControl() => new global::Android.Webkit.WebView(Context);
 
@@ -192,7 +194,8 @@ namespace Xamarin.Forms.Platform.Android
 			base.OnElementChanged(e);
 			if (e.NewElement == null)
 				return;
-			Control.SetWebViewClient(new FormsWebViewClient(this));
+			client = new FormsWebViewClient(this);
+			Control.SetWebViewClient(client);
 			e.NewElement.Source?.Load(this);
 		}
 
@@ -204,32 +207,42 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		public void LoadHtml(string html, string baseUrl) { Control.LoadDataWithBaseURL(baseUrl ?? "file:///android_asset/", html, "text/html", "UTF-8", null); }
-		public void LoadUrl(string url) { Control.LoadUrl(url); }
+
+		public void LoadUrl(string url)
+		{
+			if (client != null && client.Navigating(url))
+				return;
+			Control.LoadUrl(url);
+		}
 
 		sealed class FormsWebViewClient : global::Android.Webkit.WebViewClient
 		{
 			readonly WebViewRenderer renderer;
+			string announced;
+			WebNavigationResult result = WebNavigationResult.Success;
 
 			public FormsWebViewClient(WebViewRenderer renderer) { this.renderer = renderer; }
 
-			IWebViewController Element => renderer.Element;
-
-			public override void OnPageStarted(global::Android.Webkit.WebView view, string url, global::Android.Graphics.Bitmap favicon)
+			// Tells the element of a navigation; true when it cancels it.
+			public bool Navigating(string url)
 			{
-				Element?.SendNavigating(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url));
-			}
-
-			public override bool ShouldOverrideUrlLoading(global::Android.Webkit.WebView view, global::Android.Webkit.IWebResourceRequest request)
-			{
-				var url = request.Url.ToString();
 				var args = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url);
-				Element?.SendNavigating(args);
+				((IWebViewController)renderer.Element)?.SendNavigating(args);
+				announced = args.Cancel ? null : url;
 				return args.Cancel;
 			}
 
+			public override void OnPageStarted(global::Android.Webkit.WebView view, string url, global::Android.Graphics.Bitmap favicon)
+			{
+				result = url != announced && Navigating(url) ? WebNavigationResult.Cancel : WebNavigationResult.Success;
+				announced = null;
+			}
+
+			public override bool ShouldOverrideUrlLoading(global::Android.Webkit.WebView view, global::Android.Webkit.IWebResourceRequest request) => Navigating(request.Url.ToString());
+
 			public override void OnPageFinished(global::Android.Webkit.WebView view, string url)
 			{
-				Element?.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success));
+				((IWebViewController)renderer.Element)?.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, result));
 			}
 		}
 	}
@@ -275,9 +288,44 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 		protected override AWidget.EditText CreateNativeControl() => new AWidget.EditText(Context);
 	}
 
+	// A popped page leaves the screen while the pop runs (its fragment is removed), so it disappears before the
+	// popping code goes on.
 	public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>
 	{
 		public NavigationPageRenderer(Context context) : base(context) { }
+
+		protected override void OnElementChanged(ElementChangedEventArgs<NavigationPage> e)
+		{
+			base.OnElementChanged(e);
+			if (e.OldElement != null)
+			{
+				e.OldElement.Popped -= OnPopped;
+				e.OldElement.PoppedToRoot -= OnPoppedToRoot;
+			}
+			if (e.NewElement != null)
+			{
+				e.NewElement.Popped += OnPopped;
+				e.NewElement.PoppedToRoot += OnPoppedToRoot;
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && Element != null)
+			{
+				Element.Popped -= OnPopped;
+				Element.PoppedToRoot -= OnPoppedToRoot;
+			}
+			base.Dispose(disposing);
+		}
+
+		static void OnPopped(object sender, NavigationEventArgs e) { ((IPageController)e.Page).SendDisappearing(); }
+
+		static void OnPoppedToRoot(object sender, NavigationEventArgs e)
+		{
+			foreach (var page in ((PoppedToRootEventArgs)e).PoppedPages)
+				((IPageController)page).SendDisappearing();
+		}
 	}
 
 	public class MasterDetailPageRenderer : VisualElementRenderer<MasterDetailPage>
