@@ -142,12 +142,20 @@ namespace AndroidHost
             switch (command)
             {
                 case "type":
+                    // A finger focuses the field, the keyboard types, and its Done ends the entry (an Editor's ends
+                    // as it loses the focus).
                     if (Find(screen, name)?.Element is not InputView input)
                         return $"No Entry, Editor or SearchBar named '{name}' on this screen.";
+                    SetFocus(input, true);
                     ((IElementController)input).SetValueFromRenderer(InputView.TextProperty, value);
+                    if (input is Entry typedEntry)
+                        ((IEntryController)typedEntry).SendCompleted();
+                    SetFocus(input, false);
+                    if (input is Editor editor)
+                        ((IEditorController)editor).SendCompleted();
                     return null;
                 case "tap":
-                    var target = Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
+                    var target = FindInRow(screen, rest) ?? Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
                     if (target?.Tap == null)
                         return screen.Alert != null ? "An alert is open: answer it." : $"Nothing tappable named or showing '{rest}' on this screen.";
                     if (target.Element is VisualElement visual && !visual.IsEnabled || target.Element is MenuItem item && !item.IsEnabled)
@@ -156,6 +164,8 @@ namespace AndroidHost
                     return null;
                 case "pick":
                     return Pick(Find(screen, name)?.Element, name, value);
+                case "scroll":
+                    return Scroll(screen, rest);
                 case "toggle":
                     switch (Find(screen, rest)?.Element)
                     {
@@ -188,10 +198,12 @@ namespace AndroidHost
                         return "This screen has no side menu.";
                     return null;
                 default:
-                    return $"Unknown command '{command}'. Commands: screen, type NAME TEXT, tap TARGET, pick NAME ITEM, toggle NAME, answer BUTTON, back, menu, wait, quit.";
+                    return $"Unknown command '{command}'. Commands: screen, type NAME TEXT, tap TARGET, pick NAME ITEM, toggle NAME, scroll [LIST], answer BUTTON, back, menu, wait, quit.";
             }
         }
 
+        // As Android's picker dialogs: the view takes the focus, the choice is made, and the dialog closes and gives
+        // the focus back. A slider is dragged to the value (a range slider's two values: LOW HIGH).
         static string Pick(Element element, string name, string value)
         {
             switch (element)
@@ -200,21 +212,83 @@ namespace AndroidHost
                     var index = picker.Items.ToList().FindIndex(item => string.Equals(item, value, StringComparison.OrdinalIgnoreCase));
                     if (index < 0)
                         return $"Picker '{name}' has no choice '{value}'.";
-                    ((IElementController)picker).SetValueFromRenderer(Picker.SelectedIndexProperty, index);
-                    return null;
+                    return Chosen(picker, () => ((IElementController)picker).SetValueFromRenderer(Picker.SelectedIndexProperty, index));
                 case DatePicker datePicker:
                     if (!DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date))
                         return $"'{value}' is not a date.";
-                    ((IElementController)datePicker).SetValueFromRenderer(DatePicker.DateProperty, date.Date);
-                    return null;
+                    return Chosen(datePicker, () => ((IElementController)datePicker).SetValueFromRenderer(DatePicker.DateProperty, date.Date));
                 case TimePicker timePicker:
                     if (!TimeSpan.TryParse(value, CultureInfo.CurrentCulture, out var time))
                         return $"'{value}' is not a time.";
-                    ((IElementController)timePicker).SetValueFromRenderer(TimePicker.TimeProperty, time);
+                    return Chosen(timePicker, () => ((IElementController)timePicker).SetValueFromRenderer(TimePicker.TimeProperty, time));
+                case Slider slider:
+                    if (!double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out var sliderValue))
+                        return $"'{value}' is not a number.";
+                    ((ISliderController)slider).SendDragStarted();
+                    ((IElementController)slider).SetValueFromRenderer(Slider.ValueProperty, sliderValue);
+                    ((ISliderController)slider).SendDragCompleted();
+                    return null;
+                case Xamarin.RangeSlider.Forms.RangeSlider rangeSlider:
+                    var values = value.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    if (values.Length != 2 || !float.TryParse(values[0], NumberStyles.Float, CultureInfo.CurrentCulture, out var lower)
+                        || !float.TryParse(values[1], NumberStyles.Float, CultureInfo.CurrentCulture, out var upper))
+                        return $"A range slider takes two numbers: LOW HIGH.";
+                    ((IElementController)rangeSlider).SetValueFromRenderer(Xamarin.RangeSlider.Forms.RangeSlider.LowerValueProperty, lower);
+                    ((IElementController)rangeSlider).SetValueFromRenderer(Xamarin.RangeSlider.Forms.RangeSlider.UpperValueProperty, upper);
                     return null;
                 default:
-                    return $"No Picker, DatePicker or TimePicker named '{name}' on this screen.";
+                    return $"No Picker, DatePicker, TimePicker or Slider named '{name}' on this screen.";
             }
+        }
+
+        static string Chosen(VisualElement view, Action choose)
+        {
+            SetFocus(view, true);
+            choose();
+            SetFocus(view, false);
+            return null;
+        }
+
+        static void SetFocus(VisualElement view, bool focused)
+        {
+            ((IElementController)view).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, focused);
+        }
+
+        // A finger scrolls a list to its end: Android shows each further row, and the list raises ItemAppearing for
+        // it (a CollectionView tells that it scrolled and that its remaining items reached the threshold).
+        static string Scroll(Screen screen, string name)
+        {
+            var list = (name.Length == 0 ? screen.Controls.FirstOrDefault(control => control.Element is ListView || control.Element is ItemsView) : Find(screen, name))?.Element;
+            switch (list)
+            {
+                case ListView listView:
+                    var cells = ((ITemplatedItemsView<Cell>)listView).TemplatedItems;
+                    var rows = listView.IsGroupingEnabled
+                        ? Enumerable.Range(0, cells.Count).SelectMany(group => cells.GetGroup(group).Cast<Cell>())
+                        : cells.Cast<Cell>();
+                    foreach (var cell in rows.ToList())
+                        listView.SendCellAppearing(cell);
+                    return null;
+                case ItemsView itemsView:
+                    var count = itemsView.ItemsSource?.Cast<object>().Count() ?? 0;
+                    itemsView.SendScrolled(new ItemsViewScrolledEventArgs { FirstVisibleItemIndex = 0, LastVisibleItemIndex = Math.Max(0, count - 1) });
+                    if (itemsView.RemainingItemsThreshold >= 0)
+                        itemsView.SendRemainingItemsThresholdReached();
+                    return null;
+                default:
+                    return name.Length == 0 ? "No list on this screen." : $"No list named '{name}' on this screen.";
+            }
+        }
+
+        // A view inside a list's row: "TARGET in ROW", where ROW is part of the row's text.
+        static Control FindInRow(Screen screen, string target)
+        {
+            var at = target.LastIndexOf(" in ", StringComparison.OrdinalIgnoreCase);
+            if (at < 0)
+                return null;
+            var (inner, row) = (target.Substring(0, at).Trim(), target.Substring(at + 4).Trim());
+            return screen.Controls.FirstOrDefault(control => control.RowText != null && control.RowText.Contains(row, StringComparison.OrdinalIgnoreCase)
+                && (string.Equals(control.Name, inner, StringComparison.OrdinalIgnoreCase) || string.Equals(control.Text, inner, StringComparison.OrdinalIgnoreCase)));
         }
 
         // A control by its name (x:Name), else by the text it shows.

@@ -19,6 +19,8 @@ namespace AndroidHost
         public string Text;
         public Element Element;
         public bool IsRow;
+        // For a view inside a list's row, the row's text.
+        public string RowText;
         public Action Tap;
     }
 
@@ -194,6 +196,9 @@ namespace AndroidHost
                 case Slider slider:
                     Show(slider, slider.Value.ToString(), tap);
                     break;
+                case Xamarin.RangeSlider.Forms.RangeSlider rangeSlider:
+                    Show(rangeSlider, $"{rangeSlider.LowerValue} - {rangeSlider.UpperValue}", tap);
+                    break;
                 case Stepper stepper:
                     Show(stepper, stepper.Value.ToString(), tap);
                     break;
@@ -271,6 +276,28 @@ namespace AndroidHost
             Controls.Add(new Control { Text = rowText, Element = cell, IsRow = true, Tap = () => listView.NotifyRowTapped(groupIndex, index, cell) });
             foreach (var action in actions)
                 Controls.Add(new Control { Name = action.StyleId, Text = action.Text, Element = action, Tap = () => ((IMenuItemController)action).Activate() });
+            if (cell is ViewCell viewCell)
+                ReadRowViews(viewCell.View, rowText);
+        }
+
+        // The buttons and tappable views inside a row: a finger reaches them apart from the row ("tap TARGET in ROW").
+        void ReadRowViews(View row, string rowText)
+        {
+            foreach (var view in Descendants(row).OfType<View>())
+            {
+                Action tap = view switch
+                {
+                    Button button => () => ((IButtonController)button).SendClicked(),
+                    ImageButton imageButton => () => ((IButtonController)imageButton).SendClicked(),
+                    _ => view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer gesture ? () => Tapped(gesture, view) : null,
+                };
+                if (tap == null)
+                    continue;
+                var name = view.StyleId ?? view.AutomationId;
+                var value = view switch { Button button => button.Text, ImageButton imageButton => imageButton.Source?.ToString(), _ => string.Join(" ", TextsIn(view)) };
+                text.AppendLine($"        {view.GetType().Name}{(name == null ? "" : " " + name)}: {value}{(view.IsEnabled ? "" : " (disabled)")}");
+                Controls.Add(new Control { Name = name, Text = value, Element = view, RowText = rowText, Tap = tap });
+            }
         }
 
         // A CollectionView's rows are its item template's views over its items; a tap selects the row, or where
@@ -313,6 +340,8 @@ namespace AndroidHost
                 .FirstOrDefault(pair => pair.Gesture != null) is var (tappable, gesture) && gesture != null)
                 tap = () => Tapped(gesture, tappable);
             Controls.Add(new Control { Text = rowText, Element = view, IsRow = true, Tap = tap });
+            if (view != null)
+                ReadRowViews(view, rowText);
         }
 
         // As Forms' tap handler does: the gesture runs its command and raises Tapped.
