@@ -1,0 +1,27 @@
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // The device's part: the renderers of the pages it shows, and a finger's inputs.
+    public class DeviceTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public DeviceTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [Fact]
+        public void TheVinScannerPageComesWithItsRenderersAndBackLeavesItThroughTheNavigationPagesRenderer()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "wait",
+                "tap Alex Becker", "wait", "tap AddVehicleButton", "wait", "tap ScanVinButton", "wait", "back", "wait" }).ToArray());
+
+            Assert.Contains("Page BarCodeScanPage: VIN Scanner", screens[15]);
+            Assert.Contains("Page CustomerDetailsPage", screens[16]);
+            Assert.DoesNotContain(screens, screen => screen.Contains("The app threw"));
+        }
+    }
+}
