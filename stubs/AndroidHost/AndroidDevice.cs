@@ -4,12 +4,17 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Text;
 using Android.App;
 using Android.OS;
 using Android.Runtime;
+using Firebase.Messaging;
 using Xamarin.Forms;
 
 namespace AndroidHost
@@ -32,7 +37,23 @@ namespace AndroidHost
         Activity activity;
         List<Page> pagesOnScreen = new List<Page>();
 
+        FirebaseMessagingService messagingService;
+
         AndroidDevice() { }
+
+        // Firebase gives an app its device token once, at its first start on the device: the token is kept in the
+        // device's storage, and the app's messaging service gets it through OnNewToken.
+        void DeliverNewToken()
+        {
+            var tokenFile = Path.Combine(Path.GetTempPath(), "android-device", "fcm-token");
+            if (messagingService == null || File.Exists(tokenFile))
+                return;
+            var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(32)).ToLowerInvariant();
+            Directory.CreateDirectory(Path.GetDirectoryName(tokenFile));
+            File.WriteAllText(tokenFile, token);
+            Task.Run(() => messagingService.OnNewToken(token)).Wait();
+            Settle(WaitQuiet, WaitLimit);
+        }
 
         public bool HasQuit { get; private set; }
 
@@ -58,6 +79,9 @@ namespace AndroidHost
                 device.Call("OnStart");
                 device.Call("OnResume");
             });
+            device.messagingService = types.Where(type => typeof(FirebaseMessagingService).IsAssignableFrom(type) && !type.IsAbstract)
+                .Select(type => (FirebaseMessagingService)Activator.CreateInstance(type)).FirstOrDefault();
+            device.DeliverNewToken();
             device.Settle(WaitQuiet, WaitLimit);
             return device;
         }
@@ -166,6 +190,37 @@ namespace AndroidHost
                     return Pick(Find(screen, name)?.Element, name, value);
                 case "scroll":
                     return Scroll(screen, rest);
+                case "position":
+                    // A fix of the device's GPS: LATITUDE LONGITUDE.
+                    var coordinates = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    if (coordinates.Length != 2 || !double.TryParse(coordinates[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude)
+                        || !double.TryParse(coordinates[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude))
+                        return "A position is two numbers: LATITUDE LONGITUDE.";
+                    ((Plugin.Geolocator.GeolocatorImplementation)Plugin.Geolocator.CrossGeolocator.Current).ReportPosition(
+                        new Plugin.Geolocator.Abstractions.Position { Latitude = latitude, Longitude = longitude, Accuracy = 5, Timestamp = DateTimeOffset.Now });
+                    return null;
+                case "push":
+                    // Firebase hands a received message to the app's messaging service on a worker thread.
+                    if (messagingService == null)
+                        return "The app has no messaging service.";
+                    var message = new RemoteMessage(DataKeys(rest));
+                    Task.Run(() => messagingService.OnMessageReceived(message));
+                    return null;
+                case "opennotification":
+                    // A tap on a notification in the tray: the user leaves the app for the tray, and the launcher
+                    // activity, still running, gets the notification's intent with the message's data keys as extras
+                    // and comes back.
+                    var intent = new Android.Content.Intent(activity, activity.GetType());
+                    intent.PutExtra("google.message_id", "0:" + DateTimeOffset.Now.ToUnixTimeMilliseconds());
+                    foreach (var pair in DataKeys(rest))
+                        intent.PutExtra(pair.Key, pair.Value);
+                    Call("OnPause");
+                    Call("OnStop");
+                    Call("OnNewIntent", intent);
+                    Call("OnRestart");
+                    Call("OnStart");
+                    Call("OnResume");
+                    return null;
                 case "toggle":
                     switch (Find(screen, rest)?.Element)
                     {
@@ -198,7 +253,7 @@ namespace AndroidHost
                         return "This screen has no side menu.";
                     return null;
                 default:
-                    return $"Unknown command '{command}'. Commands: screen, type NAME TEXT, tap TARGET, pick NAME ITEM, toggle NAME, scroll [LIST], answer BUTTON, back, menu, wait, quit.";
+                    return $"Unknown command '{command}'. Commands: screen, type NAME TEXT, tap TARGET, pick NAME ITEM, toggle NAME, scroll [LIST], position LAT LON, push KEY=VALUE..., opennotification KEY=VALUE..., answer BUTTON, back, menu, wait, quit.";
             }
         }
 
@@ -280,6 +335,10 @@ namespace AndroidHost
             }
         }
 
+        // A message's data keys as typed: KEY=VALUE KEY=VALUE..., a value running to the next KEY=.
+        static Dictionary<string, string> DataKeys(string text) =>
+            Regex.Matches(text, @"(\S+?)=(.*?)(?=\s+\S+?=|$)").ToDictionary(match => match.Groups[1].Value, match => match.Groups[2].Value.Trim());
+
         // A view inside a list's row: "TARGET in ROW", where ROW is part of the row's text.
         static Control FindInRow(Screen screen, string target)
         {
@@ -327,7 +386,7 @@ namespace AndroidHost
         // The activity's life-cycle methods are protected: Android calls them from outside the app's code.
         void Call(string lifecycleMethod, params object[] arguments)
         {
-            var method = typeof(Activity).GetMethod(lifecycleMethod, BindingFlags.Instance | BindingFlags.NonPublic, arguments.Select(argument => argument.GetType()).ToArray());
+            var method = activity.GetType().GetMethod(lifecycleMethod, BindingFlags.Instance | BindingFlags.NonPublic, arguments.Select(argument => argument.GetType()).ToArray());
             try
             {
                 method.Invoke(activity, arguments);
