@@ -38,6 +38,7 @@ namespace AndroidHost
         List<Page> pagesOnScreen = new List<Page>();
 
         FirebaseMessagingService messagingService;
+        bool inOtherApp;
 
         AndroidDevice() { }
 
@@ -114,6 +115,14 @@ namespace AndroidHost
                 output.AppendLine(said);
             if (!HasQuit && command != "wait" && command != "screen")
                 Settle(CommandQuiet, CommandLimit);
+            if (!HasQuit && Android.Content.OtherApps.Showing != null && !inOtherApp)
+            {
+                // The other app comes to the front: the app's activity pauses and stops.
+                looper.Invoke(() => { Call("OnPause"); Call("OnStop"); });
+                inOtherApp = true;
+            }
+            else if (Android.Content.OtherApps.Showing == null)
+                inOtherApp = false;
             while (looper.Uncaught.TryDequeue(out var exception))
                 output.AppendLine($"The app threw on its main thread: {exception}");
             if (!HasQuit && activity.IsFinishing)
@@ -161,6 +170,17 @@ namespace AndroidHost
 
         string Execute(string command, string rest)
         {
+            if (Android.Content.OtherApps.Showing != null)
+            {
+                if (command != "back")
+                    return "Another app is open: back returns to the app.";
+                // Back from the other app: it closes, and the app's activity comes back to the front.
+                Android.Content.OtherApps.Close();
+                Call("OnRestart");
+                Call("OnStart");
+                Call("OnResume");
+                return null;
+            }
             var screen = Screen.Read();
             var (name, value) = SplitFirst(rest);
             switch (command)

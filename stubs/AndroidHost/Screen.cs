@@ -49,6 +49,11 @@ namespace AndroidHost
                 screen.Controls.Clear();
                 screen.ReadPage(popup, "Popup ");
             }
+            if (Android.Content.OtherApps.Showing != null)
+            {
+                screen.Controls.Clear();
+                screen.text.AppendLine($"Other app {Android.Content.OtherApps.Showing}");
+            }
             if (Dialog.Showing is AlertDialog alert)
             {
                 screen.Controls.Clear();

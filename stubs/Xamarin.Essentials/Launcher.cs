@@ -1,5 +1,5 @@
-// Stand-in for Xamarin.Essentials.Launcher: the device hands a URI to the app that opens it; this
-// device has no such app, so the URI is only checked.
+// Stand-in for Xamarin.Essentials.Launcher: as Essentials does on Android, the URI goes to the app that opens it
+// through a view intent.
 using System;
 using System.Threading.Tasks;
 
@@ -20,6 +20,9 @@ namespace Xamarin.Essentials
             if (uri == null)
                 throw new ArgumentNullException(nameof(uri));
 
+            var intent = new Android.Content.Intent(Android.Content.Intent.ActionView).SetData(Android.Net.Uri.Parse(uri.OriginalString));
+            intent.AddFlags(Android.Content.ActivityFlags.NewTask);
+            Android.App.Application.Context.StartActivity(intent);
             return Task.CompletedTask;
         }
     }

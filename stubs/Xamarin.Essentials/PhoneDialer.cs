@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.Essentials.PhoneDialer: this device has no phone, as Essentials reports it.
+// Stand-in for Xamarin.Essentials.PhoneDialer: as Essentials does on Android, the number goes to the phone app
+// through a dial intent.
 using System;
 
 namespace Xamarin.Essentials
@@ -10,7 +11,9 @@ namespace Xamarin.Essentials
             if (string.IsNullOrWhiteSpace(number))
                 throw new ArgumentNullException(nameof(number));
 
-            throw new FeatureNotSupportedException();
+            var intent = new Android.Content.Intent(Android.Content.OtherApps.ActionDial).SetData(Android.Net.Uri.Parse("tel:" + number));
+            intent.AddFlags(Android.Content.ActivityFlags.NewTask);
+            Android.App.Application.Context.StartActivity(intent);
         }
     }
 }

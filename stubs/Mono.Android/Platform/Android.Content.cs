@@ -55,8 +55,12 @@ namespace Android.Content
 			return new Java.IO.File(directory);
 		}
 
-		// No other activity or app exists on this device to start.
-		public virtual void StartActivity(Intent intent) { }
+		// An intent for another app (one without a component of this app) opens that app over this one.
+		public virtual void StartActivity(Intent intent)
+		{
+			if (intent?.Component == null)
+				OtherApps.Open(intent);
+		}
 		public virtual ComponentName StartService(Intent service) => service.Component;
 		public virtual ComponentName StartForegroundService(Intent service) => service.Component;
 	}
@@ -133,6 +137,40 @@ namespace Android.Content
 		public int GetIntExtra(string name, int defaultValue) => extras?.Get(name) is int value ? value : defaultValue;
 
 		public static Intent CreateChooser(Intent target, string title) => new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);
+	}
+
+	// The device's other apps: the one that Android opens for an intent of this app (the phone for tel:, mail for
+	// mailto: or a message to send, the browser for a web address, the share sheet, the print dialog, settings) is
+	// shown, with its address, over this app until the user comes back (Back).
+	public static class OtherApps
+	{
+		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ActionSend = "android.intent.action.SEND";
+		public const string ActionSendto = "android.intent.action.SENDTO";
+
+		public static string Showing { get; private set; }
+
+		public static void Open(Intent intent)
+		{
+			if (intent.Action == Intent.ActionChooser && intent.Extras?.Get(Intent.ExtraIntent) is Intent target)
+				intent = target;
+			var address = intent.DataString;
+			var scheme = intent.Data?.Scheme?.ToLowerInvariant();
+			var app = intent.Action == ActionDial || scheme == "tel" ? "Phone"
+				: scheme == "mailto" ? "Email"
+				: scheme == "http" || scheme == "https" ? "Browser"
+				: intent.Action == ActionSend ? "Share"
+				: scheme == "package" ? "Settings"
+				: intent.Action;
+			var extras = intent.Extras;
+			var details = extras == null ? "" : string.Concat(extras.KeySet().Where(key => extras.Get(key) is string || extras.Get(key) is string[])
+				.Select(key => $" {key.Substring(key.LastIndexOf('.') + 1).ToLowerInvariant()}=\"{(extras.Get(key) is string[] values ? string.Join(", ", values) : extras.Get(key))}\""));
+			Open($"{app}: {address}{details}".TrimEnd());
+		}
+
+		public static void Open(string appAndAddress) { Showing = appAndAddress; }
+
+		public static void Close() { Showing = null; }
 	}
 
 	public class ClipData : Java.Lang.Object

@@ -143,6 +143,7 @@ namespace Android.Print
 		{
 			var job = new PrintJob(printJobName, documentAdapter);
 			PrintJobs.Add(job);
+			Android.Content.OtherApps.Open($"Print: {printJobName}");
 			return job;
 		}
 	}
