@@ -1,6 +1,9 @@
-// Stand-in for Plugin.Media's device implementation: this device has no camera, and its gallery
-// gives no photo (as when the user cancels the picker).
+// Stand-in for Plugin.Media's device implementation: the camera takes a blank picture, saved in the device's
+// gallery as a camera saves it; picking a photo shows the gallery's files as a dialog, and gives the chosen one
+// (none when cancelled).
 using System;
+using System.IO;
+using System.IO.Compression;
 using System.Threading.Tasks;
 using Plugin.Media.Abstractions;
 
@@ -10,12 +13,64 @@ namespace Plugin.Media
     {
         public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
         {
-            throw new NotSupportedException("No camera available.");
+            Directory.CreateDirectory(Android.Content.OtherApps.GalleryFolder);
+            var path = Path.Combine(Android.Content.OtherApps.GalleryFolder, $"IMG_{DateTime.Now:yyyyMMdd_HHmmss}.png");
+            File.WriteAllBytes(path, BlankPicture(640, 480));
+            return Task.FromResult(new MediaFile(path));
         }
 
         public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null)
         {
-            return Task.FromResult<MediaFile>(null);
+            var picked = new TaskCompletionSource<MediaFile>();
+            Android.Content.OtherApps.ChooseFromGallery(Android.App.Application.Context, path => picked.TrySetResult(path == null ? null : new MediaFile(path)));
+            return picked.Task;
+        }
+
+        // A white PNG picture of the given size.
+        static byte[] BlankPicture(int width, int height)
+        {
+            var pixels = new MemoryStream();
+            using (var zlib = new ZLibStream(pixels, CompressionLevel.Fastest, true))
+            {
+                var row = new byte[1 + width * 3];
+                Array.Fill(row, (byte)0xFF);
+                row[0] = 0;
+                for (var y = 0; y < height; y++)
+                    zlib.Write(row);
+            }
+            var png = new MemoryStream();
+            png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A });
+            var header = new byte[13];
+            BitConverter.TryWriteBytes(header.AsSpan(0), System.Net.IPAddress.HostToNetworkOrder(width));
+            BitConverter.TryWriteBytes(header.AsSpan(4), System.Net.IPAddress.HostToNetworkOrder(height));
+            header[8] = 8;
+            header[9] = 2;
+            Chunk(png, "IHDR", header);
+            Chunk(png, "IDAT", pixels.ToArray());
+            Chunk(png, "IEND", Array.Empty<byte>());
+            return png.ToArray();
+        }
+
+        static uint Crc32(byte[] bytes)
+        {
+            var crc = 0xFFFFFFFFu;
+            foreach (var value in bytes)
+            {
+                crc ^= value;
+                for (var bit = 0; bit < 8; bit++)
+                    crc = (crc & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;
+            }
+            return ~crc;
+        }
+
+        static void Chunk(Stream png, string type, byte[] data)
+        {
+            var typed = new byte[4 + data.Length];
+            System.Text.Encoding.ASCII.GetBytes(type).CopyTo(typed, 0);
+            data.CopyTo(typed, 4);
+            png.Write(BitConverter.GetBytes(System.Net.IPAddress.HostToNetworkOrder(data.Length)));
+            png.Write(typed);
+            png.Write(BitConverter.GetBytes(System.Net.IPAddress.HostToNetworkOrder((int)Crc32(typed))));
         }
     }
 }

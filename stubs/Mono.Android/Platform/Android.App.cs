@@ -60,8 +60,16 @@ namespace Android.App
 
 		public void Finish() { IsFinishing = true; }
 		public void FinishAffinity() { IsFinishing = true; }
-		// No other activity or app exists on this device to start.
-		public virtual void StartActivityForResult(Intent intent, int requestCode) { }
+		// A request for a file (GET_CONTENT, PICK, or a chooser of one) shows the device's gallery as a dialog: the
+		// chosen file comes back as the result's data, Cancel as a cancelled result. No other activity exists to start.
+		public virtual void StartActivityForResult(Intent intent, int requestCode)
+		{
+			var target = intent.Action == Intent.ActionChooser ? intent.Extras?.Get(Intent.ExtraIntent) as Intent ?? intent : intent;
+			if (target.Action != Intent.ActionGetContent && target.Action != "android.intent.action.PICK")
+				return;
+			OtherApps.ChooseFromGallery(this, path => OnActivityResult(requestCode, path == null ? Result.Canceled : Result.Ok,
+				path == null ? null : new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(path)))));
+		}
 		public void SetContentView(int layoutResID) { ContentViewResource = layoutResID; }
 		public void AddContentView(View view, ViewGroup.LayoutParams @params) { contentViews.Add(view); }
 		public View FindViewById(int id) => contentViews.Find(view => view.Id == id);

@@ -170,6 +170,20 @@ namespace Android.Content
 
 		public static void Open(string appAndAddress) { Showing = appAndAddress; }
 
+		// The device's gallery: the pictures and videos folder in its storage.
+		public static string GalleryFolder => System.IO.Path.Combine(Context.DeviceStorage, Android.OS.Environment.DirectoryPictures);
+
+		// The gallery's files as a dialog to choose one from (null when cancelled).
+		public static void ChooseFromGallery(Context context, Action<string> chosen)
+		{
+			Directory.CreateDirectory(GalleryFolder);
+			var files = Directory.GetFiles(GalleryFolder).OrderBy(file => file).ToArray();
+			new Android.App.AlertDialog.Builder(context).SetTitle("Gallery")
+				.SetItems(files.Select(System.IO.Path.GetFileName).ToArray(), (sender, args) => chosen(files[args.Which]))
+				.SetNegativeButton("Cancel", (sender, args) => chosen(null))
+				.Show();
+		}
+
 		public static void Close() { Showing = null; }
 	}
 
