@@ -1,9 +1,10 @@
 // Stand-in for the AndroidX libraries as the platform code (002, 005) calls them: AppCompat and Fragment
 // activities, Core's compat helpers (permissions, notifications, the main executor, the file provider),
 // Preference, Biometric, RecyclerView and Browser's Custom Tabs. No device exists here: the device's user
-// grants each permission asked for, no fingerprint reader or Custom Tabs browser is present, and the
-// preferences start empty. Play services and Firebase messaging are present as these stand-ins.
+// grants each permission asked for, a fingerprint sensor is present (its prompt is a dialog), no Custom Tabs
+// browser is, and the preferences start empty. Play services and Firebase messaging are present as these stand-ins.
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
@@ -112,8 +113,8 @@ namespace AndroidX.Biometric
 
 		BiometricManager() { }
 		public static BiometricManager From(Context context) => new BiometricManager();
-		// This device has no fingerprint reader or face sensor.
-		public int CanAuthenticate() => BiometricErrorNoHardware;
+		// This device has a fingerprint sensor, with a fingerprint enrolled.
+		public int CanAuthenticate() => BiometricSuccess;
 	}
 
 	public class BiometricPrompt : Java.Lang.Object
@@ -125,10 +126,19 @@ namespace AndroidX.Biometric
 		public const int ErrorTimeout = 3;
 
 		readonly AuthenticationCallback callback;
+		readonly Context context;
 
-		public BiometricPrompt(AndroidX.Fragment.App.FragmentActivity fragmentActivity, IExecutor executor, AuthenticationCallback callback) { this.callback = callback; }
+		public BiometricPrompt(AndroidX.Fragment.App.FragmentActivity fragmentActivity, IExecutor executor, AuthenticationCallback callback) { this.callback = callback; context = fragmentActivity; }
 
-		public void Authenticate(PromptInfo info) { callback.OnAuthenticationError(ErrorHwNotPresent, new Java.Lang.String("No biometric hardware")); }
+		// The prompt is a dialog: the finger on the sensor ("Fingerprint") authenticates, the negative button cancels.
+		public void Authenticate(PromptInfo info)
+		{
+			new Android.App.AlertDialog.Builder(context).SetTitle(info.Title)
+				.SetMessage(string.Join("\n", new[] { info.Subtitle, info.Description }.Where(text => !string.IsNullOrEmpty(text))))
+				.SetPositiveButton("Fingerprint", (sender, args) => callback.OnAuthenticationSucceeded(new AuthenticationResult()))
+				.SetNegativeButton(info.NegativeButtonText, (sender, args) => callback.OnAuthenticationError(ErrorNegativeButton, new Java.Lang.String(info.NegativeButtonText)))
+				.Show();
+		}
 
 		public abstract class AuthenticationCallback : Java.Lang.Object
 		{
