@@ -6,9 +6,12 @@ using System;
 using System.ComponentModel;
 using Android.Content;
 using Android.Views;
+using Xamarin.Forms.Internals;
 using AWidget = global::Android.Widget;
 using AView = global::Android.Views.View;
 using AColor = global::Android.Graphics.Color;
+
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.WebView), typeof(Xamarin.Forms.Platform.Android.WebViewRenderer))]
 
 namespace Xamarin.Forms
 {
@@ -47,17 +50,29 @@ namespace Xamarin.Forms.Platform.Android
 		public VisualElementChangedEventArgs(VisualElement oldElement, VisualElement newElement) : base(oldElement, newElement) { }
 	}
 
+	// What the platform knows of a renderer: it hands it its element and disposes it when the element leaves the screen.
+	public interface IVisualElementRenderer : IRegisterable, IDisposable
+	{
+		VisualElement Element { get; }
+		AView View { get; }
+		void SetElement(VisualElement element);
+	}
+
 	public abstract class FormsViewGroup : ViewGroup
 	{
 		protected FormsViewGroup(Context context) : base(context) { }
 	}
 
-	public abstract class VisualElementRenderer<TElement> : FormsViewGroup where TElement : VisualElement
+	public abstract class VisualElementRenderer<TElement> : FormsViewGroup, IVisualElementRenderer where TElement : VisualElement
 	{
 		protected VisualElementRenderer(Context context) : base(context) { }
 
 		public TElement Element { get; private set; }
 		public ViewGroup ViewGroup => this;
+
+		VisualElement IVisualElementRenderer.Element => Element;
+		AView IVisualElementRenderer.View => this;
+		void IVisualElementRenderer.SetElement(VisualElement element) { SetElement((TElement)element); }
 
 		public void SetElement(TElement element)
 		{
@@ -165,10 +180,71 @@ namespace Xamarin.Forms.Platform.Android
 		protected override AWidget.Switch CreateNativeControl() => new AWidget.Switch(Context);
 	}
 
-	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
+	// As Forms' web view renderer: the element's source is loaded, again when it changes; each navigation is told to
+	// the element first (Navigating, which may cancel it), and its end after (Navigated).
+	public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>, IWebViewDelegate
 	{
+		FormsWebViewClient client;
+
 		public WebViewRenderer(Context context) : base(context) { }
 		protected override global::Android.Webkit.WebView CreateNativeControl() => new global::Android.Webkit.WebView(Context);
+
+		protected override void OnElementChanged(ElementChangedEventArgs<WebView> e)
+		{
+			base.OnElementChanged(e);
+			if (e.NewElement == null)
+				return;
+			client = new FormsWebViewClient(this);
+			Control.SetWebViewClient(client);
+			e.NewElement.Source?.Load(this);
+		}
+
+		protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			base.OnElementPropertyChanged(sender, e);
+			if (e.PropertyName == WebView.SourceProperty.PropertyName)
+				Element.Source?.Load(this);
+		}
+
+		public void LoadHtml(string html, string baseUrl) { Control.LoadDataWithBaseURL(baseUrl ?? "file:///android_asset/", html, "text/html", "UTF-8", null); }
+
+		public void LoadUrl(string url)
+		{
+			if (client != null && client.Navigating(url))
+				return;
+			Control.LoadUrl(url);
+		}
+
+		sealed class FormsWebViewClient : global::Android.Webkit.WebViewClient
+		{
+			readonly WebViewRenderer renderer;
+			string announced;
+			WebNavigationResult result = WebNavigationResult.Success;
+
+			public FormsWebViewClient(WebViewRenderer renderer) { this.renderer = renderer; }
+
+			// Tells the element of a navigation; true when it cancels it.
+			public bool Navigating(string url)
+			{
+				var args = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url);
+				((IWebViewController)renderer.Element)?.SendNavigating(args);
+				announced = args.Cancel ? null : url;
+				return args.Cancel;
+			}
+
+			public override void OnPageStarted(global::Android.Webkit.WebView view, string url, global::Android.Graphics.Bitmap favicon)
+			{
+				result = url != announced && Navigating(url) ? WebNavigationResult.Cancel : WebNavigationResult.Success;
+				announced = null;
+			}
+
+			public override bool ShouldOverrideUrlLoading(global::Android.Webkit.WebView view, global::Android.Webkit.IWebResourceRequest request) => Navigating(request.Url.ToString());
+
+			public override void OnPageFinished(global::Android.Webkit.WebView view, string url)
+			{
+				((IWebViewController)renderer.Element)?.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, result));
+			}
+		}
 	}
 
 	public class FrameRenderer : VisualElementRenderer<Frame>
@@ -176,11 +252,12 @@ namespace Xamarin.Forms.Platform.Android
 		public FrameRenderer(Context context) : base(context) { }
 	}
 
-	public class ScrollViewRenderer : FormsViewGroup
+	public class ScrollViewRenderer : FormsViewGroup, IVisualElementRenderer
 	{
 		public ScrollViewRenderer(Context context) : base(context) { }
 
 		public VisualElement Element { get; private set; }
+		AView IVisualElementRenderer.View => this;
 
 		public void SetElement(VisualElement element)
 		{
@@ -211,9 +288,44 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 		protected override AWidget.EditText CreateNativeControl() => new AWidget.EditText(Context);
 	}
 
+	// A popped page leaves the screen while the pop runs (its fragment is removed), so it disappears before the
+	// popping code goes on.
 	public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>
 	{
 		public NavigationPageRenderer(Context context) : base(context) { }
+
+		protected override void OnElementChanged(ElementChangedEventArgs<NavigationPage> e)
+		{
+			base.OnElementChanged(e);
+			if (e.OldElement != null)
+			{
+				e.OldElement.Popped -= OnPopped;
+				e.OldElement.PoppedToRoot -= OnPoppedToRoot;
+			}
+			if (e.NewElement != null)
+			{
+				e.NewElement.Popped += OnPopped;
+				e.NewElement.PoppedToRoot += OnPoppedToRoot;
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && Element != null)
+			{
+				Element.Popped -= OnPopped;
+				Element.PoppedToRoot -= OnPoppedToRoot;
+			}
+			base.Dispose(disposing);
+		}
+
+		static void OnPopped(object sender, NavigationEventArgs e) { ((IPageController)e.Page).SendDisappearing(); }
+
+		static void OnPoppedToRoot(object sender, NavigationEventArgs e)
+		{
+			foreach (var page in ((PoppedToRootEventArgs)e).PoppedPages)
+				((IPageController)page).SendDisappearing();
+		}
 	}
 
 	public class MasterDetailPageRenderer : VisualElementRenderer<MasterDetailPage>
