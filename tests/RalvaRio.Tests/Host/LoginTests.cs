@@ -64,7 +64,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void LoginReachesHomeAndLogoutFromTheMenuReturnsToLogin()
         {
-            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", "answer OK", "menu", "tap LOGOUT", "wait").Split("> ");
+            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "answer CANCEL", "answer OK", "menu", "tap LOGOUT", "wait").Split("> ");
 
             Assert.Contains("Page HomePage", screens[4]);
             Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[4]);
@@ -80,7 +80,7 @@ namespace RalvaRio.Tests.Host
         [InlineData("sortiz", "wrong")]
         public void WrongOrExpiredPasswordShowsAuthorizationFailedAndStaysOnLogin(string userName, string password)
         {
-            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait",
+            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "answer CANCEL",
                 "answer OK", "answer OK", "answer OK").Split("> ");
 
             Assert.Contains(screens.Skip(4), screen => screen.Contains("Alert: Authorization Failed"));
@@ -95,7 +95,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AfterTheServerForgetsTheSessionA401LogsInAgain()
         {
-            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", "answer OK", ServerRestarts,
+            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "answer CANCEL", "answer OK", ServerRestarts,
                 "menu", "tap RECENTLY ACTIONED", "wait", "answer OK", "menu", "tap PROSPECTS", "wait", "menu", "tap RECENTLY ACTIONED", "wait").Split("> ");
 
             Assert.Contains("EmployeePicker: ()", screens[9]);
@@ -114,7 +114,7 @@ namespace RalvaRio.Tests.Host
         {
             var deviceStorage = Directory.CreateTempSubdirectory();
             RunDeviceAgainstServer(deviceStorage, "type UserNameEntry sortiz", "type PasswordEntry Showroom#2", rememberMe ? "toggle RememberPasswordSwitch" : "screen",
-                "tap LoginButton", "wait", "answer OK", "menu", logOut ? "tap LOGOUT" : "screen", "wait");
+                "tap LoginButton", "answer CANCEL", "answer OK", "menu", logOut ? "tap LOGOUT" : "screen", "wait");
             var screens = RunDeviceAgainstServer(deviceStorage, "wait").Split("> ");
 
             deviceStorage.Delete(true);

@@ -21,9 +21,10 @@ namespace RalvaRio.Tests.Host
             server = LoginTests.StartServer(Port);
         }
 
-        public static readonly string[] Manager = { "type UserNameEntry dmorgan", "type PasswordEntry Riverside#1", "tap LoginButton", "wait" };
+        // A first login on a device asks to turn biometrics on (the device has a fingerprint sensor): declined.
+        public static readonly string[] Manager = { "type UserNameEntry dmorgan", "type PasswordEntry Riverside#1", "tap LoginButton", "answer CANCEL" };
 
-        public static readonly string[] Salesperson = { "type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait" };
+        public static readonly string[] Salesperson = { "type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "answer CANCEL" };
 
         // The screens that the device printed: [0] the start, then one after each command.
         public string[] Run(params string[] commands)

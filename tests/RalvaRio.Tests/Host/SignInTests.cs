@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -14,9 +15,10 @@ namespace RalvaRio.Tests.Host
             this.fixture = fixture;
         }
 
-        static string[] Login(string userName, string password)
+        // A first login on a device asks to turn biometrics on: declined; later ones do not ask.
+        static string[] Login(string userName, string password, bool first = true)
         {
-            return new[] { $"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait" };
+            return new[] { $"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", first ? "answer CANCEL" : "wait" };
         }
 
         // Closes the alert that a login may leave (the push registration's, while the device has no token).
@@ -26,7 +28,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AWrongPasswordAndALockedUserAreRefusedOnTheLoginPage()
         {
-            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4")).Concat(new[] { "answer OK", "answer OK" }).ToArray());
+            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
 
             Assert.Contains("Alert: Authorization Failed", screens[4]);
             Assert.Contains("Page LoginPage", screens[6]);
@@ -34,6 +36,24 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Alert: Authorization Failed", screens[10]);
             Assert.DoesNotContain("Alert:", screens[12]);
             Assert.DoesNotContain("Page HomePage", string.Join("", screens));
+        }
+
+        // Biometrics turned on at the first login keep the credentials behind the fingerprint: the next start asks for
+        // it and logs in.
+        [Fact]
+        public void BiometricsTurnedOnAtLoginLogInWithTheFingerprintAtTheNextStart()
+        {
+            var deviceStorage = Directory.CreateTempSubdirectory();
+            var api = $"--api http://127.0.0.1:{fixture.Port}/alnovia/api/";
+            var first = StartTests.RunDevice(api, deviceStorage, null, "type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "answer OK", "wait").Split("> ");
+            var next = StartTests.RunDevice(api, deviceStorage, null, "answer Fingerprint", "wait").Split("> ");
+            deviceStorage.Delete(true);
+
+            Assert.Contains("Alert: Biometrics Available", first[3]);
+            Assert.Contains("SalesPersonLabel: Sam Ortiz", first[5]);
+            Assert.Contains("Page LoginPage", next[0]);
+            Assert.Contains("Buttons: [Cancel] [Fingerprint]", next[0]);
+            Assert.Contains("SalesPersonLabel: Sam Ortiz", next[2]);
         }
 
         // Three taps on the logo choose the demo address; Exit demo goes back to the server's, where the login goes.
@@ -73,7 +93,7 @@ namespace RalvaRio.Tests.Host
             {
                 "type CurrentPasswordEntry Expired#3", "type NewPasswordEntry Short#1", "type ReNewPasswordEntry Short#1", "tap SubmitButton",
                 "type NewPasswordEntry Renewed#33", "type ReNewPasswordEntry Renewed#33", "tap SubmitButton", "wait", "menu", "tap LOGOUT", "wait",
-            }).Concat(Login("lchen", "Renewed#33")).ToArray());
+            }).Concat(Login("lchen", "Renewed#33", false)).ToArray());
 
             Assert.Contains("Popup Page ChangePasswordPopupPage", screens[4]);
             Assert.Contains("PasswordErrorLabel: The Password must be 8 to 32 characters in length.", screens[9]);
