@@ -1108,6 +1108,7 @@ namespace RalvaRio.Core.PageModels
                 else if (result is List<OrganizerItem> && OrganizerActivities != null)
                 {
                     OrganizerActivities.Reset(result as List<OrganizerItem>);
+                    OrganizerAllClicked();
                 }
             });
         }

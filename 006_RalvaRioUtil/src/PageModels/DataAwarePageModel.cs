@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using RalvaRio.Util.Models.Logging;
+using Xamarin.Forms;
 using static RalvaRio.Util.Helpers.Constants;
 
 namespace RalvaRio.Util.PageModels
@@ -23,6 +24,19 @@ namespace RalvaRio.Util.PageModels
         /// <summary>Told when an object this page shows was updated in the cache.</summary>
         protected virtual void CachedObjectUpdated(object cachedObject)
         {
+        }
+
+        /// <summary>DataService's "CacheUpdate" (the server's copy of a cached list or object) reaches CachedObjectUpdated.</summary>
+        protected override void Subscribe()
+        {
+            base.Subscribe();
+            MessagingCenter.Subscribe<object>(this, "CacheUpdate", CachedObjectUpdated);
+        }
+
+        protected override void Unsubscribe()
+        {
+            MessagingCenter.Unsubscribe<object>(this, "CacheUpdate");
+            base.Unsubscribe();
         }
 
         public override async void Init(object initData)
