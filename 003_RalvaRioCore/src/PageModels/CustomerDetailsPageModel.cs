@@ -996,10 +996,9 @@ namespace RalvaRio.Core.PageModels
                 if (response != null && response.Results != null)
                 {
                     // The current deal is excluded from the history list, but it is kept in
-                    // TaskOpportunities below. This lets the activity picker still select it. This
-                    // line reads Opportunity.id, so it relies on the opportunity having loaded in
-                    // the earlier step.
-                    CustomerHistory = new SmartCollection<CustomerHistory>(response.Results.Where(x => x.DealId != Opportunity.id));
+                    // TaskOpportunities below. This lets the activity picker still select it. A
+                    // customer without a current opportunity keeps every deal in the list.
+                    CustomerHistory = new SmartCollection<CustomerHistory>(response.Results.Where(x => x.DealId != Opportunity?.id));
                     if (CustomerHistory.Count > 0)
                     {
                         HasCustHistory = true;

@@ -66,6 +66,7 @@ namespace RalvaRio.Core.PageModels
             {
                 selectedStatus = value;
                 RaisePropertyChanged("SelectedStatus");
+                FilterEntries();
             }
         }
 
@@ -77,6 +78,7 @@ namespace RalvaRio.Core.PageModels
             {
                 selectedTimeRange = value;
                 RaisePropertyChanged("SelectedTimeRange");
+                SetDates();
             }
         }
 
@@ -128,9 +130,34 @@ namespace RalvaRio.Core.PageModels
                 DesklogEntries.Reset(bsopData.Results.Where(x => x != null && (x.nliColorId == 15 || x.nliColorId == 18)).ToList());
                 // A separate list copy, so it does not follow later changes to DesklogEntries
                 // until the next load.
-                FilteredEntries = DesklogEntries.ToList();
+                FilterEntries();
             }
             IsLoadingData = false;
+        }
+
+        /// <summary>
+        /// The loaded prospects of the chosen status.
+        /// </summary>
+        private void FilterEntries()
+        {
+            FilteredEntries = DesklogEntries?.Where(x => x.Status == SelectedStatus).ToList();
+        }
+
+        /// <summary>
+        /// The chosen time range sets the dates that the next load sends.
+        /// </summary>
+        private void SetDates()
+        {
+            var today = DateTime.Now;
+            var monthStart = new DateTime(today.Year, today.Month, 1);
+            switch (SelectedTimeRange)
+            {
+                case "7 Days": StartDate = today.AddDays(-7); EndDate = today; break;
+                case "MTD": StartDate = monthStart; EndDate = today; break;
+                case "Prv Mth": StartDate = monthStart.AddMonths(-1); EndDate = monthStart.AddDays(-1); break;
+                case "30 Days": StartDate = today.AddDays(-30); EndDate = today; break;
+                case "60 Days": StartDate = today.AddDays(-60); EndDate = today; break;
+            }
         }
 
         /// <summary>

@@ -42,6 +42,8 @@ namespace RalvaRio.Core.Controls.LabelExts
 
         public Binding CreateBinding() => new Binding(Path, Mode, this);
 
+        public bool GivesColor => Transforms.Count > 0 && Transforms.Last().TransformerKey == "BoolToColor";
+
         public void ClearCache()
         {
             if (IsCacheClearable)
