@@ -1,8 +1,9 @@
 // Stands for the CRM server's paths of the customer area that CustomerRoutes does not answer: a new
 // customer, the new internet leads, the customers an employee recently actioned, a deal's
-// in-showroom status, the customer's profile answers, his relationships (co-buyers) and the test
-// drives of a deal's vehicle, from customers.json, opportunities.json, desklogentries.json,
-// activities.json, customerprofileanswers.json, customerrelationships.json and testdrives.json.
+// in-showroom status, the customer's profile answers, his relationships (co-buyers), the test
+// drives of a deal's vehicle and where customers come from, from customers.json,
+// opportunities.json, desklogentries.json, activities.json, customerprofileanswers.json,
+// customerrelationships.json, testdrives.json and sources.json.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -158,6 +159,10 @@ namespace RalvaRio.Server
                         answer["RelationshipName"] = Store.Text(store.Find("relationshiptypes", Store.Number(relationship, "RelationshipTypeId")), "Name");
                         return (JsonNode)answer;
                     }).ToArray())));
+
+            // Where customers come from, each with its sub-sources.
+            api.MapGet("Sources", (HttpContext context) =>
+                Program.Json(new JsonArray(store.All("sources").Where(context.Session().Sees).Select(source => (JsonNode)Store.Copy(source)).ToArray())));
 
             // The test drives of one vehicle of interest of a deal.
             api.MapGet("TestDrive", (HttpContext context, long opportunityId, long vehicleSoughtId) =>

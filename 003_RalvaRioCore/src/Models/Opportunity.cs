@@ -16,6 +16,7 @@ namespace RalvaRio.Core.Models
         public string Status { get; set; }
         public int? SourceId { get; set; }
         public string SourceName { get; set; }
+        public int? SubSourceId { get; set; }
         public UpType UpType { get; set; }
         public int? PrimarySalespersonId { get; set; }
         public List<int> SalesSteps { get; set; } = new List<int>();
