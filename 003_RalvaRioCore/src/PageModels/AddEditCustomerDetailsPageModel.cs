@@ -253,6 +253,19 @@ namespace RalvaRio.Core.PageModels
                 // Rows left empty are not saved.
                 Customer.Phones = Customer.Phones.Where(p => !string.IsNullOrWhiteSpace(p.FullNumber)).ToList();
                 Customer.EmailAddresses = Customer.EmailAddresses.Where(e => !string.IsNullOrWhiteSpace(e.Email)).ToList();
+                // With a ZIP the address fields make the postal address, as the co-buyer page does.
+                if (!string.IsNullOrEmpty(Customer.Zip))
+                {
+                    Customer.PostalAddress = Customer.PostalAddress ?? new PostalAddress();
+                    Customer.PostalAddress.Street1 = Customer.Street1;
+                    Customer.PostalAddress.Street2 = Customer.Street2;
+                    Customer.PostalAddress.City = Customer.City;
+                    Customer.PostalAddress.State = Customer.State;
+                    Customer.PostalAddress.StateId = new StateList().GetStateId(Customer.State);
+                    Customer.PostalAddress.County = Customer.County;
+                    Customer.PostalAddress.Country = 1;
+                    Customer.PostalAddress.Zip = Customer.Zip;
+                }
                 var response = IsNewCustomer ? await customerEndpoint.PostAsync(Customer) : await customerEndpoint.PutAsync(Customer);
                 if (response?.Result == null || response.RequestFailed)
                     throw new Exception("The request failed while trying to save the customer.");
