@@ -16,7 +16,7 @@ namespace RalvaRio.Server
 {
     public static class CustomerAreaRoutes
     {
-        /// <summary>The desk log's statistic type of an internet lead (the app's query asks for it).</summary>
+        /// <summary>The desk log's statistic bit of an internet lead (the app's query asks for it).</summary>
         const long InternetLead = 512;
 
         /// <summary>The sales step that the app adds to a deal while its customer is in the showroom.</summary>
@@ -43,7 +43,7 @@ namespace RalvaRio.Server
                 Session session = context.Session();
                 List<JsonObject> activities = store.All("activities").Where(session.Sees).ToList();
                 IEnumerable<JsonNode> leads = store.All("desklogentries").Where(session.Sees)
-                    .Where(entry => StatisticType(entry) == InternetLead)
+                    .Where(entry => (StatisticType(entry) & InternetLead) != 0)
                     .Select(entry =>
                     {
                         long customerId = Store.Number(entry, "CustomerId");
