@@ -172,6 +172,20 @@ namespace RalvaRio.Server
                     .Select(drive => (JsonNode)Store.Copy(drive)).ToArray())));
         }
 
+        /// <summary>The customer with his current deal (the newest, as GET Opportunities?customerId answers it).</summary>
+        public static JsonObject WithCurrentDeal(Store store, JsonObject customer)
+        {
+            long id = Store.IdOf(customer);
+            JsonObject deal = store.All("opportunities").Where(opportunity => Store.Number(opportunity, "CustomerId") == id)
+                .OrderByDescending(Store.IdOf).FirstOrDefault();
+            if (deal != null)
+            {
+                customer["OpportunityId"] = Store.IdOf(deal);
+                customer["OpportunityStatus"] = Store.Text(deal, "Status");
+            }
+            return customer;
+        }
+
         static long StatisticType(JsonObject entry)
         {
             return Store.Has(entry, "StatisticType") ? Store.Number(entry, "StatisticType") : Store.Number(entry, "StatisticsType");

@@ -31,7 +31,7 @@ namespace RalvaRio.Server
             });
 
             api.MapGet("Customer/{id:long}", (HttpContext context, long id) =>
-                Program.Json(store.Find("customers", id) is JsonObject customer && context.Session().Sees(customer) ? Store.Copy(customer) : null));
+                Program.Json(store.Find("customers", id) is JsonObject customer && context.Session().Sees(customer) ? CustomerAreaRoutes.WithCurrentDeal(store, Store.Copy(customer)) : null));
 
             api.MapPut("Customer", async (HttpContext context) =>
             {

@@ -209,10 +209,6 @@ namespace RalvaRio.Core.PageModels
                     missing += " - First Name\n";
                 if (string.IsNullOrWhiteSpace(Customer?.LastName))
                     missing += " - Last Name\n";
-                if (IsNewOpportunity && Opportunity.UpType == null)
-                    missing += " - Up Type\n";
-                if (IsNewOpportunity && SelectedUpSource == null)
-                    missing += " - Source\n";
                 return missing;
             }
         }
