@@ -57,7 +57,7 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap PROSPECTS", "wait", "menu", "tap INVENTORY", "wait", "tap Filters", "wait", "toggle off"));
 
-            Assert.Contains("ListView ProspectsList" + Environment.NewLine + "    - 5001" + Environment.NewLine + "    - 5002" + Environment.NewLine, screens[7]);
+            Assert.Contains("ListView ProspectsList" + Environment.NewLine + "    - Alex Becker Active " + DateTime.Today.ToString("M/d/yyyy") + " Dana Morgan" + Environment.NewLine + "    - Maria Lopez Active", screens[7]);
             var inventory = screens[10];
             Assert.Contains("- 2024 Aurex Citylane Base R1002 1AUXC1B22RA000222 24500", inventory);
             Assert.Contains("- 2024 Aurex Trailmark EX AWD R1001 1AUXT3E40RA000111 38950", inventory);

@@ -1,0 +1,168 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // The customer area from the start through the device against the server: prospects, the
+    // search, adding and editing customers, internet leads, recently actioned and the details.
+    public class CustomerAreaTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public CustomerAreaTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        static string[] As(string[] login, params string[] commands)
+        {
+            return login.Concat(commands).ToArray();
+        }
+
+        static readonly string N = Environment.NewLine;
+
+        [Fact]
+        public void ProspectsShowTheCustomerAndDealOfTheChosenStatusAndATapOpensTheDetails()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap PROSPECTS", "wait",
+                "pick StatusPicker Sold", "pick TimeRangePicker 60 Days", "tap RefreshButton", "wait", "pick StatusPicker Active", "tap Maria Lopez", "wait"));
+
+            Assert.Contains("- Alex Becker Active " + DateTime.Today.ToString("M/d/yyyy") + " Dana Morgan" + N + "    - Maria Lopez Active", screens[7]);
+            Assert.Contains("ListView ProspectsList" + N + "> ", screens[8] + "> ");
+            Assert.Contains("FromPicker: " + DateTime.Today.AddDays(-60).ToString("MM/dd/yyyy"), screens[9]);
+            Assert.Contains("- Maria Lopez Active", screens[12]);
+            Assert.Contains("Page CustomerDetailsPage", screens[14]);
+            Assert.Contains("LabelExt: Maria", screens[14]);
+        }
+
+        [Fact]
+        public void SearchFindsByNameAndByPhoneAndSaysWhenNothingMatches()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait",
+                "type SearchEntry Becker", "tap SearchButton", "wait", "type SearchEntry 555-201", "tap SearchButton", "wait",
+                "type SearchEntry zzzz", "tap SearchButton", "wait"));
+
+            Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Chris Becker (555) 339-1200", screens[10]);
+            Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Maria Lopez (555) 201-7788", screens[13]);
+            Assert.Contains("Label: NO MATCHES FOUND. ADD NEW CUSTOMER.", screens[16]);
+        }
+
+        [Fact]
+        public void AddingACustomerAsksForTheLastNameOnceThenSavesHimWithPhoneAndEmail()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Nina", "tap SearchButton", "wait",
+                "tap Add Customer", "wait", "tap SaveButton", "answer OK", "type LastNameEntry Park", "type PhoneEntry (555) 777-1212",
+                "type EmailEntry nina.park@example.com", "tap SaveButton", "wait", "type SearchEntry Nina Park", "tap SearchButton", "wait"));
+
+            Assert.Contains("Page AddEditCustomerDetailsPage: Add Customer", screens[12]);
+            Assert.Contains("Entry FirstNameEntry: \"Nina\"", screens[12]);
+            Assert.Contains("Alert: Missing Information", screens[13]);
+            Assert.Contains(" - Last Name", screens[13]);
+            Assert.DoesNotContain("First Name", screens[13]);
+            Assert.Contains("Page SearchCustomerPage", screens[19]);
+            Assert.Contains("- Nina Park (555) 777-1212", screens[22]);
+        }
+
+        [Fact]
+        public void ASalespersonAddingAFoundCustomerNeedsAManagersPassword()
+        {
+            var screens = fixture.Run(As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
+                "tap Add Customer", "wait", "type UserNameEntry dmorgan", "type PasswordEntry wrong", "tap OverrideButton", "wait",
+                "type PasswordEntry Riverside#1", "tap OverrideButton", "wait"));
+
+            Assert.Contains("Popup Page ManagerOverridePage", screens[12]);
+            Assert.Contains("Label ValidationLabel: Invalid credentials.", screens[16]);
+            Assert.Contains("Page AddEditCustomerDetailsPage: Add Customer", screens[19]);
+            Assert.DoesNotContain("Popup Page", screens[19]);
+        }
+
+        [Fact]
+        public void InternetLeadsListTheNewLeadsWithCustomerAndVehicleAndATapOpensTheDetails()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap INTERNET LEADS", "wait", "tap Maria Lopez", "wait"));
+
+            Assert.Contains("- Maria Lopez 2021 Norvik Ridgeback" + N + "    - Jordan Ames 2024 Aurex Trailmark", screens[7]);
+            Assert.Contains("Page CustomerDetailsPage", screens[9]);
+            Assert.Contains("LabelExt: Lopez", screens[9]);
+        }
+
+        [Fact]
+        public void RecentlyActionedListsTheCustomersWhoseActivitiesTheEmployeeCompleted()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap RECENTLY ACTIONED", "wait", "pick DatePicker Last 30 Days", "wait", "tap Maria Lopez", "wait"));
+
+            Assert.Contains("EmployeePicker: Dana Morgan", screens[7]);
+            Assert.Contains("- Alex Becker Send Email", screens[9]);
+            Assert.Contains("- Maria Lopez Phone Call", screens[9]);
+            Assert.Contains("Page CustomerDetailsPage", screens[11]);
+        }
+
+        [Fact]
+        public void AlexBeckersDetailsShowHisContactsStatusDealTeamCobuyerTestDriveAndActivities()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
+                "tap Alex Becker", "wait", "wait"));
+
+            var details = screens[13];
+            Assert.Contains("LabelExt: (555) 201-3344", details);
+            Assert.Contains("CustomerEmailButton: alex.becker@example.com", details);
+            Assert.Contains("LabelExt: Active", details);
+            Assert.Contains("Label: Work" + N + "  Button: (555) 790-4410", details);
+            Assert.Contains("Label AddressLabel: 12 Elm Street Springfield, IL 62701", details);
+            Assert.Contains("Label: Primary Vehicle of Interest" + N + "  Label: 2024 Aurex Trailmark", details);
+            Assert.Contains("Label: SALES TEAM" + N + "  Label: Dana Morgan", details);
+            Assert.Contains("StackLayout: Spouse Chris Becker", details);
+            Assert.Contains("ListView TestDrivesList" + N + "    - Aurex 2024 Aurex Trailmark", details);
+            Assert.Contains("Label: Sales Appointment", details);
+        }
+
+        [Fact]
+        public void EditingJordanAmesSavesHisNewFirstNameAndPhoneAfterAskingOnceForTheFirstName()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Jordan Ames", "tap SearchButton", "wait",
+                "tap Jordan Ames", "wait", "tap EditCustomerButton", "wait", "type FirstNameEntry", "tap SaveButton", "answer OK",
+                "type FirstNameEntry Jordy", "type PhoneEntry (555) 600-1234", "tap SaveButton", "wait", "back", "wait",
+                "type SearchEntry Ames", "tap SearchButton", "wait"));
+
+            Assert.Contains("Page AddEditCustomerDetailsPage: Edit Customer", screens[14]);
+            Assert.Contains("Alert: Missing Information", screens[16]);
+            Assert.Contains(" - First Name", screens[16]);
+            var details = screens[21];
+            Assert.Contains("LabelExt: Jordy", details);
+            Assert.Contains("Button: (555) 600-1234", details);
+            Assert.Contains("- Jordy Ames (555) 600-1234", screens[26]);
+        }
+
+        [Fact]
+        public void VehicleQuickAddSavesANewOpportunityThatTheDetailsShow()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Chris Becker", "tap SearchButton", "wait",
+                "tap Chris Becker", "wait", "tap AddOpptyButton", "wait", "pick uptypepicker Internet", "pick upsourcepicker Internet",
+                "pick SubSourcePicker Dealer website", "tap SaveButton", "wait"));
+
+            Assert.Contains("Page AddEditCustomerDetailsPage: New Opportunity", screens[14]);
+            Assert.Contains("Label: Dana Morgan", screens[14]);
+            Assert.Contains("SubSourcePicker: (Sub-source) choices: Dealer website | Third-party listing", screens[16]);
+            var details = screens[19];
+            Assert.Contains("Page CustomerDetailsPage", details);
+            Assert.Contains("Label: OPPORTUNITY" + N + "  Label: Active" + N + "  Label: Internet" + N + "  Label: Internet", details);
+            Assert.DoesNotContain("AddOpptyButton", details);
+        }
+
+        [Fact]
+        public void ASalespersonAddsHimselfToTheSalesTeamAndPutsTheCustomerInTheShowroom()
+        {
+            var screens = fixture.Run(As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
+                "tap Alex Becker", "wait", "tap AddSelfButton", "wait", "toggle InShowroomSwitch", "wait", "back", "wait", "tap Alex Becker", "wait"));
+
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: off", screens[12]);
+            Assert.Contains("Button AddSelfButton: Add Self", screens[12]);
+            Assert.Contains("Label: Sam Ortiz" + N + "  Label: Salesperson", screens[14]);
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: on", screens[16]);
+            var reopened = screens[20];
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: on", reopened);
+            Assert.Contains("Label: Sam Ortiz" + N + "  Label: Salesperson", reopened);
+        }
+    }
+}
