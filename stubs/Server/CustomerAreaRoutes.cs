@@ -1,9 +1,10 @@
 // Stands for the CRM server's paths of the customer area that CustomerRoutes does not answer: a new
 // customer, the new internet leads, the customers an employee recently actioned, a deal's
-// in-showroom status, the customer's profile answers, his relationships (co-buyers), the test
-// drives of a deal's vehicle and where customers come from, from customers.json,
-// opportunities.json, desklogentries.json, activities.json, customerprofileanswers.json,
-// customerrelationships.json, testdrives.json and sources.json.
+// in-showroom status, the customer's relationships (co-buyers), the test drives of a deal's
+// vehicle and where customers come from, from customers.json, opportunities.json,
+// desklogentries.json, activities.json, customerrelationships.json, testdrives.json and
+// sources.json. (The customer's profile answers, customerprofileanswers.json, are answered with
+// the questions in the activity area's routes.)
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -136,13 +137,6 @@ namespace RalvaRio.Server
                 }
                 return Program.Json(new JsonObject { ["IsInShowroom"] = inShowroom, ["DealId"] = Store.IdOf(deal) });
             });
-
-            // The customer's answers to the profile questions.
-            api.MapGet("CustomerProfileAnswers", (HttpContext context, long customerId) =>
-                Program.Json(new JsonArray(store.All("customerprofileanswers").Where(context.Session().Sees)
-                    .Where(answer => Store.Number(answer, "CustomerId") == customerId)
-                    .OrderBy(answer => Store.Number(answer, "QuestionId"))
-                    .Select(answer => (JsonNode)Store.Copy(answer)).ToArray())));
 
             // The customer's relationships (co-buyers), each with the related customer as stored now.
             api.MapGet("Relationships/ByCustomerId/{id:long}", (HttpContext context, long id) =>
