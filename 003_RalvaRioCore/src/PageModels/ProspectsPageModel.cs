@@ -128,8 +128,8 @@ namespace RalvaRio.Core.PageModels
             {
                 // Null rows are dropped before the colour test reads nliColorId.
                 DesklogEntries.Reset(bsopData.Results.Where(x => x != null && (x.nliColorId == 15 || x.nliColorId == 18)).ToList());
-                // A separate list copy, so it does not follow later changes to DesklogEntries
-                // until the next load.
+                // A separate list copy of the chosen status, so it does not follow later changes
+                // to DesklogEntries until the next load or status choice.
                 FilterEntries();
             }
             IsLoadingData = false;
