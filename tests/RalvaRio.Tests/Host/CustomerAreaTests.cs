@@ -15,9 +15,10 @@ namespace RalvaRio.Tests.Host
             this.fixture = fixture;
         }
 
+        // "answer OK" closes an alert that the login may have left.
         static string[] As(string[] login, params string[] commands)
         {
-            return login.Concat(commands).ToArray();
+            return login.Concat(new[] { "answer OK" }).Concat(commands).ToArray();
         }
 
         static readonly string N = Environment.NewLine;
@@ -28,12 +29,12 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap PROSPECTS", "wait",
                 "pick StatusPicker Sold", "pick TimeRangePicker 60 Days", "tap RefreshButton", "wait", "pick StatusPicker Active", "tap Maria Lopez", "wait"));
 
-            Assert.Contains("- Alex Becker Active " + DateTime.Today.ToString("M/d/yyyy") + " Dana Morgan" + N + "    - Maria Lopez Active", screens[7]);
-            Assert.Contains("ListView ProspectsList" + N + "> ", screens[8] + "> ");
-            Assert.Contains("FromPicker: " + DateTime.Today.AddDays(-60).ToString("MM/dd/yyyy"), screens[9]);
-            Assert.Contains("- Maria Lopez Active", screens[12]);
-            Assert.Contains("Page CustomerDetailsPage", screens[14]);
-            Assert.Contains("LabelExt: Maria", screens[14]);
+            Assert.Contains("- Alex Becker Active " + DateTime.Today.ToString("M/d/yyyy") + " Dana Morgan" + N + "    - Maria Lopez Active", screens[8]);
+            Assert.Contains("ListView ProspectsList" + N + "> ", screens[9] + "> ");
+            Assert.Contains("FromPicker: " + DateTime.Today.AddDays(-60).ToString("MM/dd/yyyy"), screens[10]);
+            Assert.Contains("- Maria Lopez Active", screens[13]);
+            Assert.Contains("Page CustomerDetailsPage", screens[15]);
+            Assert.Contains("LabelExt: Maria", screens[15]);
         }
 
         [Fact]
@@ -43,9 +44,9 @@ namespace RalvaRio.Tests.Host
                 "type SearchEntry Becker", "tap SearchButton", "wait", "type SearchEntry 555-201", "tap SearchButton", "wait",
                 "type SearchEntry zzzz", "tap SearchButton", "wait"));
 
-            Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Chris Becker (555) 339-1200", screens[10]);
-            Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Maria Lopez (555) 201-7788", screens[13]);
-            Assert.Contains("Label: NO MATCHES FOUND. ADD NEW CUSTOMER.", screens[16]);
+            Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Chris Becker (555) 339-1200", screens[11]);
+            Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Maria Lopez (555) 201-7788", screens[14]);
+            Assert.Contains("Label: NO MATCHES FOUND. ADD NEW CUSTOMER.", screens[17]);
         }
 
         [Fact]
@@ -55,26 +56,27 @@ namespace RalvaRio.Tests.Host
                 "tap Add Customer", "wait", "tap SaveButton", "answer OK", "type LastNameEntry Park", "type PhoneEntry (555) 777-1212",
                 "type EmailEntry nina.park@example.com", "tap SaveButton", "wait", "type SearchEntry Nina Park", "tap SearchButton", "wait"));
 
-            Assert.Contains("Page AddEditCustomerDetailsPage: Add Customer", screens[12]);
-            Assert.Contains("Entry FirstNameEntry: \"Nina\"", screens[12]);
-            Assert.Contains("Alert: Missing Information", screens[13]);
-            Assert.Contains(" - Last Name", screens[13]);
-            Assert.DoesNotContain("First Name", screens[13]);
-            Assert.Contains("Page SearchCustomerPage", screens[19]);
-            Assert.Contains("- Nina Park (555) 777-1212", screens[22]);
+            Assert.Contains("Page AddEditCustomerDetailsPage: Add Customer", screens[13]);
+            Assert.Contains("Entry FirstNameEntry: \"Nina\"", screens[13]);
+            Assert.Contains("Alert: Missing Information", screens[14]);
+            Assert.Contains(" - Last Name", screens[14]);
+            Assert.DoesNotContain("First Name", screens[14]);
+            Assert.Contains("Page SearchCustomerPage", screens[20]);
+            Assert.Contains("- Nina Park (555) 777-1212", screens[23]);
         }
 
         [Fact]
         public void ASalespersonAddingAFoundCustomerNeedsAManagersPassword()
         {
             var screens = fixture.Run(As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
-                "tap Add Customer", "wait", "type UserNameEntry dmorgan", "type PasswordEntry wrong", "tap OverrideButton", "wait",
+                "tap Add Customer", "wait", "type UserNameEntry dmorgan", "type PasswordEntry wrong", "tap OverrideButton", "wait", "answer OK",
                 "type PasswordEntry Riverside#1", "tap OverrideButton", "wait"));
 
-            Assert.Contains("Popup Page ManagerOverridePage", screens[12]);
-            Assert.Contains("Label ValidationLabel: Invalid credentials.", screens[16]);
-            Assert.Contains("Page AddEditCustomerDetailsPage: Add Customer", screens[19]);
-            Assert.DoesNotContain("Popup Page", screens[19]);
+            Assert.Contains("Popup Page ManagerOverridePage", screens[13]);
+            Assert.Contains("Label ValidationLabel: Invalid credentials.", screens[17]);
+            Assert.Contains("Alert: Application Exception" + N + "  Invalid credentials.", screens[17]);
+            Assert.Contains("Page AddEditCustomerDetailsPage: Add Customer", screens[21]);
+            Assert.DoesNotContain("Popup Page", screens[21]);
         }
 
         [Fact]
@@ -82,9 +84,9 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap INTERNET LEADS", "wait", "tap Maria Lopez", "wait"));
 
-            Assert.Contains("- Maria Lopez 2021 Norvik Ridgeback" + N + "    - Jordan Ames 2024 Aurex Trailmark", screens[7]);
-            Assert.Contains("Page CustomerDetailsPage", screens[9]);
-            Assert.Contains("LabelExt: Lopez", screens[9]);
+            Assert.Contains("- Maria Lopez 2021 Norvik Ridgeback" + N + "    - Jordan Ames 2024 Aurex Trailmark", screens[8]);
+            Assert.Contains("Page CustomerDetailsPage", screens[10]);
+            Assert.Contains("LabelExt: Lopez", screens[10]);
         }
 
         [Fact]
@@ -92,10 +94,10 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap RECENTLY ACTIONED", "wait", "pick DatePicker Last 30 Days", "wait", "tap Maria Lopez", "wait"));
 
-            Assert.Contains("EmployeePicker: Dana Morgan", screens[7]);
-            Assert.Contains("- Alex Becker Send Email", screens[9]);
-            Assert.Contains("- Maria Lopez Phone Call", screens[9]);
-            Assert.Contains("Page CustomerDetailsPage", screens[11]);
+            Assert.Contains("EmployeePicker: Dana Morgan", screens[8]);
+            Assert.Contains("- Alex Becker Send Email", screens[10]);
+            Assert.Contains("- Maria Lopez Phone Call", screens[10]);
+            Assert.Contains("Page CustomerDetailsPage", screens[12]);
         }
 
         [Fact]
@@ -104,13 +106,13 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
                 "tap Alex Becker", "wait", "wait"));
 
-            var details = screens[13];
+            var details = screens[14];
             Assert.Contains("LabelExt: (555) 201-3344", details);
             Assert.Contains("CustomerEmailButton: alex.becker@example.com", details);
             Assert.Contains("LabelExt: Active", details);
             Assert.Contains("Label: Work" + N + "  Button: (555) 790-4410", details);
             Assert.Contains("Label AddressLabel: 12 Elm Street Springfield, IL 62701", details);
-            Assert.Contains("Label: Primary Vehicle of Interest" + N + "  Label: 2024 Aurex Trailmark", details);
+            Assert.Contains("Label: Primary Vehicle of Interest" + N + "  Label PrimaryVehicleLabel: 2024 Aurex Trailmark", details);
             Assert.Contains("Label: SALES TEAM" + N + "  Label: Dana Morgan", details);
             Assert.Contains("StackLayout: Spouse Chris Becker", details);
             Assert.Contains("ListView TestDrivesList" + N + "    - Aurex 2024 Aurex Trailmark", details);
@@ -125,13 +127,13 @@ namespace RalvaRio.Tests.Host
                 "type FirstNameEntry Jordy", "type PhoneEntry (555) 600-1234", "tap SaveButton", "wait", "back", "wait",
                 "type SearchEntry Ames", "tap SearchButton", "wait"));
 
-            Assert.Contains("Page AddEditCustomerDetailsPage: Edit Customer", screens[14]);
-            Assert.Contains("Alert: Missing Information", screens[16]);
-            Assert.Contains(" - First Name", screens[16]);
-            var details = screens[21];
+            Assert.Contains("Page AddEditCustomerDetailsPage: Edit Customer", screens[15]);
+            Assert.Contains("Alert: Missing Information", screens[17]);
+            Assert.Contains(" - First Name", screens[17]);
+            var details = screens[22];
             Assert.Contains("LabelExt: Jordy", details);
             Assert.Contains("Button: (555) 600-1234", details);
-            Assert.Contains("- Jordy Ames (555) 600-1234", screens[26]);
+            Assert.Contains("- Jordy Ames (555) 600-1234", screens[27]);
         }
 
         [Fact]
@@ -141,10 +143,10 @@ namespace RalvaRio.Tests.Host
                 "tap Chris Becker", "wait", "tap AddOpptyButton", "wait", "pick uptypepicker Internet", "pick upsourcepicker Internet",
                 "pick SubSourcePicker Dealer website", "tap SaveButton", "wait"));
 
-            Assert.Contains("Page AddEditCustomerDetailsPage: New Opportunity", screens[14]);
-            Assert.Contains("Label: Dana Morgan", screens[14]);
-            Assert.Contains("SubSourcePicker: (Sub-source) choices: Dealer website | Third-party listing", screens[16]);
-            var details = screens[19];
+            Assert.Contains("Page AddEditCustomerDetailsPage: New Opportunity", screens[15]);
+            Assert.Contains("Label: Dana Morgan", screens[15]);
+            Assert.Contains("SubSourcePicker: (Sub-source) choices: Dealer website | Third-party listing", screens[17]);
+            var details = screens[20];
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("Label: OPPORTUNITY" + N + "  Label: Active" + N + "  Label: Internet" + N + "  Label: Internet", details);
             Assert.DoesNotContain("AddOpptyButton", details);
@@ -156,11 +158,11 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
                 "tap Alex Becker", "wait", "tap AddSelfButton", "wait", "toggle InShowroomSwitch", "wait", "back", "wait", "tap Alex Becker", "wait"));
 
-            Assert.Contains("ExtendedSwitch InShowroomSwitch: off", screens[12]);
-            Assert.Contains("Button AddSelfButton: Add Self", screens[12]);
-            Assert.Contains("Label: Sam Ortiz" + N + "  Label: Salesperson", screens[14]);
-            Assert.Contains("ExtendedSwitch InShowroomSwitch: on", screens[16]);
-            var reopened = screens[20];
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: off", screens[13]);
+            Assert.Contains("Button AddSelfButton: Add Self", screens[13]);
+            Assert.Contains("Label: Sam Ortiz" + N + "  Label: Salesperson", screens[15]);
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: on", screens[17]);
+            var reopened = screens[21];
             Assert.Contains("ExtendedSwitch InShowroomSwitch: on", reopened);
             Assert.Contains("Label: Sam Ortiz" + N + "  Label: Salesperson", reopened);
         }
