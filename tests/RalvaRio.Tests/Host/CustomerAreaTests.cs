@@ -38,15 +38,21 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void SearchFindsByNameAndByPhoneAndSaysWhenNothingMatches()
+        public void SearchFindsByNameAndByPhoneFiltersByStatusPagesOnScrollAndSaysWhenNothingMatches()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait",
                 "type SearchEntry Becker", "tap SearchButton", "wait", "type SearchEntry 555-201", "tap SearchButton", "wait",
-                "type SearchEntry zzzz", "tap SearchButton", "wait"));
+                "type SearchEntry zzzz", "tap SearchButton", "wait",
+                "type SearchEntry Becker", "tap SearchButton", "wait", "tap Filters", "wait", "toggle ActiveSwitch", "toggle InactiveSwitch", "tap ApplyFiltersButton", "wait",
+                "tap Filters", "tap ClearFiltersButton", "tap CloseButton", "type SearchEntry Pager", "tap SearchButton", "wait", "scroll ResultsListView", "wait"));
 
             Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Chris Becker (555) 339-1200", screens[11]);
             Assert.Contains("- Alex Becker (555) 201-3344" + N + "    - Maria Lopez (555) 201-7788", screens[14]);
             Assert.Contains("Label: NO MATCHES FOUND. ADD NEW CUSTOMER.", screens[17]);
+            Assert.Contains("ListView ResultsListView" + N + "    - Chris Becker (555) 339-1200" + N, screens[26]);
+            Assert.DoesNotContain("Popup Page", screens[26]);
+            Assert.Equal(100, screens[32].Split(N).Count(line => line.StartsWith("    - Customer")));
+            Assert.Equal(105, screens[34].Split(N).Count(line => line.StartsWith("    - Customer")));
         }
 
         [Fact]
