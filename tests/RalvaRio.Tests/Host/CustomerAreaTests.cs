@@ -143,11 +143,12 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void VehicleQuickAddSavesANewOpportunityThatTheDetailsShow()
+        public void VehicleQuickAddSavesANewOpportunityAndItsVehicleThatTheDetailsShow()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Chris Becker", "tap SearchButton", "wait",
                 "tap Chris Becker", "wait", "tap AddOpptyButton", "wait", "pick uptypepicker Internet", "pick upsourcepicker Internet",
-                "pick SubSourcePicker Dealer website", "tap SaveButton", "wait"));
+                "pick SubSourcePicker Dealer website", "tap SaveButton", "wait",
+                "tap AddVehicleButton", "wait", "type SearchEntry R1002", "tap SearchButton", "wait", "tap R1002", "wait"));
 
             Assert.Contains("Page AddEditCustomerDetailsPage: New Opportunity", screens[15]);
             Assert.Contains("Label: Dana Morgan", screens[15]);
@@ -156,6 +157,7 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("Label: OPPORTUNITY" + N + "  Label: Active" + N + "  Label: Internet" + N + "  Label: Internet", details);
             Assert.DoesNotContain("AddOpptyButton", details);
+            Assert.Contains("Label PrimaryVehicleLabel: 2024 Aurex Citylane", screens[27]);
         }
 
         [Fact]
