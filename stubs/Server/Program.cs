@@ -56,6 +56,7 @@ namespace RalvaRio.Server
             SignInRoutes.Map(app, api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
+            CustomerAreaRoutes.Map(api, store);
 
             app.Run();
         }
