@@ -148,8 +148,10 @@ namespace RalvaRio.Core.Pages
 			base.OnBindingContextChanged();
 			if(pageModel != null)
 			{
-				// Gives the page model this page so it can call GoBack, Refresh and CanGoBack.
+				// Gives the page model this page so it can call GoBack, Refresh and CanGoBack, and
+				// the web view's id that Export and Print evaluate their script in.
 				pageModel.Page = this;
+				pageModel.WebViewId = WebView.UniqueId;
 			}
 		}
 	}

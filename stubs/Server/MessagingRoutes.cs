@@ -1,0 +1,163 @@
+// Stands for the CRM server's messaging and management paths: the reports menu and its
+// favourites (reports.json), the user's e-mail (emailmessages.json: received, leads, unmatched
+// and sent; sending keeps a message and links its activity), files handed over by token (kept in
+// memory), ...
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
+
+namespace RalvaRio.Server
+{
+    public static class MessagingRoutes
+    {
+        public static void Map(RouteGroupBuilder api, Store store)
+        {
+            // The reports by category (ReportCategoryItem: Category, ReportList), each flagged
+            // Favorite when the signed-in user holds it among his favourites.
+            api.MapGet("Reports/List", (HttpContext context) =>
+                Program.Json(new JsonArray(store.All("reports").GroupBy(report => Store.Text(report, "Category"))
+                    .Select(category => (JsonNode)ReportCategory(category.Key, category, context.Session().CurrentUserId)).ToArray())));
+            api.MapPost("Reports/Favorites/Add/{id:long}", (HttpContext context, long id) => Program.Json(Favorite(store, id, context.Session().CurrentUserId, true)));
+            api.MapDelete("Reports/Favorites/Remove/{id:long}", (HttpContext context, long id) => Favorite(store, id, context.Session().CurrentUserId, false) == null ? Results.NotFound() : Results.Ok());
+
+            // The user's e-mail since the query's date, unprocessed unless includeRead (Email);
+            // one message by ?id=. Its body (EmailBody) by EmailMessages/{id}; PUT saves a
+            // message (processed); POST sends one (to Email too, from an e-brochure): it is kept
+            // as sent, and the activity that it completes gets its EmailMessageId.
+            api.MapGet("EmailMessages", (HttpContext context) =>
+            {
+                Session session = context.Session();
+                IQueryCollection query = context.Request.Query;
+                if (long.TryParse(query["id"], out long id))
+                {
+                    return Program.Json(store.Find("emailmessages", id) is JsonObject message && session.Sees(message) ? Store.Copy(message) : null);
+                }
+                // sinceDateString comes in the round-trip form, its offset's '+' read as a space.
+                DateTime? since = Store.ParseDate(query["sinceDateString"].ToString().Replace(' ', '+'));
+                bool includeRead = bool.TryParse(query["includeRead"], out bool read) && read;
+                return Program.Json(new JsonArray(Store.Matching(store.All("emailmessages").Where(session.Sees), query, "sinceDateString", "includeRead")
+                    .Where(message => Store.Number(message, "EmployeeId") == session.CurrentUserId)
+                    .Where(message => since == null || Store.Date(message, "DateReceived") >= since)
+                    .Where(message => includeRead || !Store.Flag(message, "IsProcessed"))
+                    .OrderByDescending(message => Store.Date(message, "DateReceived"))
+                    .Select(message => (JsonNode)Store.Copy(message)).ToArray()));
+            });
+            api.MapGet("EmailMessages/{id:long}", (HttpContext context, long id) =>
+            {
+                JsonObject message = store.Find("emailmessages", id);
+                if (message == null || !context.Session().Sees(message)) return Results.NotFound();
+                return Program.Json(new JsonObject
+                {
+                    ["id"] = id,
+                    ["CompanyId"] = Store.Number(message, "CompanyId"),
+                    ["ChildCompanyId"] = Store.Number(message, "ChildCompanyId"),
+                    ["IsFetch"] = true,
+                    ["Text"] = Store.Text(message, "Body"),
+                });
+            });
+            api.MapPut("EmailMessages", async (HttpContext context) =>
+            {
+                JsonObject message = await Program.Body(context.Request);
+                if (message == null || store.Find("emailmessages", Store.IdOf(message)) == null) return Results.BadRequest();
+                return Program.Json(Store.Copy(store.Save("emailmessages", message)));
+            });
+            api.MapPost("EmailMessages", async (HttpContext context) => await Send(store, context));
+            api.MapPost("Email", async (HttpContext context) => await Send(store, context));
+
+            // A file posted as an Attachment (base64 Data) is kept under a new token (FileUrl), and
+            // answered by that token with the type that its name gives.
+            api.MapPost("Files/GetFileToken", async (HttpContext context) =>
+            {
+                JsonObject attachment = await Program.Body(context.Request);
+                if (attachment == null || string.IsNullOrEmpty(Store.Text(attachment, "Data"))) return Results.BadRequest();
+                string token = Guid.NewGuid().ToString("N");
+                store.Add("files", new JsonObject { ["Token"] = token, ["FileName"] = Store.Text(attachment, "FileName"), ["Data"] = Store.Text(attachment, "Data") });
+                return Program.Json(new JsonObject { ["Token"] = token, ["FileName"] = Store.Text(attachment, "FileName") });
+            });
+            api.MapGet("Files/GetFileByToken/{token}/{name}", (string token, string name) =>
+            {
+                JsonObject file = store.All("files").FirstOrDefault(entry => Store.Text(entry, "Token") == token);
+                if (file == null) return Results.NotFound();
+                string type = name.EndsWith(".html", StringComparison.OrdinalIgnoreCase) ? "text/html"
+                    : name.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? "application/vnd.ms-excel"
+                    : name.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? "application/pdf" : "application/octet-stream";
+                return Results.File(Convert.FromBase64String(Store.Text(file, "Data")), type, name);
+            });
+        }
+
+        /// <summary>Keeps the posted e-mail as sent by the user, and links the activity that it completes.</summary>
+        static async System.Threading.Tasks.Task<IResult> Send(Store store, HttpContext context)
+        {
+            JsonObject email = await Program.Body(context.Request);
+            if (email == null || string.IsNullOrWhiteSpace(Store.Text(email, "To")) || string.IsNullOrWhiteSpace(Store.Text(email, "Subject"))) return Results.BadRequest();
+            Session session = context.Session();
+            JsonObject employee = store.Find("employees", session.CurrentUserId);
+            JsonObject customer = store.Find("customers", Store.Number(email, "PersonId"));
+            email.Remove("id");
+            email["CompanyId"] = session.CompanyId;
+            email["ChildCompanyId"] = session.ChildCompanyId;
+            email["EmployeeId"] = session.CurrentUserId;
+            email["From"] = string.IsNullOrEmpty(Store.Text(email, "From")) ? HomeRoutes.EmployeeName(store, session.CurrentUserId) : Store.Text(email, "From");
+            email["FirstName"] = Store.Text(customer, "FirstName");
+            email["LastName"] = Store.Text(customer, "LastName");
+            email["DateReceived"] = Store.Stamp(DateTime.Now);
+            email["MessageType"] = "S";
+            email["IsProcessed"] = false;
+            JsonObject sent = store.Add("emailmessages", email);
+            JsonObject activity = store.Find("activities", Store.Number(email, "ActivityId"));
+            if (activity != null)
+            {
+                lock (store.Gate)
+                {
+                    activity["EmailMessageId"] = Store.IdOf(sent);
+                    activity["CompletedDate"] ??= Store.Stamp(DateTime.Now);
+                }
+            }
+            return Program.Json(Store.Copy(sent));
+        }
+
+        static JsonObject ReportCategory(string name, IEnumerable<JsonObject> reports, long userId)
+        {
+            return new JsonObject
+            {
+                ["Category"] = name,
+                ["ReportList"] = new JsonArray(reports.Select(report =>
+                {
+                    JsonObject item = Store.Copy(report);
+                    item.Remove("Category");
+                    item.Remove("FavoriteOf");
+                    item["Favorite"] = IsFavoriteOf(report, userId);
+                    return (JsonNode)item;
+                }).ToArray()),
+            };
+        }
+
+        static bool IsFavoriteOf(JsonObject report, long userId)
+        {
+            return (Store.Field(report, "FavoriteOf") as JsonArray)?.Any(value => (long?)value == userId) == true;
+        }
+
+        /// <summary>Adds the user to (or takes him from) the report's favourites; answers its category with it.</summary>
+        static JsonObject Favorite(Store store, long id, long userId, bool add)
+        {
+            JsonObject report = store.Find("reports", id);
+            if (report == null) return null;
+            lock (store.Gate)
+            {
+                if (!(Store.Field(report, "FavoriteOf") is JsonArray holders))
+                {
+                    holders = new JsonArray();
+                    report["FavoriteOf"] = holders;
+                }
+                JsonNode held = holders.FirstOrDefault(value => (long?)value == userId);
+                if (add && held == null) holders.Add(userId);
+                if (!add && held != null) holders.Remove(held);
+            }
+            return ReportCategory(Store.Text(report, "Category"), new[] { report }, userId);
+        }
+    }
+}

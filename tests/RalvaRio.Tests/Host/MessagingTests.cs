@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // Sending e-mail, the e-mail inbox, texting, the desk-log statistics, the manager dashboard and the reports,
+    // through the device's stand-in against one server's stand-in.
+    public class MessagingTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public MessagingTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        string[] AsManager(params string[] commands)
+        {
+            return fixture.Run(ServerFixture.Manager.Concat(commands).ToArray());
+        }
+
+        [Fact]
+        public void ReportsListByCategoryTakeAndGiveAFavouriteAndOpenAReportWithItsToolbar()
+        {
+            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite", "wait", "tap Favorite", "wait", "tap Lead Response Time", "wait");
+
+            var list = screens[7];
+            Assert.Contains("Page ReportsPage", list);
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary", list);
+            Assert.Contains("Label: Internet Leads" + Environment.NewLine + "  Button: Lead Response Time", list);
+            // The favourite taken from the Favorites group, then the first report given back as one.
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Label: Sales", screens[9]);
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary", screens[11]);
+            var report = screens[13];
+            Assert.Contains("Page WebViewPage: Reports", report);
+            Assert.Contains("Button: Export", report);
+            Assert.Contains("Button: Print", report);
+            Assert.Contains("ExtendedWebView WebView: HtmlWebViewSource", report);
+        }
+
+        [Fact]
+        public void InboxLeadsUnmatchedAndSentListTheirMessagesAndAMessageMarkedProcessedLeavesTheInbox()
+        {
+            var screens = AsManager("menu", "tap EMAIL", "wait", "tap LeadsButton", "tap UnmatchedButton", "tap SentButton", "tap InboxButton",
+                "tap Trade-in value", "wait", "tap ProcessButton", "wait");
+
+            Assert.Contains("Page EmailPage", screens[7]);
+            Assert.Contains("- Trade-in value maria.lopez@example.com" + Environment.NewLine + "    - Re: Your test drive this week", screens[7]);
+            Assert.DoesNotContain("Delivery paperwork", screens[7]);
+            Assert.Contains("- New internet lead: 2025 Crossover LX", screens[8]);
+            Assert.Contains("- Question about service hours", screens[9]);
+            Assert.Contains("- Your test drive this week", screens[10]);
+            var message = screens[13];
+            Assert.Contains("Page EmailBodyViewPage", message);
+            Assert.Contains("Label: Trade-in value", message);
+            Assert.Contains("WebView BodyWebView", message);
+            Assert.Contains("Button ProcessButton: Mark processed", message);
+            Assert.Contains("Page EmailPage", screens[15]);
+            Assert.DoesNotContain("Trade-in value", screens[15]);
+            Assert.Contains("- Re: Your test drive this week", screens[15]);
+        }
+    }
+}
