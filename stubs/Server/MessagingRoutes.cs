@@ -1,7 +1,7 @@
 // Stands for the CRM server's messaging and management paths: the reports menu and its
 // favourites (reports.json), the user's e-mail (emailmessages.json: received, leads, unmatched
-// and sent; sending keeps a message and links its activity), files handed over by token (kept in
-// memory), ...
+// and sent; sending keeps a message and links its activity), the manager dashboard's figures and rows
+// (desklogentries.json, activities.json), files handed over by token (kept in memory).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,6 +68,34 @@ namespace RalvaRio.Server
             api.MapPost("EmailMessages", async (HttpContext context) => await Send(store, context));
             api.MapPost("Email", async (HttpContext context) => await Send(store, context));
 
+            // The manager dashboard over the query's day(s): the showroom ups (DesklogStatisticsNY),
+            // the desk log's rows by category (DesklogStatisticsNYDetail), the appointments
+            // (SalesAppointments), the open tasks due today (TodaysTasks) and the oldest overdue
+            // ones (Oldest200OverdueTasks, TodayTask), from desklogentries.json and activities.json.
+            api.MapGet("DesklogStatisticsNY", (HttpContext context) =>
+                Program.Json(new JsonObject { ["TotalShowroomUps"] = DeskLog(store, context).Count(entry => Store.Text(entry, "Source") == "Showroom") }));
+            api.MapGet("DesklogStatisticsNYDetail", (HttpContext context) =>
+                Program.Json(new JsonArray(DeskLog(store, context).SelectMany(entry => Categories(entry).Select(category => (JsonNode)new JsonObject
+                {
+                    ["Category"] = category,
+                    ["PersonId"] = Store.Number(entry, "CustomerID"),
+                    ["CustomerName"] = LastFirst(store.Find("customers", Store.Number(entry, "CustomerID"))),
+                    ["Salesperson"] = LastFirst(store.Find("employees", Store.Number(entry, "SalespersonId"))),
+                })).ToArray())));
+            api.MapGet("SalesAppointments", (HttpContext context) =>
+            {
+                (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
+                return Program.Json(new JsonArray(Store.Between(store.All("activities").Where(context.Session().Sees).Where(HomeRoutes.IsAppointment), "DueDate", start, end)
+                    .OrderBy(activity => Store.Date(activity, "DueDate")).Select(activity => (JsonNode)SalesAppointment(store, activity)).ToArray()));
+            });
+            api.MapGet("TodaysTasks", (HttpContext context) =>
+                Program.Json(new JsonArray(Store.Between(OpenTasks(store, context), "DueDate", DateTime.Today, DateTime.Today)
+                    .Select(activity => (JsonNode)TodayTask(store, context.Session(), activity)).ToArray())));
+            api.MapGet("Oldest200OverdueTasks", (HttpContext context) =>
+                Program.Json(new JsonArray(OpenTasks(store, context).Where(activity => Store.Date(activity, "DueDate") < DateTime.Now)
+                    .OrderBy(activity => Store.Date(activity, "DueDate")).Take(200)
+                    .Select(activity => (JsonNode)TodayTask(store, context.Session(), activity)).ToArray())));
+
             // A file posted as an Attachment (base64 Data) is kept under a new token (FileUrl), and
             // answered by that token with the type that its name gives.
             api.MapPost("Files/GetFileToken", async (HttpContext context) =>
@@ -118,6 +146,79 @@ namespace RalvaRio.Server
                 }
             }
             return Program.Json(Store.Copy(sent));
+        }
+
+        /// <summary>The session company's desk log entries in the query's dates.</summary>
+        static List<JsonObject> DeskLog(Store store, HttpContext context)
+        {
+            (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
+            return Store.Between(store.All("desklogentries").Where(context.Session().Sees), "Entry", start, end).ToList();
+        }
+
+        /// <summary>The dashboard's categories that a desk log entry counts in: a showroom up, a sale, a delivery, a spot.</summary>
+        static IEnumerable<string> Categories(JsonObject entry)
+        {
+            string newUsed = Store.Text(entry, "NewUsed") == "New" ? "NEW" : "USED";
+            string status = Store.Text(entry, "Status");
+            if (Store.Text(entry, "Source") == "Showroom") yield return "UPS_IN_SHOWROOM_" + newUsed;
+            if (status == "Sold") yield return "SOLD_WRITE_" + newUsed + "_TODAY";
+            if (status == "Delivered") yield return "DELIVERED_" + newUsed + "_TODAY";
+            if (status == "Spot") yield return "SPOT_TODAY";
+        }
+
+        static string LastFirst(JsonObject person)
+        {
+            return person == null ? null : Store.Text(person, "LastName") + ", " + Store.Text(person, "FirstName");
+        }
+
+        static JsonObject SalesAppointment(Store store, JsonObject activity)
+        {
+            DateTime? due = Store.Date(activity, "DueDate");
+            bool completed = Store.Date(activity, "CompletedDate") != null;
+            JsonObject opportunity = store.Find("opportunities", Store.Number(activity, "OpportunityId"));
+            return new JsonObject
+            {
+                ["CustomerId"] = Store.Number(activity, "CustomerId"),
+                ["Customer"] = LastFirst(store.Find("customers", Store.Number(activity, "CustomerId"))),
+                ["Salesperson"] = LastFirst(store.Find("employees", Store.Number(activity, "CurrentOwnerId"))),
+                ["DueDate"] = Store.Stamp(due),
+                ["CreatedToday"] = Store.Date(activity, "EntryDate")?.Date == DateTime.Today,
+                ["IsCompleted"] = completed,
+                ["IsConfirmed"] = Store.Flag(activity, "IsConfirmed"),
+                ["IsNoShow"] = Store.Text(activity, "Status") == "No Show",
+                ["IsOverDue"] = !completed && due < DateTime.Now,
+                ["IsSold"] = Store.Text(opportunity, "Status") == "Sold",
+            };
+        }
+
+        /// <summary>The session company's activities not done yet.</summary>
+        static IEnumerable<JsonObject> OpenTasks(Store store, HttpContext context)
+        {
+            return store.All("activities").Where(context.Session().Sees).Where(activity => Store.Date(activity, "CompletedDate") == null);
+        }
+
+        static JsonObject TodayTask(Store store, Session session, JsonObject activity)
+        {
+            JsonObject company = store.All("companies").FirstOrDefault(entry => Store.Number(entry, "Id") == session.CompanyId && Store.Number(entry, "ChildId") == session.ChildCompanyId);
+            JsonObject department = (Store.Field(company, "Departments") as JsonArray)?.Select(node => node.AsObject())
+                .FirstOrDefault(entry => Store.IdOf(entry) == Store.Number(activity, "DepartmentId"));
+            JsonObject opportunity = store.Find("opportunities", Store.Number(activity, "OpportunityId"));
+            return new JsonObject
+            {
+                ["UserId"] = Store.Number(activity, "CurrentOwnerId"),
+                ["DepartmentId"] = Store.Number(activity, "DepartmentId"),
+                ["CustomerName"] = HomeRoutes.CustomerName(store, Store.Number(activity, "CustomerId")),
+                ["Department"] = Store.Text(department, "Name"),
+                ["EmployeeName"] = HomeRoutes.EmployeeName(store, Store.Number(activity, "CurrentOwnerId")),
+                ["TaskType"] = Store.Text(activity, "TypeName"),
+                ["TaskId"] = Store.IdOf(activity),
+                ["Task"] = Store.Text(activity, "Name"),
+                ["DealId"] = opportunity == null ? null : Store.IdOf(opportunity),
+                ["DueDate"] = Store.Field(activity, "DueDate")?.DeepClone(),
+                ["CustomerId"] = Store.Number(activity, "CustomerId"),
+                ["EntryDate"] = Store.Field(activity, "EntryDate")?.DeepClone(),
+                ["Source"] = Store.Text(opportunity, "SourceName"),
+            };
         }
 
         static JsonObject ReportCategory(string name, IEnumerable<JsonObject> reports, long userId)

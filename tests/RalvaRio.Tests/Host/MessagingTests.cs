@@ -60,5 +60,28 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("Trade-in value", screens[15]);
             Assert.Contains("- Re: Your test drive this week", screens[15]);
         }
+
+        [Fact]
+        public void ManagerDashboardShowsTheDaysFiguresItsDetailPagesListTheirRowsARowOpensTheCustomerAndRefreshReloads()
+        {
+            var weekAgo = DateTime.Today.AddDays(-6).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            var screens = AsManager("menu", "tap MANAGER DASHBOARD", "wait", "tap AllUpsButton", "back", "tap SoldDetailsButton", "back",
+                "tap SalesUndone", "tap Alex Becker", "wait", "back", "back", "pick FromPicker " + weekAgo, "tap RefreshButton", "wait");
+
+            Assert.Contains("Page DesklogStatisticsNYPage", screens[7]);
+            Assert.Contains("Label: Showroom ups" + Environment.NewLine + "  Label: 3", screens[7]);
+            Assert.Contains("LabelWithTitle SalesUndone: Sales 4", screens[7]);
+            Assert.Contains("Page DesklogStatisticsNYUpsPage", screens[8]);
+            Assert.Contains("- Becker, Alex Morgan, Dana", screens[8]);
+            Assert.Contains("- Ames, Jordan Ortiz, Sam", screens[8]);
+            Assert.Contains("Page DesklogStatsNySoldPage", screens[10]);
+            Assert.Contains("- Becker, Chris Morgan, Dana", screens[10]);
+            Assert.Contains("Page UndoneTaskPage", screens[12]);
+            Assert.Contains("- Maria Lopez Phone Call", screens[12]);
+            Assert.Contains("Page CustomerDetailsPage", screens[14]);
+            Assert.Contains("LabelExt: Becker", screens[14]);
+            Assert.Contains("Page DesklogStatisticsNYPage", screens[16]);
+            Assert.Contains("Label: Showroom ups" + Environment.NewLine + "  Label: 4", screens[19]);
+        }
     }
 }
