@@ -47,6 +47,7 @@ namespace RalvaRio.Server
                         ["CompletedBy"] = HomeRoutes.EmployeeName(store, Store.Number(activity, "CompletedById")),
                         ["Comment"] = Store.Text(activity, "UserComments"),
                         ["OpptyId"] = Store.Number(activity, "OpportunityId"),
+                        ["EmailMessageId"] = Store.Field(activity, "EmailMessageId")?.DeepClone(),
                         ["OpptyDateIn"] = Store.Stamp(Store.Date(deal, "DateIn") ?? DateTime.MinValue),
                         ["OpptyDateInFormatted"] = Formatted(Store.Date(deal, "DateIn")),
                         ["OpptyUpType"] = Store.Text(Store.Field(deal, "UpType") as JsonObject, "Name"),

@@ -37,6 +37,7 @@ namespace RalvaRio.Server
                         ["id"] = Store.IdOf(employee),
                         ["FirstName"] = Store.Text(employee, "FirstName"),
                         ["LastName"] = Store.Text(employee, "LastName"),
+                        ["FullName"] = Store.Text(employee, "FirstName") + " " + Store.Text(employee, "LastName"),
                         ["IsActive"] = true,
                         ["Positions"] = Store.Field(employee, "Positions")?.DeepClone(),
                     }).ToArray())));

@@ -1,7 +1,9 @@
 // Stands for the CRM server's messaging and management paths: the reports menu and its
-// favourites (reports.json), the user's e-mail (emailmessages.json: received, leads, unmatched
+// favourites (reports.json), the e-mail templates and their merge codes (contacttemplates.json),
+// the user's e-mail (emailmessages.json: received, leads, unmatched
 // and sent; sending keeps a message and links its activity), the manager dashboard's figures and rows
-// (desklogentries.json, activities.json), files handed over by token (kept in memory).
+// (desklogentries.json, activities.json), texting tokens and files handed over by token (kept in
+// memory).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +25,39 @@ namespace RalvaRio.Server
                     .Select(category => (JsonNode)ReportCategory(category.Key, category, context.Session().CurrentUserId)).ToArray())));
             api.MapPost("Reports/Favorites/Add/{id:long}", (HttpContext context, long id) => Program.Json(Favorite(store, id, context.Session().CurrentUserId, true)));
             api.MapDelete("Reports/Favorites/Remove/{id:long}", (HttpContext context, long id) => Favorite(store, id, context.Session().CurrentUserId, false) == null ? Results.NotFound() : Results.Ok());
+
+            // The company's e-mail templates (EmailTemplate): the list, one by ?id=, one with its
+            // merge codes filled in for ?customerId (and dealId); a posted ContactMessageBody comes
+            // back with its merge codes filled in.
+            api.MapGet("ContactTemplates/TemplatesWithCategories", (HttpContext context) =>
+                Program.Json(new JsonArray(store.All("contacttemplates").Where(context.Session().Sees).OrderBy(template => Store.Text(template, "Name"))
+                    .Select(template => (JsonNode)Store.Copy(template)).ToArray())));
+            api.MapGet("ContactTemplates", (HttpContext context) =>
+            {
+                IQueryCollection query = context.Request.Query;
+                JsonObject template = long.TryParse(query["id"], out long id) ? store.Find("contacttemplates", id) : null;
+                if (template == null || !context.Session().Sees(template)) return Results.NotFound();
+                template = Store.Copy(template);
+                if (long.TryParse(query["customerId"], out long customerId))
+                {
+                    long dealId = long.TryParse(query["dealId"], out long deal) ? deal : 0;
+                    template["Subject"] = Merge(store, context.Session(), Store.Text(template, "Subject"), customerId, dealId);
+                    template["Body"] = Merge(store, context.Session(), Store.Text(template, "Body"), customerId, dealId);
+                }
+                return Program.Json(template);
+            });
+            api.MapPost("ContactTemplates", async (HttpContext context) =>
+            {
+                JsonObject message = await Program.Body(context.Request);
+                if (message == null) return Results.BadRequest();
+                long customerId = Store.Number(message, "CustomerId"), dealId = Store.Number(message, "DealId");
+                return Program.Json(new JsonObject
+                {
+                    ["id"] = 0,
+                    ["Subject"] = Merge(store, context.Session(), Store.Text(message, "Subject"), customerId, dealId),
+                    ["Body"] = Merge(store, context.Session(), Store.Text(message, "Body"), customerId, dealId),
+                });
+            });
 
             // The user's e-mail since the query's date, unprocessed unless includeRead (Email);
             // one message by ?id=. Its body (EmailBody) by EmailMessages/{id}; PUT saves a
@@ -65,8 +100,10 @@ namespace RalvaRio.Server
                 if (message == null || store.Find("emailmessages", Store.IdOf(message)) == null) return Results.BadRequest();
                 return Program.Json(Store.Copy(store.Save("emailmessages", message)));
             });
-            api.MapPost("EmailMessages", async (HttpContext context) => await Send(store, context));
-            api.MapPost("Email", async (HttpContext context) => await Send(store, context));
+            // Typed, so that the route answers the message (as a RequestDelegate its answer would be dropped).
+            Func<HttpContext, System.Threading.Tasks.Task<IResult>> send = context => Send(store, context);
+            api.MapPost("EmailMessages", send);
+            api.MapPost("Email", send);
 
             // The manager dashboard over the query's day(s): the showroom ups (DesklogStatisticsNY),
             // the desk log's rows by category (DesklogStatisticsNYDetail), the appointments
@@ -96,6 +133,36 @@ namespace RalvaRio.Server
                     .OrderBy(activity => Store.Date(activity, "DueDate")).Take(200)
                     .Select(activity => (JsonNode)TodayTask(store, context.Session(), activity)).ToArray())));
 
+            // A texting token for the user (and the customer, when given), kept until it
+            // expires (TextMessageToken), which the texting web app opens its session with.
+            api.MapGet("TextMessaging", (HttpContext context) =>
+            {
+                Session session = context.Session();
+                IQueryCollection query = context.Request.Query;
+                if (!long.TryParse(query["userId"], out long userId) || userId != session.CurrentUserId)
+                {
+                    return Program.Json(new JsonObject { ["TextMessageToken"] = null, ["Error"] = "The user is not the one signed in." });
+                }
+                long customerId = long.TryParse(query["customerId"], out long asked) ? asked : 0;
+                if (customerId != 0 && !(store.Find("customers", customerId) is JsonObject customer && session.Sees(customer)))
+                {
+                    return Program.Json(new JsonObject { ["TextMessageToken"] = null, ["Error"] = "The customer was not found." });
+                }
+                int days = int.TryParse(query["daysToExpire"], out int asking) && asking > 0 ? asking : 1;
+                string token = Guid.NewGuid().ToString("N");
+                store.Add("texttokens", new JsonObject
+                {
+                    ["Token"] = token,
+                    ["UserId"] = userId,
+                    ["CompanyId"] = session.CompanyId,
+                    ["ChildCompanyId"] = session.ChildCompanyId,
+                    ["CustomerId"] = customerId == 0 ? null : customerId,
+                    ["CustomerPhoneNumber"] = query["customerPhoneNumber"].ToString(),
+                    ["Expires"] = Store.Stamp(DateTime.Now.AddDays(days)),
+                });
+                return Program.Json(new JsonObject { ["TextMessageToken"] = token, ["Error"] = null });
+            });
+
             // A file posted as an Attachment (base64 Data) is kept under a new token (FileUrl), and
             // answered by that token with the type that its name gives.
             api.MapPost("Files/GetFileToken", async (HttpContext context) =>
@@ -115,6 +182,31 @@ namespace RalvaRio.Server
                     : name.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? "application/pdf" : "application/octet-stream";
                 return Results.File(Convert.FromBase64String(Store.Text(file, "Data")), type, name);
             });
+        }
+
+        static readonly System.Text.RegularExpressions.Regex MergeCode = new System.Text.RegularExpressions.Regex(@"(?:<|&lt;)\{(\w+)\}(?:>|&gt;)");
+
+        /// <summary>
+        /// Fills in a template's merge codes (&amp;lt;{First_Name}&amp;gt; as the templates keep them,
+        /// or &lt;{First_Name}&gt; as the editor posts them) from the customer, his deal, the user and the company;
+        /// a code it does not know stays as it is.
+        /// </summary>
+        static string Merge(Store store, Session session, string text, long customerId, long dealId)
+        {
+            if (string.IsNullOrEmpty(text)) return text;
+            JsonObject customer = store.Find("customers", customerId);
+            JsonObject deal = store.Find("opportunities", dealId != 0 ? dealId : Store.Number(customer, "OpportunityId"));
+            JsonObject vehicle = Store.Field(deal, "SoughtVehicle") as JsonObject;
+            JsonObject company = store.All("companies").FirstOrDefault(entry => Store.Number(entry, "Id") == session.CompanyId && Store.Number(entry, "ChildId") == session.ChildCompanyId);
+            return MergeCode.Replace(text, match => match.Groups[1].Value switch
+            {
+                "First_Name" => Store.Text(customer, "FirstName"),
+                "Last_Name" => Store.Text(customer, "LastName"),
+                "Vehicle" => vehicle == null ? null : $"{Store.Text(vehicle, "VehicleYear")} {Store.Text(vehicle, "VehicleMake")} {Store.Text(vehicle, "VehicleModel")}",
+                "Salesperson_Name" => HomeRoutes.EmployeeName(store, session.CurrentUserId),
+                "Dealership" => Store.Text(company, "Name"),
+                _ => null,
+            } ?? match.Value);
         }
 
         /// <summary>Keeps the posted e-mail as sent by the user, and links the activity that it completes.</summary>
@@ -171,23 +263,28 @@ namespace RalvaRio.Server
             return person == null ? null : Store.Text(person, "LastName") + ", " + Store.Text(person, "FirstName");
         }
 
+        /// <summary>An appointment as both SalesAppointment (desk log) and SalesAppointments (dashboard) read it.</summary>
         static JsonObject SalesAppointment(Store store, JsonObject activity)
         {
             DateTime? due = Store.Date(activity, "DueDate");
             bool completed = Store.Date(activity, "CompletedDate") != null;
             JsonObject opportunity = store.Find("opportunities", Store.Number(activity, "OpportunityId"));
+            bool noShow = Store.Text(activity, "Status") == "No Show", confirmed = Store.Flag(activity, "IsConfirmed"), sold = Store.Text(opportunity, "Status") == "Sold";
             return new JsonObject
             {
+                ["OpportunityID"] = Store.Number(activity, "OpportunityId"),
                 ["CustomerId"] = Store.Number(activity, "CustomerId"),
+                ["AppointmentStatus"] = sold ? "Sold" : noShow ? "No Show" : completed ? "Shown" : confirmed ? "Confirmed" : "Set",
+                ["Comment"] = Store.Text(activity, "UserComments"),
                 ["Customer"] = LastFirst(store.Find("customers", Store.Number(activity, "CustomerId"))),
                 ["Salesperson"] = LastFirst(store.Find("employees", Store.Number(activity, "CurrentOwnerId"))),
                 ["DueDate"] = Store.Stamp(due),
                 ["CreatedToday"] = Store.Date(activity, "EntryDate")?.Date == DateTime.Today,
                 ["IsCompleted"] = completed,
-                ["IsConfirmed"] = Store.Flag(activity, "IsConfirmed"),
-                ["IsNoShow"] = Store.Text(activity, "Status") == "No Show",
+                ["IsConfirmed"] = confirmed,
+                ["IsNoShow"] = noShow,
                 ["IsOverDue"] = !completed && due < DateTime.Now,
-                ["IsSold"] = Store.Text(opportunity, "Status") == "Sold",
+                ["IsSold"] = sold,
             };
         }
 

@@ -360,10 +360,10 @@ namespace RalvaRio.Core.PageModels
 
             MessagingCenter.Subscribe<AttachmentsMessage>(this, "AttachmentsMessage", (message) =>
             {
-                // Attachment messages are broadcast, so only those aimed at this instance and
-                // reporting a change are applied.
+                // Attachment messages are broadcast, so only the attachments popup's update aimed
+                // at this instance is applied.
                 if (message.TargetId == InstanceID
-                    && message.Command == AttachmentsMessage.CommandTypes.AttachmentsChanged)
+                    && message.Command == AttachmentsMessage.CommandTypes.Update)
                 {
                     Email.Attachments = message.Attachments;
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RalvaRio.Util.PageInterfaces;
@@ -20,6 +21,46 @@ namespace RalvaRio.Core.Pages
             this.InitializeComponent();
             this.ContentRowHeight = GridLength.Star;
             BodyWebView.Navigating += WebView_Navigating;
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (BindingContext is SendEmailPageModel pageModel)
+            {
+                pageModel.PropertyChanged += PageModel_PropertyChanged;
+            }
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            // Back from the editor, whose body the page model takes on the main thread.
+            Device.BeginInvokeOnMainThread(ShowEmail);
+        }
+
+        /// <summary>
+        /// The e-mail's fields raise no changes of their own: the page shows them again when a
+        /// template has been applied or another e-mail is set.
+        /// </summary>
+        private void PageModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(SendEmailPageModel.SelectedTemplate) || e.PropertyName == nameof(SendEmailPageModel.Email))
+            {
+                ShowEmail();
+            }
+        }
+
+        private void ShowEmail()
+        {
+            var email = (BindingContext as SendEmailPageModel)?.Email;
+            if (email == null)
+                return;
+
+            ToEntry.Text = email.To;
+            CcEntry.Text = email.Cc;
+            SubjectEntry.Text = email.Subject;
+            BodyWebView.Source = new HtmlWebViewSource { Html = email.Body ?? string.Empty };
         }
 
         private void WebView_Navigating(object sender, WebNavigatingEventArgs e)

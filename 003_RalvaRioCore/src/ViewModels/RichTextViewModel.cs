@@ -318,12 +318,12 @@ namespace RalvaRio.Core.ViewModels {
                 }
             });
 
-            // Only Save commands addressed to this control replace the list. The Attachments
-            // setter then raises the count, flag and button text.
+            // Only the attachments popup's updates addressed to this control replace the list.
+            // The Attachments setter then raises the count, flag and button text.
             MessagingCenter.Subscribe<AttachmentsMessage>(this, "AttachmentsMessage", message => {
-                if (message.TargetId == ControlId && message.Command == AttachmentsMessage.CommandTypes.Save) {
+                if (message.TargetId == ControlId && message.Command == AttachmentsMessage.CommandTypes.Update) {
                     Attachments = message.Attachments;
-                    // The flag is sticky: once any save from the attachments popup reports
+                    // The flag is sticky: once any update from the attachments popup reports
                     // changes, it stays true for the life of this view model, even if a later save
                     // reports none.
                     attachmentsHasChanges = attachmentsHasChanges || message.HasChanges;

@@ -46,11 +46,11 @@ namespace RalvaRio.Tests.Host
                 "tap Trade-in value", "wait", "tap ProcessButton", "wait");
 
             Assert.Contains("Page EmailPage", screens[7]);
-            Assert.Contains("- Trade-in value maria.lopez@example.com" + Environment.NewLine + "    - Re: Your test drive this week", screens[7]);
+            Assert.Contains("- Trade-in value maria.lopez@example.com" + Environment.NewLine + "    - Re: Your price quote for the Trailmark", screens[7]);
             Assert.DoesNotContain("Delivery paperwork", screens[7]);
             Assert.Contains("- New internet lead: 2025 Crossover LX", screens[8]);
             Assert.Contains("- Question about service hours", screens[9]);
-            Assert.Contains("- Your test drive this week", screens[10]);
+            Assert.Contains("- Your price quote for the Trailmark", screens[10]);
             var message = screens[13];
             Assert.Contains("Page EmailBodyViewPage", message);
             Assert.Contains("Label: Trade-in value", message);
@@ -58,7 +58,7 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Button ProcessButton: Mark processed", message);
             Assert.Contains("Page EmailPage", screens[15]);
             Assert.DoesNotContain("Trade-in value", screens[15]);
-            Assert.Contains("- Re: Your test drive this week", screens[15]);
+            Assert.Contains("- Re: Your price quote for the Trailmark", screens[15]);
         }
 
         [Fact]
