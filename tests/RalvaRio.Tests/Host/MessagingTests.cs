@@ -83,5 +83,67 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Page DesklogStatisticsNYPage", screens[16]);
             Assert.Contains("Label: Showroom ups" + Environment.NewLine + "  Label: 4", screens[19]);
         }
+
+        [Fact]
+        public void AnEmailFromATemplateWithItsBodyEditedIsSentOnceItHasASubjectAndListedAsSent()
+        {
+            var screens = AsManager("menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
+                "tap EmailButton", "wait", "pick TemplatesPicker Test drive follow-up", "wait", "tap EditBodyButton", "wait",
+                "type RichTextEditor <p>Hi Alex, see you on Thursday.</p>", "tap SaveButton", "wait",
+                "type SubjectEntry", "tap SendButton", "answer OK", "type SubjectEntry Thursday test drive", "tap SendButton", "wait",
+                "menu", "tap EMAIL", "wait", "tap SentButton");
+
+            Assert.Contains("Page SendEmailPage", screens[14]);
+            Assert.Contains("Entry ToEntry: \"alex.becker@example.com\"", screens[14]);
+            Assert.Contains("choices: Price quote | Service reminder | Test drive follow-up", screens[14]);
+            Assert.Contains("Entry SubjectEntry: \"Thank you for your test drive\"", screens[16]);
+            // The template's merge codes filled in for the customer, his deal's vehicle and the user.
+            Assert.Contains("Page EmailEditorPage", screens[18]);
+            Assert.Contains("Editor RichTextEditor: \"<p>Hi Alex,</p><p>Thank you for driving the 2024 Aurex Trailmark with us.", screens[18]);
+            Assert.Contains("Page SendEmailPage", screens[21]);
+            Assert.Contains("Alert: Missing or Invalid Information", screens[23]);
+            Assert.Contains("-Subject (missing)", screens[23]);
+            Assert.DoesNotContain("-Body", screens[23]);
+            Assert.Contains("Page CustomerDetailsPage", screens[27]);
+            Assert.Contains("- Thursday test drive Dana Morgan", screens[31]);
+        }
+
+        [Fact]
+        public void TextingFromTheMenuAndFromTheCustomersHeaderOpensTheTextingAppWithAToken()
+        {
+            var screens = AsManager("menu", "tap TEXTING", "wait", "back", "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
+                "tap Alex Becker", "wait", "tap NavButton", "tap TextCustomerMenuItem", "answer (555) 201-3344 (Cellular)", "wait");
+
+            Assert.Contains("Page TextingPage", screens[7]);
+            Assert.Matches("WebView TextingWebView: \\S+/\\?token=[0-9a-f]{32}", screens[7]);
+            Assert.Contains("Alert: Select Number to Text", screens[18]);
+            Assert.Contains("Page TextingPage", screens[20]);
+            Assert.Matches("WebView TextingWebView: \\S+/\\?token=[0-9a-f]{32}", screens[20]);
+        }
+
+        [Fact]
+        public void DeskLogCountsTodayAndYesterdayACountOpensItsEntriesAndARowOrAnAppointmentOpensTheCustomer()
+        {
+            var screens = AsManager("menu", "tap DESKLOG STATISTICS", "wait", "tap YesterdayButton", "wait", "tap TodayButton", "wait",
+                "tap Sold", "wait", "tap Jordan Ames", "wait", "back", "back", "tap All", "wait", "tap Morgan, Dana", "wait");
+
+            var today = screens[7];
+            Assert.Contains("Page DeskLogStatsPage", today);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 2", today);
+            Assert.Contains("Button: Showroom Ups" + Environment.NewLine + "  Label: 3", today);
+            Assert.Contains("Button: Showroom Ups" + Environment.NewLine + "  Label: 0", screens[9]);
+            Assert.Contains("Button: Internet Ups" + Environment.NewLine + "  Label: 1", screens[9]);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 2", screens[11]);
+            Assert.Contains("Page DeskLogEntryPage", screens[13]);
+            Assert.Contains("- Jordan Ames Sam Ortiz 2024 Aurex Trailmark " + DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), screens[13]);
+            Assert.Contains("- Chris Becker Dana Morgan", screens[13]);
+            Assert.Contains("Page CustomerDetailsPage", screens[15]);
+            Assert.Contains("LabelExt: Ames", screens[15]);
+            Assert.Contains("Page AppointmentsPage", screens[19]);
+            Assert.Contains("- Morgan, Dana", screens[19]);
+            Assert.Contains("- Ortiz, Sam", screens[19]);
+            Assert.Contains("Page CustomerDetailsPage", screens[21]);
+            Assert.Contains("LabelExt: Becker", screens[21]);
+        }
     }
 }
