@@ -53,6 +53,8 @@ namespace RalvaRio.Server
             CustomerRoutes.Map(api, store);
             ActivityRoutes.Map(api, store);
             StockRoutes.Map(api, store);
+            VehicleRoutes.Map(api, store);
+            VehicleRoutes.MapPages(app, store);
             MessagingRoutes.Map(api, store);
 
             app.Run();
