@@ -15,9 +15,13 @@ namespace RalvaRio.Tests.Host
             this.fixture = fixture;
         }
 
+        // Logged in as the manager; the alert that the start may show (a device without its FCM token cannot register
+        // for notifications) is answered, and that answer's screen left out, so [4] is the home page and [5] the first command's.
         string[] AsManager(params string[] commands)
         {
-            return fixture.Run(ServerFixture.Manager.Concat(commands).ToArray());
+            var screens = fixture.Run(ServerFixture.Manager.Append("answer OK").Concat(commands).ToArray()).ToList();
+            screens.RemoveAt(ServerFixture.Manager.Length + 1);
+            return screens.ToArray();
         }
 
         [Fact]
