@@ -51,8 +51,9 @@ namespace RalvaRio.Server
         }
 
         /// <summary>
-        /// Lets through what needs no session (signing in, the heartbeat, password recovery) and
-        /// requests with an open session's cookie, which it hands on in the request's items.
+        /// Lets through what needs no session (signing in, the heartbeat, password recovery, a file
+        /// opened by its token outside the app) and requests with an open session's cookie, which it
+        /// hands on in the request's items.
         /// </summary>
         public bool Admit(HttpContext context)
         {
@@ -69,7 +70,8 @@ namespace RalvaRio.Server
             }
             return (resource.Equals("Auth", StringComparison.OrdinalIgnoreCase) && HttpMethods.IsPost(context.Request.Method))
                 || resource.Equals("Heartbeat", StringComparison.OrdinalIgnoreCase)
-                || resource.StartsWith("SecuritySettings/PasswordRecovery", StringComparison.OrdinalIgnoreCase);
+                || resource.StartsWith("SecuritySettings/PasswordRecovery", StringComparison.OrdinalIgnoreCase)
+                || resource.StartsWith("Files/GetFileByToken/", StringComparison.OrdinalIgnoreCase);
         }
     }
 

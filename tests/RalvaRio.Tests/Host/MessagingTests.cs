@@ -27,7 +27,8 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void ReportsListByCategoryTakeAndGiveAFavouriteAndOpenAReportWithItsToolbar()
         {
-            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite", "wait", "tap Favorite", "wait", "tap Lead Response Time", "wait");
+            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite", "wait", "tap Favorite", "wait", "tap Lead Response Time", "wait",
+                "tap Export", "wait", "back", "tap Print", "wait");
 
             var list = screens[7];
             Assert.Contains("Page ReportsPage", list);
@@ -41,6 +42,13 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Button: Export", report);
             Assert.Contains("Button: Print", report);
             Assert.Contains("ExtendedWebView WebView: HtmlWebViewSource", report);
+            // The report's page as the web view gives it, handed over by a token and opened in the browser.
+            var files = $"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/Files/GetFileByToken/";
+            Assert.Matches(System.Text.RegularExpressions.Regex.Escape(files) + "[0-9a-f]{32}/File.xls", screens[15]);
+            var print = System.Text.RegularExpressions.Regex.Match(screens[18], System.Text.RegularExpressions.Regex.Escape(files) + "[0-9a-f]{32}/File.html");
+            Assert.True(print.Success, screens[18]);
+            using var browser = new System.Net.Http.HttpClient();
+            Assert.Contains("window.print()", browser.GetStringAsync(print.Value.Substring("Other app Browser: ".Length)).Result);
         }
 
         [Fact]
@@ -129,7 +137,8 @@ namespace RalvaRio.Tests.Host
         public void DeskLogCountsTodayAndYesterdayACountOpensItsEntriesAndARowOrAnAppointmentOpensTheCustomer()
         {
             var screens = AsManager("menu", "tap DESKLOG STATISTICS", "wait", "tap YesterdayButton", "wait", "tap TodayButton", "wait",
-                "tap Sold", "wait", "tap Jordan Ames", "wait", "back", "back", "tap All", "wait", "tap Morgan, Dana", "wait");
+                "tap Sold", "wait", "tap Jordan Ames", "wait", "back", "back", "tap All", "wait", "tap Morgan, Dana", "wait",
+                "back", "back", "pick DepartmentsPicker Service", "wait", "pick DepartmentsPicker Sales", "wait", "tap Sold", "wait", "tap Comments in Chris Becker");
 
             var today = screens[7];
             Assert.Contains("Page DeskLogStatsPage", today);
@@ -148,6 +157,10 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("- Ortiz, Sam", screens[19]);
             Assert.Contains("Page CustomerDetailsPage", screens[21]);
             Assert.Contains("LabelExt: Becker", screens[21]);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 0", screens[25]);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 2", screens[27]);
+            Assert.Contains("Popup Page CommentsPopup", screens[30]);
+            Assert.Contains("Label CommentsLabel: Signing the paperwork", screens[30]);
         }
     }
 }
