@@ -57,6 +57,7 @@ namespace RalvaRio.Server
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
             CustomerAreaRoutes.Map(api, store);
+            MessagingRoutes.Map(api, store);
 
             app.Run();
         }
