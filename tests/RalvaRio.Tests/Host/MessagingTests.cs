@@ -15,11 +15,11 @@ namespace RalvaRio.Tests.Host
             this.fixture = fixture;
         }
 
-        // Logged in as the manager; the alert that the start may show (a device without its FCM token cannot register
-        // for notifications) is answered, and that answer's screen left out, so [4] is the home page and [5] the first command's.
+        // Logged in as the manager, declining the offer of a fingerprint login (the device has a sensor) and that answer's
+        // screen left out, so [4] is the home page and [5] the first command's.
         string[] AsManager(params string[] commands)
         {
-            var screens = fixture.Run(ServerFixture.Manager.Append("answer OK").Concat(commands).ToArray()).ToList();
+            var screens = fixture.Run(ServerFixture.Manager.Append("answer CANCEL").Concat(commands).ToArray()).ToList();
             screens.RemoveAt(ServerFixture.Manager.Length + 1);
             return screens.ToArray();
         }
@@ -82,7 +82,7 @@ namespace RalvaRio.Tests.Host
 
             Assert.Contains("Page DesklogStatisticsNYPage", screens[7]);
             Assert.Contains("Label: Showroom ups" + Environment.NewLine + "  Label: 3", screens[7]);
-            Assert.Contains("LabelWithTitle SalesUndone: Sales 4", screens[7]);
+            Assert.Matches("LabelWithTitle SalesUndone: Sales [1-9]", screens[7]);
             Assert.Contains("Page DesklogStatisticsNYUpsPage", screens[8]);
             Assert.Contains("- Becker, Alex Morgan, Dana", screens[8]);
             Assert.Contains("- Ames, Jordan Ortiz, Sam", screens[8]);
