@@ -1,9 +1,8 @@
 // Stands for the CRM server's messaging and management paths: the reports menu and its
 // favourites (reports.json), the e-mail templates and their merge codes (contacttemplates.json),
-// the user's e-mail (emailmessages.json: received, leads, unmatched
-// and sent; sending keeps a message and links its activity), the manager dashboard's figures and rows
-// (desklogentries.json, activities.json), texting tokens and files handed over by token (kept in
-// memory).
+// the user's e-mail (emailmessages.json: received, leads, unmatched and sent; sending keeps a
+// message and links its activity), the manager dashboard's figures and rows (desklogentries.json,
+// activities.json), texting tokens and files handed over by token (kept in memory).
 using System;
 using System.Collections.Generic;
 using System.Linq;
