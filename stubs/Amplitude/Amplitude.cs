@@ -1,7 +1,10 @@
 // Stand-in for the Amplitude Android SDK (Com.Amplitude.Api): the analytics client. No Amplitude server is
-// reached: the client keeps its session, user and the events it is given in memory.
+// reached: the client keeps its session, user and the events it is given in memory, and, as the SDK's
+// local event store does before uploading, in the device's storage (android-device/amplitude-events,
+// one line each).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Android.App;
 using Android.Content;
 using Org.Json;
@@ -36,6 +39,17 @@ namespace Com.Amplitude.Api
 		public AmplitudeClient EnableForegroundTracking(Application application) => this;
 		public AmplitudeClient SetUserId(string userId) { UserId = userId; return this; }
 		public void SetUserProperties(JSONObject userProperties) { UserProperties = userProperties; }
-		public void LogEvent(string eventType, JSONObject eventProperties) { if (ApiKey != null) Events.Add((eventType, eventProperties)); }
+		static readonly string eventFile = Path.Combine(Path.GetTempPath(), "android-device", "amplitude-events");
+
+		public void LogEvent(string eventType, JSONObject eventProperties)
+		{
+			if (ApiKey == null) return;
+			lock (Events)
+			{
+				Events.Add((eventType, eventProperties));
+				Directory.CreateDirectory(Path.GetDirectoryName(eventFile));
+				File.AppendAllText(eventFile, $"{eventType} user={UserId} session={SessionId}\n");
+			}
+		}
 	}
 }

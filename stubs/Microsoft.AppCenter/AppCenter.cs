@@ -1,8 +1,12 @@
-// Stand-in for Microsoft.AppCenter (AppCenter, Analytics, Crashes): a plain analytics sink. Events
-// and errors are written to the trace; no crash of a previous session is ever recorded here.
+// Stand-in for Microsoft.AppCenter (AppCenter, Analytics, Crashes): a plain analytics sink. As the
+// SDK, it takes events and errors only once AppCenter.Start has run (before, they are dropped); it
+// writes them to the trace and keeps them, as the SDK's local store does before sending, in the
+// device's storage (android-device/appcenter-logs, one line each). No crash of a previous session
+// is ever recorded here.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -10,7 +14,26 @@ namespace Microsoft.AppCenter
 {
     public static class AppCenter
     {
-        public static void Start(string appSecret, params Type[] services) { }
+        static readonly string logFile = Path.Combine(Path.GetTempPath(), "android-device", "appcenter-logs");
+
+        public static bool Started { get; private set; }
+
+        public static void Start(string appSecret, params Type[] services)
+        {
+            Started = true;
+            Log($"Start {appSecret} {string.Join(", ", services.Select(service => service.Name))}");
+        }
+
+        internal static void Log(string line)
+        {
+            if (!Started) return;
+            Trace.WriteLine(line);
+            lock (logFile)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(logFile));
+                File.AppendAllText(logFile, line.Replace("\n", " ").Replace("\r", "") + "\n");
+            }
+        }
     }
 }
 
@@ -19,7 +42,7 @@ namespace Microsoft.AppCenter.Analytics
     public class Analytics
     {
         public static void TrackEvent(string name, IDictionary<string, string> properties = null)
-            => Trace.WriteLine($"Analytics {name} {string.Join(", ", (properties ?? new Dictionary<string, string>()).Select(p => p.Key + "=" + p.Value))}");
+            => AppCenter.Log($"Analytics {name} {string.Join(", ", (properties ?? new Dictionary<string, string>()).Select(p => p.Key + "=" + p.Value))}");
     }
 }
 
@@ -56,7 +79,7 @@ namespace Microsoft.AppCenter.Crashes
         public static event EventHandler<FailedToSendErrorReportEventArgs> FailedToSendErrorReport;
 
         public static void TrackError(Exception exception, IDictionary<string, string> properties = null)
-            => Trace.WriteLine($"Crashes {exception} {string.Join(", ", (properties ?? new Dictionary<string, string>()).Select(p => p.Key + "=" + p.Value))}");
+            => AppCenter.Log($"Crashes {exception?.GetType().Name}: {exception?.Message} {string.Join(", ", (properties ?? new Dictionary<string, string>()).Select(p => p.Key + "=" + p.Value))}");
 
         public static Task<bool> HasCrashedInLastSessionAsync() => Task.FromResult(false);
 

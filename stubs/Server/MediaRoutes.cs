@@ -1,7 +1,8 @@
 // Stands for the CRM server's media and notification paths: where a push notification leads
 // (Notification/NavigationDetails), from pushnotifications.json (the notifications the server
 // sent: to which user, of which kind, about which customer or e-mail), the subscribers of
-// notificationsubscribers.json and customers.json.
+// notificationsubscribers.json and customers.json; the company's licence scan products
+// (LicenseScanProductPermissions, licensescanproducts.json; their credentials stay empty).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +17,13 @@ namespace RalvaRio.Server
     {
         public static void Map(RouteGroupBuilder api, Store store)
         {
+            // The session company's licence scan products and whether it may scan (one object).
+            api.MapGet("LicenseScanProductPermissions", (HttpContext context) =>
+            {
+                JsonObject permissions = store.All("licensescanproducts").FirstOrDefault(context.Session().Sees);
+                return Program.Json(permissions == null ? new JsonObject { ["ScanProducts"] = new JsonArray(), ["CanScan"] = false } : Store.Copy(permissions));
+            });
+
             // The notification that the device received (its Parameter, the message's "messagetwo",
             // is the notification's id; else the newest of its kind sent to the token's user) and
             // where it leads: its user, customer (by id and name) and e-mail.

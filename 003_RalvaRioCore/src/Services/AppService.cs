@@ -171,11 +171,13 @@ namespace RalvaRio.Core.Services
 
             if (settings == null)
             {
+                MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.FetchStartupResourceLocationsFailed), "AppEvent");
                 return;
             }
 
             frameworkSettings = settings;
             IsInitialized = true;
+            MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.FetchStartupResourceLocationsComplete), "AppEvent");
 
             MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.Initialized), "AppEvent");
         }
