@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -29,6 +30,40 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Buttons: [DISMISS] [VIEW]", screens[9]);
             Assert.Contains("Page SearchCustomerPage", screens[11]);
             Assert.Contains("Entry SearchEntry: \"Chris Becker\"", screens[11]);
+        }
+        // After the login the settings are fetched (FetchStartupResourceLocationsComplete): App Center starts with the
+        // seed's empty id, and both stand-ins keep the app's events from then on in the device's storage.
+        [Fact]
+        public void AfterTheStartTheAnalyticsReceiveTheAppsEvents()
+        {
+            var storage = Directory.CreateTempSubdirectory();
+            try
+            {
+                StartTests.RunDevice($"--api http://127.0.0.1:{fixture.Port}/alnovia/api/", storage, null, ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait" }).ToArray());
+
+                var appCenter = File.ReadAllLines(Path.Combine(storage.FullName, "android-device", "appcenter-logs"));
+                Assert.StartsWith("Start android=; Analytics, Crashes", appCenter[0]);
+                Assert.Contains(appCenter, line => line.StartsWith("Analytics Endpoint.") && line.Contains("UserId=101"));
+                Assert.NotEmpty(File.ReadAllLines(Path.Combine(storage.FullName, "android-device", "amplitude-events")));
+            }
+            finally
+            {
+                storage.Delete(true);
+            }
+        }
+
+        // Riverside Motors has Mob_Enh_LicScan and no subscription: the scanner's alert says it runs in basic mode, and
+        // its OK starts the scanner through the 010 bridge, which has no Java SDK here: the app's own alert, back on
+        // the search.
+        [Fact]
+        public void TheLicenceScanRunsInBasicModeUntilTheBridge()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "tap Scan License", "wait", "answer OK", "wait" }).ToArray());
+
+            Assert.Contains("Page LicenseScannerPage", screens[9]);
+            Assert.Contains("The enhanced license scan product is not properly setup (subscription not found). Therefore the license scanner will run in basic mode.", screens[9]);
+            Assert.Contains("Page SearchCustomerPage", screens[11]);
+            Assert.Contains("An error occurred while trying to start the license scanner.", screens[11]);
         }
     }
 }
