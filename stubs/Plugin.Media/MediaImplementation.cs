@@ -1,5 +1,5 @@
-// Stand-in for Plugin.Media's device implementation: the camera takes a blank picture, saved in the device's
-// gallery as a camera saves it; picking a photo shows the gallery's files as a dialog, and gives the chosen one
+// Stand-in for Plugin.Media's device implementation: the camera takes a blank picture, or records a blank
+// video (an MP4 file with no frames), saved in the device's gallery as a camera saves it; picking a photo shows the gallery's files as a dialog, and gives the chosen one
 // (none when cancelled).
 using System;
 using System.IO;
@@ -19,11 +19,35 @@ namespace Plugin.Media
             return Task.FromResult(new MediaFile(path));
         }
 
+        public Task<MediaFile> TakeVideoAsync(StoreVideoOptions options)
+        {
+            Directory.CreateDirectory(Android.Content.OtherApps.GalleryFolder);
+            var name = $"VID_{DateTime.Now:yyyyMMdd_HHmmss}";
+            var path = Path.Combine(Android.Content.OtherApps.GalleryFolder, name + ".mp4");
+            for (var index = 1; File.Exists(path); index++)
+                path = Path.Combine(Android.Content.OtherApps.GalleryFolder, $"{name}_{index}.mp4");
+            File.WriteAllBytes(path, BlankVideo());
+            return Task.FromResult(new MediaFile(path));
+        }
+
         public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null)
         {
             var picked = new TaskCompletionSource<MediaFile>();
             Android.Content.OtherApps.ChooseFromGallery(Android.App.Application.Context, path => picked.TrySetResult(path == null ? null : new MediaFile(path)));
             return picked.Task;
+        }
+
+        // An MP4 file as a camera starts it: its file type box (isom) and an empty media data box.
+        static byte[] BlankVideo()
+        {
+            var video = new MemoryStream();
+            video.Write(new byte[] { 0, 0, 0, 24 });
+            video.Write(System.Text.Encoding.ASCII.GetBytes("ftypisom"));
+            video.Write(new byte[] { 0, 0, 2, 0 });
+            video.Write(System.Text.Encoding.ASCII.GetBytes("isommp41"));
+            video.Write(new byte[] { 0, 0, 0, 8 });
+            video.Write(System.Text.Encoding.ASCII.GetBytes("mdat"));
+            return video.ToArray();
         }
 
         // A white PNG picture of the given size.

@@ -56,6 +56,7 @@ namespace RalvaRio.Server
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
             MediaRoutes.Map(api, store);
+            MediaRoutes.MapStorage(app, store);
 
             app.Run();
         }

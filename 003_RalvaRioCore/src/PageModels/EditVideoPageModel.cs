@@ -1,7 +1,12 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Plugin.Media;
+using Plugin.Media.Abstractions;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.Queries;
+using RalvaRio.Core.Services;
 using RalvaRio.Util.Helpers;
 using RalvaRio.Util.PageModels;
 using RalvaRio.Util.ServiceInterfaces;
@@ -9,8 +14,11 @@ using RalvaRio.Util.ServiceInterfaces;
 namespace RalvaRio.Core.PageModels
 {
     /// <summary>
-    /// A customer's videos (MobileVideo): play, trim, add audio and delete. Trimming and audio are
-    /// done on their own pages, which hand a ReturnArgs back; a failed step is offered once more.
+    /// A customer's videos (MobileVideo): record (the camera), join the selected clips (converted
+    /// to the preferred format, then stitched), play, trim (a sent video is downloaded to its LocalPath first), add
+    /// audio, send (uploaded to S3 under its RemoteKey, then saved) and delete. Trimming and audio
+    /// are done on their own pages, which hand a ReturnArgs back; a failed step is offered once more.
+    /// Local files are kept in VideosStoragePath under "companyId_customerId".
     /// </summary>
     public class EditVideoPageModel : DataAwarePageModel
     {
@@ -54,6 +62,12 @@ namespace RalvaRio.Core.PageModels
         public PendingAction Pending { get; private set; }
         public CustomerVideoModel SelectedVideo => Videos.FirstOrDefault(video => video.IsSelected);
 
+        private string UniquePathPart => $"{ClientService.CurrentUser?.CurrentCompanyId}/{Customer?.id}";
+        private string VideoFolder => Path.Combine(ServiceHelper.AppService.VideosStoragePath, UniquePathPart.Replace("/", "_"));
+
+        public ExtendedCommand RecordCommand { get; }
+        public ExtendedCommand JoinCommand { get; }
+        public ExtendedCommand SendCommand { get; }
         public ExtendedCommand<CustomerVideoModel> TrimCommand { get; }
         public ExtendedCommand AddAudioCommand { get; }
         public ExtendedCommand PlayCommand { get; }
@@ -62,6 +76,9 @@ namespace RalvaRio.Core.PageModels
         public EditVideoPageModel() : base("Videos")
         {
             videoEndpoint = ClientService.AppEndpoint<CustomerVideoModel>("MobileVideo");
+            RecordCommand = new ExtendedCommand(Record);
+            JoinCommand = new ExtendedCommand(Join, () => Videos.Count(video => video.IsSelected) > 1);
+            SendCommand = new ExtendedCommand(Send, () => SelectedVideo?.IsSaved == false);
             TrimCommand = new ExtendedCommand<CustomerVideoModel>(video => StartAction(PendingAction.ActionTypes.Trim, video, false));
             AddAudioCommand = new ExtendedCommand(() => StartAction(PendingAction.ActionTypes.Audio, SelectedVideo, false), () => SelectedVideo != null);
             PlayCommand = new ExtendedCommand(Play, () => SelectedVideo != null);
@@ -113,6 +130,8 @@ namespace RalvaRio.Core.PageModels
 
         public void RaiseCanExecuteChanged()
         {
+            JoinCommand.ChangeCanExecute();
+            SendCommand.ChangeCanExecute();
             AddAudioCommand.ChangeCanExecute();
             PlayCommand.ChangeCanExecute();
             DeleteCommand.ChangeCanExecute();
@@ -122,6 +141,23 @@ namespace RalvaRio.Core.PageModels
         {
             if (video == null)
                 return;
+
+            // A sent video that is not on the device is downloaded to its LocalPath first.
+            if (string.IsNullOrEmpty(video.LocalPath) || !File.Exists(video.LocalPath))
+            {
+                video.LocalPath = Path.Combine(VideoFolder, video.FileName);
+                Directory.CreateDirectory(VideoFolder);
+                video.SetBusyStatus(true, "Downloading...");
+                ServiceHelper.FileService.DownloadFile(video, video.RemoteKey, result => ThreadHelper.InvokeOnMainThread(() =>
+                {
+                    video.SetBusyStatus(false);
+                    if (result.Success)
+                        StartAction(actionType, video, isRetry);
+                    else
+                        DisplayAlert(PageTitle, "Unable to download the video.", "OK");
+                }));
+                return;
+            }
 
             Pending = new PendingAction { ActionType = actionType, VideoModel = video };
             if (actionType == PendingAction.ActionTypes.Trim)
@@ -142,14 +178,109 @@ namespace RalvaRio.Core.PageModels
         private async void Delete()
         {
             var video = SelectedVideo;
-            var response = await videoEndpoint.DeleteAsync(new VideoDeleteQuery { VideoId = video.id });
-            if (response?.Success == true)
+            // A video that was never sent is only on the device.
+            if (video.IsSaved)
             {
-                Videos.Remove(video);
-                RaiseCanExecuteChanged();
+                var response = await videoEndpoint.DeleteAsync(new VideoDeleteQuery { VideoId = video.id });
+                if (response?.Success != true)
+                {
+                    DisplayAlert(PageTitle, "Unable to delete the video.", "OK");
+                    return;
+                }
+                await ServiceHelper.FileService.DeleteRemoteFile(video.RemoteKey, FileService.AWS_DELETED_VIDEO_PLACEHOLDER_KEY);
             }
+            if (!string.IsNullOrEmpty(video.LocalPath))
+                await ServiceHelper.FileService.DeleteFile(video.LocalPath);
+            Videos.Remove(video);
+            RaiseCanExecuteChanged();
+        }
+
+        private async void Record()
+        {
+            var file = await CrossMedia.Current.TakeVideoAsync(new StoreVideoOptions { DesiredLength = TimeSpan.FromSeconds(ServiceHelper.MediaService.MaxVideoLength) });
+            if (file == null)
+                return;
+
+            Directory.CreateDirectory(VideoFolder);
+            var path = Path.Combine(VideoFolder, Path.GetFileName(file.Path));
+            if (!await ServiceHelper.FileService.CopyFile(file.Path, path, true))
+            {
+                DisplayAlert(PageTitle, "Unable to record the video.", "OK");
+                return;
+            }
+            AddVideo(path);
+        }
+
+        private async void Join()
+        {
+            // The clips are first converted to the one preferred format, so their tracks can be
+            // appended to each other.
+            var clips = Videos.Where(video => video.IsSelected).ToList();
+            var path = Path.Combine(VideoFolder, $"VID_{DateTime.Now:yyyyMMdd_HHmmss}_joined{ServiceHelper.MediaService.PreferredVideoFormat}");
+            foreach (var clip in clips)
+            {
+                if ((await ServiceHelper.MediaService.ConvertTo(clip.LocalPath, ServiceHelper.MediaService.PreferredVideoFormat, overwriteInputFile: true))?.Success != true)
+                {
+                    DisplayAlert(PageTitle, "Unable to join the videos.", "OK");
+                    return;
+                }
+            }
+            Directory.CreateDirectory(VideoFolder);
+            if (await ServiceHelper.MediaService.StitchVideos(clips.Select(clip => clip.LocalPath).ToList(), path))
+                AddVideo(path);
             else
-                DisplayAlert(PageTitle, "Unable to delete the video.", "OK");
+                DisplayAlert(PageTitle, "Unable to join the videos.", "OK");
+        }
+
+        private void Send()
+        {
+            var video = SelectedVideo;
+            video.SetBusyStatus(true, "Sending...");
+            ServiceHelper.FileService.UploadFile(video, video.RemoteKey, result => ThreadHelper.InvokeOnMainThread(async () =>
+            {
+                var saved = false;
+                if (result.Success)
+                {
+                    video.IsUploaded = true;
+                    var response = await videoEndpoint.PostAsync(video);
+                    if (response?.Success == true && response.Result != null)
+                    {
+                        video.id = response.Result.id;
+                        video.Created = response.Result.Created;
+                        video.RemotePath = response.Result.RemotePath;
+                        saved = true;
+                    }
+                }
+                video.SetBusyStatus(false);
+                video.IsSaved = saved;
+                RaiseCanExecuteChanged();
+                if (!saved)
+                    DisplayAlert(PageTitle, "Unable to send the video.", "OK");
+            }));
+        }
+
+        /// <summary>
+        /// A new clip on the device, not yet sent, at the top of the list.
+        /// </summary>
+        private void AddVideo(string path)
+        {
+            var video = new CustomerVideoModel
+            {
+                PageModel = this,
+                IsActive = true,
+                IsVideo = true,
+                Created = DateTime.Now,
+                Guid = Guid.NewGuid(),
+                FileName = Path.GetFileName(path),
+                UniquePathPart = UniquePathPart,
+                LocalPath = path,
+                FileSize = (int)new FileInfo(path).Length,
+                IsSaved = false,
+            };
+            if (ServiceHelper.CanResolveService<IMediaService>())
+                video.ThumbnailSource = ServiceHelper.MediaService.GetVideoThumbnail(path);
+            Videos.Insert(0, video);
+            RaiseCanExecuteChanged();
         }
 
         public override void Dispose(bool disposing)

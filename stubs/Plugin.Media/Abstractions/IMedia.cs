@@ -1,4 +1,4 @@
-// Stand-in for Plugin.Media.Abstractions.IMedia: taking a photo with the camera or picking one.
+// Stand-in for Plugin.Media.Abstractions.IMedia: taking a photo or recording a video with the camera, or picking a photo.
 using System.Threading.Tasks;
 
 namespace Plugin.Media.Abstractions
@@ -7,6 +7,7 @@ namespace Plugin.Media.Abstractions
     {
         Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
 
+        Task<MediaFile> TakeVideoAsync(StoreVideoOptions options);
         Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
     }
 }

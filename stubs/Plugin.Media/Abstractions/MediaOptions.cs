@@ -1,4 +1,6 @@
-// Stand-in for Plugin.Media.Abstractions' options of taking and picking a photo.
+// Stand-in for Plugin.Media.Abstractions' options of taking and picking a photo and of recording a video.
+using System;
+
 namespace Plugin.Media.Abstractions
 {
     public enum PhotoSize
@@ -27,5 +29,9 @@ namespace Plugin.Media.Abstractions
         public PhotoSize PhotoSize { get; set; } = PhotoSize.Full;
 
         public bool RotateImage { get; set; } = true;
+    }
+    public class StoreVideoOptions : StoreCameraMediaOptions
+    {
+        public TimeSpan DesiredLength { get; set; } = TimeSpan.FromMinutes(10);
     }
 }
