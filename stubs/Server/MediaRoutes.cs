@@ -67,12 +67,13 @@ namespace RalvaRio.Server
                     .Select(video => (JsonNode)Video(context, store, video)).ToArray())));
 
             // A sent video: saved under its id (a new one under a new id) for the customer that its
-            // UniquePathPart ("companyId/customerId") names; the device's paths stay on the device.
+            // UniquePathPart ("companyId/customerId") names; the device's paths and its screen's
+            // state (selection, busy) stay on the device.
             api.MapPost("MobileVideo", async (HttpContext context) =>
             {
                 JsonObject video = await Program.Body(context.Request);
                 if (video == null || !long.TryParse(Store.Text(video, "UniquePathPart")?.Split('/').Last(), out long customerId)) return Results.BadRequest();
-                foreach (string local in new[] { "LocalPath", "LocalFile", "Base64Data", "Data", "RemotePath", "AttachmentURL" })
+                foreach (string local in new[] { "LocalPath", "LocalFile", "Base64Data", "Data", "RemotePath", "AttachmentURL", "IsSelected", "IsBusy", "IsBusyText", "IsEnabled", "TrimButton" })
                     video.Remove(local);
                 video["CustomerId"] = customerId;
                 video["CompanyId"] = context.Session().CompanyId;

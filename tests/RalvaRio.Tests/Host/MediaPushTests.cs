@@ -65,5 +65,33 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Page SearchCustomerPage", screens[11]);
             Assert.Contains("An error occurred while trying to start the license scanner.", screens[11]);
         }
+
+        // Alex Becker's videos: a new recording (at the top) is trimmed, given audio and played on their pages (the
+        // trimmer and the audio renderer's Java SDKs do nothing here: back cancels), then sent to the storage and
+        // saved: it lists again for him; the seeded walk-around is deleted. The SDK's endpoint setting points
+        // AWSSDK.S3 at the server's storage.
+        [Fact]
+        public void ARecordedVideoIsSentAndListsForTheCustomerAndOneIsDeleted()
+        {
+            System.Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", $"http://127.0.0.1:{fixture.Port}/s3");
+            string[] videos = { "tap NavButton", "wait", "tap VideosMenuItem", "wait" };
+            var screens = fixture.Run(ServerFixture.Manager
+                .Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait" })
+                .Concat(videos)
+                .Concat(new[] { "tap RecordButton", "wait", "answer OK", "toggle SelectSwitch", "tap TrimButton", "wait", "back", "tap AddAudioButton", "wait", "back",
+                    "tap PlayButton", "wait", "back", "tap SendButton", "wait", "back", "wait" })
+                .Concat(videos)
+                .Concat(new[] { "toggle SelectSwitch", "tap DeleteButton", "wait" }).ToArray());
+
+            var recorded = screens[18].Split('\n').Single(line => line.StartsWith("  Label: VID_2")).Substring("  Label: ".Length);
+            Assert.Contains("Page VideoTrimmerPage", screens[21]);
+            Assert.Contains("Page VideoAudioPage", screens[24]);
+            Assert.Contains("Page VideoPlayerPage", screens[27]);
+            Assert.Contains("Button SendButton: Send (disabled)", screens[31]);
+            Assert.Contains("Label: VID_walkaround.mp4", screens[37]);
+            Assert.Contains("Label: " + recorded, screens[37]);
+            Assert.DoesNotContain("VID_walkaround.mp4", screens[40]);
+            Assert.Contains("Label: " + recorded, screens[40]);
+        }
     }
 }
