@@ -143,7 +143,7 @@ namespace RalvaRio.Core.PageModels
                 return;
 
             // A sent video that is not on the device is downloaded to its LocalPath first.
-            if (string.IsNullOrEmpty(video.LocalPath) || !File.Exists(video.LocalPath))
+            if (string.IsNullOrEmpty(video.LocalPath))
             {
                 video.LocalPath = Path.Combine(VideoFolder, video.FileName);
                 Directory.CreateDirectory(VideoFolder);
@@ -154,7 +154,10 @@ namespace RalvaRio.Core.PageModels
                     if (result.Success)
                         StartAction(actionType, video, isRetry);
                     else
+                    {
+                        video.LocalPath = null;
                         DisplayAlert(PageTitle, "Unable to download the video.", "OK");
+                    }
                 }));
                 return;
             }

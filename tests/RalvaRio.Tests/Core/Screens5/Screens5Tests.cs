@@ -166,6 +166,28 @@ namespace RalvaRio.Tests.Core.Screens5
             Assert.True(video.IsUnsaved);
         }
 
+        /// <summary>What EditVideoPage binds: its videos and the trim command, which records what it is given.</summary>
+        class VideoScreen
+        {
+            public List<object> Trimmed { get; } = new List<object>();
+            public CustomerVideoModel[] Videos { get; set; }
+            public Command<object> TrimCommand { get; }
+            public VideoScreen() { TrimCommand = new Command<object>(Trimmed.Add); }
+        }
+
+        [Fact]
+        public void AVideoCardsTrimRunsTheTrimCommandOnceWithItsVideo()
+        {
+            var video = new CustomerVideoModel { id = 9, FileName = "walkaround.mp4" };
+            var screen = new VideoScreen { Videos = new[] { video } };
+            var page = new EditVideoPage { BindingContext = screen };
+            var card = Assert.Single(page.FindByName<StackLayout>("VideoList").Children.OfType<RalvaRio.Core.PageComponents.VideoCard>());
+
+            ((IButtonController)card.FindByName<Plugin.Iconize.IconButton>("TrimButton")).SendClicked();
+
+            Assert.Same(video, Assert.Single(screen.Trimmed));
+        }
+
         [Fact]
         public void UndoneTaskTilesPickTheirDepartmentOrTaskType_BdcBeforeSales()
         {
