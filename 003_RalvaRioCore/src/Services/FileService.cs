@@ -44,6 +44,13 @@ namespace RalvaRio.Core.Services
         public const string AWS_DELETED_METADATA_KEY = "isdeleted";
         public const string AWS_METADATA_KEY_PREFIX = "x-amz-meta-";
 
+        // RALVARIO_API_URL points the S3 calls at its server too (/s3), through the SDK's own endpoint setting.
+        static FileService()
+        {
+            if (Environment.GetEnvironmentVariable("RALVARIO_API_URL") is string api && Environment.GetEnvironmentVariable("AWS_ENDPOINT_URL_S3") == null)
+                Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", new Uri(new Uri(api), "/s3").ToString());
+        }
+
         /// <summary>
         /// Constructor.
         /// </summary>

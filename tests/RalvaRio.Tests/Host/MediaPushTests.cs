@@ -68,12 +68,11 @@ namespace RalvaRio.Tests.Host
 
         // Alex Becker's videos: a new recording (at the top) is trimmed, given audio and played on their pages (the
         // trimmer and the audio renderer's Java SDKs do nothing here: back cancels), then sent to the storage and
-        // saved: it lists again for him; the seeded walk-around is deleted. The SDK's endpoint setting points
-        // AWSSDK.S3 at the server's storage.
+        // saved: it lists again for him; the seeded walk-around is deleted. The server's address also points AWSSDK.S3
+        // at the server's storage (the SDK's endpoint setting).
         [Fact]
         public void ARecordedVideoIsSentAndListsForTheCustomerAndOneIsDeleted()
         {
-            System.Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", $"http://127.0.0.1:{fixture.Port}/s3");
             string[] videos = { "tap NavButton", "wait", "tap VideosMenuItem", "wait" };
             var screens = fixture.Run(ServerFixture.Manager
                 .Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait" })
