@@ -166,6 +166,54 @@ namespace RalvaRio.Tests.Core.Screens5
             Assert.True(video.IsUnsaved);
         }
 
+        [Fact]
+        public void JoiningConvertsEachSelectedClipThenStitchesThemIntoANewUnsentVideoAtTheTop()
+        {
+            var folder = System.IO.Directory.CreateTempSubdirectory();
+            try
+            {
+                ServiceFake.Register<IAppService>();
+                ServiceFake.Register<IMediaService>();
+                ServiceFake.Handlers["VideosStoragePath"] = args => folder.FullName;
+                ServiceFake.Handlers["PreferredVideoFormat"] = args => ".mp4";
+                var converted = new List<string>();
+                var conversionWorks = false;
+                ServiceFake.Handlers["ConvertTo"] = args => { converted.Add((string)args[0]); return new MediaConversionResponse { Success = conversionWorks }; };
+                ServiceFake.Handlers["StitchVideos"] = args =>
+                {
+                    System.IO.File.WriteAllText((string)args[1], string.Join("+", (List<string>)args[0]));
+                    return true;
+                };
+                var first = new CustomerVideoModel { id = 9, FileName = "a.mp4", LocalPath = "/videos/a.mp4" };
+                var pageModel = OpenVideos(first);
+                var second = new CustomerVideoModel { id = 10, FileName = "b.mp4", LocalPath = "/videos/b.mp4", PageModel = pageModel };
+                pageModel.Videos.Add(second);
+
+                first.IsSelected = true;
+                Assert.False(pageModel.JoinCommand.CanExecute(null));
+                second.IsSelected = true;
+                Assert.True(pageModel.JoinCommand.CanExecute(null));
+
+                pageModel.JoinCommand.ExecuteAsync(null).Wait();
+                Assert.Equal(new[] { "/videos/a.mp4" }, converted);
+                Assert.Equal(new[] { "Unable to join the videos." }, alerts);
+                Assert.Equal(2, pageModel.Videos.Count);
+
+                conversionWorks = true;
+                pageModel.JoinCommand.ExecuteAsync(null).Wait();
+                var joined = pageModel.Videos[0];
+                Assert.Equal(3, pageModel.Videos.Count);
+                Assert.Equal("/videos/a.mp4+/videos/b.mp4", System.IO.File.ReadAllText(joined.LocalPath));
+                Assert.Equal(System.IO.Path.Combine(folder.FullName, "3_42"), System.IO.Path.GetDirectoryName(joined.LocalPath));
+                Assert.Equal("3/42_" + joined.FileName, joined.RemoteKey);
+                Assert.True(joined.IsUnsaved);
+            }
+            finally
+            {
+                folder.Delete(true);
+            }
+        }
+
         /// <summary>What EditVideoPage binds: its videos and the trim command, which records what it is given.</summary>
         class VideoScreen
         {
