@@ -34,6 +34,7 @@ namespace RalvaRio.Server
                 customer["Id"] = null;
                 customer["CompanyId"] = context.Session().CompanyId;
                 customer["LastUpdated"] = Store.Stamp(DateTime.Now);
+                NumberPhones(customer);
                 return Program.Json(Store.Copy(store.Add("customers", customer)));
             });
 
@@ -178,6 +179,19 @@ namespace RalvaRio.Server
                 customer["OpportunityStatus"] = Store.Text(deal, "Status");
             }
             return customer;
+        }
+
+        /// <summary>Each phone's number (its digits) from the number as typed (FullNumber), as the search finds it.</summary>
+        public static void NumberPhones(JsonObject customer)
+        {
+            foreach (JsonObject phone in (Store.Field(customer, "Phones") as JsonArray ?? new JsonArray()).OfType<JsonObject>())
+            {
+                string typed = Store.Text(phone, "FullNumber");
+                if (!string.IsNullOrWhiteSpace(typed))
+                {
+                    phone["PhoneNumber"] = new string(typed.Where(char.IsDigit).ToArray());
+                }
+            }
         }
 
         static long StatisticType(JsonObject entry)

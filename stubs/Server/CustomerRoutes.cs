@@ -39,6 +39,7 @@ namespace RalvaRio.Server
                 if (customer == null) return Results.BadRequest();
                 customer["CompanyId"] = context.Session().CompanyId;
                 customer["LastUpdated"] = Store.Stamp(DateTime.Now);
+                CustomerAreaRoutes.NumberPhones(customer);
                 return Program.Json(Store.Copy(store.Save("customers", customer)));
             });
 
