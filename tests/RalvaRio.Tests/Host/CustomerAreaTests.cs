@@ -98,12 +98,16 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void RecentlyActionedListsTheCustomersWhoseActivitiesTheEmployeeCompleted()
         {
-            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap RECENTLY ACTIONED", "wait", "pick DatePicker Last 30 Days", "wait", "tap Maria Lopez", "wait"));
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap RECENTLY ACTIONED", "wait", "pick DatePicker Last 30 Days", "wait",
+                "pick EmployeePicker Sam Ortiz", "wait", "tap Chris Becker", "wait"));
 
             Assert.Contains("EmployeePicker: Dana Morgan", screens[8]);
             Assert.Contains("- Alex Becker Send Email", screens[10]);
             Assert.Contains("- Maria Lopez Phone Call", screens[10]);
-            Assert.Contains("Page CustomerDetailsPage", screens[12]);
+            Assert.Contains("- Chris Becker Phone Call", screens[12]);
+            Assert.DoesNotContain("Maria Lopez", screens[12]);
+            Assert.Contains("Page CustomerDetailsPage", screens[14]);
+            Assert.Contains("LabelExt: Chris", screens[14]);
         }
 
         [Fact]
