@@ -55,6 +55,7 @@ namespace RalvaRio.Server
             StockRoutes.Map(api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
+            DealRoutes.Map(api, store);
 
             app.Run();
         }
