@@ -22,6 +22,359 @@ namespace RalvaRio.Server
         {
             MapServiceEquity(api, store);
             MapWorksheets(api, store);
+            MapQuote(api, store);
+            MapNegotiation(api, store);
+        }
+
+        static readonly (int TypeId, string Name)[] QuoteTypes = { (0, "Cash"), (713, "Loan"), (715, "Lease"), (714, "Balloon"), (3424, "One Pay") };
+
+        static void MapQuote(RouteGroupBuilder api, Store store)
+        {
+            // The deal's quote (QuoteCalculator): the saved version (or the one of effectiveDate), with the
+            // figures the query changes (-1: as saved), its grid computed; with isSaving, kept as a new version.
+            api.MapGet("QuoteCalculatorV7", (HttpContext context) => Program.Json(Quote(store, context.Session(), context.Request.Query)));
+
+            // PUT ?opportunityId&selectedPaymentId&versionDate: the salesperson accepts a payment of the quote's version.
+            api.MapPut("Quote", (HttpContext context, long opportunityId, long selectedPaymentId, string versionDate) =>
+            {
+                JsonObject version = Version(store, opportunityId, Store.ParseDate(versionDate));
+                if (version == null) return Results.NotFound();
+                version["AcceptedPaymentId"] = selectedPaymentId;
+                version["AcceptedBy"] = context.Session().CurrentUserId;
+                version["AcceptedDate"] = Store.Stamp(DateTime.Now);
+                store.Save("quotes", version);
+                return Program.Json(Store.Copy(version));
+            });
+
+            api.MapGet("LatestQuoteVersion", (long dealId) => Program.Json(JsonValue.Create(Versions(store, dealId).Select(version => Store.Number(version, "QuoteVersion")).DefaultIfEmpty(0).Max())));
+
+            // The quote's versions, newest first (QuoteHistory).
+            api.MapGet("QuoteHistory/Get", (HttpContext context, long quoteId) =>
+            {
+                List<JsonObject> versions = store.All("quotes").Where(context.Session().Sees).Where(version => Store.Number(version, "QuoteId") == quoteId)
+                    .OrderByDescending(version => Store.Number(version, "QuoteVersion")).ToList();
+                long latest = versions.Select(version => Store.Number(version, "QuoteVersion")).DefaultIfEmpty(0).Max();
+                return Program.Json(new JsonArray(versions.Select(version =>
+                {
+                    JsonObject quote = Calculate(store, context.Session(), Store.Copy(version));
+                    JsonObject cell = (JsonObject)quote["SelectedGridCell"];
+                    JsonObject vehicle = QuoteVehicle(store, Store.Number(version, "DealId"), Store.Text(version, "StockNumber"));
+                    DateTime stamp = Store.Date(version, "EffectiveDate") ?? DateTime.Now;
+                    decimal? monthly = cell == null ? null : Amount(cell, "MonthlyPayment");
+                    return (JsonNode)new JsonObject
+                    {
+                        ["QuoteId"] = quoteId,
+                        ["Version"] = Store.Number(version, "QuoteVersion"),
+                        ["LatestVersion"] = latest,
+                        ["PaymentType"] = QuoteTypes.FirstOrDefault(type => type.TypeId == Store.Number(version, "PaymentType")).Name,
+                        ["MonthlyPayment"] = monthly,
+                        ["AmountFinanced"] = Amount(quote, "Balance"),
+                        ["PaymentDisplayValue"] = monthly,
+                        ["PaymentDisplay"] = monthly == null ? null : Money(monthly.Value) + "/mo",
+                        ["StockNumber"] = Store.Text(version, "StockNumber"),
+                        ["Year"] = Store.Number(vehicle, "Year"),
+                        ["Model"] = Store.Text(vehicle, "Model"),
+                        ["Timestamp"] = Store.Stamp(stamp.ToUniversalTime()),
+                        ["TimestampLocal"] = Store.Stamp(stamp),
+                    };
+                }).ToArray()));
+            });
+
+            // The user's desking role (DeskingRoleDetails): a manager desks; a salesperson quotes where the company lets him.
+            api.MapGet("DeskingRole", (HttpContext context) =>
+            {
+                JsonObject employee = store.Find("employees", context.Session().CurrentUserId);
+                bool manager = (Store.Field(employee, "Roles") as JsonArray)?.Any(role => role?.ToString() == "IsManager") == true;
+                return Program.Json(new JsonObject
+                {
+                    ["Company1User"] = false,
+                    ["SalesPersonCanQuote"] = Store.Flag(DealSettings(store, context.Session()), "SalesPersonCanQuote"),
+                    ["IsDeskManager"] = manager,
+                });
+            });
+
+            // The session company's option's value (bool?), null when the company has no such option.
+            api.MapGet("CompanyOption", (HttpContext context, long optionId) =>
+            {
+                JsonObject company = store.All("companies").FirstOrDefault(record => Store.Number(record, "Id") == context.Session().CompanyId);
+                JsonObject option = (Store.Field(company, "CompanyOptions") as JsonArray)?.OfType<JsonObject>().FirstOrDefault(record => Store.Number(record, "Id") == optionId);
+                return Program.Json(option == null ? null : JsonValue.Create(Store.Flag(option, "Value")));
+            });
+
+            api.MapGet("ApplicationSetting/{id:long}", (long id) => Program.Json(store.Find("applicationsettings", id) is JsonObject setting ? Store.Copy(setting) : null));
+        }
+
+        static List<JsonObject> Versions(Store store, long dealId)
+        {
+            return store.All("quotes").Where(version => Store.Number(version, "DealId") == dealId).OrderBy(version => Store.Number(version, "QuoteVersion")).ToList();
+        }
+
+        /// <summary>The deal's version in force at the date (to the second), or its latest.</summary>
+        static JsonObject Version(Store store, long dealId, DateTime? effective)
+        {
+            List<JsonObject> versions = Versions(store, dealId);
+            if (effective != null)
+            {
+                return versions.FirstOrDefault(version => Store.Date(version, "EffectiveDate") is DateTime date && Math.Abs((date - effective.Value).TotalSeconds) < 1);
+            }
+            return versions.LastOrDefault();
+        }
+
+        static JsonObject QuoteVehicle(Store store, long dealId, string stockNumber)
+        {
+            JsonObject vehicle = string.IsNullOrEmpty(stockNumber) || stockNumber == "-1" ? null
+                : store.All("vehicles").FirstOrDefault(record => string.Equals(Store.Text(record, "StockNumber"), stockNumber, StringComparison.OrdinalIgnoreCase));
+            if (vehicle != null) return vehicle;
+            JsonObject sought = Store.Field(store.Find("opportunities", dealId), "SoughtVehicle") as JsonObject;
+            return sought == null ? null : store.All("vehicles").FirstOrDefault(record => Store.Text(record, "Vin") == Store.Text(sought, "Vin")) ?? sought;
+        }
+
+        /// <summary>
+        /// The figures of the quote that the query asks for: the deal's saved version (the one of
+        /// effectiveDate when given) or, with none, the deal's vehicle at the company's default terms
+        /// and cash downs; each figure that the query sends (not -1) replaces the saved one. A
+        /// request whose terms are all 0 (the app's first load, from an empty quote) changes nothing.
+        /// </summary>
+        public static JsonObject Quote(Store store, Session session, IQueryCollection query)
+        {
+            long dealId = long.TryParse(query["opportunityId"], out long id) ? id : 0;
+            JsonObject deal = store.Find("opportunities", dealId);
+            if (deal == null || !session.Sees(deal))
+            {
+                return new JsonObject { ["Success"] = false, ["FriendlyErrorText"] = "The deal was not found.", ["Cells"] = new JsonArray() };
+            }
+            JsonObject settings = DealSettings(store, session);
+            JsonObject saved = Version(store, dealId, Store.ParseDate(query["effectiveDate"]));
+            JsonObject quote = saved != null ? Store.Copy(saved) : Default(store, settings, deal);
+            decimal? Sent(string name) => decimal.TryParse(query[name], NumberStyles.Any, CultureInfo.InvariantCulture, out decimal value) && value != -1 ? value : null;
+
+            bool load = new[] { "term1", "term2", "term3" }.All(name => Sent(name) == 0);
+            if (!load)
+            {
+                foreach ((string parameter, string field) in new[] { ("tradeAllowance", "TradeInAllowance"), ("tradePayoff", "TradeInPayoff"), ("rebate", "Rebates"), ("discount", "Discount"),
+                    ("vehiclePrice", "Price"), ("cashdown1", "CashDown1"), ("cashdown2", "CashDown2"), ("cashdown3", "CashDown3"), ("cashDownType", "CashDownType"),
+                    ("term1", "Term1"), ("term2", "Term2"), ("term3", "Term3"), ("sellrate1", "SellRate1"), ("sellrate2", "SellRate2"), ("sellrate3", "SellRate3"),
+                    ("residualFactor1", "ResidualFactor1"), ("residualFactor2", "ResidualFactor2"), ("residualFactor3", "ResidualFactor3"),
+                    ("mileageAllowance", "AnnualMileageAllowance"), ("selectedPaymentIndex", "SelectedGridPosition") })
+                {
+                    if (Sent(parameter) is decimal value) quote[field] = value;
+                }
+            }
+            if (!load && Sent("selectedPaymentTypeId") is decimal paymentType && paymentType >= 0 && paymentType != Store.Number(quote, "PaymentType"))
+            {
+                // Another payment type: its own default rates (and residuals) for the terms.
+                quote["PaymentType"] = paymentType;
+                for (int row = 1; row <= 3; row++)
+                {
+                    quote["SellRate" + row] = DefaultRate(Store.Number(quote, "CreditScore"), (long)paymentType, row);
+                    quote["ResidualFactor" + row] = paymentType == 715 || paymentType == 714 ? DefaultResidual((int)Store.Number(quote, "Term" + row)) : 0;
+                }
+            }
+            if (Sent("creditScore") is decimal score && score > 0) quote["CreditScore"] = score;
+            if (query["soughtStock"].ToString() is string stock && stock != "" && stock != "-1") quote["StockNumber"] = stock;
+
+            if (string.Equals(query["isSaving"], "True", StringComparison.OrdinalIgnoreCase))
+            {
+                List<JsonObject> versions = Versions(store, dealId);
+                quote["id"] = 0;
+                quote["QuoteId"] = versions.Select(version => Store.Number(version, "QuoteId")).FirstOrDefault(number => number > 0) is long quoteId && quoteId > 0
+                    ? quoteId : store.All("quotes").Select(version => Store.Number(version, "QuoteId")).DefaultIfEmpty(9000).Max() + 1;
+                quote["DealId"] = dealId;
+                quote["CompanyId"] = session.CompanyId;
+                quote["QuoteVersion"] = versions.Select(version => Store.Number(version, "QuoteVersion")).DefaultIfEmpty(0).Max() + 1;
+                quote["EffectiveDate"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
+                quote["EditUserId"] = session.CurrentUserId;
+                quote["AcceptedPaymentId"] = null;
+                store.Add("quotes", quote);
+                quote = Store.Copy(quote);
+            }
+            return Calculate(store, session, quote);
+        }
+
+        static JsonObject Default(Store store, JsonObject settings, JsonObject deal)
+        {
+            JsonObject vehicle = QuoteVehicle(store, Store.IdOf(deal), null);
+            JsonArray terms = Store.Field(settings, "DefaultTerms") as JsonArray;
+            JsonArray downs = Store.Field(settings, "DefaultCashDowns") as JsonArray;
+            JsonObject quote = new JsonObject
+            {
+                ["QuoteId"] = 0,
+                ["DealId"] = Store.IdOf(deal),
+                ["QuoteVersion"] = 0,
+                ["EffectiveDate"] = null,
+                ["PaymentType"] = 713,
+                ["StockNumber"] = Store.Text(vehicle, "StockNumber"),
+                ["Price"] = Amount(vehicle, "Price"),
+                ["Discount"] = 0,
+                ["Rebates"] = 0,
+                ["TradeInAllowance"] = 0,
+                ["TradeInPayoff"] = 0,
+                ["AnnualMileageAllowance"] = 12000,
+                ["CreditScore"] = 0,
+                ["CashDownType"] = 0,
+                ["SelectedGridPosition"] = 0,
+            };
+            for (int row = 1; row <= 3; row++)
+            {
+                quote["CashDown" + row] = downs?[row - 1]?.GetValue<decimal>() ?? -1;
+                quote["Term" + row] = terms?[row - 1]?.GetValue<int>() ?? QuoteCalculatorInvalid;
+                quote["SellRate" + row] = DefaultRate(0, 713, row);
+                quote["ResidualFactor" + row] = 0;
+            }
+            return quote;
+        }
+
+        const int QuoteCalculatorInvalid = 255;
+
+        /// <summary>The buy rate for the credit score (none: the middle tier), a quarter point more for each longer term.</summary>
+        static decimal DefaultRate(long creditScore, long paymentType, int row)
+        {
+            decimal rate = creditScore == 0 ? 5.9m : creditScore >= 720 ? 3.9m : creditScore >= 660 ? 5.9m : creditScore >= 600 ? 8.9m : 12.9m;
+            return (paymentType == 715 ? rate - 1 : rate) + 0.25m * (row - 1);
+        }
+
+        static decimal DefaultResidual(int term) => term <= 0 || term == QuoteCalculatorInvalid ? 0 : Math.Round(Math.Max(0.35m, 0.70m - term / 240m), 2);
+
+        /// <summary>
+        /// The grid of the quote: a row for each term, a column for each cash down. The amount
+        /// financed is the price less discount and rebates, plus the sales tax on it and the
+        /// documentation fee, less the trade's net and the cash down; each payment amortizes it at
+        /// the row's rate (a lease or balloon less the residual of the price left at the end; a
+        /// one pay lease paid at once).
+        /// </summary>
+        public static JsonObject Calculate(Store store, Session session, JsonObject quote)
+        {
+            JsonObject settings = DealSettings(store, session);
+            long dealId = Store.Number(quote, "DealId");
+            JsonObject vehicle = QuoteVehicle(store, dealId, Store.Text(quote, "StockNumber"));
+            long paymentType = Store.Number(quote, "PaymentType");
+            decimal price = Amount(quote, "Price");
+            decimal taxable = price - Amount(quote, "Discount") - Amount(quote, "Rebates");
+            decimal salesTax = Math.Round(Math.Max(0, taxable) * Amount(settings, "TaxRate"), 2);
+            decimal fees = Amount(settings, "DocFee");
+            decimal netTrade = Amount(quote, "TradeInAllowance") - Amount(quote, "TradeInPayoff");
+            decimal financedBeforeDown = taxable + salesTax + fees - netTrade;
+
+            int rows = Enumerable.Range(1, 3).TakeWhile(row => Store.Number(quote, "Term" + row) is long term && term > 0 && term != QuoteCalculatorInvalid).Count();
+            int columns = paymentType == 3424 ? 1 : Enumerable.Range(1, 3).TakeWhile(column => Amount(quote, "CashDown" + column) >= 0).Count();
+            JsonArray cells = new JsonArray();
+            for (int row = 0; row < rows && paymentType != 0; row++)
+            {
+                int term = (int)Store.Number(quote, "Term" + (row + 1));
+                decimal rate = Amount(quote, "SellRate" + (row + 1));
+                decimal residual = paymentType == 713 ? 0 : Math.Round(price * Amount(quote, "ResidualFactor" + (row + 1)), 2);
+                for (int column = 0; column < columns; column++)
+                {
+                    decimal down = paymentType == 3424 ? 0 : Amount(quote, "CashDown" + (column + 1));
+                    decimal financed = Math.Max(0, financedBeforeDown - down);
+                    decimal monthly = paymentType == 715 || paymentType == 3424 ? LeasePayment(financed, residual, rate, term) : LoanPayment(financed, rate, term, residual);
+                    int index = row * columns + column;
+                    cells.Add(new JsonObject
+                    {
+                        ["Id"] = index + 1,
+                        ["Index"] = index,
+                        ["Row"] = row,
+                        ["Column"] = column,
+                        ["Term"] = term,
+                        ["MonthlyPayment"] = monthly,
+                        ["CashDown"] = down,
+                        ["CashDownType"] = Store.Number(quote, "CashDownType"),
+                        ["Deposit"] = 0,
+                        ["UpFront"] = paymentType == 715 ? down + monthly : down,
+                        ["FeesNonCapitalized"] = 0,
+                        ["SalesTaxNonCapitalized"] = 0,
+                    });
+                }
+            }
+            long position = Math.Clamp(Store.Number(quote, "SelectedGridPosition"), 0, Math.Max(0, cells.Count - 1));
+            JsonObject selected = cells.Count == 0 ? null : (JsonObject)cells[(int)position];
+            decimal balance = selected == null ? financedBeforeDown : Math.Max(0, financedBeforeDown - Amount(selected, "CashDown"));
+
+            JsonArray options = new JsonArray();
+            foreach ((int typeId, string name) in QuoteTypes)
+            {
+                decimal rate = typeId == paymentType ? Amount(quote, "SellRate1") : DefaultRate(Store.Number(quote, "CreditScore"), typeId, 1);
+                int term = (int)Store.Number(quote, "Term1");
+                decimal residual = typeId == 713 || typeId == 0 ? 0 : Math.Round(price * (typeId == paymentType ? Amount(quote, "ResidualFactor1") : DefaultResidual(term)), 2);
+                decimal financed = Math.Max(0, financedBeforeDown - (typeId == 3424 ? 0 : Amount(quote, "CashDown1")));
+                decimal monthly = typeId == 0 ? 0 : typeId == 715 || typeId == 3424 ? LeasePayment(financed, residual, rate, term) : LoanPayment(financed, rate, term, residual);
+                options.Add(new JsonObject
+                {
+                    ["TypeId"] = typeId,
+                    ["Type"] = name,
+                    ["Term"] = typeId == 0 ? 0 : term,
+                    ["Balance"] = (double)financed,
+                    ["MonthlyPayment"] = (double)monthly,
+                    ["Selected"] = typeId == paymentType,
+                });
+            }
+
+            JsonObject result = Store.Copy(quote);
+            result.Remove("id");
+            result["Id"] = Store.Number(quote, "QuoteId");
+            result["IsHistorical"] = false;
+            result["Success"] = true;
+            result["FriendlyErrorText"] = null;
+            result["Vin"] = Store.Text(vehicle, "Vin");
+            result["StockNumber"] = Store.Text(vehicle, "StockNumber") ?? Store.Text(quote, "StockNumber");
+            result["YearMakeModelDescription"] = string.Join(" ", new[] { Store.Text(vehicle, "Year") ?? Store.Text(vehicle, "VehicleYear"), Store.Text(vehicle, "Make") ?? Store.Text(vehicle, "VehicleMake"),
+                Store.Text(vehicle, "Model") ?? Store.Text(vehicle, "VehicleModel"), Store.Text(vehicle, "Trim") ?? Store.Text(vehicle, "VehicleTrim") }.Where(part => !string.IsNullOrEmpty(part)));
+            result["NetTrade"] = netTrade;
+            result["Balance"] = balance;
+            result["SalesTax"] = salesTax;
+            result["ProtectionPlans"] = Amount(quote, "ProtectionPlans");
+            result["BackEndAddOnsNonCapitalized"] = 0;
+            result["AnnualMileageList"] = paymentType == 715 || paymentType == 3424 ? (Store.Field(settings, "AnnualMileageList")?.DeepClone() ?? new JsonArray()) : null;
+            result["Cells"] = cells;
+            result["SelectedGridPosition"] = position;
+            result["SelectedGridRow"] = selected == null ? -1 : Store.Number(selected, "Row");
+            result["SelectedGridColumn"] = selected == null ? -1 : Store.Number(selected, "Column");
+            result["SelectedGridCell"] = selected?.DeepClone();
+            result["PaymentOptions"] = options.DeepClone();
+            result["QuotePaymentOptions"] = options;
+            return result;
+        }
+
+        static void MapNegotiation(RouteGroupBuilder api, Store store)
+        {
+            // The deal's negotiation between salesperson and desk manager (QuoteNegotiation).
+            api.MapGet("QuoteNegotiation/{dealId:long}", (HttpContext context, long dealId) =>
+                Program.Json(store.All("quotenegotiations").Where(context.Session().Sees).FirstOrDefault(record => Store.Number(record, "DealId") == dealId) is JsonObject negotiation ? Store.Copy(negotiation) : null));
+            api.MapPut("QuoteNegotiation", async (HttpContext context) =>
+            {
+                JsonObject negotiation = await Program.Body(context.Request);
+                if (negotiation == null) return Results.BadRequest();
+                negotiation["id"] = Store.Number(negotiation, "Id");
+                return Program.Json(Store.Copy(store.Save("quotenegotiations", negotiation)));
+            });
+
+            // Its messages, oldest first (QuoteMessage); POST keeps one, stamped and named by its sender.
+            api.MapGet("QuoteNegotiationMessages", (HttpContext context, long quoteNegotiationId) =>
+                Program.Json(new JsonArray(store.All("quotemessages").Where(context.Session().Sees).Where(message => Store.Number(message, "QuoteNegotiationId") == quoteNegotiationId)
+                    .OrderBy(Store.IdOf).Select(message => (JsonNode)Store.Copy(message)).ToArray())));
+            api.MapPost("QuoteNegotiationMessages", async (HttpContext context) =>
+            {
+                JsonObject message = await Program.Body(context.Request);
+                if (message == null) return Results.BadRequest();
+                JsonObject sender = store.Find("employees", context.Session().CurrentUserId);
+                JsonObject negotiation = store.All("quotenegotiations").FirstOrDefault(record => Store.IdOf(record) == Store.Number(message, "QuoteNegotiationId"));
+                if (negotiation == null) return Results.NotFound();
+                long recipientId = Store.Number(negotiation, "SalespersonId") == context.Session().CurrentUserId ? Store.Number(negotiation, "DeskingManagerId") : Store.Number(negotiation, "SalespersonId");
+                JsonObject recipient = store.Find("employees", recipientId);
+                message["CompanyId"] = context.Session().CompanyId;
+                message["SenderId"] = context.Session().CurrentUserId;
+                message["SenderName"] = $"{Store.Text(sender, "LastName")}, {Store.Text(sender, "FirstName")}";
+                message["RecipientId"] = recipientId;
+                message["RecipientName"] = $"{Store.Text(recipient, "LastName")}, {Store.Text(recipient, "FirstName")}";
+                message["EntryDate"] = Store.Stamp(DateTime.Now);
+                message["Id"] = 0;
+                JsonObject saved = store.Add("quotemessages", message);
+                saved["Id"] = Store.IdOf(saved);
+                negotiation["WaitingOnDM"] = recipientId == Store.Number(negotiation, "DeskingManagerId");
+                negotiation["LastEditDate"] = Store.Stamp(DateTime.Now);
+                negotiation["LastEditUserId"] = context.Session().CurrentUserId;
+                return Program.Json(Store.Copy(saved));
+            });
         }
 
         static void MapWorksheets(RouteGroupBuilder api, Store store)
