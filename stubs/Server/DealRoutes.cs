@@ -24,6 +24,39 @@ namespace RalvaRio.Server
             MapWorksheets(api, store);
             MapQuote(api, store);
             MapNegotiation(api, store);
+            MapCreditApplications(api, store);
+        }
+
+        static void MapCreditApplications(RouteGroupBuilder api, Store store)
+        {
+            // The customer's newest pending credit application with its lenders' decisions (CreditApplicant), none when he has none.
+            api.MapGet("CreditApplication/PendingByCustomerId/{customerId:long}", (HttpContext context, long customerId) =>
+            {
+                JsonObject application = PendingApplications(store, context.Session(), customerId).FirstOrDefault();
+                if (application == null) return Results.Text("null", "application/json");
+                JsonObject copy = Store.Copy(application);
+                foreach (JsonObject decision in (Store.Field(copy, "CreditDecisions") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                {
+                    decision.Remove("Detail");
+                }
+                DateTime? submitted = Store.Date(copy, "Submitted");
+                copy["SubmittedString"] = submitted?.ToString("M/d/yyyy", CultureInfo.InvariantCulture);
+                copy["FullSubmittedString"] = submitted?.ToString("M/d/yyyy h:mm tt", CultureInfo.InvariantCulture);
+                return Program.Json(copy);
+            });
+
+            // One decision's detail (Decision) from the customer's pending applications.
+            api.MapGet("CreditApplication/PendingByCustomerId/{customerId:long}/Detail/{decisionId:long}", (HttpContext context, long customerId, long decisionId) =>
+                Program.Json(PendingApplications(store, context.Session(), customerId)
+                    .SelectMany(application => (Store.Field(application, "CreditDecisions") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                    .FirstOrDefault(decision => Store.Number(decision, "CreditDecisionID") == decisionId) is JsonObject found && Store.Field(found, "Detail") is JsonObject detail ? (JsonObject)detail.DeepClone() : null));
+        }
+
+        static IEnumerable<JsonObject> PendingApplications(Store store, Session session, long customerId)
+        {
+            return store.All("creditapplications").Where(session.Sees)
+                .Where(application => Store.Number(application, "CustomerId") == customerId && Store.Text(application, "Status") == "Pending")
+                .OrderByDescending(application => Store.Date(application, "Submitted"));
         }
 
         static readonly (int TypeId, string Name)[] QuoteTypes = { (0, "Cash"), (713, "Loan"), (715, "Lease"), (714, "Balloon"), (3424, "One Pay") };
