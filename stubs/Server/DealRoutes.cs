@@ -25,6 +25,108 @@ namespace RalvaRio.Server
             MapQuote(api, store);
             MapNegotiation(api, store);
             MapCreditApplications(api, store);
+            MapEnvelopes(api, store);
+        }
+
+        static void MapEnvelopes(RouteGroupBuilder api, Store store)
+        {
+            // The deal's e-sign envelopes (Envelope), one of them with idFilter.
+            api.MapGet("Envelope/GetList", (HttpContext context, long opportunityId, string idFilter) =>
+                Program.Json(new JsonArray(store.All("envelopes").Where(context.Session().Sees)
+                    .Where(envelope => Store.Number(envelope, "OpportunityId") == opportunityId && (string.IsNullOrEmpty(idFilter) || string.Equals(Store.Text(envelope, "Id"), idFilter, StringComparison.OrdinalIgnoreCase)))
+                    .Select(envelope => (JsonNode)Store.Copy(envelope)).ToArray())));
+
+            // A new envelope: the company's worksheets as its documents, at the company's cost.
+            api.MapGet("Envelope/GetTemplate", (HttpContext context) => Program.Json(new JsonObject
+            {
+                ["Id"] = null,
+                ["Name"] = "",
+                ["Status"] = 0,
+                ["Cost"] = Amount(DealSettings(store, context.Session()), "EnvelopeCost"),
+                ["ShowCost"] = true,
+                ["DocumentList"] = new JsonArray(store.All("companyworksheets").Where(context.Session().Sees).Where(sheet => Store.Number(sheet, "WorksheetCategory") != 2461)
+                    .Select(sheet => (JsonNode)new JsonObject { ["FileName"] = Store.Text(sheet, "FileName"), ["Name"] = Store.Text(sheet, "Name"), ["IsSelected"] = false }).ToArray()),
+            }));
+
+            // POST (Envelope): the signing session of its first signer (the customer), the envelope kept; GetNextSigningUrl: of the next one.
+            api.MapPost("Envelope/GetSigningUrl", async (HttpContext context) => await Signing(store, context, false));
+            api.MapPost("Envelope/GetNextSigningUrl", async (HttpContext context) => await Signing(store, context, true));
+        }
+
+        static async System.Threading.Tasks.Task<IResult> Signing(Store store, HttpContext context, bool next)
+        {
+            JsonObject envelope = await Program.Body(context.Request);
+            if (envelope == null) return Results.BadRequest();
+            Session session = context.Session();
+            JsonObject deal = store.Find("opportunities", Store.Number(envelope, "OpportunityId"));
+            List<JsonObject> documents = ((Store.Field(envelope, "DocumentList") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()).Where(document => Store.Flag(document, "IsSelected")).ToList();
+            string problem = deal == null || !session.Sees(deal) ? "The deal was not found."
+                : string.IsNullOrWhiteSpace(Store.Text(envelope, "Name")) ? "The envelope has no name."
+                : documents.Count == 0 ? "The envelope has no documents." : null;
+            if (problem != null)
+            {
+                envelope["ErrorMessage"] = problem;
+                return Program.Json(envelope);
+            }
+            JsonObject customer = store.Find("customers", Store.Number(deal, "CustomerId"));
+            JsonObject manager = store.Find("employees", session.CurrentUserId);
+            string[] signers = { Store.Text(customer, "FullName"), $"{Store.Text(manager, "FirstName")} {Store.Text(manager, "LastName")}" };
+            JsonObject saved = store.All("envelopes").FirstOrDefault(record => Store.Text(envelope, "Id") is string id && Store.Text(record, "Id") == id);
+            if (saved == null)
+            {
+                saved = store.Add("envelopes", new JsonObject
+                {
+                    ["id"] = 0,
+                    ["CompanyId"] = session.CompanyId,
+                    ["OpportunityId"] = Store.IdOf(deal),
+                    ["ActivityId"] = null,
+                    ["Cost"] = Amount(DealSettings(store, session), "EnvelopeCost"),
+                    ["ShowCost"] = true,
+                });
+                saved["Id"] = Guid.NewGuid().ToString("N");
+            }
+            saved["Name"] = Store.Text(envelope, "Name");
+            saved["DocumentList"] = new JsonArray(documents.Select(document => (JsonNode)document.DeepClone()).ToArray());
+            int signer = next ? 1 : 0;
+            saved["Status"] = next ? 2 : 1;
+            saved["NextSigner"] = next ? null : signers[1];
+            saved["LastDateTime"] = Store.Stamp(DateTime.Now);
+            saved["SigningStartTime"] = Store.Stamp(DateTime.Now);
+            string id = Store.Text(saved, "Id");
+            saved["SigningUrl"] = $"{context.Request.Scheme}://{context.Request.Host}/esign/{id}/{signer + 1}?signer={Uri.EscapeDataString(signers[signer])}";
+            saved["ReturnUrl"] = "http://localhost:8080/";
+            saved["ErrorMessage"] = null;
+            return Program.Json(Store.Copy(saved));
+        }
+
+        /// <summary>The documents that the app opens outside the API: an activity's worksheet, filled from its deal's quote.</summary>
+        public static void MapPages(IEndpointRouteBuilder app, Store store)
+        {
+            // An envelope's signing page for one signer: its documents and the button that returns to the app.
+            app.MapGet("/esign/{id}/{number:int}", (string id, int number, string signer) =>
+            {
+                JsonObject envelope = store.All("envelopes").FirstOrDefault(record => Store.Text(record, "Id") == id);
+                if (envelope == null) return Results.NotFound();
+                StringBuilder html = new StringBuilder("<html><body><h1>").Append(WebUtility.HtmlEncode(Store.Text(envelope, "Name"))).Append("</h1><p>Signer ").Append(number).Append(": ")
+                    .Append(WebUtility.HtmlEncode(signer)).Append("</p><ul>");
+                foreach (JsonObject document in (Store.Field(envelope, "DocumentList") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                {
+                    html.Append("<li>").Append(WebUtility.HtmlEncode(Store.Text(document, "Name"))).Append("</li>");
+                }
+                html.Append("</ul><a href=\"").Append(Store.Text(envelope, "ReturnUrl")).Append("?event=signing_complete\">Finish</a></body></html>");
+                return Results.Text(html.ToString(), "text/html");
+            });
+            app.MapGet("/worksheets/activity/{id:long}", (long id) =>
+            {
+                JsonObject activity = store.Find("activities", id);
+                JsonObject deal = activity == null ? null : store.Find("opportunities", Store.Number(activity, "OpportunityId"));
+                JsonObject worksheet = store.All("companyworksheets").FirstOrDefault(record => string.Equals(Store.Text(record, "FileName"), Store.Text(activity, "WorksheetFileName"), StringComparison.OrdinalIgnoreCase));
+                if (deal == null || worksheet == null) return Results.NotFound();
+                Session owner = new Session { CompanyId = Store.Number(deal, "CompanyId"), ChildCompanyId = Store.Number(deal, "ChildCompanyId") };
+                JsonObject saved = Version(store, Store.IdOf(deal), null);
+                JsonObject quote = Calculate(store, owner, saved != null ? Store.Copy(saved) : Default(store, DealSettings(store, owner), deal));
+                return Results.Text(DealWorksheet(store, worksheet, deal, quote), "text/html");
+            });
         }
 
         static void MapCreditApplications(RouteGroupBuilder api, Store store)
@@ -412,16 +514,80 @@ namespace RalvaRio.Server
 
         static void MapWorksheets(RouteGroupBuilder api, Store store)
         {
-            // GET ?worksheetCategory: the company's worksheets of that category (CompanyWorksheet).
-            api.MapGet("CompanyWorksheets", (HttpContext context, long? worksheetCategory) =>
-                Program.Json(new JsonArray(store.All("companyworksheets").Where(context.Session().Sees)
+            // GET ?worksheetCategory: the company's worksheets of that category (CompanyWorksheet); ?activityId: the
+            // worksheet that the activity produced, with the address of its document; ?token: the page kept by the POST below.
+            api.MapGet("CompanyWorksheets", (HttpContext context, long? worksheetCategory, long? activityId, string token) =>
+            {
+                if (token != null)
+                {
+                    return store.All("worksheetpages").FirstOrDefault(page => Store.Text(page, "Token") == token) is JsonObject page ? Results.Text(Store.Text(page, "Html"), "text/html") : Results.NotFound();
+                }
+                if (activityId != null)
+                {
+                    JsonObject activity = store.Find("activities", activityId.Value);
+                    JsonObject sheet = activity == null || !context.Session().Sees(activity) ? null
+                        : store.All("companyworksheets").Where(context.Session().Sees).FirstOrDefault(record => string.Equals(Store.Text(record, "FileName"), Store.Text(activity, "WorksheetFileName"), StringComparison.OrdinalIgnoreCase));
+                    if (sheet == null) return Program.Json(null);
+                    string address = $"{context.Request.Scheme}://{context.Request.Host}/worksheets/activity/{activityId}";
+                    return Program.Json(new JsonObject
+                    {
+                        ["Category"] = Store.Text(sheet, "Category"),
+                        ["FileName"] = Store.Text(sheet, "FileName"),
+                        ["Name"] = Store.Text(sheet, "Name"),
+                        ["SigningUrl"] = address,
+                        ["ViewableDocumentUrl"] = address,
+                    });
+                }
+                return Program.Json(new JsonArray(store.All("companyworksheets").Where(context.Session().Sees)
                     .Where(sheet => worksheetCategory == null || Store.Number(sheet, "WorksheetCategory") == worksheetCategory)
                     .Select(sheet => (JsonNode)new JsonObject
                     {
                         ["Category"] = Store.Text(sheet, "Category"),
                         ["FileName"] = Store.Text(sheet, "FileName"),
                         ["Name"] = Store.Text(sheet, "Name"),
-                    }).ToArray())));
+                    }).ToArray()));
+            });
+
+            // POST ?opportunityId&worksheetName&quoteId: the deal's worksheet as HTML (a JSON string), from its quote;
+            // with an Attachment (the worksheet's page as the user filled it, base64), kept under a token (UrlAuthToken).
+            api.MapPost("CompanyWorksheets", async (HttpContext context, long? opportunityId, string worksheetName) =>
+            {
+                JsonObject attachment = await Program.Body(context.Request);
+                if (attachment != null)
+                {
+                    string data = Store.Text(attachment, "Data");
+                    if (string.IsNullOrEmpty(data)) return Results.BadRequest();
+                    string token = Guid.NewGuid().ToString("N");
+                    store.Add("worksheetpages", new JsonObject { ["Token"] = token, ["FileName"] = Store.Text(attachment, "FileName"), ["Html"] = Encoding.UTF8.GetString(Convert.FromBase64String(data)), ["OpportunityId"] = opportunityId, ["WorksheetName"] = worksheetName });
+                    return Program.Json(new JsonObject { ["Token"] = token });
+                }
+                JsonObject deal = store.Find("opportunities", opportunityId ?? 0);
+                JsonObject worksheet = store.All("companyworksheets").Where(context.Session().Sees).FirstOrDefault(sheet => string.Equals(Store.Text(sheet, "FileName"), worksheetName, StringComparison.OrdinalIgnoreCase));
+                if (deal == null || worksheet == null || !context.Session().Sees(deal)) return Results.NotFound();
+                JsonObject saved = Version(store, Store.IdOf(deal), null);
+                JsonObject quote = Calculate(store, context.Session(), saved != null ? Store.Copy(saved) : Default(store, DealSettings(store, context.Session()), deal));
+                return Program.Json(JsonValue.Create(DealWorksheet(store, worksheet, deal, quote)));
+            });
+        }
+
+        static string DealWorksheet(Store store, JsonObject worksheet, JsonObject deal, JsonObject quote)
+        {
+            JsonObject customer = store.Find("customers", Store.Number(deal, "CustomerId"));
+            StringBuilder html = new StringBuilder();
+            html.Append("<html><head><title>").Append(WebUtility.HtmlEncode(Store.Text(worksheet, "Name"))).Append("</title></head><body>");
+            html.Append("<h1>").Append(WebUtility.HtmlEncode(Store.Text(worksheet, "Name"))).Append("</h1>");
+            html.Append("<p>").Append(WebUtility.HtmlEncode(Store.Text(customer, "FullName"))).Append(" - deal ").Append(Store.IdOf(deal)).Append("</p>");
+            html.Append("<p>").Append(WebUtility.HtmlEncode(Store.Text(quote, "YearMakeModelDescription"))).Append(" (stock ").Append(WebUtility.HtmlEncode(Store.Text(quote, "StockNumber"))).Append(")</p>");
+            html.Append("<table><tr><td>Price</td><td>").Append(Money(Amount(quote, "Price"))).Append("</td></tr><tr><td>Discount</td><td>").Append(Money(Amount(quote, "Discount")))
+                .Append("</td></tr><tr><td>Rebates</td><td>").Append(Money(Amount(quote, "Rebates"))).Append("</td></tr><tr><td>Net trade</td><td>").Append(Money(Amount(quote, "NetTrade")))
+                .Append("</td></tr><tr><td>Sales tax</td><td>").Append(Money(Amount(quote, "SalesTax"))).Append("</td></tr></table>");
+            html.Append("<table><tr><th>Term</th><th>Cash down</th><th>Payment</th></tr>");
+            foreach (JsonObject cell in ((JsonArray)quote["Cells"]).OfType<JsonObject>())
+            {
+                html.Append("<tr><td>").Append(Store.Text(cell, "Term")).Append(" mo</td><td>").Append(Money(Amount(cell, "CashDown"))).Append("</td><td>").Append(Money(Amount(cell, "MonthlyPayment"))).Append("</td></tr>");
+            }
+            html.Append("</table><p>Customer signature: <input type=\"text\" name=\"signature\" /></p></body></html>");
+            return html.ToString();
         }
 
         static void MapServiceEquity(RouteGroupBuilder api, Store store)

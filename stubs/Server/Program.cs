@@ -56,6 +56,7 @@ namespace RalvaRio.Server
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
             DealRoutes.Map(api, store);
+            DealRoutes.MapPages(app, store);
 
             app.Run();
         }

@@ -11,6 +11,16 @@ namespace RalvaRio.Core.Pages
 		{
 			InitializeComponent();
 		}
+
+		protected override void OnBindingContextChanged()
+		{
+			base.OnBindingContextChanged();
+			if (BindingContext is QuoteWorksheetPageModel pageModel)
+			{
+				// Print, Browser and Email read the page's HTML through the web view of this id.
+				pageModel.WebViewId = WorksheetWebView.UniqueId;
+			}
+		}
 		/// <summary>
 		/// Ignores taps on items that are not CompanyWorksheet, or when the binding context is
 		/// another type. The command receives the tapped worksheet.

@@ -150,6 +150,7 @@ namespace RalvaRio.Core.Pages
 			{
 				// Gives the page model this page so it can call GoBack, Refresh and CanGoBack.
 				pageModel.Page = this;
+				pageModel.WebViewId = WebView.UniqueId;
 			}
 		}
 	}
