@@ -49,8 +49,8 @@ namespace RalvaRio.Server
             }));
 
             // POST (Envelope): the signing session of its first signer (the customer), the envelope kept; GetNextSigningUrl: of the next one.
-            api.MapPost("Envelope/GetSigningUrl", async (HttpContext context) => await Signing(store, context, false));
-            api.MapPost("Envelope/GetNextSigningUrl", async (HttpContext context) => await Signing(store, context, true));
+            api.MapPost("Envelope/GetSigningUrl", async (HttpContext context) => { return await Signing(store, context, false); });
+            api.MapPost("Envelope/GetNextSigningUrl", async (HttpContext context) => { return await Signing(store, context, true); });
         }
 
         static async System.Threading.Tasks.Task<IResult> Signing(Store store, HttpContext context, bool next)

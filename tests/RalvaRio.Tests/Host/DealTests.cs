@@ -1,0 +1,137 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // Issue 26's jobs through the device's stand-in against one server for the class: the quote and its
+    // negotiation, the credit app disposition, the company and activity worksheets and the service equity leads.
+    public class DealTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public DealTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // From the home page to Alex Becker's details.
+        static readonly string[] AlexBecker =
+        {
+            "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
+        };
+
+        // From his details to the quote step of his journey.
+        static readonly string[] Quote = { "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Quote", "wait", "wait" };
+
+        string[] RunAsManager(params string[] commands)
+        {
+            return fixture.Run(ServerFixture.Manager.Concat(AlexBecker).Concat(commands).ToArray());
+        }
+
+        static string After(string[] screens, string command)
+        {
+            return screens.Last(screen => screen.StartsWith(command));
+        }
+
+        // The screen that the wait after the command printed.
+        static string Waited(string[] screens, string command)
+        {
+            return screens[Array.FindLastIndex(screens, screen => screen.StartsWith(command)) + 1];
+        }
+
+        [Fact]
+        public void TheQuotesPaymentsFollowTheDownPaymentAndTermAndAnAcceptedQuoteIsAVersionInItsHistory()
+        {
+            var screens = RunAsManager(Quote.Concat(new[]
+            {
+                "type CashDown1Entry 2500", "wait",
+                "tap Edit 1", "wait", "type TermEntry 36", "tap SaveButton", "wait",
+                "tap SubmitOfferButton", "wait", "tap QuoteHistoryButton", "wait",
+            }).ToArray());
+
+            var quote = screens.First(screen => screen.Contains("Page NorsaLinNewPage") && screen.Contains("QuoteCell"));
+            Assert.Contains("2024 Aurex Trailmark EX AWD", quote);
+            Assert.Contains("QuoteCell: 48 1000 889.30", quote);
+            // 2,500 down instead of 1,000 lowers the first column's payments; 36 months raise the first row's.
+            Assert.Contains("QuoteCell: 48 2500 855.50", After(screens, "type CashDown1Entry"));
+            Assert.Contains("QuoteCell: 36 2500 1119.16", After(screens, "tap SaveButton"));
+            var history = After(screens, "tap QuoteHistoryButton");
+            Assert.Contains("Popup Page QuoteHistoryPage", history);
+            Assert.Contains("#2 ", history);
+            Assert.Contains("#1 ", history);
+        }
+
+        [Fact]
+        public void ANegotiationMessageJoinsTheDealsChat()
+        {
+            var screens = RunAsManager(Quote.Concat(new[] { "tap ChatButton", "wait", "type OutGoingEntry Can we do 5.5% on 72?", "tap SendButton", "wait" }).ToArray());
+
+            Assert.Contains("Customer wants to stay under $650 a month.", After(screens, "tap ChatButton"));
+            var chat = After(screens, "tap SendButton");
+            Assert.Contains("Popup Page ChatPage", chat);
+            Assert.Contains("- Can we do 5.5% on 72?", chat);
+        }
+
+        [Fact]
+        public void TheCreditAppDispositionListsTheLendersDecisionsAndOpensOne()
+        {
+            var screens = RunAsManager("tap NavButton", "wait", "tap Credit App Disposition", "wait", "tap Aurex Financial", "wait");
+
+            var list = After(screens, "tap Credit App Disposition");
+            Assert.Contains("- Aurex Financial Approved 2024 Aurex Trailmark 60 35880", list);
+            Assert.Contains("- Riverside Credit Union Conditioned", list);
+            Assert.DoesNotContain("Prairie State Bank", list);
+            var decision = After(screens, "tap Aurex Financial");
+            Assert.Contains("Page CreditApplicationResultsPage", decision);
+            Assert.Contains("Label: Tier 1", decision);
+            Assert.Contains("Approved as submitted; proof of income required.", decision);
+        }
+
+        [Fact]
+        public void ACompanyWorksheetOpensPrintsInTheBrowserAndGoesIntoAnEmail()
+        {
+            var screens = RunAsManager("tap NavButton", "wait", "tap View Worksheets", "wait", "tap Customer Summary", "wait",
+                "tap PrintButton", "wait", "back", "tap EmailButton", "wait");
+
+            Assert.Contains("- Customer Summary", After(screens, "tap View Worksheets"));
+            Assert.Contains("ExtendedWebView WorksheetWebView: HtmlWebViewSource", After(screens, "tap Customer Summary"));
+            Assert.Contains($"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/CompanyWorksheets?token=", After(screens, "tap PrintButton"));
+            Assert.Contains("Page EmailEditorPage: Email Message", After(screens, "tap EmailButton"));
+        }
+
+        [Fact]
+        public void ACompletedSigningActivityOpensItsWorksheet()
+        {
+            var signed = $"tap Sign Document {DateTime.Today.AddDays(-1):MM/dd/yyyy} 4:10 PM Dana Morgan Comments";
+            var screens = RunAsManager("tap PreviousActivitiesButton", "wait", signed, "wait");
+
+            var page = After(screens, "wait");
+            Assert.Contains("Page WebViewPage: Docusign", page);
+            Assert.Contains($"ExtendedWebView WebView: http://127.0.0.1:{fixture.Port}/worksheets/activity/9011", page);
+        }
+
+        [Fact]
+        public void ServiceEquityListsTheRangesLeadsAndQuotesOneIntoItsWorksheet()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "menu", "tap SERVICE EQUITY", "wait", $"pick DatePicker {DateTime.Today.AddDays(-7):MM/dd/yyyy}", "tap RefreshButton", "wait",
+                "tap Worksheet", "wait", "pick PaymentTypePicker Fixed End Lease", "wait", "tap ViewWorksheetButton", "wait",
+            }).ToArray());
+
+            Assert.Contains("There are no service equity leads.", After(screens, "tap SERVICE EQUITY"));
+            var leads = After(screens, "tap RefreshButton");
+            Assert.Contains("- Chris Becker", leads);
+            Assert.Contains("- Jordan Ames", leads);
+            Assert.DoesNotContain("Maria Lopez", leads);
+            var options = After(screens, "tap Worksheet");
+            Assert.Contains("Picker BankPicker: Riverside Credit Union", options);
+            Assert.Contains("Label: 84MO", options);
+            var lease = Waited(screens, "pick PaymentTypePicker");
+            Assert.Contains("Picker BankPicker: Aurex Financial", lease);
+            Assert.Contains("Label: 39MO", lease);
+            Assert.Contains("Page QuoteWorksheetPage: Service Equity Worksheets", After(screens, "tap ViewWorksheetButton"));
+        }
+    }
+}
