@@ -112,6 +112,22 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void AnEnvelopeMadeFromTheTemplateAndNamedOpensItsSigningAddress()
+        {
+            var screens = RunAsManager("tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Documents", "wait",
+                "tap CreateButton", "wait", "toggle unchecked", "tap CreateButton", "wait", "type NameEntry Becker purchase", "tap CreateButton", "wait",
+                "tap START", "wait", "tap StartButton", "wait");
+
+            Assert.Contains("Label: Four Square", After(screens, "toggle unchecked"));
+            Assert.Contains("Popup Page EnvelopesNamePage", After(screens, "type NameEntry"));
+            Assert.Contains("Becker purchase New", After(screens, "tap CreateButton"));
+            var signing = After(screens, "tap StartButton");
+            Assert.Contains("Page WebViewPage: Docusign", signing);
+            Assert.Contains($"ExtendedWebView WebView: http://127.0.0.1:{fixture.Port}/esign/", signing);
+            Assert.Contains("?signer=Alex%20Becker", signing);
+        }
+
+        [Fact]
         public void ServiceEquityListsTheRangesLeadsAndQuotesOneIntoItsWorksheet()
         {
             var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
