@@ -37,6 +37,7 @@ namespace RalvaRio.Server
                         ["id"] = Store.IdOf(employee),
                         ["FirstName"] = Store.Text(employee, "FirstName"),
                         ["LastName"] = Store.Text(employee, "LastName"),
+                        ["FullName"] = Store.Text(employee, "FirstName") + " " + Store.Text(employee, "LastName"),
                         ["IsActive"] = true,
                         ["Positions"] = Store.Field(employee, "Positions")?.DeepClone(),
                     }).ToArray())));
@@ -142,7 +143,8 @@ namespace RalvaRio.Server
                 ["ActivityTypeId"] = Store.Number(activity, "Type"),
                 ["ActivityTypeName"] = Store.Text(activity, "TypeName"),
                 ["AssignedUserId"] = Store.Number(activity, "CurrentOwnerId"),
-                ["DeptType"] = Store.Number(activity, "DepartmentId"),
+                ["DeptType"] = store.All("companies").SelectMany(company => Store.Field(company, "Departments") as JsonArray ?? new JsonArray()).OfType<JsonObject>()
+                    .Where(department => Store.IdOf(department) == Store.Number(activity, "DepartmentId")).Select(department => Store.Text(department, "Name")).FirstOrDefault(),
                 ["CustomerId"] = Store.Number(activity, "CustomerId"),
                 ["CustomerName"] = CustomerName(store, Store.Number(activity, "CustomerId")),
                 ["OpportunityId"] = Store.Number(activity, "OpportunityId"),

@@ -53,10 +53,16 @@ namespace RalvaRio.Server
             CustomerRoutes.Map(api, store);
             ActivityRoutes.Map(api, store);
             StockRoutes.Map(api, store);
+            SignInRoutes.Map(app, api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
+<<<<<<< HEAD
             DealRoutes.Map(api, store);
             DealRoutes.MapPages(app, store);
+=======
+            CustomerAreaRoutes.Map(api, store);
+            MessagingRoutes.Map(api, store);
+>>>>>>> main
 
             app.Run();
         }

@@ -721,10 +721,13 @@ namespace RalvaRio.Core.PageModels
 
             Appointments.Clear();
             OrganizerActivities.Clear();
+            CheckPermissions();
 
             await LoadPrimaryData();
 
             await CheckLeadAcceptance();
+
+            await CheckPasswordExpired();
 
             if (ClientService.HasPremium)
                 Logger.LogEvent(CustomEventLoggingInfo.CreateAmplitudeEvent(Constants.Logging.AmplitudeEvents.ViewAppointments, true));
@@ -1105,6 +1108,7 @@ namespace RalvaRio.Core.PageModels
                 else if (result is List<OrganizerItem> && OrganizerActivities != null)
                 {
                     OrganizerActivities.Reset(result as List<OrganizerItem>);
+                    OrganizerAllClicked();
                 }
             });
         }

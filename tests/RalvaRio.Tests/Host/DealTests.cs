@@ -108,7 +108,7 @@ namespace RalvaRio.Tests.Host
 
             var page = After(screens, "wait");
             Assert.Contains("Page WebViewPage: Docusign", page);
-            Assert.Contains($"ExtendedWebView WebView: http://127.0.0.1:{fixture.Port}/worksheets/activity/9011", page);
+            Assert.Contains($"ExtendedWebView WebView: http://127.0.0.1:{fixture.Port}/worksheets/activity/9012", page);
         }
 
         [Fact]
