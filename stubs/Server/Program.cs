@@ -56,13 +56,10 @@ namespace RalvaRio.Server
             SignInRoutes.Map(app, api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
-<<<<<<< HEAD
             DealRoutes.Map(api, store);
             DealRoutes.MapPages(app, store);
-=======
             CustomerAreaRoutes.Map(api, store);
             MessagingRoutes.Map(api, store);
->>>>>>> main
 
             app.Run();
         }
