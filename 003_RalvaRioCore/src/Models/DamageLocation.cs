@@ -9,6 +9,8 @@ namespace RalvaRio.Core.Models
         Front = 1,
         DriverSide = 2,
         Rear = 3,
-        PassengerSide = 4
+        PassengerSide = 4,
+        Interior = 5,
+        Top = 6
     }
 }
