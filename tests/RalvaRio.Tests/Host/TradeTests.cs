@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // Trade-ins and appraisals through the device, against one server for the class: the trade evaluation, the appraisal log and an appraisal's valuation.
+    public class TradeTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public TradeTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        static string[] As(string[] login, params string[] commands)
+        {
+            return login.Concat(commands).ToArray();
+        }
+
+        static readonly string[] AppraisalLog = { "menu", "tap APPRAISAL LOG", "wait" };
+
+        [Fact]
+        public void ATradeEnteredByYearMakeModelAndTrimIsSavedAndShowsOnTheCustomer()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
+                "tap Alex Becker", "wait", "tap Add Trade", "wait", "tap ContinueButton", "answer OK",
+                "pick YearPicker 2020", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Citylane", "wait", "pick TrimPicker Touring", "wait",
+                "pick ExteriorColorPicker Blue", "type MileageEntry 52000", "tap Owned", "tap ContinueButton", "wait"));
+
+            Assert.Contains("Page TradeEvaluationPage", screens[14]);
+            Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  Please enter a Year for the TradeIn", screens[15]);
+            Assert.Contains("Picker TrimPicker: Touring choices: Touring", screens[23]);
+            Assert.Contains("Picker ExteriorColorPicker: Blue choices: Blue | Red", screens[25]);
+            var details = screens[29];
+            Assert.Contains("Page CustomerDetailsPage", details);
+            Assert.Contains("ListView TradeInsList" + Environment.NewLine + "    - 2020 Aurex Citylane 52000 miles", details);
+        }
+
+        [Fact]
+        public void TheAppraisalLogListsTheDaysTradeInsOfTheShowroomAndFiltersThemByStatusAndSearch()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "pick StatusPicker W/S Buy", "pick StatusPicker All Vehicles", "type AppraisalSearchBar Sport", "tap AppraisalSearchBar" }).ToArray()));
+
+            Assert.Contains("Picker DatePicker: Today", screens[7]);
+            Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[7]);
+            Assert.DoesNotContain("Lopez", screens[7]);
+            Assert.DoesNotContain("Ridgeback", screens[8]);
+            Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[11]);
+            Assert.DoesNotContain("Citylane", screens[11]);
+        }
+
+        [Fact]
+        public void AnAppraisalShowsItsBooksHistoryAuctionAndMarketAndItsNewValueIsSubmitted()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "tap 2NRVR5S14HA000888", "wait", "pick BookPicker Kelly Blue Book", "tap AddOptionsButton", "wait", "back",
+                "type ActualCashValueEntry 9800", "tap SubmitButton", "wait", "back", "tap 2NRVR5S14HA000888", "wait" }).ToArray()));
+
+            var valuation = screens[9];
+            Assert.Contains("Page AppraisalVehicleValuationPage", valuation);
+            Assert.Contains("Picker BookPicker: BlackBook choices: BlackBook | Kelly Blue Book", valuation);
+            Assert.Contains("Label BookNameLabel: BlackBook" + Environment.NewLine + "  Picker TrimPicker: Sport", valuation);
+            Assert.Contains("Label: BlackBook Retail Clean", valuation);
+            Assert.Contains("Label OwnersLabel: Owners: 1", valuation);
+            Assert.Contains("Label ManheimAverageLabel: Auction average: ", valuation);
+            Assert.Contains("Label MarketTrimLabel: ALL", valuation);
+            Assert.Contains("Label: Sport" + Environment.NewLine + "  Label: 41200 miles", valuation);
+            Assert.Contains("Label: KBB Trade-In Good", screens[10]);
+            var options = screens[12];
+            Assert.Contains("Page AppraisalVehicleValuationsPage", options);
+            Assert.Contains("Label BookNameLabel: BlackBook", options);
+            Assert.Contains("Label BookNameLabel: Kelly Blue Book", options);
+            Assert.Contains("Entry ActualCashValueEntry: \"9800.0\"", screens[16]);
+            Assert.Contains("Entry ActualCashValueEntry: \"9800.0\"", screens[19]);
+        }
+    }
+}
