@@ -248,14 +248,14 @@ namespace RalvaRio.Server
                 });
             });
 
-            // The market (the product VenMktData): the vehicles of the make and model within two
+            // The market (the product VenMktData): the vehicles of the make and model within five
             // model years in the company's stock, by trim and all, with the radii to choose.
             api.MapGet("MarketVehicles", (HttpContext context, int year, string make, string model, int? radius) =>
             {
                 Session session = context.Session();
                 if (!HasProduct(store, session, "VenMktData")) return Results.StatusCode(StatusCodes.Status403Forbidden);
                 JsonObject company = store.Find("companies", session.CompanyId);
-                List<JsonObject> listed = store.All("vehicles").Where(vehicle => Store.Flag(vehicle, "InStock") && Math.Abs(Store.Number(vehicle, "Year") - year) <= 2
+                List<JsonObject> listed = store.All("vehicles").Where(vehicle => Store.Flag(vehicle, "InStock") && Math.Abs(Store.Number(vehicle, "Year") - year) <= 5
                     && string.Equals(Store.Text(vehicle, "Make"), make, StringComparison.OrdinalIgnoreCase) && string.Equals(Store.Text(vehicle, "Model"), model, StringComparison.OrdinalIgnoreCase)).ToList();
                 JsonNode Listing(JsonObject vehicle) => new JsonObject
                 {

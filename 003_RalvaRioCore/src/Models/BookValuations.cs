@@ -31,7 +31,12 @@ namespace RalvaRio.Core.Models
 
         public string VIN { get; set; }
 
-        public bool IsVisible { get; set; }
+        bool isVisible;
+        public bool IsVisible
+        {
+            get { return isVisible; }
+            set { isVisible = value; RaisePropertyChanged(nameof(IsVisible)); }
+        }
 
         //this SmartCollection contains the book values that are visible 
         public SmartCollection<VehicleValuation> VisibleValuations { get; }

@@ -463,6 +463,10 @@ namespace RalvaRio.Core.PageModels
                     // Each valuation starts on its first trim, or null when it has no trims.
                     valuation.SelectedVehicleTrim = valuation.VehicleTrims.FirstOrDefault();
                 }
+
+                // The Books picker offers the books loaded, and the first is shown.
+                Books.Reset(VehicleValuations.Select(x => x.Name).ToList());
+                SelectedBook = Books.FirstOrDefault();
             }
         }
 

@@ -11,7 +11,7 @@ using Xamarin.Forms;
 namespace RalvaRio.Core.PageModels
 {
     /// <summary>
-    /// Page model with no state or behaviour of its own; everything comes from BasePageModel.
+    /// The options page of an appraisal: it shows the book valuations handed to it.
     /// </summary>
     public class AppraisalVehicleValuationsPageModel : BasePageModel
     {
@@ -19,5 +19,13 @@ namespace RalvaRio.Core.PageModels
         /// The false second argument is passed on to the base constructor unchanged.
         /// </summary>
         public AppraisalVehicleValuationsPageModel() : base("Unknown Page", false) { }
+
+        public SmartCollection<BookValuations> VehicleValuations { get; private set; }
+
+        public override void Init(object initData)
+        {
+            base.Init(initData);
+            VehicleValuations = initData as SmartCollection<BookValuations>;
+        }
     }
 }
