@@ -17,7 +17,8 @@ namespace RalvaRio.Core.PageModels
         #endregion
 
         #region Public Properties
-        public BookValuations Book { get; set; }
+        BookValuations book;
+        public BookValuations Book { get { return book; } set { book = value; RaisePropertyChanged(); } }
 
 
         #endregion

@@ -9,11 +9,22 @@ namespace RalvaRio.Core.Pages
     public partial class EquipmentPage : BasePage
     {
         /// <summary>
-        /// Only loads the XAML, with no handlers here.
+        /// Loads the XAML.
         /// </summary>
         public EquipmentPage()
         {
             InitializeComponent();
+        }
+
+        /// <summary>A row's Add and Remove hand its option to the page model's KBB methods.</summary>
+        void Handle_AddClicked(object sender, System.EventArgs e)
+        {
+            (BindingContext as EquipmentPageModel)?.AddKBBOption((sender as BindableObject)?.BindingContext as Models.Equipment);
+        }
+
+        void Handle_RemoveClicked(object sender, System.EventArgs e)
+        {
+            (BindingContext as EquipmentPageModel)?.RemoveKBBOption((sender as BindableObject)?.BindingContext as Models.Equipment);
         }
     }
 }
