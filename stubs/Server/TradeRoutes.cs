@@ -2,7 +2,7 @@
 // trims and manufacture data (from vehicles.json), the trade-ins of deals and wholesale buys
 // (tradeins.json, each deal's TradeIns joined from them), their appraisals (appraisals.json),
 // the book values computed from the vehicle's year, make, model and mileage, the appraisal log,
-// the damage marked on them (tradeindamages, kept while the server runs), the books' options
+// the damage marked on them (tradeindamages.json), the books' options
 // (bookoptions.json) and the application settings (applicationsettings.json).
 using System;
 using System.Collections.Generic;
@@ -328,7 +328,7 @@ namespace RalvaRio.Server
             return saved;
         }
 
-        /// <summary>The deal lists its active trade-ins as they are stored, and its current one as stored.</summary>
+        /// <summary>The deal lists its active trade-ins as they are stored, and its current one as stored (with none, its newest).</summary>
         static void JoinTradeIns(Store store, long opportunityId)
         {
             JsonObject deal = opportunityId == 0 ? null : store.Find("opportunities", opportunityId);
@@ -341,6 +341,10 @@ namespace RalvaRio.Server
                 {
                     JsonObject stored = trades.FirstOrDefault(trade => Store.IdOf(trade) == Store.IdOf(current));
                     deal["TradeIn"] = stored == null ? null : Store.Copy(stored);
+                }
+                else if (Store.Field(deal, "TradeIn") == null && trades.Count > 0)
+                {
+                    deal["TradeIn"] = Store.Copy(trades.OrderByDescending(Store.IdOf).First());
                 }
             }
         }

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RalvaRio.Tests.Host
 {
-    // Trade-ins and appraisals through the device, against one server for the class: the trade evaluation, the appraisal log and an appraisal's valuation.
+    // Trade-ins and appraisals through the device, against one server for the class: the trade evaluation and its damage, the appraisal log and an appraisal's valuation.
     public class TradeTests : IClassFixture<ServerFixture>
     {
         readonly ServerFixture fixture;
@@ -36,6 +36,27 @@ namespace RalvaRio.Tests.Host
             var details = screens[29];
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("ListView TradeInsList" + Environment.NewLine + "    - 2020 Aurex Citylane 52000 miles", details);
+        }
+
+        [Fact]
+        public void ATradesDamageIsDeletedAndEditedOnItsAnglesAndItsConditionIsChosenOnTheSummary()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
+                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "tap Edit", "wait", "tap ContinueButton", "wait", "tap NextAngleButton", "tap NextAngleButton",
+                "tap Delete", "wait", "tap Edit", "tap PaintButton", "type NotesEditor Paint scuff on the rear bumper", "tap SaveButton", "wait",
+                "tap ContinueButton", "wait", "tap BackButton", "wait", "tap ContinueButton", "pick ConditionPicker BlackBook Wholesale Average", "tap ContinueButton", "wait"));
+
+            Assert.Contains("Label AngleLabel: TOP", screens[18]);
+            Assert.Contains("Label AngleLabel: DRIVERSIDE" + Environment.NewLine + "  Button PreviousAngleButton: Previous" + Environment.NewLine + "  Button NextAngleButton: Next"
+                + Environment.NewLine + "  TouchableImage backgroundImage: File: SedanDriverSide.png" + Environment.NewLine + "  IconButton DamageIcon", screens[20]);
+            Assert.DoesNotContain("Dent on the driver's door", screens[22]);
+            Assert.Contains("Popup Page TradeInDamageInfoPage", screens[23]);
+            Assert.Contains("ImageButton ScratchButton: File: u61386_selected.png", screens[23]);
+            Assert.Contains("Label: 4" + Environment.NewLine + "  Label: Paint scuff on the rear bumper", screens[31]);
+            Assert.Contains("Picker ConditionPicker: BlackBook Wholesale Average", screens[33]);
+            Assert.Contains("Label TradeInValueLabel: ", screens[33]);
+            Assert.Contains("8,200", screens[33]);
+            Assert.Contains("- 2019 Norvik Ridgeback 2NRVR5B11KA000444 41200 miles", screens[35]);
         }
 
         [Fact]
