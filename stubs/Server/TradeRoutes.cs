@@ -300,10 +300,14 @@ namespace RalvaRio.Server
             });
         }
 
-        /// <summary>Stores the trade-in (numbered when new: its vehicle and trade-in ids are its id) and lists it on its deal.</summary>
+        /// <summary>
+        /// Stores the trade-in (numbered when new: its vehicle and trade-in ids are its id) and
+        /// lists it on its deal; a deal it leaves (removed: another OpportunityId) no longer does.
+        /// </summary>
         static JsonObject SaveTradeIn(Store store, Session session, JsonObject trade, bool join = true)
         {
             bool added = Store.IdOf(trade) == 0;
+            long leftDeal = added ? 0 : Store.Number(store.Find("tradeins", Store.IdOf(trade)), "OpportunityId");
             trade["CompanyId"] = session.CompanyId;
             trade["ChildCompanyId"] = session.ChildCompanyId;
             if (added)
@@ -324,6 +328,10 @@ namespace RalvaRio.Server
             if (join)
             {
                 JoinTradeIns(store, Store.Number(saved, "OpportunityId"));
+                if (leftDeal != Store.Number(saved, "OpportunityId"))
+                {
+                    JoinTradeIns(store, leftDeal);
+                }
             }
             return saved;
         }
