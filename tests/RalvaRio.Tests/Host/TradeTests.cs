@@ -60,6 +60,23 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void AWholesaleBuyAddedFromTheLogNeedsItsVinAndMileageAndOpensOnItsValuation()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "tap AddTradeInButton", "wait", "tap ContinueButton", "answer OK", "type VinEntry 2NRVR5B11KA000444", "type MileageEntry 38500",
+                "pick VehicleClassPicker Auto_Truck", "pick YearPicker 2019", "wait", "pick MakePicker Norvik", "wait", "pick ModelPicker Ridgeback", "wait",
+                "pick TrimPicker Base", "wait", "tap ContinueButton", "wait", "wait" }).ToArray()));
+
+            Assert.Contains("Page TradeEvaluationPage", screens[9]);
+            Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  The following fields are required to appraise the vehicle.", screens[10]);
+            Assert.Contains("- VIN Number" + Environment.NewLine + "- Mileage", screens[10]);
+            var valuation = screens[25];
+            Assert.Contains("Page AppraisalVehicleValuationPage", valuation);
+            Assert.Contains("Picker BookPicker: BlackBook choices: BlackBook | Kelly Blue Book", valuation);
+            Assert.Contains("Label: BlackBook Retail Clean", valuation);
+        }
+
+        [Fact]
         public void TheAppraisalLogListsTheDaysTradeInsOfTheShowroomAndFiltersThemByStatusAndSearch()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
@@ -68,7 +85,7 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Picker DatePicker: Today", screens[7]);
             Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[7]);
             Assert.DoesNotContain("Lopez", screens[7]);
-            Assert.DoesNotContain("Ridgeback", screens[8]);
+            Assert.DoesNotContain("Becker, Chris", screens[8]);
             Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[11]);
             Assert.DoesNotContain("Citylane", screens[11]);
         }
