@@ -26,14 +26,14 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
                 "tap Alex Becker", "wait", "tap Add Trade", "wait", "tap ContinueButton", "answer OK",
-                "pick YearPicker 2020", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Citylane", "wait", "pick TrimPicker Touring", "wait",
+                "pick YearPicker 2020", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Citylane", "wait", "wait", "pick TrimPicker Touring", "wait",
                 "pick ExteriorColorPicker Blue", "type MileageEntry 52000", "tap Owned", "tap ContinueButton", "wait"));
 
             Assert.Contains("Page TradeEvaluationPage", screens[14]);
             Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  Please enter a Year for the TradeIn", screens[15]);
-            Assert.Contains("Picker TrimPicker: Touring choices: Touring", screens[23]);
-            Assert.Contains("Picker ExteriorColorPicker: Blue choices: Blue | Red", screens[25]);
-            var details = screens[29];
+            Assert.Contains("Picker TrimPicker: Touring choices: Touring", screens[24]);
+            Assert.Contains("Picker ExteriorColorPicker: Blue choices: Blue | Red", screens[26]);
+            var details = screens[30];
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("ListView TradeInsList" + Environment.NewLine + "    - 2020 Aurex Citylane 52000 miles", details);
         }
@@ -44,7 +44,7 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
                 "tap Maria Lopez", "wait", "tap Add Trade", "wait", "tap Edit", "wait", "tap ContinueButton", "wait", "tap NextAngleButton", "tap NextAngleButton",
                 "tap Delete", "wait", "tap Edit", "tap PaintButton", "type NotesEditor Paint scuff on the rear bumper", "tap SaveButton", "wait",
-                "tap ContinueButton", "wait", "tap BackButton", "wait", "tap ContinueButton", "pick ConditionPicker BlackBook Wholesale Average", "tap ContinueButton", "wait"));
+                "tap ContinueButton", "wait", "tap BackButton", "wait", "tap ContinueButton", "wait", "wait", "pick ConditionPicker BlackBook Wholesale Average", "tap ContinueButton", "wait"));
 
             Assert.Contains("Label AngleLabel: TOP", screens[18]);
             Assert.Contains("Label AngleLabel: DRIVERSIDE" + Environment.NewLine + "  Button PreviousAngleButton: Previous" + Environment.NewLine + "  Button NextAngleButton: Next"
@@ -53,10 +53,10 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Popup Page TradeInDamageInfoPage", screens[23]);
             Assert.Contains("ImageButton ScratchButton: File: u61386_selected.png", screens[23]);
             Assert.Contains("Label: 4" + Environment.NewLine + "  Label: Paint scuff on the rear bumper", screens[31]);
-            Assert.Contains("Picker ConditionPicker: BlackBook Wholesale Average", screens[33]);
-            Assert.Contains("Label TradeInValueLabel: ", screens[33]);
-            Assert.Contains("8,200", screens[33]);
-            Assert.Contains("- 2019 Norvik Ridgeback 2NRVR5B11KA000444 41200 miles", screens[35]);
+            Assert.Contains("Picker ConditionPicker: BlackBook Wholesale Average", screens[35]);
+            Assert.Contains("Label TradeInValueLabel: ", screens[35]);
+            Assert.Contains("8,200", screens[35]);
+            Assert.Contains("- 2019 Norvik Ridgeback 2NRVR5B11KA000444 41200 miles", screens[37]);
         }
 
         [Fact]
@@ -64,13 +64,13 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
                 "tap AddTradeInButton", "wait", "tap ContinueButton", "answer OK", "type VinEntry 2NRVR5B11KA000444", "type MileageEntry 38500",
-                "pick VehicleClassPicker Auto_Truck", "pick YearPicker 2019", "wait", "pick MakePicker Norvik", "wait", "pick ModelPicker Ridgeback", "wait",
-                "pick TrimPicker Base", "wait", "tap ContinueButton", "wait", "wait" }).ToArray()));
+                "pick VehicleClassPicker Auto_Truck", "pick YearPicker 2019", "wait", "pick MakePicker Norvik", "wait", "pick ModelPicker Ridgeback", "wait", "wait",
+                "pick TrimPicker Base", "wait", "tap ContinueButton", "wait", "wait", "wait" }).ToArray()));
 
             Assert.Contains("Page TradeEvaluationPage", screens[9]);
             Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  The following fields are required to appraise the vehicle.", screens[10]);
             Assert.Contains("- VIN Number" + Environment.NewLine + "- Mileage", screens[10]);
-            var valuation = screens[25];
+            var valuation = screens[27];
             Assert.Contains("Page AppraisalVehicleValuationPage", valuation);
             Assert.Contains("Picker BookPicker: BlackBook choices: BlackBook | Kelly Blue Book", valuation);
             Assert.Contains("Label: BlackBook Retail Clean", valuation);
