@@ -4,12 +4,17 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Text;
 using Android.App;
 using Android.OS;
 using Android.Runtime;
+using Firebase.Messaging;
 using Xamarin.Forms;
 
 namespace AndroidHost
@@ -32,7 +37,24 @@ namespace AndroidHost
         Activity activity;
         List<Page> pagesOnScreen = new List<Page>();
 
+        FirebaseMessagingService messagingService;
+        bool inOtherApp;
+
         AndroidDevice() { }
+
+        // Firebase gives an app its device token once, at its first start on the device: the token is kept in the
+        // device's storage, and the app's messaging service gets it through OnNewToken.
+        void DeliverNewToken()
+        {
+            var tokenFile = Path.Combine(Path.GetTempPath(), "android-device", "fcm-token");
+            if (messagingService == null || File.Exists(tokenFile))
+                return;
+            var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(32)).ToLowerInvariant();
+            Directory.CreateDirectory(Path.GetDirectoryName(tokenFile));
+            File.WriteAllText(tokenFile, token);
+            Task.Run(() => messagingService.OnNewToken(token)).Wait();
+            Settle(WaitQuiet, WaitLimit);
+        }
 
         public bool HasQuit { get; private set; }
 
@@ -58,6 +80,9 @@ namespace AndroidHost
                 device.Call("OnStart");
                 device.Call("OnResume");
             });
+            device.messagingService = types.Where(type => typeof(FirebaseMessagingService).IsAssignableFrom(type) && !type.IsAbstract)
+                .Select(type => (FirebaseMessagingService)Activator.CreateInstance(type)).FirstOrDefault();
+            device.DeliverNewToken();
             device.Settle(WaitQuiet, WaitLimit);
             return device;
         }
@@ -90,6 +115,14 @@ namespace AndroidHost
                 output.AppendLine(said);
             if (!HasQuit && command != "wait" && command != "screen")
                 Settle(CommandQuiet, CommandLimit);
+            if (!HasQuit && Android.Content.OtherApps.Showing != null && !inOtherApp)
+            {
+                // The other app comes to the front: the app's activity pauses and stops.
+                looper.Invoke(() => { Call("OnPause"); Call("OnStop"); });
+                inOtherApp = true;
+            }
+            else if (Android.Content.OtherApps.Showing == null)
+                inOtherApp = false;
             while (looper.Uncaught.TryDequeue(out var exception))
                 output.AppendLine($"The app threw on its main thread: {exception}");
             if (!HasQuit && activity.IsFinishing)
@@ -117,7 +150,8 @@ namespace AndroidHost
         }
 
         // What Forms' page renderers do as pages come onto the screen and leave it: a page leaving it disappears,
-        // a page coming onto it is enabled on the platform (its pending alerts open) and appears.
+        // a page coming onto it is enabled on the platform (its pending alerts open), gets its renderers (the
+        // platform renders what the screen shows) and appears.
         bool ShowPages()
         {
             var pages = Screen.PagesOnScreen();
@@ -127,26 +161,45 @@ namespace AndroidHost
             foreach (var page in leaving)
                 ((IPageController)page).SendDisappearing();
             foreach (var page in coming)
-            {
                 page.IsPlatformEnabled = true;
+            var renderersChanged = Xamarin.Forms.Platform.Android.Platform.Render(pagesOnScreen, activity);
+            foreach (var page in coming)
                 ((IPageController)page).SendAppearing();
-            }
-            return leaving.Count + coming.Count > 0;
+            return leaving.Count + coming.Count > 0 || renderersChanged;
         }
 
         string Execute(string command, string rest)
         {
+            if (Android.Content.OtherApps.Showing != null)
+            {
+                if (command != "back")
+                    return "Another app is open: back returns to the app.";
+                // Back from the other app: it closes, and the app's activity comes back to the front.
+                Android.Content.OtherApps.Close();
+                Call("OnRestart");
+                Call("OnStart");
+                Call("OnResume");
+                return null;
+            }
             var screen = Screen.Read();
             var (name, value) = SplitFirst(rest);
             switch (command)
             {
                 case "type":
+                    // A finger focuses the field, the keyboard types, and its Done ends the entry (an Editor's ends
+                    // as it loses the focus).
                     if (Find(screen, name)?.Element is not InputView input)
                         return $"No Entry, Editor or SearchBar named '{name}' on this screen.";
+                    SetFocus(input, true);
                     ((IElementController)input).SetValueFromRenderer(InputView.TextProperty, value);
+                    if (input is Entry typedEntry)
+                        ((IEntryController)typedEntry).SendCompleted();
+                    SetFocus(input, false);
+                    if (input is Editor editor)
+                        ((IEditorController)editor).SendCompleted();
                     return null;
                 case "tap":
-                    var target = Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
+                    var target = FindInRow(screen, rest) ?? Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
                     if (target?.Tap == null)
                         return screen.Alert != null ? "An alert is open: answer it." : $"Nothing tappable named or showing '{rest}' on this screen.";
                     if (target.Element is VisualElement visual && !visual.IsEnabled || target.Element is MenuItem item && !item.IsEnabled)
@@ -155,6 +208,39 @@ namespace AndroidHost
                     return null;
                 case "pick":
                     return Pick(Find(screen, name)?.Element, name, value);
+                case "scroll":
+                    return Scroll(screen, rest);
+                case "position":
+                    // A fix of the device's GPS: LATITUDE LONGITUDE.
+                    var coordinates = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    if (coordinates.Length != 2 || !double.TryParse(coordinates[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude)
+                        || !double.TryParse(coordinates[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude))
+                        return "A position is two numbers: LATITUDE LONGITUDE.";
+                    ((Plugin.Geolocator.GeolocatorImplementation)Plugin.Geolocator.CrossGeolocator.Current).ReportPosition(
+                        new Plugin.Geolocator.Abstractions.Position { Latitude = latitude, Longitude = longitude, Accuracy = 5, Timestamp = DateTimeOffset.Now });
+                    return null;
+                case "push":
+                    // Firebase hands a received message to the app's messaging service on a worker thread.
+                    if (messagingService == null)
+                        return "The app has no messaging service.";
+                    var message = new RemoteMessage(DataKeys(rest));
+                    Task.Run(() => messagingService.OnMessageReceived(message));
+                    return null;
+                case "opennotification":
+                    // A tap on a notification in the tray: the user leaves the app for the tray, and the launcher
+                    // activity, still running, gets the notification's intent with the message's data keys as extras
+                    // and comes back.
+                    var intent = new Android.Content.Intent(activity, activity.GetType());
+                    intent.PutExtra("google.message_id", "0:" + DateTimeOffset.Now.ToUnixTimeMilliseconds());
+                    foreach (var pair in DataKeys(rest))
+                        intent.PutExtra(pair.Key, pair.Value);
+                    Call("OnPause");
+                    Call("OnStop");
+                    Call("OnNewIntent", intent);
+                    Call("OnRestart");
+                    Call("OnStart");
+                    Call("OnResume");
+                    return null;
                 case "toggle":
                     switch (Find(screen, rest)?.Element)
                     {
@@ -187,10 +273,12 @@ namespace AndroidHost
                         return "This screen has no side menu.";
                     return null;
                 default:
-                    return $"Unknown command '{command}'. Commands: screen, type NAME TEXT, tap TARGET, pick NAME ITEM, toggle NAME, answer BUTTON, back, menu, wait, quit.";
+                    return $"Unknown command '{command}'. Commands: screen, type NAME TEXT, tap TARGET, pick NAME ITEM, toggle NAME, scroll [LIST], position LAT LON, push KEY=VALUE..., opennotification KEY=VALUE..., answer BUTTON, back, menu, wait, quit.";
             }
         }
 
+        // As Android's picker dialogs: the view takes the focus, the choice is made, and the dialog closes and gives
+        // the focus back. A slider is dragged to the value (a range slider's two values: LOW HIGH).
         static string Pick(Element element, string name, string value)
         {
             switch (element)
@@ -199,21 +287,87 @@ namespace AndroidHost
                     var index = picker.Items.ToList().FindIndex(item => string.Equals(item, value, StringComparison.OrdinalIgnoreCase));
                     if (index < 0)
                         return $"Picker '{name}' has no choice '{value}'.";
-                    ((IElementController)picker).SetValueFromRenderer(Picker.SelectedIndexProperty, index);
-                    return null;
+                    return Chosen(picker, () => ((IElementController)picker).SetValueFromRenderer(Picker.SelectedIndexProperty, index));
                 case DatePicker datePicker:
                     if (!DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date))
                         return $"'{value}' is not a date.";
-                    ((IElementController)datePicker).SetValueFromRenderer(DatePicker.DateProperty, date.Date);
-                    return null;
+                    return Chosen(datePicker, () => ((IElementController)datePicker).SetValueFromRenderer(DatePicker.DateProperty, date.Date));
                 case TimePicker timePicker:
                     if (!TimeSpan.TryParse(value, CultureInfo.CurrentCulture, out var time))
                         return $"'{value}' is not a time.";
-                    ((IElementController)timePicker).SetValueFromRenderer(TimePicker.TimeProperty, time);
+                    return Chosen(timePicker, () => ((IElementController)timePicker).SetValueFromRenderer(TimePicker.TimeProperty, time));
+                case Slider slider:
+                    if (!double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out var sliderValue))
+                        return $"'{value}' is not a number.";
+                    ((ISliderController)slider).SendDragStarted();
+                    ((IElementController)slider).SetValueFromRenderer(Slider.ValueProperty, sliderValue);
+                    ((ISliderController)slider).SendDragCompleted();
+                    return null;
+                case Xamarin.RangeSlider.Forms.RangeSlider rangeSlider:
+                    var values = value.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    if (values.Length != 2 || !float.TryParse(values[0], NumberStyles.Float, CultureInfo.CurrentCulture, out var lower)
+                        || !float.TryParse(values[1], NumberStyles.Float, CultureInfo.CurrentCulture, out var upper))
+                        return $"A range slider takes two numbers: LOW HIGH.";
+                    ((IElementController)rangeSlider).SetValueFromRenderer(Xamarin.RangeSlider.Forms.RangeSlider.LowerValueProperty, lower);
+                    ((IElementController)rangeSlider).SetValueFromRenderer(Xamarin.RangeSlider.Forms.RangeSlider.UpperValueProperty, upper);
                     return null;
                 default:
-                    return $"No Picker, DatePicker or TimePicker named '{name}' on this screen.";
+                    return $"No Picker, DatePicker, TimePicker or Slider named '{name}' on this screen.";
             }
+        }
+
+        static string Chosen(VisualElement view, Action choose)
+        {
+            SetFocus(view, true);
+            choose();
+            SetFocus(view, false);
+            return null;
+        }
+
+        static void SetFocus(VisualElement view, bool focused)
+        {
+            ((IElementController)view).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, focused);
+        }
+
+        // A finger scrolls a list to its end: Android shows each further row, and the list raises ItemAppearing for
+        // it (a CollectionView tells that it scrolled and that its remaining items reached the threshold).
+        static string Scroll(Screen screen, string name)
+        {
+            var list = (name.Length == 0 ? screen.Controls.FirstOrDefault(control => control.Element is ListView || control.Element is ItemsView) : Find(screen, name))?.Element;
+            switch (list)
+            {
+                case ListView listView:
+                    var cells = ((ITemplatedItemsView<Cell>)listView).TemplatedItems;
+                    var rows = listView.IsGroupingEnabled
+                        ? Enumerable.Range(0, cells.Count).SelectMany(group => cells.GetGroup(group).Cast<Cell>())
+                        : cells.Cast<Cell>();
+                    foreach (var cell in rows.ToList())
+                        listView.SendCellAppearing(cell);
+                    return null;
+                case ItemsView itemsView:
+                    var count = itemsView.ItemsSource?.Cast<object>().Count() ?? 0;
+                    itemsView.SendScrolled(new ItemsViewScrolledEventArgs { FirstVisibleItemIndex = 0, LastVisibleItemIndex = Math.Max(0, count - 1) });
+                    if (itemsView.RemainingItemsThreshold >= 0)
+                        itemsView.SendRemainingItemsThresholdReached();
+                    return null;
+                default:
+                    return name.Length == 0 ? "No list on this screen." : $"No list named '{name}' on this screen.";
+            }
+        }
+
+        // A message's data keys as typed: KEY=VALUE KEY=VALUE..., a value running to the next KEY=.
+        static Dictionary<string, string> DataKeys(string text) =>
+            Regex.Matches(text, @"(\S+?)=(.*?)(?=\s+\S+?=|$)").ToDictionary(match => match.Groups[1].Value, match => match.Groups[2].Value.Trim());
+
+        // A view inside a list's row: "TARGET in ROW", where ROW is part of the row's text.
+        static Control FindInRow(Screen screen, string target)
+        {
+            var at = target.LastIndexOf(" in ", StringComparison.OrdinalIgnoreCase);
+            if (at < 0)
+                return null;
+            var (inner, row) = (target.Substring(0, at).Trim(), target.Substring(at + 4).Trim());
+            return screen.Controls.FirstOrDefault(control => control.RowText != null && control.RowText.Contains(row, StringComparison.OrdinalIgnoreCase)
+                && (string.Equals(control.Name, inner, StringComparison.OrdinalIgnoreCase) || string.Equals(control.Text, inner, StringComparison.OrdinalIgnoreCase)));
         }
 
         // A control by its name (x:Name), else by the text it shows.
@@ -252,7 +406,7 @@ namespace AndroidHost
         // The activity's life-cycle methods are protected: Android calls them from outside the app's code.
         void Call(string lifecycleMethod, params object[] arguments)
         {
-            var method = typeof(Activity).GetMethod(lifecycleMethod, BindingFlags.Instance | BindingFlags.NonPublic, arguments.Select(argument => argument.GetType()).ToArray());
+            var method = activity.GetType().GetMethod(lifecycleMethod, BindingFlags.Instance | BindingFlags.NonPublic, arguments.Select(argument => argument.GetType()).ToArray());
             try
             {
                 method.Invoke(activity, arguments);

@@ -1,5 +1,5 @@
-// Stands for the CRM server's trade-in and appraisal paths: the VIN search and the catalogue's
-// trims and manufacture data (from vehicles.json), the trade-ins of deals and wholesale buys
+// Stands for the CRM server's trade-in and appraisal paths: the VIN search (vehicles.json and
+// the trade-ins), the trade-ins of deals and wholesale buys
 // (tradeins.json, each deal's TradeIns joined from them), their appraisals (appraisals.json),
 // the book values computed from the vehicle's year, make, model and mileage, the appraisal log,
 // the damage marked on them (tradeindamages.json), the books' options
@@ -70,42 +70,6 @@ namespace RalvaRio.Server
                     }
                 }
                 return Results.Ok();
-            });
-
-            // The catalogue's trims of a year, make and model (the id is the first such vehicle's).
-            api.MapGet("VehicleTrims", (HttpContext context, int year, string make, string model) =>
-                Program.Json(new JsonArray(Catalogue(store).Where(vehicle => Store.Number(vehicle, "Year") == year
-                        && string.Equals(Store.Text(vehicle, "Make"), make, StringComparison.OrdinalIgnoreCase)
-                        && string.Equals(Store.Text(vehicle, "Model"), model, StringComparison.OrdinalIgnoreCase))
-                    .GroupBy(vehicle => Store.Text(vehicle, "Trim"), StringComparer.OrdinalIgnoreCase)
-                    .Select(trim => (JsonNode)new JsonObject
-                    {
-                        ["id"] = Store.IdOf(trim.First()),
-                        ["Acode"] = null,
-                        ["Trim"] = trim.Key,
-                    }).ToArray())));
-
-            // The trim's year, make, model and the colours that the catalogue holds for its model.
-            api.MapGet("VehicleManufactureData", (HttpContext context, long trimId) =>
-            {
-                JsonObject trim = store.Find("vehicles", trimId);
-                if (trim == null) return Results.NotFound();
-                List<JsonObject> sameModel = Catalogue(store).Where(vehicle => Store.Text(vehicle, "Make") == Store.Text(trim, "Make") && Store.Text(vehicle, "Model") == Store.Text(trim, "Model")).ToList();
-                IEnumerable<JsonNode> Colors(string type, string field) => sameModel.Select(vehicle => Store.Text(vehicle, field)).Where(color => !string.IsNullOrEmpty(color))
-                    .Distinct().OrderBy(color => color).Select(color => (JsonNode)new JsonObject { ["Type"] = type, ["Description"] = color });
-                return Program.Json(new JsonObject
-                {
-                    ["Id"] = trimId,
-                    ["Year"] = Store.Number(trim, "Year"),
-                    ["Make"] = Store.Text(trim, "Make"),
-                    ["Model"] = Store.Text(trim, "Model"),
-                    ["TrimDesc"] = Store.Text(trim, "Trim"),
-                    ["RealTrim"] = Store.Text(trim, "Trim"),
-                    ["MSRP"] = Store.Number(trim, "MSRP"),
-                    ["VehicleColors"] = new JsonArray(Colors("Exterior", "ExteriorColor").Concat(Colors("Interior", "InteriorColor")).ToArray()),
-                    ["VehicleOptions"] = new JsonArray(),
-                    ["OemStockVehiclePhotos"] = new JsonArray(),
-                });
             });
 
             // The trade's book values by condition, from its year, make, model and mileage.
@@ -372,7 +336,7 @@ namespace RalvaRio.Server
             return new[] { "Vin", "Year", "Make", "Model", "Trim" }.All(field => Store.Text(one, field) == Store.Text(other, field));
         }
 
-        /// <summary>The catalogue of vehicles that the server knows by year, make, model and trim.</summary>
+        /// <summary>The vehicles that the server knows by year, make, model and trim, with their list prices.</summary>
         static IEnumerable<JsonObject> Catalogue(Store store)
         {
             return store.All("vehicles").Where(vehicle => Store.Number(vehicle, "Year") > 0 && !string.IsNullOrEmpty(Store.Text(vehicle, "Model")));

@@ -27,13 +27,12 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
                 "tap Alex Becker", "wait", "tap Add Trade", "wait", "tap ContinueButton", "answer OK",
                 "pick YearPicker 2020", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Citylane", "wait", "wait", "pick TrimPicker Touring", "wait",
-                "pick ExteriorColorPicker Blue", "type MileageEntry 52000", "tap Owned", "tap ContinueButton", "wait"));
+                "type MileageEntry 52000", "tap Owned", "tap ContinueButton", "wait"));
 
             Assert.Contains("Page TradeEvaluationPage", screens[14]);
             Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  Please enter a Year for the TradeIn", screens[15]);
             Assert.Contains("Picker TrimPicker: Touring choices: Touring", screens[24]);
-            Assert.Contains("Picker ExteriorColorPicker: Blue choices: Blue | Red", screens[26]);
-            var details = screens[30];
+            var details = screens[29];
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("ListView TradeInsList" + Environment.NewLine + "    - 2020 Aurex Citylane 52000 miles", details);
         }
