@@ -394,7 +394,7 @@ namespace RalvaRio.Server
                 ["Description"] = Store.Text(option, "Description"),
                 ["Code"] = Store.Text(option, "Code"),
                 ["EquipmentType"] = Store.Text(option, "EquipmentType"),
-                ["Selected"] = Store.Flag(option, "Standard"),
+                ["Selected"] = Store.Flag(option, "Standard") || Store.Flag(option, "Selected"),
                 ["Standard"] = Store.Flag(option, "Standard"),
                 ["Enabled"] = !Store.Flag(option, "Standard"),
                 ["ParentIsSelected"] = false,

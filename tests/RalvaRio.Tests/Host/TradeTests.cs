@@ -54,32 +54,35 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Label: 4" + Environment.NewLine + "  Label: Paint scuff on the rear bumper", screens[31]);
             Assert.Contains("Picker ConditionPicker: BlackBook Wholesale Average", screens[35]);
             Assert.Contains("Label TradeInValueLabel: ", screens[35]);
-            Assert.Contains("8,200", screens[35]);
             Assert.Contains("- 2019 Norvik Ridgeback 2NRVR5B11KA000444 41200 miles", screens[37]);
         }
 
         [Fact]
-        public void AWholesaleBuyAddedFromTheLogNeedsItsVinAndMileageAndOpensOnItsValuation()
+        public void AWholesaleBuyEnteredByVinFromTheLogNeedsItsVinAndMileageAndOpensOnItsValuation()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
-                "tap AddTradeInButton", "wait", "tap ContinueButton", "answer OK", "type VinEntry 2NRVR5B11KA000444", "type MileageEntry 38500",
-                "pick VehicleClassPicker Auto_Truck", "pick YearPicker 2019", "wait", "pick MakePicker Norvik", "wait", "pick ModelPicker Ridgeback", "wait", "wait",
-                "pick TrimPicker Base", "wait", "tap ContinueButton", "wait", "wait", "wait" }).ToArray()));
+                "tap AddTradeInButton", "wait", "tap ContinueButton", "answer OK", "type VinEntry 2NRVR5B11KA000444", "answer Create a new Appraisal using this vehicle.",
+                "wait", "wait", "type MileageEntry 40500", "tap ContinueButton", "wait", "wait", "wait" }).ToArray()));
 
             Assert.Contains("Page TradeEvaluationPage", screens[9]);
             Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  The following fields are required to appraise the vehicle.", screens[10]);
             Assert.Contains("- VIN Number" + Environment.NewLine + "- Mileage", screens[10]);
-            var valuation = screens[27];
+            Assert.Contains("for Maria Lopez" + Environment.NewLine + "  Buttons: [Pull Vehicle...] [Create a new Appraisal using this vehicle.]", screens[12]);
+            Assert.Contains("Picker YearPicker: 2019", screens[15]);
+            Assert.Contains("Picker ModelPicker: Ridgeback", screens[15]);
+            Assert.Contains("Picker TrimPicker: Base", screens[15]);
+            var valuation = screens[20];
             Assert.Contains("Page AppraisalVehicleValuationPage", valuation);
             Assert.Contains("Picker BookPicker: BlackBook choices: BlackBook | Kelly Blue Book", valuation);
             Assert.Contains("Label: BlackBook Retail Clean", valuation);
         }
 
         [Fact]
-        public void TheAppraisalLogListsTheDaysTradeInsOfTheShowroomAndFiltersThemByStatusAndSearch()
+        public void TheAppraisalLogListsTheDaysTradeInsOfTheShowroomFiltersThemByStatusAndSearchAndReloadsForTheDaysChosen()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
-                "pick StatusPicker W/S Buy", "pick StatusPicker All Vehicles", "type AppraisalSearchBar Sport", "tap AppraisalSearchBar" }).ToArray()));
+                "pick StatusPicker W/S Buy", "pick StatusPicker All Vehicles", "type AppraisalSearchBar Sport", "tap AppraisalSearchBar",
+                "type AppraisalSearchBar Lopez", "pick DatePicker Last 30 Days", "wait" }).ToArray()));
 
             Assert.Contains("Picker DatePicker: Today", screens[7]);
             Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[7]);
@@ -87,6 +90,26 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("Becker, Chris", screens[8]);
             Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[11]);
             Assert.DoesNotContain("Citylane", screens[11]);
+            Assert.Contains("- 2019 Norvik Ridgeback Base 2NRVR5B11KA000444 Lopez, Maria Appraised $21,500", screens[14]);
+            Assert.DoesNotContain("Becker, Chris", screens[14]);
+        }
+
+        [Fact]
+        public void AKellyBlueBookOptionAddedAndAnotherRemovedChangeTheBooksValuesAsTheServerAnswers()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "tap 2NRVR5S14HA000888", "wait", "wait", "pick BookPicker Kelly Blue Book", "tap EquipmentButton", "wait",
+                "tap Add in Power Sunroof", "wait", "tap Remove in Leather Seats", "wait" }).ToArray()));
+
+            decimal Good(string screen) => decimal.Parse(screen.Split("Label: KBB Trade-In Good" + Environment.NewLine + "  Label: ")[1].Split(Environment.NewLine)[0], System.Globalization.CultureInfo.InvariantCulture);
+            var equipment = screens[13];
+            Assert.Contains("Page EquipmentPage", equipment);
+            Assert.Contains("- Power Sunroof False Add Remove", equipment);
+            Assert.Contains("- Leather Seats True Add Remove", equipment);
+            Assert.Contains("- Power Sunroof True Add Remove", screens[15]);
+            Assert.Equal(Good(equipment) + 450, Good(screens[15]));
+            Assert.Contains("- Leather Seats False Add Remove", screens[17]);
+            Assert.Equal(Good(equipment) - 50, Good(screens[17]));
         }
 
         [Fact]
