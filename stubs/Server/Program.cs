@@ -53,8 +53,11 @@ namespace RalvaRio.Server
             CustomerRoutes.Map(api, store);
             ActivityRoutes.Map(api, store);
             StockRoutes.Map(api, store);
+            SignInRoutes.Map(app, api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
+            CustomerAreaRoutes.Map(api, store);
+            MessagingRoutes.Map(api, store);
             TradeRoutes.Map(api, store);
 
             app.Run();
