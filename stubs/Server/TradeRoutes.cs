@@ -252,6 +252,14 @@ namespace RalvaRio.Server
             api.MapPost("TradeInDamage", async (HttpContext context) => await Program.Body(context.Request) is JsonObject damage ? Program.Json(Store.Copy(store.Save("tradeindamages", damage))) : Results.BadRequest());
             api.MapDelete("TradeInDamage/{id:long}", (long id) => store.Remove("tradeindamages", id) ? Results.Ok() : Results.NotFound());
 
+            // The vehicles that a customer owns (customervehicles.json), for the trade's owned-vehicle
+            // popup. (Written here while #23's CustomerActivityRoutes, which answers the same path
+            // from the same file, is not yet merged: keep one of the two.)
+            api.MapGet("CustomerVehicles", (HttpContext context, long customerId) =>
+                Program.Json(new JsonArray(store.All("customervehicles").Where(context.Session().Sees)
+                    .Where(vehicle => Store.Number(vehicle, "VehicleOwnerId") == customerId)
+                    .Select(vehicle => (JsonNode)Store.Copy(vehicle)).ToArray())));
+
             // The trade-ins entered over the days asked (Today sends start = end = now), as the
             // app's AppraisalLogEntry.
             api.MapGet("AppraisalLogEntries", (HttpContext context) =>

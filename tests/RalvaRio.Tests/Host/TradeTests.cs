@@ -58,6 +58,17 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void TheTradesCustomerVehiclesListTheVehiclesThatTheCustomerOwns()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
+                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "wait", "tap SelectOwnedVehicleButton", "wait"));
+
+            Assert.Contains("Button SelectOwnedVehicleButton: Customer vehicles", screens[15]);
+            Assert.Contains("Popup Page CustomerVehiclesPopup", screens[17]);
+            Assert.Contains("ListView OwnedVehiclesListView" + Environment.NewLine + "    - 2018 Aurex Trailmark 1AUXT3E48JA000777 View", screens[17]);
+        }
+
+        [Fact]
         public void AWholesaleBuyEnteredByVinFromTheLogNeedsItsVinAndMileageAndOpensOnItsValuation()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
