@@ -58,6 +58,8 @@ namespace RalvaRio.Server
             VehicleRoutes.MapPages(app, store);
             CustomerAreaRoutes.Map(api, store);
             MessagingRoutes.Map(api, store);
+            MediaRoutes.Map(api, store);
+            MediaRoutes.MapStorage(app, store);
             TradeRoutes.Map(api, store);
 
             app.Run();

@@ -1,0 +1,96 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // Issue 28's jobs through the device's stand-in against one server for the class: push notifications, the
+    // analytics that the app starts, the licence scan and the customer's videos.
+    public class MediaPushTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public MediaPushTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // A New Lead tapped while logged out opens Alex Becker's journey after the login; a Skate Alert received in
+        // the app asks VIEW or DISMISS, and VIEW searches for Chris Becker (pushnotifications.json 1 and 2).
+        [Fact]
+        public void NotificationsOpenThePagesThatTheirDetailsName()
+        {
+            var screens = fixture.Run(new[] { "opennotification title=New Lead message=Alex Becker is a new internet lead. notificationEventTypeId=1 messagetwo=1", "wait" }
+                .Concat(ServerFixture.Manager)
+                .Concat(new[] { "wait", "push title=Skate Alert message=Chris Becker was skated. notificationEventTypeId=8 messagetwo=2", "wait", "answer VIEW", "wait" }).ToArray());
+
+            Assert.Contains("Page CustomerJourneyPage", screens[7]);
+            Assert.Contains("LabelExt: Becker", screens[7]);
+            Assert.Contains("Alert: Skate Alert", screens[9]);
+            Assert.Contains("Buttons: [DISMISS] [VIEW]", screens[9]);
+            Assert.Contains("Page SearchCustomerPage", screens[11]);
+            Assert.Contains("Entry SearchEntry: \"Chris Becker\"", screens[11]);
+        }
+        // After the login the settings are fetched (FetchStartupResourceLocationsComplete): App Center starts with the
+        // seed's empty id, and both stand-ins keep the app's events from then on in the device's storage.
+        [Fact]
+        public void AfterTheStartTheAnalyticsReceiveTheAppsEvents()
+        {
+            var storage = Directory.CreateTempSubdirectory();
+            try
+            {
+                StartTests.RunDevice($"--api http://127.0.0.1:{fixture.Port}/alnovia/api/", storage, null, ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait" }).ToArray());
+
+                var appCenter = File.ReadAllLines(Path.Combine(storage.FullName, "android-device", "appcenter-logs"));
+                Assert.StartsWith("Start android=; Analytics, Crashes", appCenter[0]);
+                Assert.Contains(appCenter, line => line.StartsWith("Analytics Endpoint.") && line.Contains("UserId=101"));
+                Assert.NotEmpty(File.ReadAllLines(Path.Combine(storage.FullName, "android-device", "amplitude-events")));
+            }
+            finally
+            {
+                storage.Delete(true);
+            }
+        }
+
+        // Riverside Motors has Mob_Enh_LicScan and no subscription: the scanner's alert says it runs in basic mode, and
+        // its OK starts the scanner through the 010 bridge, which has no Java SDK here: the app's own alert, back on
+        // the search.
+        [Fact]
+        public void TheLicenceScanRunsInBasicModeUntilTheBridge()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "tap Scan License", "wait", "answer OK", "wait" }).ToArray());
+
+            Assert.Contains("Page LicenseScannerPage", screens[9]);
+            Assert.Contains("The enhanced license scan product is not properly setup (subscription not found). Therefore the license scanner will run in basic mode.", screens[9]);
+            Assert.Contains("Page SearchCustomerPage", screens[11]);
+            Assert.Contains("An error occurred while trying to start the license scanner.", screens[11]);
+        }
+
+        // Alex Becker's videos: a new recording (at the top) is trimmed, given audio and played on their pages (the
+        // trimmer and the audio renderer's Java SDKs do nothing here: back cancels), then sent to the storage and
+        // saved: it lists again for him; the seeded walk-around is deleted. The server's address also points AWSSDK.S3
+        // at the server's storage (the SDK's endpoint setting).
+        [Fact]
+        public void ARecordedVideoIsSentAndListsForTheCustomerAndOneIsDeleted()
+        {
+            string[] videos = { "tap NavButton", "wait", "tap VideosMenuItem", "wait" };
+            var screens = fixture.Run(ServerFixture.Manager
+                .Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait" })
+                .Concat(videos)
+                .Concat(new[] { "tap RecordButton", "wait", "answer OK", "toggle SelectSwitch", "tap TrimButton", "wait", "back", "tap AddAudioButton", "wait", "back",
+                    "tap PlayButton", "wait", "back", "tap SendButton", "wait", "back", "wait" })
+                .Concat(videos)
+                .Concat(new[] { "toggle SelectSwitch", "tap DeleteButton", "wait" }).ToArray());
+
+            var recorded = screens[18].Split('\n').Single(line => line.StartsWith("  Label: VID_2")).Substring("  Label: ".Length);
+            Assert.Contains("Page VideoTrimmerPage", screens[21]);
+            Assert.Contains("Page VideoAudioPage", screens[24]);
+            Assert.Contains("Page VideoPlayerPage", screens[27]);
+            Assert.Contains("Button SendButton: Send (disabled)", screens[31]);
+            Assert.Contains("Label: VID_walkaround.mp4", screens[37]);
+            Assert.Contains("Label: " + recorded, screens[37]);
+            Assert.DoesNotContain("VID_walkaround.mp4", screens[40]);
+            Assert.Contains("Label: " + recorded, screens[40]);
+        }
+    }
+}
