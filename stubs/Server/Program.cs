@@ -62,6 +62,7 @@ namespace RalvaRio.Server
             MessagingRoutes.Map(api, store);
             MediaRoutes.Map(api, store);
             MediaRoutes.MapStorage(app, store);
+            TradeRoutes.Map(api, store);
 
             app.Run();
         }
