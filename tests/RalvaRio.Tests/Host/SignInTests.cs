@@ -104,7 +104,8 @@ namespace RalvaRio.Tests.Host
         }
 
         // Home shows My Day (a premium company) and, behind its button, the organizer: each filter shows its
-        // activities, an organizer item opens Complete Activity, an appointment its customer's journey.
+        // activities, an organizer item opens Complete Activity, an appointment its customer's journey; the To
+        // picker reloads the organizer for its range.
         [Fact]
         public void HomeShowsMyDayAndTheOrganizerWithItsFilters()
         {
@@ -112,6 +113,7 @@ namespace RalvaRio.Tests.Host
             {
                 "tap OrganizerButton", "wait", "tap OrganizerTextButton", "tap OrganizerAppointmentsButton", "tap OrganizerPhoneButton", "tap OrganizerEmailButton",
                 "tap OrganizerAllButton", "tap Phone Call", "wait", "back", "tap MyDayButton", "tap Alex Becker", "wait",
+                "back", "tap OrganizerButton", "pick ToPicker " + DateTime.Today.AddDays(1).ToString("d"), "wait",
             }).ToArray());
 
             Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Alex Becker", screens[4]);
@@ -124,6 +126,7 @@ namespace RalvaRio.Tests.Host
             Assert.Equal(4, screens[12].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
             Assert.Contains("Page CompleteActivityPage", screens[14]);
             Assert.Contains("Page CustomerJourneyPage", screens[18]);
+            Assert.Equal(6, screens[22].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
         }
 
         // The side menu shows dmorgan's 15 items and each opens its page; LOGOUT returns to login, where back asks to exit.
