@@ -56,6 +56,8 @@ namespace RalvaRio.Server
             SignInRoutes.Map(app, api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
+            CustomerAreaRoutes.Map(api, store);
+            MessagingRoutes.Map(api, store);
 
             app.Run();
         }
