@@ -113,7 +113,7 @@ namespace RalvaRio.Tests.Host
             {
                 "tap OrganizerButton", "wait", "tap OrganizerTextButton", "tap OrganizerAppointmentsButton", "tap OrganizerPhoneButton", "tap OrganizerEmailButton",
                 "tap OrganizerAllButton", "tap Phone Call", "wait", "back", "tap MyDayButton", "tap Alex Becker", "wait",
-                "back", "tap OrganizerButton", "pick ToPicker " + DateTime.Today.AddDays(1).ToString("d"), "wait",
+                "back", "tap OrganizerButton", "pick ToPicker " + DateTime.Today.AddDays(1).ToString("d"), "wait", "wait", "wait",
             }).ToArray());
 
             Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Alex Becker", screens[4]);
@@ -126,7 +126,8 @@ namespace RalvaRio.Tests.Host
             Assert.Equal(4, screens[12].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
             Assert.Contains("Page CompleteActivityPage", screens[14]);
             Assert.Contains("Page CustomerJourneyPage", screens[18]);
-            Assert.Equal(6, screens[22].Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")));
+            // The cached list shows first; the server's copy for the range follows.
+            Assert.Contains(screens.Skip(21), screen => screen.Split(Environment.NewLine).Count(line => line.EndsWith(" Sales") && line.StartsWith("    - ")) == 6);
         }
 
         // The side menu shows dmorgan's 15 items and each opens its page; LOGOUT returns to login, where back asks to exit.
