@@ -14,11 +14,24 @@ namespace RalvaRio.Tests.Host
             this.fixture = fixture;
         }
 
-        // From the home page to Alex Becker's details.
-        static readonly string[] AlexBecker =
+        // From the home page to a customer's details (each test that changes a deal works on its own customer).
+        static string[] Customer(string name)
         {
-            "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
-        };
+            return new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry " + name, "tap SearchButton", "wait", "tap " + name, "wait" };
+        }
+
+        static readonly string[] AlexBecker = Customer("Alex Becker");
+
+        // The screen after the last command before quit.
+        static string Final(string[] screens)
+        {
+            return screens.Last(screen => !screen.StartsWith("quit"));
+        }
+
+        string[] RunFor(string customer, params string[] commands)
+        {
+            return fixture.Run(ServerFixture.Manager.Concat(Customer(customer)).Concat(commands).ToArray());
+        }
 
         // From his details to his journey.
         static readonly string[] Journey = { "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait" };
@@ -39,6 +52,119 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Label: Not started", journey);
             Assert.Contains("Label: Appraisal", journey);
             Assert.Contains("Page GreetPage", screens.Last(screen => screen.StartsWith("wait")));
+        }
+
+        [Fact]
+        public void InventorySearchesByStockNumberAndModelAndOpensTheVehicle()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "menu", "tap INVENTORY", "wait", "type InventorySearchBar R1001", "wait", "type InventorySearchBar Citylane", "wait", "tap Citylane", "wait",
+            }).ToArray());
+
+            var byStock = screens.Single(screen => screen.StartsWith("type InventorySearchBar R1001"));
+            Assert.Contains("Trailmark EX AWD R1001", byStock);
+            Assert.DoesNotContain("R1002", byStock);
+            var byModel = screens.Single(screen => screen.StartsWith("type InventorySearchBar Citylane"));
+            Assert.Contains("Citylane Base R1002", byModel);
+            Assert.DoesNotContain("Trailmark", byModel);
+            var details = Final(screens);
+            Assert.Contains("Page VehicleDetailsPage", details);
+            Assert.Contains("YearMakeModelLabel: 2024 Aurex Citylane Base", details);
+            Assert.Contains("VIN 1AUXC1B22RA000222", details);
+        }
+
+        [Fact]
+        public void VehicleDetailsShowTheVehicleAndOpenItsWindowSticker()
+        {
+            var screens = RunFor("Maria Lopez", "tap ViewVehicleButton", "wait", "tap WindowStickerButton", "wait");
+
+            var details = screens.Single(screen => screen.StartsWith("tap ViewVehicleButton"));
+            Assert.Contains("YearMakeModelLabel: 2021 Norvik Ridgeback Sport", details);
+            Assert.Contains("PriceLabel: ¤27,900", details);
+            Assert.Contains("VIN ", details);
+            Assert.Contains("VehicleDetailValueLabel: 3.5L V6", details);
+            Assert.Contains("AddToLotButton: REMOVE FROM LOT (disabled)", details);
+            Assert.Contains("ExtendedWebView WebView: http://127.0.0.1:" + fixture.Port + "/alnovia/api/Helper/GetPDF/File.pdf?base64Url=", Final(screens));
+        }
+
+        [Fact]
+        public void AVehicleAddedByStockNumberOrVinBecomesThePrimaryVehicle()
+        {
+            var screens = RunFor("Chris Becker", "tap AddVehicleButton", "wait", "type SearchEntry R1001", "tap SearchButton", "wait", "tap R1001", "wait", "wait",
+                "tap AddVehicleButton", "wait", "type SearchEntry 1AUXC1T25", "tap SearchButton", "wait", "tap U2002", "wait", "wait");
+
+            Assert.Contains("PrimaryVehicleLabel: 2024 Aurex Citylane", screens.First(screen => screen.StartsWith("tap AddVehicleButton")));
+            Assert.Contains("PrimaryVehicleLabel: 2024 Aurex Trailmark", screens.SkipWhile(screen => !screen.StartsWith("tap R1001")).ElementAt(2));
+            Assert.Contains("PrimaryVehicleLabel: 2020 Aurex Citylane", Final(screens));
+        }
+
+        [Fact]
+        public void TheVirtualLotListsTheVehiclesMakesOnePrimaryAndRemovesOne()
+        {
+            var screens = RunFor("Jordan Ames", "tap VirtualLotButton", "wait", "tap AddNewVehicleButton", "wait", "tap Citylane", "wait", "back", "wait",
+                "tap SetPrimaryR1002", "wait", "back", "wait", "tap VirtualLotButton", "wait", "tap RemoveR1001", "wait", "back", "wait", "tap VirtualLotButton", "wait");
+
+            var lot = screens.Single(screen => screen.StartsWith("tap SetPrimaryR1002"));
+            Assert.Contains("Label: 2024\n  Label: Aurex\n  Label: Trailmark\n  Label: R1001", lot.Replace("\r", ""));
+            Assert.Contains("Label: Citylane\n  Label: R1002", lot.Replace("\r", ""));
+            Assert.Contains("Label: R1002\n  Label: Primary", screens.Single(screen => screen.StartsWith("tap RemoveR1001")).Replace("\r", ""));
+            var after = Final(screens);
+            Assert.Contains("Label: R1002", after);
+            Assert.DoesNotContain("Label: R1001", after);
+        }
+
+        [Fact]
+        public void TwoVehiclesArePickedByYearMakeModelAndTrimAndCompared()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "menu", "tap VEHICLE COMPARISON", "wait", "tap AddButton", "wait", "answer OK", "wait",
+                "pick YearPicker 2024", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Trailmark", "wait", "pick TrimPicker EX AWD", "wait", "tap AddButton", "wait",
+                "pick YearPicker 2024", "wait", "pick MakePicker Norvik", "wait", "pick ModelPicker Ridgeback", "wait", "pick TrimPicker Sport", "wait", "tap AddButton", "wait",
+            }).ToArray());
+
+            Assert.Contains("Alert", screens.First(screen => screen.StartsWith("tap AddButton")));
+            var compared = Final(screens);
+            Assert.Contains("Trailmark EX AWD", compared);
+            Assert.Contains("MSRP ¤41,200", compared);
+            Assert.Contains("Ridgeback Sport", compared);
+            Assert.Contains("3.5L V6", compared);
+        }
+
+        [Fact]
+        public void GreetShowsTheMatchingModelsAndContinueCompletesTheStep()
+        {
+            var screens = RunAsManager(Journey.Concat(new[]
+            {
+                "tap CustomerGreet", "wait", "toggle UsedSwitch", "wait", "toggle NewSwitch", "wait", "pick MakePicker Norvik (1)", "wait", "pick ModelPicker Ridgeback (1)", "wait",
+                "tap ContinueButton", "wait", "tap CustomerGreet", "wait",
+            }).ToArray());
+
+            var chosen = screens.Single(screen => screen.StartsWith("pick ModelPicker"));
+            Assert.Contains("MakePicker: Norvik (1) choices: Aurex (1) | Norvik (1)", chosen);
+            Assert.Contains("    - Ridgeback (1)", chosen);
+            var journey = screens.Single(screen => screen.StartsWith("tap ContinueButton"));
+            Assert.Contains("Page CustomerJourneyPage", journey);
+            Assert.Contains("Button CustomerGreet: Greet\n  Label: Complete", screens.Last(screen => screen.Contains("Page CustomerJourneyPage")).Replace("\r", ""));
+            // The saved search comes back: used only, the price range in whole thousands.
+            var again = Final(screens);
+            Assert.Contains("Switch NewSwitch: off", again);
+            Assert.Contains("Switch UsedSwitch: on", again);
+            Assert.Contains("Label: High ¤38", again);
+        }
+
+        [Fact]
+        public void TheBrochuresVehicleComesFromInventoryWithItsOptions()
+        {
+            var screens = RunAsManager("tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap InventoryButton", "wait", "tap Citylane", "wait",
+                "tap NextButton", "wait", "toggle PKG3", "tap NextButton", "wait");
+
+            Assert.Contains("StockNumberEntry: \"R1002\"", screens.Single(screen => screen.StartsWith("tap Citylane")));
+            var options = screens.Single(screen => screen.StartsWith("toggle PKG3"));
+            Assert.Contains("Switch PKG3: on", options);
+            Assert.Contains("Heated Front Seats", options);
+            Assert.Contains("Page PersonalizePage", Final(screens));
         }
     }
 }
