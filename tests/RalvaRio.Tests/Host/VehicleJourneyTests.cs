@@ -14,6 +14,9 @@ namespace RalvaRio.Tests.Host
             this.fixture = fixture;
         }
 
+        // The manager's login; "answer OK" closes an alert that the login may leave (a handled exception of the push registration).
+        static readonly string[] Login = ServerFixture.Manager.Concat(new[] { "answer OK" }).ToArray();
+
         // From the home page to a customer's details (each test that changes a deal works on its own customer).
         static string[] Customer(string name)
         {
@@ -30,7 +33,7 @@ namespace RalvaRio.Tests.Host
 
         string[] RunFor(string customer, params string[] commands)
         {
-            return fixture.Run(ServerFixture.Manager.Concat(Customer(customer)).Concat(commands).ToArray());
+            return fixture.Run(Login.Concat(Customer(customer)).Concat(commands).ToArray());
         }
 
         // From his details to his journey.
@@ -38,7 +41,7 @@ namespace RalvaRio.Tests.Host
 
         string[] RunAsManager(params string[] commands)
         {
-            return fixture.Run(ServerFixture.Manager.Concat(AlexBecker).Concat(commands).ToArray());
+            return fixture.Run(Login.Concat(AlexBecker).Concat(commands).ToArray());
         }
 
         [Fact]
@@ -57,7 +60,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void InventorySearchesByStockNumberAndModelAndOpensTheVehicle()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            var screens = fixture.Run(Login.Concat(new[]
             {
                 "menu", "tap INVENTORY", "wait", "type InventorySearchBar R1001", "wait", "type InventorySearchBar Citylane", "wait", "tap Citylane", "wait",
             }).ToArray());
@@ -72,6 +75,28 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Page VehicleDetailsPage", details);
             Assert.Contains("YearMakeModelLabel: 2024 Aurex Citylane Base", details);
             Assert.Contains("VIN 1AUXC1B22RA000222", details);
+        }
+
+        [Fact]
+        public void InventoryFiltersByNewOrUsedMakePriceAndDealer()
+        {
+            var screens = fixture.Run(Login.Concat(new[]
+            {
+                "menu", "tap INVENTORY", "wait",
+                "tap InventoryFilterButton", "wait", "toggle Used Vehicles", "tap ApplyFiltersButton", "wait",
+                "tap InventoryFilterButton", "wait", "toggle Norvik", "tap ApplyFiltersButton", "wait",
+                "tap InventoryFilterButton", "wait", "toggle Norvik", "type HighPriceEntry 30", "tap ApplyFiltersButton", "wait",
+                "tap InventoryFilterButton", "wait", "type HighPriceEntry 40", "toggle New Vehicles", "toggle Used Vehicles", "toggle Riverside Motors North", "tap ApplyFiltersButton", "wait",
+            }).ToArray());
+
+            var applied = screens.Where(screen => screen.StartsWith("tap ApplyFiltersButton")).Select(screen => screen.Split("Popup Page")[0]).ToList();
+            Assert.Contains("Ridgeback Sport U2001", applied[0]);
+            Assert.Contains("Trailmark EX AWD R1001", applied[0]);
+            Assert.Contains("Ridgeback Sport U2001", applied[1]);
+            Assert.DoesNotContain("Aurex", applied[1]);
+            Assert.Contains("Citylane Base R1002", applied[2]);
+            Assert.DoesNotContain("Trailmark", applied[2]);
+            Assert.Contains("Ridgeback Sport N1001", applied[3]);
         }
 
         [Fact]
@@ -117,7 +142,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void TwoVehiclesArePickedByYearMakeModelAndTrimAndCompared()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            var screens = fixture.Run(Login.Concat(new[]
             {
                 "menu", "tap VEHICLE COMPARISON", "wait", "tap AddButton", "wait", "answer OK", "wait",
                 "pick YearPicker 2024", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Trailmark", "wait", "pick TrimPicker EX AWD", "wait", "tap AddButton", "wait",
