@@ -180,6 +180,36 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void ATestDriveFollowsThePositionFixesAndIsSavedOnTheJourney()
+        {
+            var screens = RunFor("Maria Lopez", Journey.Concat(new[]
+            {
+                "tap TestDriveProspect", "wait", "tap Ridgeback", "wait",
+                "position 40.7128 -74.0060", "wait", "position 40.7228 -74.0060", "wait", "position 40.7328 -74.0060", "wait", "position 40.7428 -74.0060", "wait",
+                "tap CompleteRouteButton", "wait", "wait", "tap SuccessButton", "wait",
+            }).ToArray());
+
+            Assert.Contains("TestDriveStatusLabel: " + System.DateTime.Today.ToString("M/d/yy") + ": 1.4 miles", screens.Last(screen => screen.StartsWith("position")));
+            var summary = screens.Last(screen => screen.Contains("Button SuccessButton: Done"));
+            Assert.Contains("TotalDistanceLabel: 1", summary);
+            Assert.Contains("TotalTimeLabel: 0", summary);
+            Assert.Contains("Button TestDriveProspect: Test Drive\n  Label: Complete", Final(screens).Replace("\r", ""));
+        }
+
+        [Fact]
+        public void AStockPhotoTakenWithTheCameraIsSavedAndMarkedForExport()
+        {
+            var screens = fixture.Run(Login.Concat(new[]
+            {
+                "menu", "tap INVENTORY", "wait", "tap Trailmark", "wait", "tap AddPhotoButton", "wait",
+                "tap AddImageButton", "wait", "answer Take Photo", "wait", "wait", "tap Edit in IMG_", "wait", "back", "wait", "tap AddPhotoButton", "wait",
+            }).ToArray());
+
+            Assert.Contains("    - #1 IMG_", screens.Single(screen => screen.StartsWith("answer Take Photo")));
+            Assert.Matches(@"- #1 IMG_\d+_\d+\.png Export Edit Delete", Final(screens));
+        }
+
+        [Fact]
         public void TheBrochuresVehicleComesFromInventoryWithItsOptions()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap InventoryButton", "wait", "tap Citylane", "wait",
