@@ -162,12 +162,13 @@ namespace RalvaRio.Tests.Host
         {
             var screens = RunAsManager(Journey.Concat(new[]
             {
-                "tap CustomerGreet", "wait", "toggle UsedSwitch", "wait", "toggle NewSwitch", "wait", "pick MakePicker Norvik (1)", "wait", "pick ModelPicker Ridgeback (1)", "wait",
+                "tap CustomerGreet", "wait", "toggle UsedSwitch", "wait", "toggle NewSwitch", "wait", "pick LowPriceSlider 20", "wait", "pick MakePicker Norvik (1)", "wait", "pick ModelPicker Ridgeback (1)", "wait",
                 "tap ContinueButton", "wait", "tap CustomerGreet", "wait",
             }).ToArray());
 
             var chosen = screens.Single(screen => screen.StartsWith("pick ModelPicker"));
-            Assert.Contains("MakePicker: Norvik (1) choices: Aurex (1) | Norvik (1)", chosen);
+            Assert.Contains("MakePicker: (Makes) choices: Aurex (1) | Norvik (1)", screens.Single(screen => screen.StartsWith("toggle NewSwitch")));
+            Assert.Contains("MakePicker: Norvik (1) choices: Norvik (1)", chosen);
             Assert.Contains("    - Ridgeback (1)", chosen);
             var journey = screens.Single(screen => screen.StartsWith("tap ContinueButton"));
             Assert.Contains("Page CustomerJourneyPage", journey);
@@ -176,6 +177,7 @@ namespace RalvaRio.Tests.Host
             var again = Final(screens);
             Assert.Contains("Switch NewSwitch: off", again);
             Assert.Contains("Switch UsedSwitch: on", again);
+            Assert.Contains("Label: Low ¤20", again);
             Assert.Contains("Label: High ¤38", again);
         }
 
