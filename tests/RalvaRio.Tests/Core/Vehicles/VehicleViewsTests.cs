@@ -69,6 +69,18 @@ namespace RalvaRio.Tests.Core.Vehicles
             Assert.Null(exception);
         }
 
+        [Fact]
+        public void A_saved_test_drive_shows_the_distance_and_speeds_that_the_server_sends()
+        {
+            var summary = Newtonsoft.Json.JsonConvert.DeserializeObject<TestDriveSummary>("{\"DistanceTraveled\":1.4,\"AvgSpeed\":21,\"MaxSpeed\":34}");
+            var page = new TestDriveSummaryPage { BindingContext = new { TestDrive = new TestDriveSummaryRowModel { Summary = summary } } };
+
+            var texts = Texts(page).ToList();
+            Assert.Contains("Distance 1.4 mi", texts);
+            Assert.Contains("Average speed 21 mph", texts);
+            Assert.Contains("Top speed 34 mph", texts);
+        }
+
         [Theory]
         [InlineData(Steps.CustomerGreet, nameof(CustomerJourneyStatus.Greeting))]
         [InlineData(Steps.Wants, nameof(CustomerJourneyStatus.InventorySearch))]
