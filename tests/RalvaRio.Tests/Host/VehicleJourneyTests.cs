@@ -199,6 +199,20 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void FinishingAVisitInTheShowroomOpensTheVisitsActivityAndSigningWantsAnOffer()
+        {
+            var screens = RunFor("Chris Becker", Journey.Concat(new[]
+            {
+                "toggle InShowroomSwitch", "wait", "tap Finish", "wait", "tap SignButton", "wait", "answer OK", "tap CompleteButton", "wait", "wait",
+            }).ToArray());
+
+            Assert.Contains("The documents cannot be signed since an offer has not been submitted.", screens.Single(screen => screen.StartsWith("tap SignButton")));
+            var completing = Final(screens);
+            Assert.Contains("Page CompleteActivityPage: Complete Activity", completing);
+            Assert.Contains("Button CompleteButton: COMPLETE ACTIVITY", completing);
+        }
+
+        [Fact]
         public void AStockPhotoTakenWithTheCameraIsSavedAndMarkedForExport()
         {
             var screens = fixture.Run(Login.Concat(new[]
@@ -212,16 +226,18 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void TheBrochuresVehicleComesFromInventoryWithItsOptions()
+        public void ABrochureOfAnInventoryVehicleWithItsOptionsMessageAndPriceIsSavedAndPreviewed()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap InventoryButton", "wait", "tap Citylane", "wait",
-                "tap NextButton", "wait", "toggle PKG3", "tap NextButton", "wait");
+                "tap NextButton", "wait", "toggle PKG3", "tap NextButton", "wait", "type RichTextEditor <p>Thanks for visiting!</p>", "tap NextButton", "wait",
+                "type InternetPriceEntry 23999", "tap PreviewButton", "wait", "wait");
 
             Assert.Contains("StockNumberEntry: \"R1002\"", screens.Single(screen => screen.StartsWith("tap Citylane")));
             var options = screens.Single(screen => screen.StartsWith("toggle PKG3"));
             Assert.Contains("Switch PKG3: on", options);
             Assert.Contains("Heated Front Seats", options);
-            Assert.Contains("Page PersonalizePage", Final(screens));
+            Assert.Contains("Page InternetPricePage", screens.Single(screen => screen.StartsWith("type InternetPriceEntry")));
+            Assert.Matches(@"Other app Browser: http://127\.0\.0\.1:" + fixture.Port + @"/ebrochure/\d+", Final(screens));
         }
     }
 }
