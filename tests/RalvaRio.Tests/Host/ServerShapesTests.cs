@@ -64,7 +64,7 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("- 2024 Aurex Trailmark EX AWD R1001 1AUXT3E40RA000111 38950", inventory);
             Assert.DoesNotContain("Norvik", inventory);
             var filters = screens[14];
-            Assert.Contains("Label: Used Vehicles" + Environment.NewLine + "  Switch: on", filters);
+            Assert.Contains("Label: Used Vehicles" + Environment.NewLine + "  Switch Used Vehicles: on", filters);
             Assert.Contains("Label: Norvik", filters);
             Assert.Contains("Label: Ridgeback", filters);
         }
