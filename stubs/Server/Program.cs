@@ -56,8 +56,12 @@ namespace RalvaRio.Server
             SignInRoutes.Map(app, api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
+            DealRoutes.Map(api, store);
+            DealRoutes.MapPages(app, store);
             CustomerAreaRoutes.Map(api, store);
             MessagingRoutes.Map(api, store);
+            MediaRoutes.Map(api, store);
+            MediaRoutes.MapStorage(app, store);
 
             app.Run();
         }
