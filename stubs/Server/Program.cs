@@ -53,6 +53,7 @@ namespace RalvaRio.Server
             CustomerRoutes.Map(api, store);
             ActivityRoutes.Map(api, store);
             StockRoutes.Map(api, store);
+            CustomerActivityRoutes.Map(api, store);
 
             app.Run();
         }
