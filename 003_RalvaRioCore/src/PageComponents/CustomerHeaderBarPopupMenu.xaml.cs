@@ -145,6 +145,7 @@ namespace RalvaRio.Core.PageComponents
             TextCustomerMenuItem.GestureRecognizers.Clear();
             ViewCustomerQuestionsMenuItem.GestureRecognizers.Clear();
             ViewWorksheetsMenuItem.GestureRecognizers.Clear();
+            CreditAppDispositionMenuItem.GestureRecognizers.Clear();
             ManualTaskMenuItem.GestureRecognizers.Clear();
             VideosMenuItem.GestureRecognizers.Clear();
             eBrochureMenuItem.GestureRecognizers.Clear();
