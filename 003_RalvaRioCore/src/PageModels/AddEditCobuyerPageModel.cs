@@ -146,6 +146,10 @@ namespace RalvaRio.Core.PageModels
 
             this.States = new SmartCollection<string>();
             this.RelationshipTypes = new SmartCollection<RelationshipType>();
+            this.UpTypes = new SmartCollection<UpType>();
+            this.Positions = new SmartCollection<Position>();
+            this.UpSources = new SmartCollection<Source>();
+            this.SubSources = new SmartCollection<SubSource>();
         }
 
         public bool EnableLicenseScanOverride
@@ -894,6 +898,7 @@ namespace RalvaRio.Core.PageModels
             // before initData is read so an existing relationship's type can be matched by Id.
             this.States.Reset(this.stateList.StatesList.OrderBy(state => state));
             await this.GetRelationshipTypes();
+            await this.GetOpportunityLists();
 
             if (initData is Opportunity opportunity)
             {
@@ -1025,6 +1030,29 @@ namespace RalvaRio.Core.PageModels
             if (results.Results != null)
             {
                 this.RelationshipTypes.Reset(results.Results.ToList());
+            }
+        }
+
+        private async Task GetOpportunityLists()
+        {
+            // The up types, the positions (as on the details page, without those of code None) and
+            // the sources of the opportunity's pickers; a list whose Results are null stays empty.
+            var upTypes = await this.upTypeEndpoint.GetAsync(false);
+            if (upTypes.Results != null)
+            {
+                this.UpTypes.Reset(upTypes.Results.ToList());
+            }
+
+            var positions = await this.positionEndpoint.GetAsync(false);
+            if (positions.Results != null)
+            {
+                this.Positions.Reset(positions.Results.Where(x => x.PositionCode != PositionCodes.None).ToList());
+            }
+
+            var sources = await this.sourceEndpoint.GetAsync(false);
+            if (sources.Results != null)
+            {
+                this.UpSources.Reset(sources.Results.ToList());
             }
         }
 
