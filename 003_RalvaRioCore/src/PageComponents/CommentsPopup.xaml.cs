@@ -19,5 +19,10 @@ namespace RalvaRio.Core.PageComponents
         {
             InitializeComponent();
         }
+
+        async void CloseClicked(object sender, System.EventArgs e)
+        {
+            await Close();
+        }
     }
 }
