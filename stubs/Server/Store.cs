@@ -66,7 +66,10 @@ namespace RalvaRio.Server
             }
         }
 
-        /// <summary>Replaces the record of the same id, or adds it when its id is new or unset.</summary>
+        /// <summary>
+        /// Replaces the record of the same id, keeping the stored fields that the app's copy does
+        /// not carry (its model lacks them: a deal's DateIn); adds it when its id is new or unset.
+        /// </summary>
         public JsonObject Save(string collection, JsonObject record)
         {
             lock (Gate)
@@ -77,6 +80,13 @@ namespace RalvaRio.Server
                 if (index < 0)
                 {
                     return Add(collection, record);
+                }
+                foreach (KeyValuePair<string, JsonNode> stored in records[index].AsObject().ToList())
+                {
+                    if (!Has(record, stored.Key))
+                    {
+                        record[stored.Key] = stored.Value?.DeepClone();
+                    }
                 }
                 records[index] = record;
                 return record;
@@ -209,13 +219,14 @@ namespace RalvaRio.Server
             return start == null && end == null ? (DateTime.Today, DateTime.Today) : (start, end);
         }
 
-        /// <summary>Keeps the records whose date field lies in [start, end] (whole days when only dates are given).</summary>
+        /// <summary>
+        /// Keeps the records whose date field lies in the days from start to end, whole days as
+        /// the app's date pickers mean them (Today sends start = end = now).
+        /// </summary>
         public static IEnumerable<JsonObject> Between(IEnumerable<JsonObject> records, string dateField, DateTime? start, DateTime? end)
         {
-            if (end != null && end.Value.TimeOfDay == TimeSpan.Zero)
-            {
-                end = end.Value.AddDays(1).AddTicks(-1);
-            }
+            start = start?.Date;
+            end = end?.Date.AddDays(1).AddTicks(-1);
             return records.Where(record =>
             {
                 DateTime? date = Date(record, dateField);
