@@ -37,7 +37,7 @@ namespace RalvaRio.Server
                         ["Category"] = completed == null ? "Scheduled" : "Completed",
                         ["Name"] = Store.Text(activity, "Name"),
                         ["TaskTypeID"] = Store.Number(activity, "Type"),
-                        ["DueDate"] = Store.Stamp(Store.Date(activity, "DueDate")),
+                        ["DueDate"] = Store.Stamp(Store.Date(activity, "DueDate") ?? DateTime.MinValue),
                         ["DueDateFormatted"] = Formatted(Store.Date(activity, "DueDate")),
                         ["CompletedDate"] = Store.Stamp(completed ?? DateTime.MinValue),
                         ["CompletedDateFormatted"] = Formatted(completed),
