@@ -130,12 +130,20 @@ namespace RalvaRio.Server
                 return Program.Json(Store.Copy(store.Add("personphotos", photo)));
             });
 
-            // Co-buyers: a relationship of a customer's deal to another customer, saved or deleted as the app sends it.
+            // Co-buyers: a relationship of a customer's deal to another customer, saved or deleted as the app sends it;
+            // a related customer without an id is a new person, stored as a new customer first.
             api.MapPut("CustomerRelationships", async (HttpContext context) =>
             {
                 JsonObject relationship = await Program.Body(context.Request);
-                long related = Store.IdOf(Store.Field(relationship, "Customer") as JsonObject ?? new JsonObject());
-                if (relationship == null || Store.Number(relationship, "PersonId") == 0 || related == 0) return Results.BadRequest();
+                if (relationship == null || Store.Number(relationship, "PersonId") == 0 || !(Store.Field(relationship, "Customer") is JsonObject person)) return Results.BadRequest();
+                if (Store.IdOf(person) == 0)
+                {
+                    JsonObject created = Store.Copy(person);
+                    created["CompanyId"] = context.Session().CompanyId;
+                    created["LastUpdated"] = Store.Stamp(DateTime.Now);
+                    person = store.Add("customers", created);
+                }
+                long related = Store.IdOf(person);
                 JsonObject saved = new JsonObject
                 {
                     ["CompanyId"] = context.Session().CompanyId,
