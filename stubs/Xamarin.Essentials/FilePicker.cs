@@ -1,5 +1,5 @@
-// Stand-in for Xamarin.Essentials.FilePicker: the device's file picker. This device's picker gives
-// no file (as when the user cancels it).
+// Stand-in for Xamarin.Essentials.FilePicker: the device's file picker, which shows the files of the
+// device's gallery as a dialog, and gives the chosen one (none when cancelled).
 using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
@@ -8,7 +8,9 @@ namespace Xamarin.Essentials
     {
         public static Task<FileResult> PickAsync(PickOptions options = null)
         {
-            return Task.FromResult<FileResult>(null);
+            var picked = new TaskCompletionSource<FileResult>();
+            Android.Content.OtherApps.ChooseFromGallery(Android.App.Application.Context, path => picked.TrySetResult(path == null ? null : new FileResult(path)));
+            return picked.Task;
         }
     }
 
