@@ -148,5 +148,23 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("ExtendedEntry: \"***-**-6789\"", personal);
             Assert.Contains("Picker EducationPicker: Some College", personal);
         }
+
+        [Fact]
+        public void ADocumentAndAPhotoAreAddedFromTheCameraAndTheDocumentIsViewedAndDeleted()
+        {
+            var screens = OnAlexBecker("tap NavButton", "wait", "tap InsuranceOtherMenuItem", "wait", "tap OtherTabButton", "wait",
+                "tap AddDocumentButton", "wait", "answer Camera Scan", "wait",
+                "tap View in IMG_", "wait", "tap CloseButton", "wait",
+                "tap PhotoOnePickerButton", "wait", "answer Take Photo", "wait", "answer OK", "wait", "tap PhotoOneButton", "wait", "tap CloseButton", "wait",
+                "tap Delete in IMG_", "wait", "answer OK", "wait");
+
+            Assert.Contains("Buttons: [File] [Gallery] [Camera Scan] [Cancel]", screens[7]);
+            Assert.Contains("Button DeleteDocumentButton: Delete", screens[9]);
+            Assert.Contains("Popup Page WebViewPopupPage: Insurance/Other - Image Viewer", screens[11]);
+            Assert.Contains("Buttons: [Take Photo] [Pick Photo] [Cancel]", screens[15]);
+            Assert.Contains("Popup Page WebViewPopupPage: Insurance/Other - Photo Viewer", screens[21]);
+            Assert.Contains("Alert: Delete Document", screens[25]);
+            Assert.DoesNotContain("IMG_", LastScreen(screens));
+        }
     }
 }
