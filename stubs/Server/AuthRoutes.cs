@@ -51,8 +51,9 @@ namespace RalvaRio.Server
         }
 
         /// <summary>
-        /// Lets through what needs no session (signing in, the heartbeat, password recovery) and
-        /// requests with an open session's cookie, which it hands on in the request's items.
+        /// Lets through what needs no session (signing in, the heartbeat, password recovery, single sign-on,
+        /// a file opened by its token outside the app) and requests with an open session's cookie, which it
+        /// hands on in the request's items.
         /// </summary>
         public bool Admit(HttpContext context)
         {
@@ -69,7 +70,9 @@ namespace RalvaRio.Server
             }
             return (resource.Equals("Auth", StringComparison.OrdinalIgnoreCase) && HttpMethods.IsPost(context.Request.Method))
                 || resource.Equals("Heartbeat", StringComparison.OrdinalIgnoreCase)
-                || resource.StartsWith("SecuritySettings/PasswordRecovery", StringComparison.OrdinalIgnoreCase);
+                || resource.StartsWith("SecuritySettings/PasswordRecovery", StringComparison.OrdinalIgnoreCase)
+                || resource.StartsWith("auth/sso/", StringComparison.OrdinalIgnoreCase)
+                || resource.StartsWith("Files/GetFileByToken/", StringComparison.OrdinalIgnoreCase);
         }
     }
 
@@ -97,14 +100,19 @@ namespace RalvaRio.Server
                     : Store.Flag(login, "IsLocked") ? UserLocked
                     : Store.Flag(login, "PasswordExpired") ? PasswordExpired
                     : Authorized;
-                if (status != Authorized)
+                // A refused user is the app's User with no one signed in (no roles, products or departments); an expired
+                // password signs in, flagged, so that the app asks for a new one.
+                if (status != Authorized && status != PasswordExpired)
                 {
                     return Program.Json(new JsonObject
                     {
                         ["AuthStatus"] = status,
                         ["IsAuthorized"] = false,
-                        ["PasswordExpired"] = status == PasswordExpired,
+                        ["PasswordExpired"] = false,
                         ["NotAuthorizedMessage"] = status == UserNotFound ? "The user name or password is not correct." : "The account cannot sign in.",
+                        ["ImpersonatedCompany"] = new JsonObject { ["Products"] = new JsonArray() },
+                        ["OriginalUser"] = new JsonObject { ["id"] = 0, ["Roles"] = new JsonArray() },
+                        ["ImpersonatedUser"] = new JsonObject { ["id"] = 0, ["Roles"] = new JsonArray(), ["Departments"] = new JsonArray() },
                     });
                 }
 
@@ -263,7 +271,7 @@ namespace RalvaRio.Server
 
             return new JsonObject
             {
-                ["AuthStatus"] = Authorized,
+                ["AuthStatus"] = Store.Flag(session.Login, "PasswordExpired") ? PasswordExpired : Authorized,
                 ["IsAuthorized"] = true,
                 ["NotAuthorizedMessage"] = null,
                 ["OriginalCompanyId"] = Store.Number(original, "CompanyId"),

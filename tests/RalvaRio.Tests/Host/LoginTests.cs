@@ -64,26 +64,23 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void LoginReachesHomeAndLogoutFromTheMenuReturnsToLogin()
         {
-            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", "answer OK", "menu", "tap LOGOUT", "wait").Split("> ");
+            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "answer CANCEL", "answer OK", "menu", "tap LOGOUT", "wait").Split("> ");
 
             Assert.Contains("Page HomePage", screens[4]);
             Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[4]);
-            Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d"), screens[4]);
-            Assert.Contains("ListView OrganizerListView" + Environment.NewLine + "    - ", screens[4]);
+            Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - ", screens[4]);
             Assert.Contains("Label: LOGOUT (tappable)", screens[6]);
             Assert.Contains("Page LoginPage", screens[8]);
             Assert.DoesNotContain("Page HomePage", screens[8]);
         }
 
-        // An expired password answers AuthStatus PasswordExpired with IsAuthorized false: CheckUserAuthStatus
-        // has no case for it and LoginPageModel alerts as for a wrong password (HomePageModel.CheckPasswordExpired is never called).
-        // The handled exceptions of the refused login (ClientService.LoginAsync, the framework settings' 401) alert too.
+        // (An expired password signs in, and Home asks for a new one: SignInTests.) A refused login's other
+        // handled exceptions (the push registration without a token) may alert too.
         [Theory]
         [InlineData("sortiz", "wrong")]
-        [InlineData("lchen", "Expired#3")]
         public void WrongOrExpiredPasswordShowsAuthorizationFailedAndStaysOnLogin(string userName, string password)
         {
-            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "wait",
+            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "answer CANCEL",
                 "answer OK", "answer OK", "answer OK").Split("> ");
 
             Assert.Contains(screens.Skip(4), screen => screen.Contains("Alert: Authorization Failed"));
@@ -98,7 +95,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AfterTheServerForgetsTheSessionA401LogsInAgain()
         {
-            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "wait", "answer OK", ServerRestarts,
+            var screens = RunDeviceAgainstServer("type UserNameEntry sortiz", "type PasswordEntry Showroom#2", "tap LoginButton", "answer CANCEL", "answer OK", ServerRestarts,
                 "menu", "tap RECENTLY ACTIONED", "wait", "answer OK", "menu", "tap PROSPECTS", "wait", "menu", "tap RECENTLY ACTIONED", "wait").Split("> ");
 
             Assert.Contains("EmployeePicker: ()", screens[9]);
@@ -117,7 +114,7 @@ namespace RalvaRio.Tests.Host
         {
             var deviceStorage = Directory.CreateTempSubdirectory();
             RunDeviceAgainstServer(deviceStorage, "type UserNameEntry sortiz", "type PasswordEntry Showroom#2", rememberMe ? "toggle RememberPasswordSwitch" : "screen",
-                "tap LoginButton", "wait", "answer OK", "menu", logOut ? "tap LOGOUT" : "screen", "wait");
+                "tap LoginButton", "answer CANCEL", "answer OK", "menu", logOut ? "tap LOGOUT" : "screen", "wait");
             var screens = RunDeviceAgainstServer(deviceStorage, "wait").Split("> ");
 
             deviceStorage.Delete(true);

@@ -1,0 +1,166 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // Sending e-mail, the e-mail inbox, texting, the desk-log statistics, the manager dashboard and the reports,
+    // through the device's stand-in against one server's stand-in.
+    public class MessagingTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public MessagingTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // Logged in as the manager; the alert that the start may show (a device without its FCM token cannot register
+        // for notifications) is answered, and that answer's screen left out, so [4] is the home page and [5] the first command's.
+        string[] AsManager(params string[] commands)
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Append("answer OK").Concat(commands).ToArray()).ToList();
+            screens.RemoveAt(ServerFixture.Manager.Length + 1);
+            return screens.ToArray();
+        }
+
+        [Fact]
+        public void ReportsListByCategoryTakeAndGiveAFavouriteAndOpenAReportWithItsToolbar()
+        {
+            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite", "wait", "tap Favorite", "wait", "tap Lead Response Time", "wait",
+                "tap Export", "wait", "back", "tap Print", "wait");
+
+            var list = screens[7];
+            Assert.Contains("Page ReportsPage", list);
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary", list);
+            Assert.Contains("Label: Internet Leads" + Environment.NewLine + "  Button: Lead Response Time", list);
+            // The favourite taken from the Favorites group, then the first report given back as one.
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Label: Sales", screens[9]);
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary", screens[11]);
+            var report = screens[13];
+            Assert.Contains("Page WebViewPage: Reports", report);
+            Assert.Contains("Button: Export", report);
+            Assert.Contains("Button: Print", report);
+            Assert.Contains("ExtendedWebView WebView: HtmlWebViewSource", report);
+            // The report's page as the web view gives it, handed over by a token and opened in the browser.
+            var files = $"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/Files/GetFileByToken/";
+            Assert.Matches(System.Text.RegularExpressions.Regex.Escape(files) + "[0-9a-f]{32}/File.xls", screens[15]);
+            var print = System.Text.RegularExpressions.Regex.Match(screens[18], System.Text.RegularExpressions.Regex.Escape(files) + "[0-9a-f]{32}/File.html");
+            Assert.True(print.Success, screens[18]);
+            using var browser = new System.Net.Http.HttpClient();
+            Assert.Contains("window.print()", browser.GetStringAsync(print.Value.Substring("Other app Browser: ".Length)).Result);
+        }
+
+        [Fact]
+        public void InboxLeadsUnmatchedAndSentListTheirMessagesAndAMessageMarkedProcessedLeavesTheInbox()
+        {
+            var screens = AsManager("menu", "tap EMAIL", "wait", "tap LeadsButton", "tap UnmatchedButton", "tap SentButton", "tap InboxButton",
+                "tap Trade-in value", "wait", "tap ProcessButton", "wait");
+
+            Assert.Contains("Page EmailPage", screens[7]);
+            Assert.Contains("- Trade-in value maria.lopez@example.com" + Environment.NewLine + "    - Re: Your price quote for the Trailmark", screens[7]);
+            Assert.DoesNotContain("Delivery paperwork", screens[7]);
+            Assert.Contains("- New internet lead: 2025 Crossover LX", screens[8]);
+            Assert.Contains("- Question about service hours", screens[9]);
+            Assert.Contains("- Your price quote for the Trailmark", screens[10]);
+            var message = screens[13];
+            Assert.Contains("Page EmailBodyViewPage", message);
+            Assert.Contains("Label: Trade-in value", message);
+            Assert.Contains("WebView BodyWebView", message);
+            Assert.Contains("Button ProcessButton: Mark processed", message);
+            Assert.Contains("Page EmailPage", screens[15]);
+            Assert.DoesNotContain("Trade-in value", screens[15]);
+            Assert.Contains("- Re: Your price quote for the Trailmark", screens[15]);
+        }
+
+        [Fact]
+        public void ManagerDashboardShowsTheDaysFiguresItsDetailPagesListTheirRowsARowOpensTheCustomerAndRefreshReloads()
+        {
+            var weekAgo = DateTime.Today.AddDays(-6).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            var screens = AsManager("menu", "tap MANAGER DASHBOARD", "wait", "tap AllUpsButton", "back", "tap SoldDetailsButton", "back",
+                "tap SalesUndone", "tap Alex Becker", "wait", "back", "back", "pick FromPicker " + weekAgo, "tap RefreshButton", "wait");
+
+            Assert.Contains("Page DesklogStatisticsNYPage", screens[7]);
+            Assert.Contains("Label: Showroom ups" + Environment.NewLine + "  Label: 3", screens[7]);
+            Assert.Contains("LabelWithTitle SalesUndone: Sales 4", screens[7]);
+            Assert.Contains("Page DesklogStatisticsNYUpsPage", screens[8]);
+            Assert.Contains("- Becker, Alex Morgan, Dana", screens[8]);
+            Assert.Contains("- Ames, Jordan Ortiz, Sam", screens[8]);
+            Assert.Contains("Page DesklogStatsNySoldPage", screens[10]);
+            Assert.Contains("- Becker, Chris Morgan, Dana", screens[10]);
+            Assert.Contains("Page UndoneTaskPage", screens[12]);
+            Assert.Contains("- Maria Lopez Phone Call", screens[12]);
+            Assert.Contains("Page CustomerDetailsPage", screens[14]);
+            Assert.Contains("LabelExt: Becker", screens[14]);
+            Assert.Contains("Page DesklogStatisticsNYPage", screens[16]);
+            Assert.Contains("Label: Showroom ups" + Environment.NewLine + "  Label: 4", screens[19]);
+        }
+
+        [Fact]
+        public void AnEmailFromATemplateWithItsBodyEditedIsSentOnceItHasASubjectAndListedAsSent()
+        {
+            var screens = AsManager("menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
+                "tap EmailButton", "wait", "pick TemplatesPicker Test drive follow-up", "wait", "tap EditBodyButton", "wait",
+                "type RichTextEditor <p>Hi Alex, see you on Thursday.</p>", "tap SaveButton", "wait",
+                "type SubjectEntry", "tap SendButton", "answer OK", "type SubjectEntry Thursday test drive", "tap SendButton", "wait",
+                "menu", "tap EMAIL", "wait", "tap SentButton");
+
+            Assert.Contains("Page SendEmailPage", screens[14]);
+            Assert.Contains("Entry ToEntry: \"alex.becker@example.com\"", screens[14]);
+            Assert.Contains("choices: Price quote | Service reminder | Test drive follow-up", screens[14]);
+            Assert.Contains("Entry SubjectEntry: \"Thank you for your test drive\"", screens[16]);
+            // The template's merge codes filled in for the customer, his deal's vehicle and the user.
+            Assert.Contains("Page EmailEditorPage", screens[18]);
+            Assert.Contains("Editor RichTextEditor: \"<p>Hi Alex,</p><p>Thank you for driving the 2024 Aurex Trailmark with us.", screens[18]);
+            Assert.Contains("Page SendEmailPage", screens[21]);
+            Assert.Contains("Alert: Missing or Invalid Information", screens[23]);
+            Assert.Contains("-Subject (missing)", screens[23]);
+            Assert.DoesNotContain("-Body", screens[23]);
+            Assert.Contains("Page CustomerDetailsPage", screens[27]);
+            Assert.Contains("- Thursday test drive Dana Morgan", screens[31]);
+        }
+
+        [Fact]
+        public void TextingFromTheMenuAndFromTheCustomersHeaderOpensTheTextingAppWithAToken()
+        {
+            var screens = AsManager("menu", "tap TEXTING", "wait", "back", "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
+                "tap Alex Becker", "wait", "tap NavButton", "tap TextCustomerMenuItem", "answer (555) 201-3344 (Cellular)", "wait");
+
+            Assert.Contains("Page TextingPage", screens[7]);
+            Assert.Matches("WebView TextingWebView: \\S+/\\?token=[0-9a-f]{32}", screens[7]);
+            Assert.Contains("Alert: Select Number to Text", screens[18]);
+            Assert.Contains("Page TextingPage", screens[20]);
+            Assert.Matches("WebView TextingWebView: \\S+/\\?token=[0-9a-f]{32}", screens[20]);
+        }
+
+        [Fact]
+        public void DeskLogCountsTodayAndYesterdayACountOpensItsEntriesAndARowOrAnAppointmentOpensTheCustomer()
+        {
+            var screens = AsManager("menu", "tap DESKLOG STATISTICS", "wait", "tap YesterdayButton", "wait", "tap TodayButton", "wait",
+                "tap Sold", "wait", "tap Jordan Ames", "wait", "back", "back", "tap All", "wait", "tap Morgan, Dana", "wait",
+                "back", "back", "pick DepartmentsPicker Service", "wait", "pick DepartmentsPicker Sales", "wait", "tap Sold", "wait", "tap Comments in Chris Becker");
+
+            var today = screens[7];
+            Assert.Contains("Page DeskLogStatsPage", today);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 2", today);
+            Assert.Contains("Button: Showroom Ups" + Environment.NewLine + "  Label: 3", today);
+            Assert.Contains("Button: Showroom Ups" + Environment.NewLine + "  Label: 0", screens[9]);
+            Assert.Contains("Button: Internet Ups" + Environment.NewLine + "  Label: 1", screens[9]);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 2", screens[11]);
+            Assert.Contains("Page DeskLogEntryPage", screens[13]);
+            Assert.Contains("- Jordan Ames Sam Ortiz 2024 Aurex Trailmark " + DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), screens[13]);
+            Assert.Contains("- Chris Becker Dana Morgan", screens[13]);
+            Assert.Contains("Page CustomerDetailsPage", screens[15]);
+            Assert.Contains("LabelExt: Ames", screens[15]);
+            Assert.Contains("Page AppointmentsPage", screens[19]);
+            Assert.Contains("- Morgan, Dana", screens[19]);
+            Assert.Contains("- Ortiz, Sam", screens[19]);
+            Assert.Contains("Page CustomerDetailsPage", screens[21]);
+            Assert.Contains("LabelExt: Becker", screens[21]);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 0", screens[25]);
+            Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 2", screens[27]);
+            Assert.Contains("Popup Page CommentsPopup", screens[30]);
+            Assert.Contains("Label CommentsLabel: Signing the paperwork", screens[30]);
+        }
+    }
+}
