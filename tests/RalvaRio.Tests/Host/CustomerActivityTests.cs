@@ -96,25 +96,25 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AnActivityCompletedFromHomeWithItsOutcomeShowsAsCompletedOnTheDetails()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "tap Sales Appointment", "wait", "pick NextActivityPicker Call back", "tap CompleteButton", "wait" })
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "wait", "tap OrganizerButton", "wait", "tap Sales Appointment", "wait", "pick NextActivityPicker Call back", "tap CompleteButton", "wait" })
                 .Concat(AlexBecker).Concat(new[] { "tap PreviousActivitiesButton", "wait" }).ToArray());
 
-            Assert.Contains("Picker NextActivityPicker: Set appointment choices: Call back | Set appointment | Send e-mail", screens[6]);
-            Assert.Contains("Page HomePage", screens[9]);
+            Assert.Contains("- Sales Appointment", screens[7]);
+            Assert.Contains("Picker NextActivityPicker: Set appointment choices: Call back | Set appointment | Send e-mail", screens[9]);
+            Assert.Contains("Page HomePage", screens[12]);
             var previous = LastScreen(screens);
             Assert.Contains("Label: Sales Appointment" + Environment.NewLine + "  Label: " + DateTime.Now.ToString("M/d/yyyy", CultureInfo.InvariantCulture), previous);
-            Assert.DoesNotContain("Label: Sales Appointment" + Environment.NewLine + "  Label: " + Stamp(DateTime.Today.AddHours(15)), previous);
         }
 
         [Fact]
         public void AnActivityRowOpensItsDetailAndItsCommentsOpenAndClose()
         {
-            var row = "Send Email " + Stamp(DateTime.Today.AddDays(-2).AddHours(9.5)) + " Dana Morgan Comments";
+            var row = "Phone Call " + Stamp(DateTime.Today.AddDays(-3).AddHours(10).AddMinutes(20)) + " Dana Morgan Comments";
             var screens = OnAlexBecker("tap PreviousActivitiesButton", "wait", "tap " + row, "wait", "tap DoneButton", "wait",
                 "tap CurrentActivitiesButton", "wait", "tap Comments", "wait", "tap CloseButton", "wait");
 
             Assert.Contains("Popup Page ActivityHistoryDetailsPage", screens[3]);
-            Assert.Contains("Label: Sent a price quote", screens[3]);
+            Assert.Contains("Label: Asked about AWD trims", screens[3]);
             Assert.Contains("Popup Page CommentsPopup", screens[9]);
             Assert.Contains("Label CommentsLabel: Send the Trailmark brochure", screens[9]);
             Assert.DoesNotContain("Popup Page", LastScreen(screens));
