@@ -166,5 +166,17 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Alert: Delete Document", screens[25]);
             Assert.DoesNotContain("IMG_", LastScreen(screens));
         }
+
+        [Fact]
+        public void ACoBuyerRowIsEditedAndThenDeletedThroughItsOptions()
+        {
+            var screens = OnAlexBecker("tap EditCobuyerButton", "wait", "type FirstNameEntry Christopher", "tap SaveButton", "wait",
+                "tap CobuyerOptionsButton", "wait", "answer Delete", "wait", "answer OK", "wait");
+
+            Assert.Contains("Entry FirstNameEntry: \"Chris\"", screens[1]);
+            Assert.Contains("StackLayout: Spouse Christopher Becker View Edit Swap Delete Options", screens[4]);
+            Assert.Contains("Alert: Delete Relationship", screens[8]);
+            Assert.DoesNotContain("Christopher", LastScreen(screens));
+        }
     }
 }
