@@ -1,10 +1,10 @@
 // Stands for the CRM server's paths of a customer's actions: the profile questions and answers,
 // insurance and personal details, documents and photos, the look-up lists and states, the zip
-// codes, co-buyer relationships, click-to-call, the customer's owned vehicles and the workflow
-// outcomes and activities, from the data files of the same names (customerprofilequestions.json,
+// codes, co-buyer relationships, click-to-call and the workflow outcomes and activities (a
+// customer's owned vehicles, customervehicles.json, are answered by TradeRoutes), from the data files of the same names (customerprofilequestions.json,
 // customerprofileanswers.json, customerinsurance.json, customerdetails.json, customerdocuments.json,
 // personphotos.json, lists.json, states.json, zipcodes.json, customerrelationships.json,
-// clicktocallphonenumbers.json, customervehicles.json, workflowactivities.json, workflowoutcomes.json).
+// clicktocallphonenumbers.json, workflowactivities.json, workflowoutcomes.json).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -212,12 +212,6 @@ namespace RalvaRio.Server
                     ["dail2"] = customerPhoneNumber,
                 });
             });
-
-            // The vehicles that a customer owns.
-            api.MapGet("CustomerVehicles", (HttpContext context, long customerId) =>
-                Program.Json(new JsonArray(store.All("customervehicles").Where(context.Session().Sees)
-                    .Where(vehicle => Store.Number(vehicle, "VehicleOwnerId") == customerId)
-                    .Select(vehicle => (JsonNode)Store.Copy(vehicle)).ToArray())));
 
             // A workflow's activities, and the outcomes (next steps) of one workflow activity.
             api.MapGet("WorkflowActivities/{workflowId:long}", (HttpContext context, long workflowId) =>

@@ -56,8 +56,13 @@ namespace RalvaRio.Server
             SignInRoutes.Map(app, api, store);
             VehicleRoutes.Map(api, store);
             VehicleRoutes.MapPages(app, store);
+            DealRoutes.Map(api, store);
+            DealRoutes.MapPages(app, store);
             CustomerAreaRoutes.Map(api, store);
             MessagingRoutes.Map(api, store);
+            MediaRoutes.Map(api, store);
+            MediaRoutes.MapStorage(app, store);
+            TradeRoutes.Map(api, store);
             CustomerActivityRoutes.Map(api, store);
 
             app.Run();

@@ -1,0 +1,151 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace RalvaRio.Tests.Host
+{
+    // Trade-ins and appraisals through the device, against one server for the class: the trade evaluation and its damage, the appraisal log and an appraisal's valuation.
+    public class TradeTests : IClassFixture<ServerFixture>
+    {
+        readonly ServerFixture fixture;
+
+        public TradeTests(ServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        static string[] As(string[] login, params string[] commands)
+        {
+            return login.Concat(commands).ToArray();
+        }
+
+        static readonly string[] AppraisalLog = { "menu", "tap APPRAISAL LOG", "wait" };
+
+        [Fact]
+        public void ATradeEnteredByYearMakeModelAndTrimIsSavedAndShowsOnTheCustomer()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
+                "tap Alex Becker", "wait", "tap Add Trade", "wait", "tap ContinueButton", "answer OK",
+                "pick YearPicker 2020", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Citylane", "wait", "wait", "pick TrimPicker Touring", "wait",
+                "type MileageEntry 52000", "tap Owned", "tap ContinueButton", "wait"));
+
+            Assert.Contains("Page TradeEvaluationPage", screens[14]);
+            Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  Please enter a Year for the TradeIn", screens[15]);
+            Assert.Contains("Picker TrimPicker: Touring choices: Touring", screens[24]);
+            var details = screens[29];
+            Assert.Contains("Page CustomerDetailsPage", details);
+            Assert.Contains("ListView TradeInsList" + Environment.NewLine + "    - 2020 Aurex Citylane 52000 miles", details);
+        }
+
+        [Fact]
+        public void ATradesDamageIsDeletedAndEditedOnItsAnglesAndItsConditionIsChosenOnTheSummary()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
+                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "tap Edit", "wait", "tap ContinueButton", "wait", "tap NextAngleButton", "tap NextAngleButton",
+                "tap Delete", "wait", "tap Edit", "tap PaintButton", "type NotesEditor Paint scuff on the rear bumper", "tap SaveButton", "wait",
+                "tap ContinueButton", "wait", "tap BackButton", "wait", "tap ContinueButton", "wait", "wait", "pick ConditionPicker BlackBook Wholesale Average", "tap ContinueButton", "wait"));
+
+            Assert.Contains("Label AngleLabel: TOP", screens[18]);
+            Assert.Contains("Label AngleLabel: DRIVERSIDE" + Environment.NewLine + "  Button PreviousAngleButton: Previous" + Environment.NewLine + "  Button NextAngleButton: Next"
+                + Environment.NewLine + "  TouchableImage backgroundImage: File: SedanDriverSide.png" + Environment.NewLine + "  IconButton DamageIcon", screens[20]);
+            Assert.DoesNotContain("Dent on the driver's door", screens[22]);
+            Assert.Contains("Popup Page TradeInDamageInfoPage", screens[23]);
+            Assert.Contains("ImageButton ScratchButton: File: u61386_selected.png", screens[23]);
+            Assert.Contains("Label: 4" + Environment.NewLine + "  Label: Paint scuff on the rear bumper", screens[31]);
+            Assert.Contains("Picker ConditionPicker: BlackBook Wholesale Average", screens[35]);
+            Assert.Contains("Label TradeInValueLabel: ", screens[35]);
+            Assert.Contains("- 2019 Norvik Ridgeback 2NRVR5B11KA000444 41200 miles", screens[37]);
+        }
+
+        [Fact]
+        public void TheTradesCustomerVehiclesListTheVehiclesThatTheCustomerOwns()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
+                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "wait", "tap SelectOwnedVehicleButton", "wait"));
+
+            Assert.Contains("Button SelectOwnedVehicleButton: Customer vehicles", screens[15]);
+            Assert.Contains("Popup Page CustomerVehiclesPopup", screens[17]);
+            Assert.Contains("ListView OwnedVehiclesListView" + Environment.NewLine + "    - 2018 Aurex Trailmark 1AUXT3E48JA000777 View", screens[17]);
+        }
+
+        [Fact]
+        public void AWholesaleBuyEnteredByVinFromTheLogNeedsItsVinAndMileageAndOpensOnItsValuation()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "tap AddTradeInButton", "wait", "tap ContinueButton", "answer OK", "type VinEntry 2NRVR5B11KA000444", "answer Create a new Appraisal using this vehicle.",
+                "wait", "wait", "type MileageEntry 40500", "tap ContinueButton", "wait", "wait", "wait" }).ToArray()));
+
+            Assert.Contains("Page TradeEvaluationPage", screens[9]);
+            Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  The following fields are required to appraise the vehicle.", screens[10]);
+            Assert.Contains("- VIN Number" + Environment.NewLine + "- Mileage", screens[10]);
+            Assert.Contains("for Maria Lopez" + Environment.NewLine + "  Buttons: [Pull Vehicle...] [Create a new Appraisal using this vehicle.]", screens[12]);
+            Assert.Contains("Picker YearPicker: 2019", screens[15]);
+            Assert.Contains("Picker ModelPicker: Ridgeback", screens[15]);
+            Assert.Contains("Picker TrimPicker: Base", screens[15]);
+            var valuation = screens[20];
+            Assert.Contains("Page AppraisalVehicleValuationPage", valuation);
+            Assert.Contains("Picker BookPicker: BlackBook choices: BlackBook | Kelly Blue Book", valuation);
+            Assert.Contains("Label: BlackBook Retail Clean", valuation);
+        }
+
+        [Fact]
+        public void TheAppraisalLogListsTheDaysTradeInsOfTheShowroomFiltersThemByStatusAndSearchAndReloadsForTheDaysChosen()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "pick StatusPicker W/S Buy", "pick StatusPicker All Vehicles", "type AppraisalSearchBar Sport", "tap AppraisalSearchBar",
+                "type AppraisalSearchBar Lopez", "pick DatePicker Last 30 Days", "wait" }).ToArray()));
+
+            Assert.Contains("Picker DatePicker: Today", screens[7]);
+            Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[7]);
+            Assert.DoesNotContain("Lopez", screens[7]);
+            Assert.DoesNotContain("Becker, Chris", screens[8]);
+            Assert.Contains("- 2017 Norvik Ridgeback Sport 2NRVR5S14HA000888 Becker, Chris", screens[11]);
+            Assert.DoesNotContain("Citylane", screens[11]);
+            Assert.Contains("- 2019 Norvik Ridgeback Base 2NRVR5B11KA000444 Lopez, Maria Appraised $21,500", screens[14]);
+            Assert.DoesNotContain("Becker, Chris", screens[14]);
+        }
+
+        [Fact]
+        public void AKellyBlueBookOptionAddedAndAnotherRemovedChangeTheBooksValuesAsTheServerAnswers()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "tap 2NRVR5S14HA000888", "wait", "wait", "pick BookPicker Kelly Blue Book", "tap EquipmentButton", "wait",
+                "tap Add in Power Sunroof", "wait", "tap Remove in Leather Seats", "wait" }).ToArray()));
+
+            decimal Good(string screen) => decimal.Parse(screen.Split("Label: KBB Trade-In Good" + Environment.NewLine + "  Label: ")[1].Split(Environment.NewLine)[0], System.Globalization.CultureInfo.InvariantCulture);
+            var equipment = screens[13];
+            Assert.Contains("Page EquipmentPage", equipment);
+            Assert.Contains("- Power Sunroof False Add Remove", equipment);
+            Assert.Contains("- Leather Seats True Add Remove", equipment);
+            Assert.Contains("- Power Sunroof True Add Remove", screens[15]);
+            Assert.Equal(Good(equipment) + 450, Good(screens[15]));
+            Assert.Contains("- Leather Seats False Add Remove", screens[17]);
+            Assert.Equal(Good(equipment) - 50, Good(screens[17]));
+        }
+
+        [Fact]
+        public void AnAppraisalShowsItsBooksHistoryAuctionAndMarketAndItsNewValueIsSubmitted()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "tap 2NRVR5S14HA000888", "wait", "pick BookPicker Kelly Blue Book", "tap AddOptionsButton", "wait", "back",
+                "type ActualCashValueEntry 9800", "tap SubmitButton", "wait", "back", "tap 2NRVR5S14HA000888", "wait" }).ToArray()));
+
+            var valuation = screens[9];
+            Assert.Contains("Page AppraisalVehicleValuationPage", valuation);
+            Assert.Contains("Picker BookPicker: BlackBook choices: BlackBook | Kelly Blue Book", valuation);
+            Assert.Contains("Label BookNameLabel: BlackBook" + Environment.NewLine + "  Picker TrimPicker: Sport", valuation);
+            Assert.Contains("Label: BlackBook Retail Clean", valuation);
+            Assert.Contains("Label OwnersLabel: Owners: 1", valuation);
+            Assert.Contains("Label ManheimAverageLabel: Auction average: ", valuation);
+            Assert.Contains("Label MarketTrimLabel: ALL", valuation);
+            Assert.Contains("Label: Sport" + Environment.NewLine + "  Label: 41200 miles", valuation);
+            Assert.Contains("Label: KBB Trade-In Good", screens[10]);
+            var options = screens[12];
+            Assert.Contains("Page AppraisalVehicleValuationsPage", options);
+            Assert.Contains("Label BookNameLabel: BlackBook", options);
+            Assert.Contains("Label BookNameLabel: Kelly Blue Book", options);
+            Assert.Contains("Entry ActualCashValueEntry: \"9800.0\"", screens[16]);
+            Assert.Contains("Entry ActualCashValueEntry: \"9800.0\"", screens[19]);
+        }
+    }
+}
