@@ -1,9 +1,10 @@
 // Stands for the CRM server's paths of a customer's actions: the profile questions and answers,
 // insurance and personal details, documents and photos, the look-up lists and states, the zip
 // codes, co-buyer relationships, click-to-call and the workflow outcomes and activities, from the
-// data files of the same names (customerprofilequestions.json, customerprofileanswers.json, customerinsurance.json, customerdetails.json, customerdocuments.json,
-// personphotos.json, lists.json, states.json, zipcodes.json, customerrelationships.json,
-// clicktocallphonenumbers.json, workflowactivities.json, workflowoutcomes.json).
+// data files of the same names (customerprofilequestions.json, customerprofileanswers.json,
+// customerinsurance.json, customerdetails.json, customerdocuments.json, personphotos.json,
+// lists.json, states.json, zipcodes.json, customerrelationships.json, clicktocallphonenumbers.json,
+// workflowactivities.json, workflowoutcomes.json).
 using System;
 using System.Collections.Generic;
 using System.Linq;

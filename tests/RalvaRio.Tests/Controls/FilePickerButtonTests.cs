@@ -45,6 +45,7 @@ namespace RalvaRio.Tests.Controls
             readonly string path;
             public Gallery(string path) => this.path = path;
             public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => throw new NotSupportedException();
+            public Task<MediaFile> TakeVideoAsync(StoreVideoOptions options) => throw new NotSupportedException();
             public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Task.FromResult(new MediaFile(path));
         }
 
