@@ -63,6 +63,7 @@ namespace RalvaRio.Server
             MediaRoutes.Map(api, store);
             MediaRoutes.MapStorage(app, store);
             TradeRoutes.Map(api, store);
+            CustomerActivityRoutes.Map(api, store);
 
             app.Run();
         }
