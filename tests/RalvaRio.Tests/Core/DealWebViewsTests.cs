@@ -20,6 +20,7 @@ namespace RalvaRio.Tests.Core
         public DealWebViewsTests()
         {
             FormsTestPlatform.Init();
+            ServiceFake.Handlers.Clear();
             ServiceFake.Register<IClientService>();
             ServiceFake.Register<INavigationService>();
             ServiceFake.Register<IPermissionService>();

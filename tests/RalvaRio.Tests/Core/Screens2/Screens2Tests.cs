@@ -275,9 +275,19 @@ namespace RalvaRio.Tests.Core.Screens2
         {
             var alerts = new List<string>();
             var popped = new List<object>();
-            ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] == "RelationshipTypes" ? ServiceFake.Create<IEndpointService<RelationshipType>>()
-                : (string)args[0] == "CustomerRelationships" ? ServiceFake.Create<IEndpointService<CustomerRelationship>>() : null;
-            ServiceFake.Handlers["GetAsync"] = args => new DefaultResponse<RelationshipType> { Results = new[] { new RelationshipType { Id = 2, Name = "Spouse" } } };
+            ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] switch
+            {
+                "RelationshipTypes" => ServiceFake.Create<IEndpointService<RelationshipType>>(),
+                "CustomerRelationships" => ServiceFake.Create<IEndpointService<CustomerRelationship>>(),
+                "UpTypes" => ServiceFake.Create<IEndpointService<UpType>>(),
+                "Positions" => ServiceFake.Create<IEndpointService<Position>>(),
+                "Sources" => ServiceFake.Create<IEndpointService<Source>>(),
+                _ => null,
+            };
+            // The relationship types, then the opportunity's up types, positions and sources.
+            var gets = new Queue<object>(new object[] { new DefaultResponse<RelationshipType> { Results = new[] { new RelationshipType { Id = 2, Name = "Spouse" } } },
+                new DefaultResponse<UpType>(), new DefaultResponse<Position>(), new DefaultResponse<Source>() });
+            ServiceFake.Handlers["GetAsync"] = args => gets.Count > 0 ? gets.Dequeue() : null;
             ServiceFake.Handlers["PutAsync"] = args => new DefaultResponse<CustomerRelationship> { Result = (CustomerRelationship)args[0] };
             ServiceFake.Handlers["PopPage"] = args => { popped.Add(args[0]); return null; };
             MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, alert) => { alerts.Add(alert.Message); alert.SetResult(true); });

@@ -20,6 +20,7 @@ namespace RalvaRio.Tests.Core.Vehicles
         public VehicleViewsTests()
         {
             FormsTestPlatform.Init();
+            ServiceFake.Handlers.Clear();
             ServiceFake.RegisterUnlessResolvable<IClientService>();
             ServiceFake.RegisterUnlessResolvable<INavigationService>();
             ServiceFake.RegisterUnlessResolvable<IPermissionService>();
