@@ -102,7 +102,7 @@ namespace RalvaRio.Tests.Host
                 "pick EmployeePicker Sam Ortiz", "wait", "tap Chris Becker", "wait"));
 
             Assert.Contains("EmployeePicker: Dana Morgan", screens[8]);
-            Assert.Contains("- Alex Becker Send Email", screens[10]);
+            Assert.Contains("- Alex Becker Sign Document", screens[10]);
             Assert.Contains("- Maria Lopez Phone Call", screens[10]);
             Assert.Contains("- Chris Becker Phone Call", screens[12]);
             Assert.DoesNotContain("Maria Lopez", screens[12]);
