@@ -28,7 +28,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AWrongPasswordAndALockedUserAreRefusedOnTheLoginPage()
         {
-            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
+            var screens = fixture.Run(Login("sortiz", "Wrong#9", false).Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
 
             Assert.Contains("Alert: Authorization Failed", screens[4]);
             Assert.Contains("Page LoginPage", screens[6]);
