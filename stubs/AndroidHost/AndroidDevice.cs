@@ -99,6 +99,9 @@ namespace AndroidHost
             string said;
             try
             {
+                // A finger answers a dialog once it shows: with none yet, the device first lets the app's work finish.
+                if (command == "answer" && looper.Invoke(() => Screen.Read().Alert) == null)
+                    Settle(WaitQuiet, WaitLimit);
                 said = command switch
                 {
                     "screen" => null,
