@@ -24,11 +24,12 @@ namespace RalvaRio.Tests.Host
         // Closes the alert that a login may leave (the push registration's, while the device has no token).
         static readonly string[] Alerts = { "answer OK" };
 
-        // The server refuses a wrong password and a locked user; the app reads its answer through and alerts.
+        // The server refuses a wrong password and a locked user; the app reads its answer through and alerts. The fresh
+        // device offers biometrics before its first login, whatever the password.
         [Fact]
         public void AWrongPasswordAndALockedUserAreRefusedOnTheLoginPage()
         {
-            var screens = fixture.Run(Login("sortiz", "Wrong#9", false).Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
+            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
 
             Assert.Contains("Alert: Authorization Failed", screens[4]);
             Assert.Contains("Page LoginPage", screens[6]);
