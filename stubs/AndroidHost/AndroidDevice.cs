@@ -209,6 +209,8 @@ namespace AndroidHost
                         return $"'{rest}' is disabled.";
                     target.Tap();
                     return null;
+                case "touch":
+                    return Touch(Find(screen, name)?.Element, name, value);
                 case "pick":
                     return Pick(Find(screen, name)?.Element, name, value);
                 case "scroll":
@@ -317,6 +319,23 @@ namespace AndroidHost
                 default:
                     return $"No Picker, DatePicker, TimePicker or Slider named '{name}' on this screen.";
             }
+        }
+
+        // A finger touches a view at a point (X Y in the view's own units, from its top left corner): Android hands
+        // the view's renderer the touch as it goes down and comes up, in pixels, and the renderer handles it.
+        string Touch(Element element, string name, string point)
+        {
+            var coordinates = point.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (coordinates.Length != 2 || !double.TryParse(coordinates[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var x)
+                || !double.TryParse(coordinates[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var y))
+                return "A touch is a view and a point: touch NAME X Y.";
+            if (element is not VisualElement view || Xamarin.Forms.Platform.Android.Platform.GetRenderer(view) is not { } renderer)
+                return $"No view named '{name}' with a renderer on this screen.";
+            var (pixelX, pixelY) = (Xamarin.Forms.Platform.Android.ContextExtensions.ToPixels(activity, x), Xamarin.Forms.Platform.Android.ContextExtensions.ToPixels(activity, y));
+            var time = System.Environment.TickCount64;
+            renderer.View.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(time, time, Android.Views.MotionEventActions.Down, pixelX, pixelY, 0));
+            renderer.View.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(time, time + 100, Android.Views.MotionEventActions.Up, pixelX, pixelY, 0));
+            return null;
         }
 
         static string Chosen(VisualElement view, Action choose)
