@@ -218,7 +218,9 @@ namespace RalvaRio.Platform.Droid
             {
                 if (navigation.CanGoBack())
                 {
-                    navigation.PopPage();
+                    // Forms hands the back press to the page on top, whose page model leaves it
+                    // (BackButtonClicked: a page model may hand data back or ask first).
+                    base.OnBackPressed();
                 }
                 else
                 {
