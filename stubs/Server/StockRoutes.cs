@@ -1,5 +1,6 @@
 // Stands for the CRM server's stock paths: the dealer's inventory and its vehicles from
-// vehicles.json, found by id, VIN or stock number, and the years, makes and models they give.
+// vehicles.json, found by id, VIN or stock number (a VIN not in stock decoded: TradeRoutes.DecodeVin), and the
+// years, makes and models they give.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -27,6 +28,9 @@ namespace RalvaRio.Server
                 bool asked = new[] { "vin", "stockNumber" }.Any(name => !string.IsNullOrEmpty(context.Request.Query[name])) || (!string.IsNullOrEmpty(vehicleId) && vehicleId != "0");
                 JsonObject vehicle = !asked ? null : Store.Matching(store.All("vehicles").Where(context.Session().Sees), context.Request.Query, "vehicleId", "companyId", "childCompanyId")
                     .FirstOrDefault(record => string.IsNullOrEmpty(vehicleId) || vehicleId == "0" || Store.IdOf(record).ToString() == vehicleId);
+                // A VIN that no vehicle of the stock holds (a trade-in, a customer's vehicle) is decoded.
+                if (vehicle == null && !string.IsNullOrEmpty(context.Request.Query["vin"]))
+                    vehicle = TradeRoutes.DecodeVin(store, context.Session(), context.Request.Query["vin"]);
                 return Program.Json(vehicle == null ? null : Store.Copy(vehicle));
             });
             api.MapGet("Vehicles/{id:long}", (long id) => Program.Json(store.Find("vehicles", id) is JsonObject vehicle ? Store.Copy(vehicle) : null));

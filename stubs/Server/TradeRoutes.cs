@@ -352,7 +352,54 @@ namespace RalvaRio.Server
         public static JsonObject ByVin(Store store, Session session, string vin)
         {
             return store.All("tradeins").Where(session.Sees).Where(trade => SameVin(trade, vin)).OrderByDescending(Store.IdOf).FirstOrDefault()
-                ?? store.All("vehicles").FirstOrDefault(vehicle => SameVin(vehicle, vin));
+                ?? store.All("vehicles").FirstOrDefault(vehicle => SameVin(vehicle, vin))
+                ?? DecodeVin(store, session, vin);
+        }
+
+        // The model years of a VIN's 10th character, from 1980 on; the letters repeat each 30 years.
+        const string YearCodes = "ABCDEFGHJKLMNPRSTVWXY123456789";
+
+        /// <summary>
+        /// A VIN decoded from the VINs that the dealer's records hold (its vehicles, trade-ins and
+        /// customers' vehicles): those of the same maker (the first 3 characters) give the make,
+        /// of the same line (the first 5) the model, of the same line and body (the first 7) the
+        /// trim, of the model year nearest; the 10th character gives the year, the latest not past
+        /// next year. The trims of that year, make and model come with it, as the app's Vehicle.
+        /// None when the VIN's line is not known.
+        /// </summary>
+        public static JsonObject DecodeVin(Store store, Session session, string vin)
+        {
+            vin = vin?.Trim().ToUpperInvariant();
+            int code = vin?.Length == 17 ? YearCodes.IndexOf(vin[9]) : -1;
+            if (code < 0) return null;
+            int year = 1980 + code;
+            while (year + 30 <= DateTime.Today.Year + 1) year += 30;
+
+            List<JsonObject> known = store.All("vehicles").Concat(store.All("tradeins")).Concat(store.All("customervehicles")).Where(session.Sees)
+                .Where(record => Store.Text(record, "Vin")?.Length == 17 && !string.IsNullOrEmpty(Store.Text(record, "Model"))).ToList();
+            IEnumerable<JsonObject> Sharing(int length) => known.Where(record => string.Compare(Store.Text(record, "Vin"), 0, vin, 0, length, StringComparison.OrdinalIgnoreCase) == 0)
+                .OrderBy(record => Math.Abs(Store.Number(record, "Year") - year));
+            JsonObject line = Sharing(5).FirstOrDefault();
+            if (line == null) return null;
+            JsonObject body = Sharing(7).FirstOrDefault();
+            string make = Store.Text(line, "Make"), model = Store.Text(line, "Model");
+            JsonObject catalogued = store.All("vehicles").FirstOrDefault(vehicle => Store.Text(vehicle, "Make") == make && Store.Text(vehicle, "Model") == model);
+
+            return new JsonObject
+            {
+                ["Vin"] = vin,
+                ["Year"] = year,
+                ["MakeId"] = catalogued == null ? null : Store.Number(catalogued, "MakeId"),
+                ["Make"] = make,
+                ["ModelId"] = catalogued == null ? null : Store.Number(catalogued, "ModelId"),
+                ["Model"] = model,
+                ["Trim"] = body == null ? null : Store.Text(body, "Trim"),
+                ["NewUsed"] = "Used",
+                ["InStock"] = false,
+                ["VehicleTrims"] = new JsonArray(store.All("vehicletrims")
+                    .Where(trim => Store.Number(trim, "Year") == year && Store.Text(trim, "Make") == make && Store.Text(trim, "Model") == model)
+                    .OrderBy(trim => Store.Text(trim, "Trim")).Select(trim => (JsonNode)Store.Copy(trim)).ToArray()),
+            };
         }
 
         // Book values: the model's newest list price (MSRP) loses 12% a year of age; a book's
