@@ -147,5 +147,62 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Entry ActualCashValueEntry: \"9800.0\"", screens[16]);
             Assert.Contains("Entry ActualCashValueEntry: \"9800.0\"", screens[19]);
         }
+
+        [Fact]
+        public void ADamageMarkedByATouchOnTheTradesCanvasIsSavedWithItsPhoto()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
+                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "tap Edit", "wait", "tap ContinueButton", "wait", "touch backgroundImage 120 80", "wait",
+                "tap DentButton", "type NotesEditor Dent on the front fender", "tap AddMediaButton", "answer Take Photo", "wait", "tap SaveButton", "wait"));
+
+            var popup = screens[19];
+            Assert.Contains("Popup Page TradeInDamageInfoPage", popup);
+            Assert.Contains("FilePickerButton AddMediaButton: Add photo" + Environment.NewLine + "  Button CancelButton: Cancel" + Environment.NewLine + "  Button SaveButton: Save (disabled)", popup);
+            Assert.Contains("Alert: Upload From" + Environment.NewLine + "  Buttons: [Take Photo] [Pick Photo] [Cancel]", screens[23]);
+            Assert.Contains("Image DamageImage: Xamarin.Forms.StreamImageSource" + Environment.NewLine + "  Button RemoveMediaButton: Remove photo", screens[24]);
+            var saved = screens[27];
+            Assert.DoesNotContain("Popup Page", saved);
+            Assert.Contains("TouchableImage backgroundImage: File: SedanTop.png" + Environment.NewLine + "  IconButton DamageIcon: md-add-circle", saved);
+            Assert.Contains("Label: 3" + Environment.NewLine + "  Label: Dent on the front fender", saved);
+        }
+
+        [Fact]
+        public void TheKellyBlueBookWithAnOptionAddedIsHandedBackToTheValuationOnAndroidsBack()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
+                "tap 2NRVR5S14HA000888", "wait", "wait", "pick BookPicker Kelly Blue Book", "tap EquipmentButton", "wait",
+                "tap Add in Power Sunroof", "wait", "back", "wait" }).ToArray()));
+
+            decimal Good(string screen) => decimal.Parse(screen.Split("Label: KBB Trade-In Good" + Environment.NewLine + "  Label: ")[1].Split(Environment.NewLine)[0], System.Globalization.CultureInfo.InvariantCulture);
+            var before = screens[11];
+            Assert.Contains("Page AppraisalVehicleValuationPage", before);
+            Assert.Contains("Label BookNameLabel: Kelly Blue Book", before);
+            var back = screens[17];
+            Assert.Contains("Page AppraisalVehicleValuationPage", back);
+            Assert.Contains("Label BookNameLabel: Kelly Blue Book", back);
+            Assert.Equal(Good(before) + 450, Good(back));
+        }
+
+        [Fact]
+        public void AVinThatNoStockVehicleHoldsIsDecodedFromTheVinsOfTheDealersRecords()
+        {
+            using var handler = new System.Net.Http.HttpClientHandler { CookieContainer = new System.Net.CookieContainer() };
+            using var server = new System.Net.Http.HttpClient(handler) { BaseAddress = new Uri($"http://127.0.0.1:{fixture.Port}/alnovia/api/") };
+            server.PostAsync("Auth", new System.Net.Http.StringContent("{\"UserName\":\"dmorgan\",\"Password\":\"Riverside#1\"}", System.Text.Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
+            System.Text.Json.Nodes.JsonNode Vehicle(string vin) => server.GetAsync("Vehicles?vin=" + vin).Result is { IsSuccessStatusCode: true } answer
+                ? System.Text.Json.Nodes.JsonNode.Parse(answer.Content.ReadAsStringAsync().Result) : null;
+
+            // A customer's vehicle: the line and body of other Trailmarks, the year of its 10th character (J).
+            var owned = Vehicle("1AUXT3E48JA000777");
+            Assert.Equal("2018 Aurex Trailmark EX", $"{owned["Year"]} {owned["Make"]} {owned["Model"]} {owned["Trim"]}");
+            Assert.Equal(101, (int)owned["ModelId"]);
+            // A VIN that no record holds: a Citylane Touring of 2020 (L), with the trims of that year.
+            var unseen = Vehicle("1AUXC1T27LA004321");
+            Assert.Equal("2020 Aurex Citylane Touring", $"{unseen["Year"]} {unseen["Make"]} {unseen["Model"]} {unseen["Trim"]}");
+            Assert.Equal("Touring", (string)unseen["VehicleTrims"][0]["Trim"]);
+            // An unknown maker's line, or a VIN too short, is not decoded: none is found.
+            Assert.Null(Vehicle("9ZZZZ1234KA000001"));
+            Assert.Null(Vehicle("1AUXT3E48J"));
+        }
     }
 }
