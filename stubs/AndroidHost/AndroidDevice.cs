@@ -245,7 +245,7 @@ namespace AndroidHost
                     Call("OnResume");
                     return null;
                 case "toggle":
-                    switch (Find(screen, rest)?.Element)
+                    switch ((FindInRow(screen, rest) ?? FindInItem(screen, rest) ?? Find(screen, rest))?.Element)
                     {
                         case Switch toggleSwitch:
                             ((IElementController)toggleSwitch).SetValueFromRenderer(Switch.IsToggledProperty, !toggleSwitch.IsToggled);
@@ -371,6 +371,26 @@ namespace AndroidHost
             var (inner, row) = (target.Substring(0, at).Trim(), target.Substring(at + 4).Trim());
             return screen.Controls.FirstOrDefault(control => control.RowText != null && control.RowText.Contains(row, StringComparison.OrdinalIgnoreCase)
                 && (string.Equals(control.Name, inner, StringComparison.OrdinalIgnoreCase) || string.Equals(control.Text, inner, StringComparison.OrdinalIgnoreCase)));
+        }
+
+        // A view inside an item of a bindable layout: "NAME in ROW", where ROW is part of a text shown in the item.
+        static Control FindInItem(Screen screen, string target)
+        {
+            var at = target.LastIndexOf(" in ", StringComparison.OrdinalIgnoreCase);
+            if (at < 0)
+                return null;
+            var (inner, row) = (target.Substring(0, at).Trim(), target.Substring(at + 4).Trim());
+            return screen.Controls.FirstOrDefault(control => string.Equals(control.Name, inner, StringComparison.OrdinalIgnoreCase) && ItemOf(control.Element) is Element item
+                && screen.Controls.Any(shown => shown.Text != null && shown.Text.Contains(row, StringComparison.OrdinalIgnoreCase) && ItemOf(shown.Element) == item));
+        }
+
+        // The item view that a bindable layout made from its template, which holds the element.
+        static Element ItemOf(Element element)
+        {
+            for (; element?.Parent != null; element = element.Parent)
+                if (element.Parent is Layout layout && BindableLayout.GetItemsSource(layout) != null)
+                    return element;
+            return null;
         }
 
         // A control by its name (x:Name), else by the text it shows.
