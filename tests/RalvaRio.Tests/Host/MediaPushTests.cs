@@ -92,5 +92,23 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("VID_walkaround.mp4", screens[40]);
             Assert.Contains("Label: " + recorded, screens[40]);
         }
+
+        // Two recordings, each selected in its row, are joined: each clip is first converted, and the camera's blank
+        // clips have no tracks for the transcoder; the retry that adds the silent audio reaches mp4parser (012), whose
+        // Java SDK does nothing here: the app's alert, and no joined video.
+        [Fact]
+        public void JoiningTwoRecordingsEndsAtMp4Parser()
+        {
+            var screens = fixture.Run(ServerFixture.Manager
+                .Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
+                    "tap NavButton", "wait", "tap VideosMenuItem", "wait" })
+                .Concat(new[] { "tap RecordButton", "wait", "answer OK", "toggle SelectSwitch in VID_2", "tap RecordButton", "wait", "answer OK",
+                    "toggle SelectSwitch in VID_2", "tap JoinButton", "wait" }).ToArray());
+
+            Assert.Equal(2, screens[24].Split('\n').Count(line => line == "  Switch SelectSwitch: on"));
+            Assert.Contains("Button JoinButton: Join\n", screens[24]);
+            Assert.Contains("Unable to join the videos.", screens[26]);
+            Assert.DoesNotContain("_joined", screens[26]);
+        }
     }
 }
