@@ -69,6 +69,21 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[8]);
         }
 
+        // The BraneRen sign-on (biometrics declined): the tenant's sign-in page returns its token, which opens kbrandt's
+        // Home; LOGOUT signs out of the tenant and returns to login.
+        [Fact]
+        public void BraneRenSignOnOpensHomeAndLogoutReturnsToLogin()
+        {
+            var screens = fixture.Run("tap BraneRenSsoButton", "answer CANCEL", "wait", "menu", "tap LOGOUT", "wait");
+
+            Assert.Contains("Alert: Biometrics Available", screens[1]);
+            Assert.Contains("Page SSOLoginPage", screens[2]);
+            Assert.Contains("CompanyLabel: braneren", screens[2]);
+            Assert.Contains("SalesPersonLabel: Kai Brandt", screens[3]);
+            Assert.Contains("Page LoginPage", screens[6]);
+            Assert.DoesNotContain("Alert:", screens[6]);
+        }
+
         // Forgot password: the challenge question (a wrong answer once), the PIN sent, a new password that logs in.
         [Fact]
         public void ForgotPasswordRecoversWithTheQuestionAndPinAndLogsIn()
