@@ -184,6 +184,18 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void ATradesVinThatTheStockDoesNotHoldFillsItsYearMakeModelAndTrimFromItsDecoding()
+        {
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
+                "tap Alex Becker", "wait", "tap Add Trade", "wait", "type VinEntry 1AUXC1T27LA004321", "wait"));
+
+            var filled = screens[16];
+            Assert.Contains("Entry VinEntry: \"1AUXC1T27LA004321\"", filled);
+            Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
+                + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
+        }
+
+        [Fact]
         public void AVinThatNoStockVehicleHoldsIsDecodedFromTheVinsOfTheDealersRecords()
         {
             using var handler = new System.Net.Http.HttpClientHandler { CookieContainer = new System.Net.CookieContainer() };
@@ -192,14 +204,11 @@ namespace RalvaRio.Tests.Host
             System.Text.Json.Nodes.JsonNode Vehicle(string vin) => server.GetAsync("Vehicles?vin=" + vin).Result is { IsSuccessStatusCode: true } answer
                 ? System.Text.Json.Nodes.JsonNode.Parse(answer.Content.ReadAsStringAsync().Result) : null;
 
-            // A customer's vehicle: the line and body of other Trailmarks, the year of its 10th character (J).
+            // A customer's vehicle, of a year that the catalogue has no trims of: its line, its body's trim of the nearest year (its own), the year of its 10th character (J).
             var owned = Vehicle("1AUXT3E48JA000777");
             Assert.Equal("2018 Aurex Trailmark EX", $"{owned["Year"]} {owned["Make"]} {owned["Model"]} {owned["Trim"]}");
             Assert.Equal(101, (int)owned["ModelId"]);
-            // A VIN that no record holds: a Citylane Touring of 2020 (L), with the trims of that year.
-            var unseen = Vehicle("1AUXC1T27LA004321");
-            Assert.Equal("2020 Aurex Citylane Touring", $"{unseen["Year"]} {unseen["Make"]} {unseen["Model"]} {unseen["Trim"]}");
-            Assert.Equal("Touring", (string)unseen["VehicleTrims"][0]["Trim"]);
+            Assert.Empty(owned["VehicleTrims"].AsArray());
             // An unknown maker's line, or a VIN too short, is not decoded: none is found.
             Assert.Null(Vehicle("9ZZZZ1234KA000001"));
             Assert.Null(Vehicle("1AUXT3E48J"));
