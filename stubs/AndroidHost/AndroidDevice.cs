@@ -213,6 +213,8 @@ namespace AndroidHost
                     return Pick(Find(screen, name)?.Element, name, value);
                 case "scroll":
                     return Scroll(screen, rest);
+                case "drag":
+                    return Drag(screen, rest);
                 case "position":
                     // A fix of the device's GPS: LATITUDE LONGITUDE.
                     var coordinates = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -356,6 +358,45 @@ namespace AndroidHost
                 default:
                     return name.Length == 0 ? "No list on this screen." : $"No list named '{name}' on this screen.";
             }
+        }
+
+        // A finger long-presses a list's row, drags it over the rows between to another place and lifts: the ItemTouchHelper
+        // attached to the list's RecyclerView selects the row for a drag, asks its callback to move it over each row that
+        // it passes (the row's adapter position follows its item as the app moves it), and clears the row at the end.
+        // drag LIST FROM TO, the rows counted from 1.
+        static string Drag(Screen screen, string rest)
+        {
+            var words = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length != 3 || !int.TryParse(words[1], out var from) || !int.TryParse(words[2], out var to))
+                return "A drag is LIST FROM TO: the list's name and two row numbers counted from 1.";
+            if (Find(screen, words[0])?.Element is not ItemsView list)
+                return $"No CollectionView named '{words[0]}' on this screen.";
+            var recyclerView = (Xamarin.Forms.Platform.Android.Platform.GetRenderer(list) as Xamarin.Forms.Platform.Android.CollectionViewRenderer)?.View as AndroidX.RecyclerView.Widget.RecyclerView;
+            var callback = recyclerView?.ItemTouchHelper?.TouchCallback;
+            List<object> Items() => list.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            var items = Items();
+            if (from < 1 || from > items.Count || to < 1 || to > items.Count)
+                return $"The list '{words[0]}' has rows 1 to {items.Count}.";
+            var dragged = items[from - 1];
+            var holder = new RowHolder { AdapterPosition = from - 1 };
+            if (callback == null || callback.GetMovementFlags(recyclerView, holder) >> 16 == 0)
+                return $"The list '{words[0]}' does not take drags.";
+            callback.OnSelectedChanged(holder, AndroidX.RecyclerView.Widget.ItemTouchHelper.ActionStateDrag);
+            var step = Math.Sign(to - from);
+            for (var over = from - 1 + step; step != 0 && over != to - 1 + step; over += step)
+            {
+                if (callback.OnMove(recyclerView, holder, new RowHolder { AdapterPosition = over }))
+                    holder.AdapterPosition = Items().IndexOf(dragged);
+            }
+            callback.OnSelectedChanged(null, AndroidX.RecyclerView.Widget.ItemTouchHelper.ActionStateIdle);
+            callback.ClearView(recyclerView, holder);
+            return null;
+        }
+
+        // A row of a RecyclerView as its adapter binds it.
+        sealed class RowHolder : AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder
+        {
+            public RowHolder() : base(null) { }
         }
 
         // A message's data keys as typed: KEY=VALUE KEY=VALUE..., a value running to the next KEY=.

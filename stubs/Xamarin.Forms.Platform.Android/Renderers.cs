@@ -271,10 +271,10 @@ namespace Xamarin.Forms.Platform.Android
 
 	public class CollectionViewRenderer : VisualElementRenderer<ItemsView>
 	{
-		public CollectionViewRenderer(Context context) : base(context) { }
+		public CollectionViewRenderer(Context context) : base(context) { View = new global::AndroidX.RecyclerView.Widget.RecyclerView(context); }
 
-		// The native list that shows the items.
-		public AView View { get; } = null;
+		// The native list that shows the items (Forms' renderer is itself the RecyclerView).
+		public AView View { get; }
 
 		protected virtual void UpdateItemSpacing() { }
 	}

@@ -177,6 +177,9 @@ namespace AndroidX.RecyclerView.Widget
 	{
 		public RecyclerView(Context context) : base(context) { }
 
+		// The ItemTouchHelper attached to the list: it takes the finger's touches on the list's rows.
+		public ItemTouchHelper ItemTouchHelper { get; internal set; }
+
 		public abstract class ViewHolder : Java.Lang.Object
 		{
 			protected ViewHolder(View itemView) { ItemView = itemView; }
@@ -202,7 +205,11 @@ namespace AndroidX.RecyclerView.Widget
 		public Callback TouchCallback { get; }
 		public RecyclerView RecyclerView { get; private set; }
 
-		public void AttachToRecyclerView(RecyclerView recyclerView) { RecyclerView = recyclerView; }
+		public void AttachToRecyclerView(RecyclerView recyclerView)
+		{
+			RecyclerView = recyclerView;
+			recyclerView.ItemTouchHelper = this;
+		}
 
 		public abstract class Callback : Java.Lang.Object
 		{
