@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace RalvaRio.Tests.Host
@@ -223,6 +224,37 @@ namespace RalvaRio.Tests.Host
 
             Assert.Contains("    - #1 IMG_", screens.Single(screen => screen.StartsWith("answer Take Photo")));
             Assert.Matches(@"- #1 IMG_\d+_\d+\.png Export Edit Delete", Final(screens));
+        }
+
+        [Fact]
+        public void StockPhotosDraggedIntoANewOrderShowItAndAreSavedInIt()
+        {
+            var screens = fixture.Run(Login.Concat(new[]
+            {
+                "menu", "tap INVENTORY", "wait", "tap Trailmark", "wait", "tap AddPhotoButton", "wait",
+                "tap AddImageButton", "wait", "answer Take Photo", "wait", "wait", "tap AddImageButton", "wait", "answer Take Photo", "wait", "wait",
+                "drag VehicleImagesList 2 1", "wait", "back", "wait", "tap AddPhotoButton", "wait",
+            }).ToArray());
+
+            string Row(string screen, int position) => Regex.Match(screen, @"- #" + position + @" (IMG_\d+_\d+\.png)").Groups[1].Value;
+            var before = screens.TakeWhile(screen => !screen.StartsWith("drag ")).Last();
+            var (first, second) = (Row(before, 1), Row(before, 2));
+            Assert.NotEqual(first, second);
+            foreach (var screen in new[] { screens.Single(screen => screen.StartsWith("drag ")), Final(screens) })
+            {
+                Assert.Equal(second, Row(screen, 1));
+                Assert.Equal(first, Row(screen, 2));
+            }
+        }
+
+        [Fact]
+        public void ABrochureForADealWithNoVehicleWantsAYearFirst()
+        {
+            var screens = RunFor("Customer001 Pager", "tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap NextButton", "wait");
+
+            var next = Final(screens);
+            Assert.Contains("Picker YearPicker: (Year)", next);
+            Assert.Contains("Please select a Year for the vehicle.", next);
         }
 
         [Fact]
