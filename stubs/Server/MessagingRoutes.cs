@@ -2,7 +2,8 @@
 // favourites (reports.json), the e-mail templates and their merge codes (contacttemplates.json),
 // the user's e-mail (emailmessages.json: received, leads, unmatched and sent; sending keeps a
 // message and links its activity), the manager dashboard's figures and rows (desklogentries.json,
-// activities.json), texting tokens and files handed over by token (kept in memory).
+// activities.json), texting tokens (kept in memory) and the texting web app's page that one opens,
+// files handed over by token (kept in memory).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -180,6 +181,32 @@ namespace RalvaRio.Server
                     : name.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? "application/vnd.ms-excel"
                     : name.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? "application/pdf" : "application/octet-stream";
                 return Results.File(Convert.FromBase64String(Store.Text(file, "Data")), type, name);
+            });
+        }
+
+        /// <summary>
+        /// The texting web app's mobile page (/rt/MessengerClient/Home/Mobile?token=, the address that
+        /// the app derives from its environment), in its plainest form: the session that the token
+        /// opens, its user and, when the token names one, the customer and the number to text; an
+        /// unknown or expired token is refused.
+        /// </summary>
+        public static void MapPages(IEndpointRouteBuilder app, Store store)
+        {
+            app.MapGet("/rt/MessengerClient/Home/Mobile", (string token) =>
+            {
+                JsonObject session = store.All("texttokens").FirstOrDefault(entry => Store.Text(entry, "Token") == token);
+                if (session == null || Store.Date(session, "Expires") < DateTime.Now) return Results.Unauthorized();
+                string Encode(string text) => System.Net.WebUtility.HtmlEncode(text ?? "");
+                JsonObject user = store.Find("employees", Store.Number(session, "UserId"));
+                JsonObject customer = store.Find("customers", Store.Number(session, "CustomerId"));
+                var page = new System.Text.StringBuilder("<!DOCTYPE html><html><head><title>Texting</title></head><body>");
+                page.Append($"<h1>Texting</h1><p>{Encode(Store.Text(user, "FirstName"))} {Encode(Store.Text(user, "LastName"))}</p>");
+                if (customer != null)
+                {
+                    page.Append($"<p>{Encode(Store.Text(customer, "FirstName"))} {Encode(Store.Text(customer, "LastName"))} {Encode(Store.Text(session, "CustomerPhoneNumber"))}</p>");
+                }
+                page.Append("</body></html>");
+                return Results.Content(page.ToString(), "text/html");
             });
         }
 

@@ -60,6 +60,7 @@ namespace RalvaRio.Server
             DealRoutes.MapPages(app, store);
             CustomerAreaRoutes.Map(api, store);
             MessagingRoutes.Map(api, store);
+            MessagingRoutes.MapPages(app, store);
             MediaRoutes.Map(api, store);
             MediaRoutes.MapStorage(app, store);
             TradeRoutes.Map(api, store);

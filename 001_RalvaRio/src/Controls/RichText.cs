@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using RalvaRio.Controls.FilePickerButton;
 using RalvaRio.Util.Models;
 using Xamarin.Forms;
 
@@ -10,7 +12,9 @@ namespace RalvaRio.Controls
     /// or in a popup. Its page model talks to it through RichTextMessage.
     /// In its plainest form it edits the document's HTML as text: it hands its id to its view
     /// model (ControlId), shows Html (and ParsedHtml once the view model has parsed it), and
-    /// answers the messages sent to that id with the text that it holds.
+    /// answers the messages sent to that id with the text that it holds. A file picked with its
+    /// attach button is added to the view model's Attachments, which it then tells of
+    /// (AttachmentsChanged).
     /// </summary>
     public class RichText : ContentView, IDisposable
     {
@@ -29,6 +33,8 @@ namespace RalvaRio.Controls
         public static readonly BindableProperty ParsedHtmlProperty = BindableProperty.Create(nameof(ParsedHtml), typeof(string), typeof(RichText), null,
             propertyChanged: (bindable, oldValue, newValue) => ((RichText)bindable).Show((string)newValue));
 
+        public static readonly BindableProperty AttachmentsProperty = BindableProperty.Create(nameof(Attachments), typeof(List<Attachment>), typeof(RichText), null);
+
         public static readonly BindableProperty PlaceholderProperty = BindableProperty.Create(nameof(Placeholder), typeof(string), typeof(RichText), null,
             propertyChanged: (bindable, oldValue, newValue) => ((RichText)bindable).editor.Placeholder = (string)newValue);
 
@@ -40,7 +46,9 @@ namespace RalvaRio.Controls
         public RichText()
         {
             editor = new Editor { StyleId = "RichTextEditor", AutoSize = EditorAutoSizeOption.TextChanges };
-            Content = editor;
+            var attachButton = new FilePickerButton.FilePickerButton { StyleId = "AttachFileButton", Text = "Attach file" };
+            attachButton.PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(attachButton.PickedFile)) Attach(attachButton.PickedFile); };
+            Content = new StackLayout { Children = { editor, attachButton } };
             ControlId = Id;
 
             MessagingCenter.Subscribe<RichTextMessage>(this, nameof(RichTextMessage), Answer);
@@ -65,6 +73,13 @@ namespace RalvaRio.Controls
             set => SetValue(ParsedHtmlProperty, value);
         }
 
+        /// <summary>The view model's list, to which a picked file is added.</summary>
+        public List<Attachment> Attachments
+        {
+            get => (List<Attachment>)GetValue(AttachmentsProperty);
+            set => SetValue(AttachmentsProperty, value);
+        }
+
         public string Placeholder
         {
             get => (string)GetValue(PlaceholderProperty);
@@ -83,6 +98,15 @@ namespace RalvaRio.Controls
         {
             if (html != null)
                 editor.Text = html;
+        }
+
+        private void Attach(PickedFile file)
+        {
+            if (file == null || Attachments == null)
+                return;
+
+            Attachments.Add(new Attachment { FileName = file.FileName, DisplayName = file.FileName, Type = AttachmentType.File, Data = file.Base64Data });
+            MessagingCenter.Send(new RichTextMessage(Id, RichTextMessage.CommandTypes.AttachmentsChanged), nameof(RichTextMessage));
         }
 
         /// <summary>
