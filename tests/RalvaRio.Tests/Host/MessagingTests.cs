@@ -131,6 +131,50 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Alert: Select Number to Text", screens[18]);
             Assert.Contains("Page TextingPage", screens[20]);
             Assert.Matches("WebView TextingWebView: \\S+/\\?token=[0-9a-f]{32}", screens[20]);
+            // The texting web app's page that each token opens, as the web view loads it.
+            using var browser = new System.Net.Http.HttpClient();
+            string Page(string screen) => browser.GetStringAsync(System.Text.RegularExpressions.Regex.Match(screen, "WebView TextingWebView: (\\S+)").Groups[1].Value).Result;
+            Assert.Contains("<p>Dana Morgan</p>", Page(screens[7]));
+            Assert.Contains("<p>Alex Becker ", Page(screens[20]));
+        }
+
+        [Fact]
+        public void InboxSearchListsTheMessagesThatMatchItsWords()
+        {
+            var screens = AsManager("menu", "tap EMAIL", "wait", "tap SearchButton", "type Search Becker", "tap Search", "type Search Lopez", "tap Search");
+
+            Assert.Contains("SearchBar Search: \"Becker\"", screens[10]);
+            Assert.Contains("- Re: Your price quote for the Trailmark alex.becker@example.com", screens[10]);
+            Assert.DoesNotContain("- Trade-in value", screens[10]);
+            Assert.DoesNotContain("Trailmark", screens[12]);
+        }
+
+        [Fact]
+        public void AFilePickedInTheEditorIsListedAsTheEmailsAttachmentAndSentWithIt()
+        {
+            var screens = AsManager("menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
+                "tap EmailButton", "wait", "pick TemplatesPicker Test drive follow-up", "wait", "tap EditBodyButton", "wait",
+                "tap AttachFileButton", "answer Take Photo", "wait", "tap AttachmentsButton", "tap CloseButton", "tap SaveButton", "wait",
+                "tap AttachmentsButton", "tap CloseButton", "tap SendButton", "wait");
+
+            Assert.Contains("Button AttachmentsButton: ATTACHMENTS (0)", screens[18]);
+            Assert.Contains("Alert: Upload From", screens[19]);
+            Assert.Contains("Button AttachmentsButton: ATTACHMENTS (1)", screens[21]);
+            var picture = System.Text.RegularExpressions.Regex.Match(screens[22], "Popup Page AttachmentsPopupPage: \\s+Label: Attachments\\s+Label: (IMG_\\S+)").Groups[1].Value;
+            Assert.NotEmpty(picture);
+            Assert.Contains("Page SendEmailPage", screens[26]);
+            Assert.Contains("Label: " + picture, screens[26]);
+            Assert.Contains("Page CustomerDetailsPage", screens[29]);
+            // The message kept as sent holds the file.
+            using var server = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { CookieContainer = new System.Net.CookieContainer() })
+            {
+                BaseAddress = new Uri($"http://127.0.0.1:{fixture.Port}/alnovia/api/")
+            };
+            server.PostAsync("Auth", new System.Net.Http.StringContent("{\"UserName\":\"dmorgan\",\"Password\":\"Riverside#1\"}", System.Text.Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
+            var sent = System.Text.Json.Nodes.JsonNode.Parse(server.GetStringAsync("EmailMessages?includeRead=true").Result).AsArray()
+                .Single(message => (string)message["MessageType"] == "S" && message["Attachments"] is System.Text.Json.Nodes.JsonArray files && files.Count > 0);
+            Assert.Equal(picture, (string)sent["Attachments"][0]["FileName"]);
+            Assert.Equal("Thank you for your test drive", (string)sent["Subject"]);
         }
 
         [Fact]
