@@ -53,7 +53,7 @@ namespace RalvaRio.Tests.Core.Screens5
             var page = OpenEditor("<p>Hi Alex</p>");
             var pageModel = (EmailEditorPageModel)page.BindingContext;
             var control = page.FindByName<RichText>("RichTextControl");
-            var editor = Assert.IsType<Editor>(control.Content);
+            var editor = ((StackLayout)control.Content).Children.OfType<Editor>().Single();
 
             Assert.Equal(control.Id, pageModel.RichTextViewModel.ControlId);
             Assert.Equal("<p>Hi Alex</p>", editor.Text);
@@ -71,6 +71,23 @@ namespace RalvaRio.Tests.Core.Screens5
             pageModel.SaveCommand.ExecuteAsync(null).Wait();
             var shared = Assert.IsType<EmailEditorPageModel.SharedData>(Assert.Single(popped));
             Assert.Equal("<p>Hi Alex &amp; Sam</p>", shared.SavedArgs.Html);
+        }
+
+        [Fact]
+        public void AFilePickedWithTheEditorsAttachButtonIsAddedToItsViewModelsAttachmentsAndCounted()
+        {
+            var page = OpenEditor("<p>Hi</p>");
+            var viewModel = ((EmailEditorPageModel)page.BindingContext).RichTextViewModel;
+            var raised = new List<string>();
+            viewModel.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
+            var attach = ((StackLayout)page.FindByName<RichText>("RichTextControl").Content).Children.OfType<RalvaRio.Controls.FilePickerButton.FilePickerButton>().Single();
+
+            attach.PickedFile = new RalvaRio.Controls.FilePickerButton.PickedFile { FileName = "IMG_1.png", LocalPath = "/tmp/IMG_1.png", FileSize = 3, Base64Data = "cG5n" };
+
+            var attachment = Assert.Single(viewModel.Attachments);
+            Assert.Equal(("IMG_1.png", "IMG_1.png", AttachmentType.File, "cG5n"), (attachment.FileName, attachment.DisplayName, attachment.Type, attachment.Data));
+            Assert.Contains(nameof(RichTextViewModel.AttachmentsButtonText), raised);
+            Assert.Equal("ATTACHMENTS (1)", viewModel.AttachmentsButtonText);
         }
 
         [Fact]
