@@ -455,7 +455,7 @@ namespace RalvaRio.Core.ViewModels {
 
         /// <summary>
         /// The popup gets the live list, not a copy. Its edits come back through an
-        /// AttachmentsMessage Save targeted at this ControlId.
+        /// AttachmentsMessage Update targeted at this ControlId.
         /// </summary>
         public async void ShowAttachments() {
             var page = new AttachmentsPopupPage();
