@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -147,6 +148,17 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("- Re: Your price quote for the Trailmark alex.becker@example.com", screens[10]);
             Assert.DoesNotContain("- Trade-in value", screens[10]);
             Assert.DoesNotContain("Trailmark", screens[12]);
+        }
+
+        // A completed activity that carries an e-mail (the seed's Send Email, a follow-up task) opens its message.
+        [Fact]
+        public void AnEmailActivityRowOpensItsMessage()
+        {
+            var screens = AsManager("menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait", "wait",
+                "tap PreviousActivitiesButton", "wait", "tap Send Email " + DateTime.Today.AddDays(-2).AddHours(9.5).ToString("M/d/yyyy h:mm tt", CultureInfo.InvariantCulture) + " Dana Morgan Comments");
+
+            Assert.Contains("Page EmailBodyViewPage: Email", screens[16]);
+            Assert.Contains("WebView BodyWebView: HtmlWebViewSource", screens[16]);
         }
 
         [Fact]
