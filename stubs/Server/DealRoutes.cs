@@ -25,7 +25,89 @@ namespace RalvaRio.Server
             MapQuote(api, store);
             MapNegotiation(api, store);
             MapCreditApplications(api, store);
+            MapCreditReport(api, store);
             MapEnvelopes(api, store);
+        }
+
+        static void MapCreditReport(RouteGroupBuilder api, Store store)
+        {
+            // The company's credit partner (CreditIntegrationPartners, creditpartners.json); a company without one is not set up.
+            api.MapGet("CreditReport", (HttpContext context, long opportunityId, long customerId) =>
+                Program.Json(store.All("creditpartners").FirstOrDefault(context.Session().Sees) is JsonObject partner ? Store.Copy(partner) : new JsonObject { ["NotSetup"] = true }));
+
+            // The deal's co-buyers: the relationships kept on the deal, each with the related customer as stored now.
+            api.MapGet("Relationships/CoBuyers/ByOpportunityId/{opportunityId:long}", (HttpContext context, long opportunityId) =>
+                Program.Json(new JsonArray(store.All("customerrelationships").Where(context.Session().Sees)
+                    .Where(relationship => Store.Number(relationship, "Opportunityid") == opportunityId)
+                    .Select(relationship =>
+                    {
+                        JsonObject answer = Store.Copy(relationship);
+                        JsonObject related = Store.Field(relationship, "Customer") as JsonObject;
+                        answer["Customer"] = store.Find("customers", related == null ? 0 : Store.IdOf(related)) is JsonObject current ? Store.Copy(current) : null;
+                        answer["RelationshipName"] = Store.Text(store.Find("relationshiptypes", Store.Number(relationship, "RelationshipTypeId")), "Name");
+                        return (JsonNode)answer;
+                    }).ToArray())));
+
+            // A soft pull (CreditReport): the bureaus chosen are asked for the files of the applicant and co-applicant that
+            // the request type names (creditbureaufiles.json, by SSN); the fields they lack come back as FormErrors, else the
+            // scores and the report (xml, an HTML page); the request is kept.
+            api.MapPut("CreditReport", async (HttpContext context) =>
+            {
+                JsonObject request = await Program.Body(context.Request);
+                if (request == null) return Results.BadRequest();
+                string type = Store.Text(request, "RequestType");
+                var people = new List<(string Role, JsonObject Person)>();
+                if (type != "Co-Applicant") people.Add(("Applicant", Store.Field(request, "Applicant") as JsonObject));
+                if (type != "Applicant") people.Add(("CoApplicant", Store.Field(request, "CoApplicant") as JsonObject));
+                var bureaus = new[] { ("TransUnion", "RequestTransUnion"), ("Experian", "RequestExperian"), ("Equifax", "RequestEquifax") }
+                    .Where(bureau => Store.Flag(request, bureau.Item2)).Select(bureau => bureau.Item1).ToList();
+                JsonObject errors = new JsonObject();
+                if (bureaus.Count == 0) errors["RequestTransUnion"] = "Choose at least one bureau";
+                var files = new List<(string Role, JsonObject Person, JsonObject File)>();
+                foreach (var (role, person) in people)
+                {
+                    if (person == null)
+                    {
+                        errors[role + "FirstName"] = "Required";
+                        continue;
+                    }
+                    DateTime? born = Store.Date(person, "DOB");
+                    if (born == null || born.Value.Date > DateTime.Today.AddYears(-18)) errors[role + "Birthday"] = "Must be 18 or older";
+                    string ssn = new string((Store.Text(person, "SSN") ?? "").Where(char.IsDigit).ToArray());
+                    JsonObject file = store.All("creditbureaufiles").FirstOrDefault(entry => Store.Text(entry, "SSN") == ssn
+                        && string.Equals(Store.Text(entry, "LastName"), Store.Text(person, "LastName"), StringComparison.OrdinalIgnoreCase));
+                    if (file == null) errors[role + "SSN"] = "No file found";
+                    files.Add((role, person, file));
+                }
+                JsonObject report = new JsonObject
+                {
+                    ["OpportunityId"] = Store.Number(request, "OpportunityId"),
+                    ["CustomerId"] = Store.Number(request, "CustomerId"),
+                    ["RequestType"] = type,
+                };
+                if (errors.Count > 0)
+                {
+                    report["FormErrors"] = errors;
+                    return Program.Json(report);
+                }
+                JsonObject scores = new JsonObject();
+                StringBuilder html = new StringBuilder("<html><body><h1>").Append(WebUtility.HtmlEncode(Store.Text(store.All("creditpartners").FirstOrDefault(context.Session().Sees), "PartnerDescriptiveName"))).Append("</h1>");
+                foreach (var (role, person, file) in files)
+                {
+                    html.Append("<h2>").Append(role == "Applicant" ? "Applicant" : "Co-Applicant").Append(": ").Append(WebUtility.HtmlEncode(Store.Text(person, "FirstName") + " " + Store.Text(person, "LastName"))).Append("</h2><ul>");
+                    foreach (string bureau in bureaus)
+                    {
+                        long score = Store.Number(file, bureau);
+                        if (role == "Applicant" || !scores.ContainsKey(bureau)) scores[bureau] = score;
+                        html.Append("<li>").Append(bureau).Append(": ").Append(score).Append("</li>");
+                    }
+                    html.Append("</ul>");
+                }
+                report["CreditScore"] = scores;
+                report["xml"] = html.Append("</body></html>").ToString();
+                report["id"] = Store.IdOf(store.Add("creditreports", Store.Copy(report)));
+                return Program.Json(report);
+            });
         }
 
         static void MapEnvelopes(RouteGroupBuilder api, Store store)
