@@ -74,6 +74,23 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void AJointSoftPullWithTheCoBuyerOpensTheBureausReportOnceTheBirthdatesAreGiven()
+        {
+            var screens = RunAsManager("tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Credit Score", "wait", "wait",
+                "pick InquiryTypePicker Joint", "type ApplicantSSNEntry 123-45-6789", "type CoApplicantSSNEntry 987654321",
+                "toggle AgencyTuSwitch", "tap SubmitButton", "wait",
+                "pick ApplicantDOBPicker 04/02/1985", "pick CoApplicantDOBPicker 09/30/1987", "tap SubmitButton", "wait");
+
+            var form = After(screens, "pick InquiryTypePicker");
+            Assert.Contains("Label PageTitle: Credit Score - Credit Bureau Connection", form);
+            Assert.Contains("ExtendedEntry CoApplicantFirstEntry: \"Chris\"", form);
+            Assert.Contains("Label: Birthdate [Must be 18 or older]", screens[Array.FindIndex(screens, screen => screen.StartsWith("tap SubmitButton")) + 1]);
+            var report = After(screens, "tap SubmitButton");
+            Assert.DoesNotContain("[Must be 18 or older]", report);
+            Assert.Contains($"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/Files/GetFileByToken/", report);
+        }
+
+        [Fact]
         public void TheCreditAppDispositionListsTheLendersDecisionsAndOpensOne()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap Credit App Disposition", "wait", "tap Aurex Financial", "wait");
