@@ -585,6 +585,7 @@ namespace RalvaRio.Server
                 message["RecipientName"] = $"{Store.Text(recipient, "LastName")}, {Store.Text(recipient, "FirstName")}";
                 message["EntryDate"] = Store.Stamp(DateTime.Now);
                 message["Id"] = 0;
+                message["id"] = 0;
                 JsonObject saved = store.Add("quotemessages", message);
                 saved["Id"] = Store.IdOf(saved);
                 negotiation["WaitingOnDM"] = recipientId == Store.Number(negotiation, "DeskingManagerId");

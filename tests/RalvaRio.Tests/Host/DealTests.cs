@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using Xunit;
 
 namespace RalvaRio.Tests.Host
@@ -63,14 +64,35 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void ANegotiationMessageJoinsTheDealsChat()
+        public void ANegotiationMessageJoinsTheDealsChatAndTheSalespersonsAnswerComesBackOnThePoll()
         {
-            var screens = RunAsManager(Quote.Concat(new[] { "tap ChatButton", "wait", "type OutGoingEntry Can we do 5.5% on 72?", "tap SendButton", "wait" }).ToArray());
+            // Sam Ortiz, on his own device, answers once Dana Morgan's message has reached the server; her chat polls every 15 s.
+            var answer = System.Threading.Tasks.Task.Run(async () =>
+            {
+                using var handler = new System.Net.Http.HttpClientHandler { CookieContainer = new CookieContainer() };
+                using var salesperson = new System.Net.Http.HttpClient(handler) { BaseAddress = new Uri($"http://127.0.0.1:{fixture.Port}/alnovia/api/") };
+                static System.Net.Http.StringContent Body(string json) => new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
+                (await salesperson.PostAsync("Auth", Body("{\"UserName\":\"sortiz\",\"Password\":\"Showroom#2\"}"))).EnsureSuccessStatusCode();
+                for (var tries = 0; tries < 240; tries++)
+                {
+                    if ((await salesperson.GetStringAsync("QuoteNegotiationMessages?quoteNegotiationId=1")).Contains("Can we do 5.5% on 72?"))
+                    {
+                        (await salesperson.PostAsync("QuoteNegotiationMessages", Body("{\"id\":0,\"Id\":0,\"QuoteNegotiationId\":1,\"Message\":\"Yes, 5.5% on 72 works.\",\"IsUserEntered\":true}"))).EnsureSuccessStatusCode();
+                        return;
+                    }
+                    await System.Threading.Tasks.Task.Delay(500);
+                }
+            });
+            var screens = RunAsManager(Quote.Concat(new[] { "tap ChatButton", "wait", "type OutGoingEntry Can we do 5.5% on 72?", "tap SendButton", "wait" })
+                .Concat(Enumerable.Repeat("wait", 20)).ToArray());
+            answer.Wait();
 
             Assert.Contains("Customer wants to stay under $650 a month.", After(screens, "tap ChatButton"));
             var chat = After(screens, "tap SendButton");
             Assert.Contains("Popup Page ChatPage", chat);
             Assert.Contains("- Can we do 5.5% on 72?", chat);
+            Assert.DoesNotContain("Yes, 5.5% on 72 works.", chat);
+            Assert.Contains("- Yes, 5.5% on 72 works.", After(screens, "wait"));
         }
 
         [Fact]
