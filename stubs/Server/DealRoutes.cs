@@ -27,6 +27,250 @@ namespace RalvaRio.Server
             MapCreditApplications(api, store);
             MapCreditReport(api, store);
             MapEnvelopes(api, store);
+            MapDarwin(api, store);
+        }
+
+        static void MapDarwin(RouteGroupBuilder api, Store store)
+        {
+            // The protection plans interview (StartSessionResponse) of the company (darwininterviews.json), in a new session of the deal.
+            api.MapGet("Darwin/StartSession", (HttpContext context, long opportunityId) =>
+            {
+                Session session = context.Session();
+                JsonObject deal = store.Find("opportunities", opportunityId);
+                JsonObject interview = store.All("darwininterviews").FirstOrDefault(session.Sees);
+                if (deal == null || !session.Sees(deal) || interview == null)
+                {
+                    return Program.Json(new JsonObject { ["FriendlyErrorText"] = deal == null ? "The deal was not found." : "Protection plans are not set up for this dealership.", ["Questions"] = new JsonArray() });
+                }
+                JsonObject darwin = store.Add("darwinsessions", new JsonObject
+                {
+                    ["CompanyId"] = session.CompanyId,
+                    ["OpportunityId"] = opportunityId,
+                    ["SessionToken"] = Guid.NewGuid().ToString("N"),
+                    ["Answers"] = new JsonObject(),
+                });
+                return Program.Json(Interview(interview, darwin));
+            });
+
+            // The same interview again, answered as the session last saved it (RestartSessionRequest).
+            api.MapPost("Darwin/RestartSession", async (HttpContext context) =>
+            {
+                JsonObject request = await Program.Body(context.Request);
+                JsonObject darwin = DarwinSession(store, context.Session(), Store.Text(request, "SessionToken"));
+                JsonObject interview = store.All("darwininterviews").FirstOrDefault(context.Session().Sees);
+                if (darwin == null || interview == null) return Program.Json(new JsonObject { ["FriendlyErrorText"] = "The protection plans session has ended; start it again.", ["Questions"] = new JsonArray() });
+                return Program.Json(Interview(interview, darwin));
+            });
+
+            // The answers (SaveInterviewResponsesRequest) kept with the session; the company's plans rated and priced for them
+            // (darwinproducts.json), each at its first term, those of the deal's saved quote selected (SaveInterviewResponsesResponse).
+            api.MapPost("Darwin/SaveInterview", async (HttpContext context) =>
+            {
+                JsonObject request = await Program.Body(context.Request);
+                JsonObject darwin = DarwinSession(store, context.Session(), Store.Text(request, "SessionToken"));
+                if (darwin == null) return Program.Json(new JsonObject { ["FriendlyErrorText"] = "The protection plans session has ended; start it again." });
+                JsonObject answers = new JsonObject();
+                foreach (JsonObject response in (Store.Field(request, "Responses") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                {
+                    answers[Store.Number(response, "PromptId").ToString(CultureInfo.InvariantCulture)] = Store.Text(response, "Response");
+                }
+                JsonObject interview = store.All("darwininterviews").FirstOrDefault(context.Session().Sees);
+                JsonObject unanswered = Prompts(interview).FirstOrDefault(prompt => Store.Flag(prompt, "IsRequired") && string.IsNullOrEmpty(Store.Text(answers, Store.IdOf(prompt).ToString(CultureInfo.InvariantCulture))));
+                if (unanswered != null) return Program.Json(new JsonObject { ["SessionToken"] = Store.Text(darwin, "SessionToken"), ["FriendlyErrorText"] = $"'{Store.Text(unanswered, "Text")}' needs an answer." });
+                darwin["Answers"] = answers;
+                return Program.Json(Plans(store, context, darwin, false));
+            });
+
+            // Every term of each plan (GetMoreProductsResponse).
+            api.MapPost("Darwin/GetMorePlans", async (HttpContext context) =>
+            {
+                JsonObject request = await Program.Body(context.Request);
+                JsonObject darwin = DarwinSession(store, context.Session(), Store.Text(request, "SessionToken"));
+                if (darwin == null) return Program.Json(new JsonObject { ["FriendlyErrorText"] = "The protection plans session has ended; start it again." });
+                return Program.Json(Plans(store, context, darwin, true));
+            });
+
+            // The quote (QuoteCalculatorParms in, QuoteCalculator out) with the selected plans' prices financed; Quote also saves it as a new version.
+            api.MapPost("Darwin/GetQuote", async (HttpContext context) => { return await DarwinQuote(store, context, false); });
+            api.MapPost("Darwin/Quote", async (HttpContext context) => { return await DarwinQuote(store, context, true); });
+
+            // A plan's sales tool: its information page (the address in Base64, made safe as UriUtils does) as a PDF.
+            api.MapGet("Darwin/GetSalesTool/{file}", (HttpContext context, string file) =>
+            {
+                string address;
+                try
+                {
+                    address = Encoding.UTF8.GetString(Convert.FromBase64String(file.Substring(0, Math.Max(0, file.Length - 4)).Replace("||PLUS||", "+").Replace("||FWSLH||", "/").Replace("||EQLS||", "=")));
+                }
+                catch (FormatException)
+                {
+                    return Results.BadRequest();
+                }
+                string id = Uri.TryCreate(address, UriKind.Absolute, out Uri uri) ? System.Web.HttpUtility.ParseQueryString(uri.Query)["ID"] : null;
+                JsonObject product = store.All("darwinproducts").Where(context.Session().Sees).FirstOrDefault(record => Store.IdOf(record).ToString(CultureInfo.InvariantCulture) == id);
+                if (product == null) return Results.NotFound();
+                return Results.File(Pdf(new[] { Store.Text(product, "Name"), Store.Text(product, "Description") }
+                    .Concat(((Store.Field(product, "Terms") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                        .Select(term => $"{Store.Number(term, "Term")} months{(Store.Number(term, "Miles") is long miles && miles > 0 && miles < 999999 ? $" / {miles:N0} miles" : "")}: {Money(Amount(term, "Price"))}")).ToArray()),
+                    "application/pdf", file);
+            });
+
+            // The address of the deal's plans dashboard (QuoteViewUrl).
+            api.MapGet("Darwin/ViewUrl", (HttpContext context, long opportunityId) =>
+            {
+                JsonObject deal = store.Find("opportunities", opportunityId);
+                return Program.Json(deal == null || !context.Session().Sees(deal)
+                    ? new JsonObject { ["Status"] = 2, ["Message"] = "The deal was not found.", ["Url"] = null }
+                    : new JsonObject { ["Status"] = 1, ["Message"] = null, ["Url"] = $"{context.Request.Scheme}://{context.Request.Host}/darwin/dashboard/{opportunityId}" });
+            });
+        }
+
+        static JsonObject DarwinSession(Store store, Session session, string token)
+        {
+            return token == null ? null : store.All("darwinsessions").Where(session.Sees).FirstOrDefault(record => Store.Text(record, "SessionToken") == token);
+        }
+
+        static IEnumerable<JsonObject> Prompts(JsonObject interview)
+        {
+            return ((Store.Field(interview, "Questions") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                .SelectMany(question => (Store.Field(question, "Prompts") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>());
+        }
+
+        /// <summary>The interview in the session, each prompt's default its answer saved in the session.</summary>
+        static JsonObject Interview(JsonObject interview, JsonObject darwin)
+        {
+            JsonObject answer = Store.Copy(interview);
+            answer.Remove("id");
+            answer.Remove("CompanyId");
+            JsonObject answers = Store.Field(darwin, "Answers") as JsonObject;
+            foreach (JsonObject prompt in Prompts(answer))
+            {
+                if (Store.Text(answers, Store.IdOf(prompt).ToString(CultureInfo.InvariantCulture)) is string saved) prompt["DefaultValue"] = saved;
+            }
+            answer["SessionToken"] = Store.Text(darwin, "SessionToken");
+            answer["RatingStarted"] = false;
+            answer["ErrorCode"] = 0;
+            answer["FriendlyErrorText"] = null;
+            return answer;
+        }
+
+        /// <summary>
+        /// The company's plans for the session's answers: a plan's rating is its own plus those of the answers it names, its price
+        /// each term's times the factors of the answers it names; ranked by rating. Only the first term of each, or all (more).
+        /// </summary>
+        static JsonObject Plans(Store store, HttpContext context, JsonObject darwin, bool more)
+        {
+            JsonObject answers = Store.Field(darwin, "Answers") as JsonObject;
+            bool Answered(string key) => key.Split('=') is string[] parts && parts.Length == 2 && string.Equals(Store.Text(answers, parts[0]), parts[1], StringComparison.OrdinalIgnoreCase);
+            JsonObject saved = Version(store, Store.Number(darwin, "OpportunityId"), null);
+            List<string> chosen = ((Store.Field(saved, "SelectedAddOns") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                .Select(addOn => $"{Store.Number(addOn, "DealerProductId")}/{Store.Number(addOn, "Term")}").ToList();
+            var plans = new List<(long Rating, JsonObject Plan)>();
+            foreach (JsonObject product in store.All("darwinproducts").Where(context.Session().Sees))
+            {
+                long rating = Store.Number(product, "Rating") + ((Store.Field(product, "Ratings") as JsonObject)?.Where(rule => Answered(rule.Key)).Sum(rule => rule.Value.GetValue<long>()) ?? 0);
+                decimal factor = (Store.Field(product, "PriceFactors") as JsonObject)?.Where(rule => Answered(rule.Key)).Aggregate(1m, (total, rule) => total * rule.Value.GetValue<decimal>()) ?? 1m;
+                IEnumerable<JsonObject> terms = (Store.Field(product, "Terms") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>();
+                foreach (JsonObject term in more ? terms : terms.Take(1))
+                {
+                    long months = Store.Number(term, "Term");
+                    plans.Add((rating, new JsonObject
+                    {
+                        ["Id"] = Store.IdOf(product) * 1000 + months,
+                        ["DealerProductId"] = Store.Number(product, "DealerProductId"),
+                        ["CompanyId"] = Store.Number(product, "CompanyId"),
+                        ["Code"] = Store.Text(product, "Code"),
+                        ["Name"] = Store.Text(product, "Name"),
+                        ["Description"] = Store.Text(product, "Description"),
+                        ["Cost"] = Amount(term, "Cost"),
+                        ["Price"] = Math.Round(Amount(term, "Price") * factor, 0),
+                        ["Term"] = months,
+                        ["Months"] = months,
+                        ["Miles"] = Store.Number(term, "Miles"),
+                        ["Rating"] = Math.Clamp(rating, 0, 5),
+                        ["IsTaxed"] = Store.Flag(product, "IsTaxed"),
+                        ["IsSelected"] = chosen.Contains($"{Store.Number(product, "DealerProductId")}/{months}"),
+                        ["Product"] = new JsonObject
+                        {
+                            ["Active"] = true,
+                            ["CompanyId"] = Store.Number(product, "CompanyId"),
+                            ["Description"] = Store.Text(product, "Description"),
+                            ["InformationPage"] = $"{context.Request.Scheme}://{context.Request.Host}/darwin/salestool?ID={Store.IdOf(product)}",
+                            ["MediaName"] = null,
+                            ["MediaUrl"] = null,
+                        },
+                    }));
+                }
+            }
+            int rank = 0;
+            return new JsonObject
+            {
+                ["SessionToken"] = Store.Text(darwin, "SessionToken"),
+                ["AddOns"] = new JsonArray(plans.OrderByDescending(plan => plan.Rating).Select(plan => { plan.Plan["Rank"] = ++rank; plan.Plan["SortOrder"] = rank; return (JsonNode)plan.Plan; }).ToArray()),
+                ["BackEndAddOns"] = new JsonArray(),
+                ["UnmappedProducts"] = new JsonArray(),
+                ["ErrorCode"] = 0,
+                ["FriendlyErrorText"] = null,
+            };
+        }
+
+        static async System.Threading.Tasks.Task<IResult> DarwinQuote(Store store, HttpContext context, bool saving)
+        {
+            JsonObject parms = await Program.Body(context.Request);
+            if (parms == null) return Results.BadRequest();
+            if (DarwinSession(store, context.Session(), Store.Text(parms, "SessionToken")) == null)
+            {
+                return Program.Json(new JsonObject { ["Success"] = false, ["FriendlyErrorText"] = "The protection plans session has ended; start it again.", ["Cells"] = new JsonArray() });
+            }
+            // The figures as the calculator's query names them (a query's names match whatever their case).
+            var query = new Dictionary<string, Microsoft.Extensions.Primitives.StringValues>(StringComparer.OrdinalIgnoreCase);
+            foreach (var (name, value) in parms)
+            {
+                if (value is JsonValue plain) query[name] = plain.ToString();
+            }
+            query["isSaving"] = saving ? "True" : "False";
+            List<JsonObject> selected = new[] { "AddOns", "BackEndAddOns" }
+                .SelectMany(list => (Store.Field(parms, list) as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                .Where(addOn => Store.Flag(addOn, "IsSelected")).ToList();
+            query["protectionPlans"] = selected.Sum(addOn => Amount(addOn, "Price")).ToString(CultureInfo.InvariantCulture);
+            query["selectedAddOns"] = new JsonArray(selected.Select(addOn => (JsonNode)new JsonObject
+            {
+                ["DealerProductId"] = Store.Number(addOn, "DealerProductId"),
+                ["Term"] = Store.Number(addOn, "Term"),
+                ["Name"] = Store.Text(addOn, "Name"),
+                ["Price"] = Amount(addOn, "Price"),
+            }).ToArray()).ToJsonString();
+            return Program.Json(Quote(store, context.Session(), new QueryCollection(query)));
+        }
+
+        /// <summary>A one-page PDF of the lines.</summary>
+        static byte[] Pdf(string[] lines)
+        {
+            StringBuilder content = new StringBuilder("BT /F1 12 Tf 50 740 Td 18 TL\n");
+            foreach (string line in lines)
+                content.Append('(').Append((line ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*\n");
+            content.Append("ET");
+            string[] objects =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                $"<< /Length {Encoding.ASCII.GetByteCount(content.ToString())} >>\nstream\n{content}\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+            };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int index = 0; index < objects.Length; index++)
+            {
+                offsets.Add(Encoding.ASCII.GetByteCount(pdf.ToString()));
+                pdf.Append($"{index + 1} 0 obj\n{objects[index]}\nendobj\n");
+            }
+            int xref = Encoding.ASCII.GetByteCount(pdf.ToString());
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append(offset.ToString("D10", CultureInfo.InvariantCulture)).Append(" 00000 n \n");
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         static void MapCreditReport(RouteGroupBuilder api, Store store)
@@ -197,6 +441,25 @@ namespace RalvaRio.Server
                 }
                 html.Append("</ul><a href=\"").Append(Store.Text(envelope, "ReturnUrl")).Append("?event=signing_complete\">Finish</a></body></html>");
                 return Results.Text(html.ToString(), "text/html");
+            });
+            // A protection plan's information page, and the deal's plans dashboard: the plans of its saved quote.
+            app.MapGet("/darwin/salestool", (long id) =>
+            {
+                JsonObject product = store.Find("darwinproducts", id);
+                if (product == null) return Results.NotFound();
+                return Results.Text($"<html><body><h1>{WebUtility.HtmlEncode(Store.Text(product, "Name"))}</h1><p>{WebUtility.HtmlEncode(Store.Text(product, "Description"))}</p></body></html>", "text/html");
+            });
+            app.MapGet("/darwin/dashboard/{opportunityId:long}", (long opportunityId) =>
+            {
+                JsonObject deal = store.Find("opportunities", opportunityId);
+                if (deal == null) return Results.NotFound();
+                JsonObject saved = Version(store, opportunityId, null);
+                StringBuilder html = new StringBuilder("<html><body><h1>Protection plans: deal ").Append(opportunityId).Append("</h1><ul>");
+                foreach (JsonObject addOn in (Store.Field(saved, "SelectedAddOns") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
+                {
+                    html.Append("<li>").Append(WebUtility.HtmlEncode(Store.Text(addOn, "Name"))).Append(", ").Append(Store.Number(addOn, "Term")).Append(" months: ").Append(Money(Amount(addOn, "Price"))).Append("</li>");
+                }
+                return Results.Text(html.Append("</ul></body></html>").ToString(), "text/html");
             });
             app.MapGet("/worksheets/activity/{id:long}", (long id) =>
             {
@@ -388,6 +651,9 @@ namespace RalvaRio.Server
                 }
             }
             if (Sent("creditScore") is decimal score && score > 0) quote["CreditScore"] = score;
+            // The protection plans chosen for the deal (Darwin's quote): their prices are financed with the vehicle.
+            if (Sent("protectionPlans") is decimal plans) quote["ProtectionPlans"] = plans;
+            if (query["selectedAddOns"].ToString() is string addOns && addOns != "") quote["SelectedAddOns"] = JsonNode.Parse(addOns);
             if (query["soughtStock"].ToString() is string stock && stock != "" && stock != "-1") quote["StockNumber"] = stock;
 
             if (string.Equals(query["isSaving"], "True", StringComparison.OrdinalIgnoreCase))
@@ -470,7 +736,7 @@ namespace RalvaRio.Server
             decimal salesTax = Math.Round(Math.Max(0, taxable) * Amount(settings, "TaxRate"), 2);
             decimal fees = Amount(settings, "DocFee");
             decimal netTrade = Amount(quote, "TradeInAllowance") - Amount(quote, "TradeInPayoff");
-            decimal financedBeforeDown = taxable + salesTax + fees - netTrade;
+            decimal financedBeforeDown = taxable + salesTax + fees + Amount(quote, "ProtectionPlans") - netTrade;
 
             int rows = Enumerable.Range(1, 3).TakeWhile(row => Store.Number(quote, "Term" + row) is long term && term > 0 && term != QuoteCalculatorInvalid).Count();
             int columns = paymentType == 3424 ? 1 : Enumerable.Range(1, 3).TakeWhile(column => Amount(quote, "CashDown" + column) >= 0).Count();
