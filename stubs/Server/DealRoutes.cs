@@ -574,6 +574,9 @@ namespace RalvaRio.Server
             });
 
             // The session company's option's value (bool?), null when the company has no such option.
+            // The session's company (Company): its addresses place a trade's valuation.
+            api.MapGet("Company", (HttpContext context) =>
+                Program.Json(store.All("companies").FirstOrDefault(company => Store.Number(company, "Id") == context.Session().CompanyId && Store.Number(company, "ChildId") == context.Session().ChildCompanyId) is JsonObject found ? Store.Copy(found) : null));
             api.MapGet("CompanyOption", (HttpContext context, long optionId) =>
             {
                 JsonObject company = store.All("companies").FirstOrDefault(record => Store.Number(record, "Id") == context.Session().CompanyId);
