@@ -150,7 +150,7 @@ namespace RalvaRio.Core.PageModels
             var tempEnvelope = returnedData as Envelope;
             var callbackUrl = returnedData as string;
             StatusTypes? Status = null;
-            if (returnedData is long || returnedData is StatusTypes)
+            if (returnedData is long)
                 Status = (StatusTypes)Enum.ToObject(typeof(StatusTypes), returnedData);
 
             // Check tempEnvelop and add it to the list.
