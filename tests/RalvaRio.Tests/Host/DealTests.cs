@@ -113,6 +113,37 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void ChrisBeckersAnswersRankAndPriceThePlansAndTheAddedPlanIsFinancedInTheSavedQuote()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Chris Becker", "wait",
+                "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Quote", "wait", "wait", "tap SubmitOfferButton", "wait",
+                "tap ChangePlansButton", "wait", "pick PromptPicker Over 20,000", "tap ContinueButton", "wait", "pick PromptPicker No", "tap ContinueButton", "wait",
+                "tap MoreInfoButton", "wait", "back", "tap AddButton", "tap TogglePaymentGridButton", "tap RecalculateButton", "wait", "tap AddPlansButton", "wait",
+            }).ToArray());
+
+            Assert.Contains("Button ChangePlansButton: ADD PLANS", After(screens, "tap SubmitOfferButton"));
+            Assert.Contains("Label: How many miles do you drive a year?", After(screens, "tap ChangePlansButton"));
+            // Over 20,000 miles a year, not kept past the warranty: tire and wheel ranks first, the service contract last and dearer.
+            var plans = Waited(screens, "tap ContinueButton");
+            Assert.Contains("Page ProtectionPlansProductsPage", plans);
+            Assert.True(plans.IndexOf("Tire & Wheel") < plans.IndexOf("GAP Protection") && plans.IndexOf("GAP Protection") < plans.IndexOf("Vehicle Service Contract"));
+            Assert.Contains("16.50 / mo", plans);
+            Assert.Contains("43.75 / mo", plans);
+            var info = After(screens, "tap MoreInfoButton");
+            Assert.Contains("Popup Page WebViewPopupPage: AddOn - More Info", info);
+            Assert.Contains($"http://127.0.0.1:{fixture.Port}/alnovia/api/Darwin/GetSalesTool/", info);
+            Assert.Contains("Button AddButton: REMOVE PLAN", After(screens, "tap AddButton"));
+            Assert.Contains("QuoteCell: 48 0 622.90", After(screens, "tap TogglePaymentGridButton"));
+            Assert.Contains("QuoteCell: 48 0 641.47", Waited(screens, "tap RecalculateButton"));
+            var quote = Waited(screens, "tap AddPlansButton");
+            Assert.Contains("Page NorsaLinNewPage", quote);
+            Assert.Contains("QuoteCell: 48 0 641.47", quote);
+            Assert.Contains("Button ChangePlansButton: CHANGE PLANS", quote);
+        }
+
+        [Fact]
         public void TheCreditAppDispositionListsTheLendersDecisionsAndOpensOne()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap Credit App Disposition", "wait", "tap Aurex Financial", "wait");
