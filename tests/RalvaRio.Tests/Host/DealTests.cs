@@ -64,7 +64,7 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void ANegotiationMessageJoinsTheDealsChatAndTheSalespersonsAnswerComesBackOnThePoll()
+        public async System.Threading.Tasks.Task ANegotiationMessageJoinsTheDealsChatAndTheSalespersonsAnswerComesBackOnThePoll()
         {
             // Sam Ortiz, on his own device, answers once Dana Morgan's message has reached the server; her chat polls every 15 s.
             var answer = System.Threading.Tasks.Task.Run(async () =>
@@ -85,7 +85,7 @@ namespace RalvaRio.Tests.Host
             });
             var screens = RunAsManager(Quote.Concat(new[] { "tap ChatButton", "wait", "type OutGoingEntry Can we do 5.5% on 72?", "tap SendButton", "wait" })
                 .Concat(Enumerable.Repeat("wait", 20)).ToArray());
-            answer.Wait();
+            await answer;
 
             Assert.Contains("Customer wants to stay under $650 a month.", After(screens, "tap ChatButton"));
             var chat = After(screens, "tap SendButton");
