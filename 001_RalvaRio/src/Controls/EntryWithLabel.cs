@@ -45,13 +45,5 @@ namespace RalvaRio.Controls
             Children.Add(titleLabel);
             Children.Add(Entry);
         }
-
-        // The entry is the field a finger finds by the control's name (x:Name).
-        protected override void OnPropertyChanged(string propertyName = null)
-        {
-            base.OnPropertyChanged(propertyName);
-            if (propertyName == nameof(StyleId))
-                Entry.StyleId = StyleId;
-        }
     }
 }

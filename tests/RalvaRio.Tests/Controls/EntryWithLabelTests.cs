@@ -22,15 +22,5 @@ namespace RalvaRio.Tests.Controls
             Assert.Equal("12", control.Text);
             Assert.Equal("12", control.Entry.Text);
         }
-
-        [Fact]
-        public void TheEntryIsNamedAsTheControlIs()
-        {
-            var control = new EntryWithLabel { Title = "SSN" };
-
-            control.StyleId = "ApplicantSSNEntry";
-
-            Assert.Equal("ApplicantSSNEntry", control.Entry.StyleId);
-        }
     }
 }
