@@ -99,13 +99,15 @@ namespace RalvaRio.Tests.Host
         public void AJointSoftPullWithTheCoBuyerOpensTheBureausReportOnceTheBirthdatesAreGiven()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Credit Score", "wait", "wait",
-                "pick InquiryTypePicker Joint", "type ApplicantSSNEntry 123-45-6789", "type CoApplicantSSNEntry 987654321",
+                // The fields left empty, from the top: the applicant's middle name, address line 2, SSN, licence and phone, the co-buyer's middle name, address line 2 and SSN.
+                "pick InquiryTypePicker Joint", "type \"\" J", "type \"\" Apt 4", "type \"\" 123-45-6789", "type \"\" B1234567", "type \"\" 5555550101",
+                "type \"\" R", "type \"\" Unit 1", "type \"\" 987654321",
                 "toggle AgencyTuSwitch", "tap SubmitButton", "wait",
                 "pick ApplicantDOBPicker 04/02/1985", "pick CoApplicantDOBPicker 09/30/1987", "tap SubmitButton", "wait");
 
             var form = After(screens, "pick InquiryTypePicker");
             Assert.Contains("Label PageTitle: Credit Score - Credit Bureau Connection", form);
-            Assert.Contains("ExtendedEntry CoApplicantFirstEntry: \"Chris\"", form);
+            Assert.Contains("Label: First" + Environment.NewLine + "  ExtendedEntry: \"Chris\"", form);
             Assert.Contains("Label: Birthdate [Must be 18 or older]", screens[Array.FindIndex(screens, screen => screen.StartsWith("tap SubmitButton")) + 1]);
             var report = After(screens, "tap SubmitButton");
             Assert.DoesNotContain("[Must be 18 or older]", report);
