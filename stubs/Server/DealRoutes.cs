@@ -2,7 +2,9 @@
 // (data/serviceequity.json: the customer's current vehicle, payment and payoff) and the lite quote
 // that proposes the next vehicle with payments for each term of the chosen payment type and lender
 // (litequotepaymenttypes.json, litequotelenders.json, the company's tax in dealsettings.json),
-// computed by amortization; the company's worksheets (companyworksheets.json) made as HTML pages.
+// computed by amortization; the company's worksheets (companyworksheets.json) made as HTML pages; the credit
+// partner and the bureaus' files of a soft pull (creditpartners.json, creditbureaufiles.json); the protection plans
+// interview and plans of Darwin (darwininterviews.json, darwinproducts.json).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
