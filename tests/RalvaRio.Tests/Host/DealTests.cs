@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using Xunit;
 
 namespace RalvaRio.Tests.Host
@@ -63,14 +64,85 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void ANegotiationMessageJoinsTheDealsChat()
+        public async System.Threading.Tasks.Task ANegotiationMessageJoinsTheDealsChatAndTheSalespersonsAnswerComesBackOnThePoll()
         {
-            var screens = RunAsManager(Quote.Concat(new[] { "tap ChatButton", "wait", "type OutGoingEntry Can we do 5.5% on 72?", "tap SendButton", "wait" }).ToArray());
+            // Sam Ortiz, on his own device, answers once Dana Morgan's message has reached the server; her chat polls every 15 s.
+            var answer = System.Threading.Tasks.Task.Run(async () =>
+            {
+                using var handler = new System.Net.Http.HttpClientHandler { CookieContainer = new CookieContainer() };
+                using var salesperson = new System.Net.Http.HttpClient(handler) { BaseAddress = new Uri($"http://127.0.0.1:{fixture.Port}/alnovia/api/") };
+                static System.Net.Http.StringContent Body(string json) => new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
+                (await salesperson.PostAsync("Auth", Body("{\"UserName\":\"sortiz\",\"Password\":\"Showroom#2\"}"))).EnsureSuccessStatusCode();
+                for (var tries = 0; tries < 240; tries++)
+                {
+                    if ((await salesperson.GetStringAsync("QuoteNegotiationMessages?quoteNegotiationId=1")).Contains("Can we do 5.5% on 72?"))
+                    {
+                        (await salesperson.PostAsync("QuoteNegotiationMessages", Body("{\"id\":0,\"Id\":0,\"QuoteNegotiationId\":1,\"Message\":\"Yes, 5.5% on 72 works.\",\"IsUserEntered\":true}"))).EnsureSuccessStatusCode();
+                        return;
+                    }
+                    await System.Threading.Tasks.Task.Delay(500);
+                }
+            });
+            var screens = RunAsManager(Quote.Concat(new[] { "tap ChatButton", "wait", "type OutGoingEntry Can we do 5.5% on 72?", "tap SendButton", "wait" })
+                .Concat(Enumerable.Repeat("wait", 20)).ToArray());
+            await answer;
 
             Assert.Contains("Customer wants to stay under $650 a month.", After(screens, "tap ChatButton"));
             var chat = After(screens, "tap SendButton");
             Assert.Contains("Popup Page ChatPage", chat);
             Assert.Contains("- Can we do 5.5% on 72?", chat);
+            Assert.DoesNotContain("Yes, 5.5% on 72 works.", chat);
+            Assert.Contains("- Yes, 5.5% on 72 works.", After(screens, "wait"));
+        }
+
+        [Fact]
+        public void AJointSoftPullWithTheCoBuyerOpensTheBureausReportOnceTheBirthdatesAreGiven()
+        {
+            var screens = RunAsManager("tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Credit Score", "wait", "wait",
+                // The fields left empty, from the top: the applicant's middle name, address line 2, SSN, licence and phone, the co-buyer's middle name, address line 2 and SSN.
+                "pick InquiryTypePicker Joint", "type \"\" J", "type \"\" Apt 4", "type \"\" 123-45-6789", "type \"\" B1234567", "type \"\" 5555550101",
+                "type \"\" R", "type \"\" Unit 1", "type \"\" 987654321",
+                "toggle AgencyTuSwitch", "tap SubmitButton", "wait",
+                "pick ApplicantDOBPicker 04/02/1985", "pick CoApplicantDOBPicker 09/30/1987", "tap SubmitButton", "wait");
+
+            var form = After(screens, "pick InquiryTypePicker");
+            Assert.Contains("Label PageTitle: Credit Score - Credit Bureau Connection", form);
+            Assert.Contains("Label: First" + Environment.NewLine + "  ExtendedEntry: \"Chris\"", form);
+            Assert.Contains("Label: Birthdate [Must be 18 or older]", screens[Array.FindIndex(screens, screen => screen.StartsWith("tap SubmitButton")) + 1]);
+            var report = After(screens, "tap SubmitButton");
+            Assert.DoesNotContain("[Must be 18 or older]", report);
+            Assert.Contains($"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/Files/GetFileByToken/", report);
+        }
+
+        [Fact]
+        public void ChrisBeckersAnswersRankAndPriceThePlansAndTheAddedPlanIsFinancedInTheSavedQuote()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Chris Becker", "wait",
+                "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Quote", "wait", "wait", "tap SubmitOfferButton", "wait",
+                "tap ChangePlansButton", "wait", "pick PromptPicker Over 20,000", "tap ContinueButton", "wait", "pick PromptPicker No", "tap ContinueButton", "wait",
+                "tap MoreInfoButton", "wait", "back", "tap AddButton", "tap TogglePaymentGridButton", "tap RecalculateButton", "wait", "tap AddPlansButton", "wait",
+            }).ToArray());
+
+            Assert.Contains("Button ChangePlansButton: ADD PLANS", After(screens, "tap SubmitOfferButton"));
+            Assert.Contains("Label: How many miles do you drive a year?", After(screens, "tap ChangePlansButton"));
+            // Over 20,000 miles a year, not kept past the warranty: tire and wheel ranks first, the service contract last and dearer.
+            var plans = Waited(screens, "tap ContinueButton");
+            Assert.Contains("Page ProtectionPlansProductsPage", plans);
+            Assert.True(plans.IndexOf("Tire & Wheel") < plans.IndexOf("GAP Protection") && plans.IndexOf("GAP Protection") < plans.IndexOf("Vehicle Service Contract"));
+            Assert.Contains("16.50 / mo", plans);
+            Assert.Contains("43.75 / mo", plans);
+            var info = After(screens, "tap MoreInfoButton");
+            Assert.Contains("Popup Page WebViewPopupPage: AddOn - More Info", info);
+            Assert.Contains($"http://127.0.0.1:{fixture.Port}/alnovia/api/Darwin/GetSalesTool/", info);
+            Assert.Contains("Button AddButton: REMOVE PLAN", After(screens, "tap AddButton"));
+            Assert.Contains("QuoteCell: 48 0 622.90", After(screens, "tap TogglePaymentGridButton"));
+            Assert.Contains("QuoteCell: 48 0 641.47", Waited(screens, "tap RecalculateButton"));
+            var quote = Waited(screens, "tap AddPlansButton");
+            Assert.Contains("Page NorsaLinNewPage", quote);
+            Assert.Contains("QuoteCell: 48 0 641.47", quote);
+            Assert.Contains("Button ChangePlansButton: CHANGE PLANS", quote);
         }
 
         [Fact]
