@@ -31,10 +31,11 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
 
-            Assert.Contains("Alert: Authorization Failed", screens[4]);
+            // The push registration that follows a refused login alerts too, before or after the refusal.
+            Assert.Contains("Alert: Authorization Failed", screens[4] + screens[5]);
             Assert.Contains("Page LoginPage", screens[6]);
             Assert.DoesNotContain("Alert:", screens[6]);
-            Assert.Contains("Alert: Authorization Failed", screens[10]);
+            Assert.Contains("Alert: Authorization Failed", screens[10] + screens[11]);
             Assert.DoesNotContain("Alert:", screens[12]);
             Assert.DoesNotContain("Page HomePage", string.Join("", screens));
         }
