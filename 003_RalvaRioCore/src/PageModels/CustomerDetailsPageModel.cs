@@ -1506,10 +1506,11 @@ namespace RalvaRio.Core.PageModels
             var relationship = obj as CustomerRelationship;
             if (relationship != null && relationship.Customer != null)
             {
-                // The swap makes the co-buyer the opportunity's customer and saves the
-                // opportunity.
+                // The swap makes the co-buyer the opportunity's customer, saves the
+                // opportunity and reloads the details.
                 Opportunity.CustomerId = (int)relationship.Customer.id.Value;
                 await opportunityEndpoint.PutAsync(Opportunity);
+                await LoadData();
             }
         }
 

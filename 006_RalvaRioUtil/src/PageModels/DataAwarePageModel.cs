@@ -26,22 +26,22 @@ namespace RalvaRio.Util.PageModels
         {
         }
 
-        /// <summary>DataService's "CacheUpdate" (the server's copy of a cached list or object) reaches CachedObjectUpdated.</summary>
-        protected override void Subscribe()
-        {
-            base.Subscribe();
-            MessagingCenter.Subscribe<object>(this, "CacheUpdate", CachedObjectUpdated);
-        }
-
-        protected override void Unsubscribe()
+        /// <summary>
+        /// DataService's "CacheUpdate" (the server's copy of a cached list or object) reaches
+        /// CachedObjectUpdated from Init until the page model is disposed: also while a page above
+        /// covers it, since the copy of a reload started on the way back may arrive before the
+        /// page appears again.
+        /// </summary>
+        public override void Dispose(bool disposing)
         {
             MessagingCenter.Unsubscribe<object>(this, "CacheUpdate");
-            base.Unsubscribe();
+            base.Dispose(disposing);
         }
 
         public override async void Init(object initData)
         {
             base.Init(initData);
+            MessagingCenter.Subscribe<object>(this, "CacheUpdate", CachedObjectUpdated);
             try
             {
                 IsLoadingData = true;
