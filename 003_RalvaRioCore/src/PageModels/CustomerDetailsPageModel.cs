@@ -1137,6 +1137,9 @@ namespace RalvaRio.Core.PageModels
                 }
                 else
                 {
+                    // A reload that finds no deal (after a swap gave it to the co-buyer) drops
+                    // the one shown before.
+                    Opportunity = null;
                     OpportunityNotCompleted = false;
                     ActiveCustomer = false;
                 }
