@@ -329,7 +329,7 @@ namespace RalvaRio.Core.PageModels
         /// </summary>
         private async void TextClicked()
         {
-            await NavigationService.PopPopupPage();
+            await NavigationService.PopPopupPage(dispose: false);
             var textInitData = new TextingPageModel.InitArgs
             {
                 CustomerId = Customer.Id
@@ -435,14 +435,15 @@ namespace RalvaRio.Core.PageModels
 
 
         /// <summary>
-        /// Closes the popup before launching the dialer. An empty number just closes it. Failures
-        /// are logged rather than thrown, because this runs from an async void handler.
+        /// Closes the popup, keeping this model until the end, before launching the dialer. An
+        /// empty number just closes it. Failures are logged rather than thrown, because this runs
+        /// from an async void handler.
         /// </summary>
         private async Task UseDevicePhone()
         {
             try
             {
-                await NavigationService.PopPopupPage();
+                await NavigationService.PopPopupPage(dispose: false);
 
                 if (NumberToCall != null && !string.IsNullOrEmpty(NumberToCall.PhoneNumber))
                 {
