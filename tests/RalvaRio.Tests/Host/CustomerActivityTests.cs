@@ -102,6 +102,7 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("- Sales Appointment", screens[7]);
             Assert.Contains("Picker NextActivityPicker: Set appointment choices: Call back | Set appointment | Send e-mail", screens[9]);
             Assert.Contains("Page HomePage", screens[12]);
+            Assert.DoesNotContain("- Sales Appointment", screens[12]);
             var previous = LastScreen(screens);
             Assert.Contains("Label: Sales Appointment" + Environment.NewLine + "  Label: " + DateTime.Now.ToString("M/d/yyyy", CultureInfo.InvariantCulture), previous);
         }
@@ -177,6 +178,33 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("StackLayout: Spouse Christopher Becker View Edit Swap Delete Options", screens[4]);
             Assert.Contains("Alert: Delete Relationship", screens[8]);
             Assert.DoesNotContain("Christopher", LastScreen(screens));
+        }
+
+        [Fact]
+        public void ACustomerFoundThroughTheSearchIsAddedAsCoBuyerAndTheSwapGivesHimTheDeal()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait", "tap Maria Lopez", "wait",
+                "tap AddCobuyerButton", "wait", "type SearchEntry Jordan Ames", "tap SearchButton", "wait", "tap Jordan Ames", "wait",
+                "pick RelationshipTypePicker Co-Buyer", "tap SaveButton", "wait", "tap SwapCobuyerButton", "wait", "tap ViewCobuyerButton", "wait" }).ToArray());
+
+            Assert.Contains("Entry LastNameEntry: \"Ames\"", screens[18]);
+            var added = screens[22];
+            Assert.Contains("StackLayout: Co-Buyer Jordan Ames View Edit Swap Delete Options", added);
+            Assert.Contains("Label PrimaryVehicleLabel: 2021 Norvik Ridgeback", added);
+            var swapped = screens[24];
+            Assert.Contains("Button AddOpptyButton: Vehicle Quick Add", swapped);
+            Assert.DoesNotContain("Norvik Ridgeback", swapped);
+            Assert.Contains("Label PrimaryVehicleLabel: 2021 Norvik Ridgeback", LastScreen(screens));
+        }
+
+        [Fact]
+        public void WithoutClickToCallInHisCompanyTheCallGoesToTheDialerAndTextOpensTexting()
+        {
+            var login = new[] { "type UserNameEntry rhale", "type PasswordEntry Northside#6", "tap LoginButton", "answer CANCEL" };
+            var screens = fixture.Run(login.Concat(AlexBecker).Concat(new[] { "tap PhoneButton", "wait", "tap CallButton", "wait", "back", "wait", "tap PhoneButton", "wait", "tap TextButton", "wait" }).ToArray());
+
+            Assert.Contains("Other app Phone: tel://5552013344", screens[15]);
+            Assert.Contains("Page TextingPage", LastScreen(screens));
         }
     }
 }

@@ -38,6 +38,17 @@ namespace RalvaRio.Tests.Util
     {
     }
 
+    public class CacheAwarePageModel : DataAwarePageModel
+    {
+        public readonly System.Collections.Generic.List<object> Updates = new System.Collections.Generic.List<object>();
+
+        protected override void CachedObjectUpdated(object cachedObject) => Updates.Add(cachedObject);
+    }
+
+    public class CacheAwarePage : BasePage
+    {
+    }
+
     public class PageModelResolutionTests
     {
         public PageModelResolutionTests() => FormsTestPlatform.Init();
@@ -77,6 +88,22 @@ namespace RalvaRio.Tests.Util
             Assert.Null(pageModel.GetContext<string>());
             Assert.Equal(1, pageModel.Subscriptions);
             Assert.Equal(1, pageModel.Unsubscriptions);
+        }
+
+        [Fact]
+        public void ADataAwarePageModel_HearsCacheUpdatesFromItsInitUntilItIsDisposed_AlsoWhileItsPageIsCovered()
+        {
+            var page = PageModelHelper.ResolvePageModel<CacheAwarePageModel>();
+            var pageModel = (CacheAwarePageModel)page.GetModel();
+            ((IPageController)page).SendAppearing();
+            ((IPageController)page).SendDisappearing();
+
+            MessagingCenter.Send<object>("organizer while covered", "CacheUpdate");
+            pageModel.Dispose();
+            MessagingCenter.Send<object>("organizer after dispose", "CacheUpdate");
+
+            Assert.Contains("organizer while covered", pageModel.Updates);
+            Assert.DoesNotContain("organizer after dispose", pageModel.Updates);
         }
     }
 }
