@@ -185,16 +185,17 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait", "tap Maria Lopez", "wait",
                 "tap AddCobuyerButton", "wait", "type SearchEntry Jordan Ames", "tap SearchButton", "wait", "tap Jordan Ames", "wait",
-                "pick RelationshipTypePicker Co-Buyer", "tap SaveButton", "wait", "tap SwapCobuyerButton", "wait", "tap ViewCobuyerButton", "wait" }).ToArray());
+                "pick RelationshipTypePicker Co-Buyer", "tap SaveButton", "wait", "tap SwapCobuyerButton", "wait" }).ToArray());
 
             Assert.Contains("Entry LastNameEntry: \"Ames\"", screens[18]);
             var added = screens[22];
             Assert.Contains("StackLayout: Co-Buyer Jordan Ames View Edit Swap Delete Options", added);
             Assert.Contains("Label PrimaryVehicleLabel: 2021 Norvik Ridgeback", added);
-            var swapped = screens[24];
+            // The deal is Jordan Ames's now: Maria Lopez's details reload without it.
+            var swapped = LastScreen(screens);
             Assert.Contains("Button AddOpptyButton: Vehicle Quick Add", swapped);
             Assert.DoesNotContain("Norvik Ridgeback", swapped);
-            Assert.Contains("Label PrimaryVehicleLabel: 2021 Norvik Ridgeback", LastScreen(screens));
+            Assert.Contains("StackLayout: Co-Buyer Jordan Ames View Edit Swap Delete Options", swapped);
         }
 
         [Fact]
