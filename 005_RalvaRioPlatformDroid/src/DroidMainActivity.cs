@@ -218,9 +218,7 @@ namespace RalvaRio.Platform.Droid
             {
                 if (navigation.CanGoBack())
                 {
-                    // Forms hands the back press to the page on top, whose page model leaves it
-                    // (BackButtonClicked: a page model may hand data back or ask first).
-                    base.OnBackPressed();
+                    navigation.PopPage();
                 }
                 else
                 {

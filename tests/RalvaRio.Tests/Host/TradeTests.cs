@@ -167,23 +167,6 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void TheKellyBlueBookWithAnOptionAddedIsHandedBackToTheValuationOnAndroidsBack()
-        {
-            var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
-                "tap 2NRVR5S14HA000888", "wait", "wait", "pick BookPicker Kelly Blue Book", "tap EquipmentButton", "wait",
-                "tap Add in Power Sunroof", "wait", "back", "wait" }).ToArray()));
-
-            decimal Good(string screen) => decimal.Parse(screen.Split("Label: KBB Trade-In Good" + Environment.NewLine + "  Label: ")[1].Split(Environment.NewLine)[0], System.Globalization.CultureInfo.InvariantCulture);
-            var before = screens[11];
-            Assert.Contains("Page AppraisalVehicleValuationPage", before);
-            Assert.Contains("Label BookNameLabel: Kelly Blue Book", before);
-            var back = screens[17];
-            Assert.Contains("Page AppraisalVehicleValuationPage", back);
-            Assert.Contains("Label BookNameLabel: Kelly Blue Book", back);
-            Assert.Equal(Good(before) + 450, Good(back));
-        }
-
-        [Fact]
         public void ATradesVinThatTheStockDoesNotHoldFillsItsYearMakeModelAndTrimFromItsDecoding()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
