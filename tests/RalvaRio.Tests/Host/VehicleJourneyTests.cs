@@ -192,7 +192,8 @@ namespace RalvaRio.Tests.Host
                 "tap CompleteRouteButton", "wait", "wait", "tap SuccessButton", "wait",
             }).ToArray());
 
-            Assert.Contains("TestDriveStatusLabel: " + System.DateTime.Today.ToString("M/d/yy") + ": 1.4 miles", screens.Last(screen => screen.StartsWith("position")));
+            // The last fix is read once the app has handled it (the wait after it).
+            Assert.Contains("TestDriveStatusLabel: " + System.DateTime.Today.ToString("M/d/yy") + ": 1.4 miles", screens[System.Array.FindLastIndex(screens, screen => screen.StartsWith("position")) + 1]);
             var summary = screens.Last(screen => screen.Contains("Button SuccessButton: Done"));
             Assert.Contains("TotalDistanceLabel: 1", summary);
             Assert.Contains("TotalTimeLabel: 0", summary);
