@@ -111,7 +111,7 @@ namespace RalvaRio.Server
                 string id = Uri.TryCreate(address, UriKind.Absolute, out Uri uri) ? System.Web.HttpUtility.ParseQueryString(uri.Query)["ID"] : null;
                 JsonObject product = store.All("darwinproducts").Where(context.Session().Sees).FirstOrDefault(record => Store.IdOf(record).ToString(CultureInfo.InvariantCulture) == id);
                 if (product == null) return Results.NotFound();
-                return Results.File(Pdf(new[] { Store.Text(product, "Name"), Store.Text(product, "Description") }
+                return Results.File(VehicleRoutes.Pdf(new[] { Store.Text(product, "Name"), Store.Text(product, "Description") }
                     .Concat(((Store.Field(product, "Terms") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>())
                         .Select(term => $"{Store.Number(term, "Term")} months{(Store.Number(term, "Miles") is long miles && miles > 0 && miles < 999999 ? $" / {miles:N0} miles" : "")}: {Money(Amount(term, "Price"))}")).ToArray()),
                     "application/pdf", file);
@@ -243,36 +243,6 @@ namespace RalvaRio.Server
                 ["Price"] = Amount(addOn, "Price"),
             }).ToArray()).ToJsonString();
             return Program.Json(Quote(store, context.Session(), new QueryCollection(query)));
-        }
-
-        /// <summary>A one-page PDF of the lines.</summary>
-        static byte[] Pdf(string[] lines)
-        {
-            StringBuilder content = new StringBuilder("BT /F1 12 Tf 50 740 Td 18 TL\n");
-            foreach (string line in lines)
-                content.Append('(').Append((line ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*\n");
-            content.Append("ET");
-            string[] objects =
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
-                $"<< /Length {Encoding.ASCII.GetByteCount(content.ToString())} >>\nstream\n{content}\nendstream",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
-            };
-            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
-            List<int> offsets = new List<int>();
-            for (int index = 0; index < objects.Length; index++)
-            {
-                offsets.Add(Encoding.ASCII.GetByteCount(pdf.ToString()));
-                pdf.Append($"{index + 1} 0 obj\n{objects[index]}\nendobj\n");
-            }
-            int xref = Encoding.ASCII.GetByteCount(pdf.ToString());
-            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
-            foreach (int offset in offsets)
-                pdf.Append(offset.ToString("D10", CultureInfo.InvariantCulture)).Append(" 00000 n \n");
-            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
-            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         static void MapCreditReport(RouteGroupBuilder api, Store store)

@@ -405,9 +405,15 @@ namespace RalvaRio.Server
                 $"Exterior {Store.Text(vehicle, "ExteriorColor")}   Interior {Store.Text(vehicle, "InteriorColor")}   Miles {Store.Text(vehicle, "Mileage")}",
                 $"MSRP {Store.Text(vehicle, "MSRP")}   Price {Store.Text(vehicle, "RetailPrice") ?? Store.Text(vehicle, "Price")}",
             };
-            StringBuilder content = new StringBuilder("BT /F1 14 Tf 50 740 Td 20 TL\n");
+            return Pdf(lines, 14, 20);
+        }
+
+        /// <summary>A one-page PDF of the lines, in Helvetica of the size given, each line the leading below the last.</summary>
+        public static byte[] Pdf(string[] lines, int fontSize = 12, int leading = 18)
+        {
+            StringBuilder content = new StringBuilder($"BT /F1 {fontSize} Tf 50 740 Td {leading} TL\n");
             foreach (string line in lines)
-                content.Append('(').Append(line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*\n");
+                content.Append('(').Append((line ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*\n");
             content.Append("ET");
             string[] objects =
             {
