@@ -146,6 +146,26 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void WithDarwinInHisCompanyChangePlansSavesTheQuoteAndOpensTheDealsDashboardInTheBrowser()
+        {
+            // Casey Lund manages Riverside Motors North, whose products hold "darwin" and not "DarwinPlanSel".
+            var screens = fixture.Run(new[]
+            {
+                "type UserNameEntry clund", "type PasswordEntry Lakeside#8", "tap LoginButton", "answer CANCEL",
+                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Reed", "tap SearchButton", "wait", "tap Taylor Reed", "wait",
+                "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Quote", "wait", "wait", "tap SubmitOfferButton", "wait",
+                "tap ChangePlansButton", "wait", "back", "wait", "tap QuoteHistoryButton", "wait",
+            });
+
+            Assert.Contains("Button ChangePlansButton: CHANGE PLANS", After(screens, "tap SubmitOfferButton"));
+            Assert.Contains($"Other app Browser: http://127.0.0.1:{fixture.Port}/darwin/dashboard/7006", Waited(screens, "tap ChangePlansButton"));
+            // The offer and the save before the dashboard: two versions.
+            var history = After(screens, "tap QuoteHistoryButton");
+            Assert.Contains("#2 ", history);
+            Assert.Contains("#1 ", history);
+        }
+
+        [Fact]
         public void TheCreditAppDispositionListsTheLendersDecisionsAndOpensOne()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap Credit App Disposition", "wait", "tap Aurex Financial", "wait");
