@@ -332,7 +332,7 @@ namespace RalvaRio.Server
             api.MapGet("Envelope/GetList", (HttpContext context, long opportunityId, string idFilter) =>
                 Program.Json(new JsonArray(store.All("envelopes").Where(context.Session().Sees)
                     .Where(envelope => Store.Number(envelope, "OpportunityId") == opportunityId && (string.IsNullOrEmpty(idFilter) || string.Equals(Store.Text(envelope, "Id"), idFilter, StringComparison.OrdinalIgnoreCase)))
-                    .Select(envelope => (JsonNode)Store.Copy(envelope)).ToArray())));
+                    .Select(envelope => (JsonNode)Answer(envelope)).ToArray())));
 
             // A new envelope: the company's worksheets as its documents, at the company's cost.
             api.MapGet("Envelope/GetTemplate", (HttpContext context) => Program.Json(new JsonObject
@@ -346,7 +346,8 @@ namespace RalvaRio.Server
                     .Select(sheet => (JsonNode)new JsonObject { ["FileName"] = Store.Text(sheet, "FileName"), ["Name"] = Store.Text(sheet, "Name"), ["IsSelected"] = false }).ToArray()),
             }));
 
-            // POST (Envelope): the signing session of its first signer (the customer), the envelope kept; GetNextSigningUrl: of the next one.
+            // POST (Envelope): the signing session of its next signer (first the customer, then the user who started it), the
+            // envelope kept with its signers; GetNextSigningUrl continues an envelope already started.
             api.MapPost("Envelope/GetSigningUrl", async (HttpContext context) => { return await Signing(store, context, false); });
             api.MapPost("Envelope/GetNextSigningUrl", async (HttpContext context) => { return await Signing(store, context, true); });
         }
@@ -358,9 +359,13 @@ namespace RalvaRio.Server
             Session session = context.Session();
             JsonObject deal = store.Find("opportunities", Store.Number(envelope, "OpportunityId"));
             List<JsonObject> documents = ((Store.Field(envelope, "DocumentList") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()).Where(document => Store.Flag(document, "IsSelected")).ToList();
+            JsonObject saved = store.All("envelopes").FirstOrDefault(record => Store.Text(envelope, "Id") is string id && Store.Text(record, "Id") == id);
+            JsonObject signer = (Store.Field(saved, "Signers") as JsonArray)?.OfType<JsonObject>().FirstOrDefault(recipient => Store.Text(recipient, "Signed") == null);
             string problem = deal == null || !session.Sees(deal) ? "The deal was not found."
                 : string.IsNullOrWhiteSpace(Store.Text(envelope, "Name")) ? "The envelope has no name."
-                : documents.Count == 0 ? "The envelope has no documents." : null;
+                : documents.Count == 0 ? "The envelope has no documents."
+                : next && saved == null ? "The envelope has not been started."
+                : saved != null && signer == null ? "Everyone has signed the envelope." : null;
             if (problem != null)
             {
                 envelope["ErrorMessage"] = problem;
@@ -368,8 +373,6 @@ namespace RalvaRio.Server
             }
             JsonObject customer = store.Find("customers", Store.Number(deal, "CustomerId"));
             JsonObject manager = store.Find("employees", session.CurrentUserId);
-            string[] signers = { Store.Text(customer, "FullName"), $"{Store.Text(manager, "FirstName")} {Store.Text(manager, "LastName")}" };
-            JsonObject saved = store.All("envelopes").FirstOrDefault(record => Store.Text(envelope, "Id") is string id && Store.Text(record, "Id") == id);
             if (saved == null)
             {
                 saved = store.Add("envelopes", new JsonObject
@@ -382,25 +385,35 @@ namespace RalvaRio.Server
                     ["ShowCost"] = true,
                 });
                 saved["Id"] = Guid.NewGuid().ToString("N");
+                saved["Status"] = 0;
+                saved["Signers"] = new JsonArray(new[] { Store.Text(customer, "FullName"), $"{Store.Text(manager, "FirstName")} {Store.Text(manager, "LastName")}" }
+                    .Select((name, index) => (JsonNode)new JsonObject { ["Number"] = index + 1, ["Name"] = name, ["Signed"] = null }).ToArray());
+                signer = (JsonObject)((JsonArray)saved["Signers"])[0];
+                saved["NextSigner"] = Store.Text(signer, "Name");
             }
             saved["Name"] = Store.Text(envelope, "Name");
             saved["DocumentList"] = new JsonArray(documents.Select(document => (JsonNode)document.DeepClone()).ToArray());
-            int signer = next ? 1 : 0;
-            saved["Status"] = next ? 2 : 1;
-            saved["NextSigner"] = next ? null : signers[1];
             saved["LastDateTime"] = Store.Stamp(DateTime.Now);
             saved["SigningStartTime"] = Store.Stamp(DateTime.Now);
             string id = Store.Text(saved, "Id");
-            saved["SigningUrl"] = $"{context.Request.Scheme}://{context.Request.Host}/esign/{id}/{signer + 1}?signer={Uri.EscapeDataString(signers[signer])}";
+            saved["SigningUrl"] = $"{context.Request.Scheme}://{context.Request.Host}/esign/{id}/{Store.Number(signer, "Number")}?signer={Uri.EscapeDataString(Store.Text(signer, "Name"))}";
             saved["ReturnUrl"] = "http://localhost:8080/";
             saved["ErrorMessage"] = null;
-            return Program.Json(Store.Copy(saved));
+            return Program.Json(Answer(saved));
+        }
+
+        /// <summary>An envelope as the app reads it (Envelope): its signers stay on the server.</summary>
+        static JsonObject Answer(JsonObject envelope)
+        {
+            JsonObject answer = Store.Copy(envelope);
+            answer.Remove("Signers");
+            return answer;
         }
 
         /// <summary>The documents that the app opens outside the API: an activity's worksheet, filled from its deal's quote.</summary>
         public static void MapPages(IEndpointRouteBuilder app, Store store)
         {
-            // An envelope's signing page for one signer: its documents and the button that returns to the app.
+            // An envelope's signing page for one signer: its documents and the link that signs them.
             app.MapGet("/esign/{id}/{number:int}", (string id, int number, string signer) =>
             {
                 JsonObject envelope = store.All("envelopes").FirstOrDefault(record => Store.Text(record, "Id") == id);
@@ -411,8 +424,23 @@ namespace RalvaRio.Server
                 {
                     html.Append("<li>").Append(WebUtility.HtmlEncode(Store.Text(document, "Name"))).Append("</li>");
                 }
-                html.Append("</ul><a href=\"").Append(Store.Text(envelope, "ReturnUrl")).Append("?event=signing_complete\">Finish</a></body></html>");
+                html.Append("</ul><a href=\"/esign/").Append(id).Append('/').Append(number).Append("/finish\">Finish</a></body></html>");
                 return Results.Text(html.ToString(), "text/html");
+            });
+            // The signer signs: the envelope waits for its next signer (Pending, NextSigner) or, signed by all, is Completed;
+            // the signing service then sends the browser to the envelope's return address with the event.
+            app.MapGet("/esign/{id}/{number:int}/finish", (string id, int number) =>
+            {
+                JsonObject envelope = store.All("envelopes").FirstOrDefault(record => Store.Text(record, "Id") == id);
+                List<JsonObject> signers = (Store.Field(envelope, "Signers") as JsonArray)?.OfType<JsonObject>().ToList();
+                JsonObject signer = signers?.FirstOrDefault(recipient => Store.Number(recipient, "Number") == number);
+                if (signer == null) return Results.NotFound();
+                signer["Signed"] ??= Store.Stamp(DateTime.Now);
+                JsonObject next = signers.FirstOrDefault(recipient => Store.Text(recipient, "Signed") == null);
+                envelope["Status"] = next == null ? 2 : 1;
+                envelope["NextSigner"] = Store.Text(next, "Name");
+                envelope["LastDateTime"] = Store.Stamp(DateTime.Now);
+                return Results.Redirect(Store.Text(envelope, "ReturnUrl") + "?event=signing_complete");
             });
             // A protection plan's information page, and the deal's plans dashboard: the plans of its saved quote.
             app.MapGet("/darwin/salestool", (long id) =>
