@@ -203,6 +203,8 @@ namespace AndroidHost
                     return null;
                 case "tap":
                     var target = FindInRow(screen, rest) ?? Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
+                    if (target?.Tap == null && TapLink(screen, rest))
+                        return null;
                     if (target?.Tap == null)
                         return screen.Alert != null ? "An alert is open: answer it." : $"Nothing tappable named or showing '{rest}' on this screen.";
                     if (target.Element is VisualElement visual && !visual.IsEnabled || target.Element is MenuItem item && !item.IsEnabled)
@@ -339,6 +341,12 @@ namespace AndroidHost
             renderer.View.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(time, time + 100, Android.Views.MotionEventActions.Up, pixelX, pixelY, 0));
             return null;
         }
+
+        // A finger taps a link of the page that a web view on the screen shows, by the link's text: the page's web view
+        // handles it as Android's does (its client is told of the navigation and may take it over).
+        static bool TapLink(Screen screen, string text) =>
+            screen.Controls.Select(control => control.Element is WebView webView ? Xamarin.Forms.Platform.Android.Platform.GetRenderer(webView) : null)
+                .OfType<Xamarin.Forms.Platform.Android.WebViewRenderer>().Any(renderer => renderer.Control?.TapLink(text) == true);
 
         static string Chosen(VisualElement view, Action choose)
         {

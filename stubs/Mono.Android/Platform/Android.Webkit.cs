@@ -2,10 +2,13 @@
 // settings and callbacks, and the MIME type map. No browser engine exists here: a web view keeps the address it
 // is given and tells its client the page started and finished; an address on this machine is fetched, and a
 // redirect that it answers is a navigation that the client may take over (ShouldOverrideUrlLoading), as Android's
-// web view follows it; a script gives back what Android gives for a page without it ("null").
+// web view follows it; a script gives back what Android gives for a page without it ("null"). A finger's tap on a
+// link of the fetched page is a navigation that the client may take over too (TapLink).
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.Content;
 using Android.Runtime;
@@ -59,6 +62,7 @@ namespace Android.Webkit
 		public void LoadUrl(string url)
 		{
 			Url = url;
+			Page = null;
 			client?.OnPageStarted(this, url, null);
 			if (!System.Uri.TryCreate(url, UriKind.Absolute, out var address) || !address.IsLoopback || !address.Scheme.StartsWith("http"))
 			{
@@ -69,10 +73,15 @@ namespace Android.Webkit
 			http.GetAsync(address).ContinueWith(task =>
 			{
 				var location = task.IsCompletedSuccessfully && (int)task.Result.StatusCode / 100 == 3 ? task.Result.Headers.Location : null;
+				var page = task.IsCompletedSuccessfully && task.Result.IsSuccessStatusCode ? task.Result.Content.ReadAsStringAsync().Result : null;
 				void Loaded()
 				{
 					if (location == null)
+					{
+						if (url == Url)
+							Page = page;
 						client?.OnPageFinished(this, url);
+					}
 					else if (client?.ShouldOverrideUrlLoading(this, new ResourceRequest(new System.Uri(address, location).ToString())) != true)
 						LoadUrl(new System.Uri(address, location).ToString());
 				}
@@ -81,6 +90,26 @@ namespace Android.Webkit
 				else
 					mainThread.Post(state => Loaded(), null);
 			});
+		}
+
+		// The page that the view shows, as fetched (none for an address that is not fetched).
+		public string Page { get; private set; }
+
+		// A finger taps the link of the shown page whose text is TEXT: as Android's web view does for a link, the client may
+		// take the navigation to its address over (ShouldOverrideUrlLoading), else the view loads it. False for no such link.
+		public bool TapLink(string text)
+		{
+			foreach (Match link in Regex.Matches(Page ?? "", "<a\\s[^>]*href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+			{
+				var shown = WebUtility.HtmlDecode(Regex.Replace(link.Groups[2].Value, "<[^>]*>", "")).Trim();
+				if (!string.Equals(shown, text, StringComparison.OrdinalIgnoreCase))
+					continue;
+				var address = new System.Uri(new System.Uri(Url), WebUtility.HtmlDecode(link.Groups[1].Value)).ToString();
+				if (client?.ShouldOverrideUrlLoading(this, new ResourceRequest(address)) != true)
+					LoadUrl(address);
+				return true;
+			}
+			return false;
 		}
 
 		sealed class ResourceRequest : Java.Lang.Object, IWebResourceRequest
