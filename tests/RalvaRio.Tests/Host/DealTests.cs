@@ -184,19 +184,26 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void AnEnvelopeMadeFromTheTemplateAndNamedOpensItsSigningAddress()
+        public void AnEnvelopeMadeFromTheTemplateAndNamedOpensItsSigningAddressAndOnceSignedTheNextSigners()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Documents", "wait",
                 "tap CreateButton", "wait", "toggle unchecked", "tap CreateButton", "wait", "type NameEntry Becker purchase", "tap CreateButton", "wait",
-                "tap START", "wait", "tap StartButton", "wait");
+                "tap START", "wait", "tap StartButton", "wait", "tap Finish", "wait", "tap CONTINUE", "wait", "tap StartButton", "wait");
 
             Assert.Contains("Label: Four Square", After(screens, "toggle unchecked"));
             Assert.Contains("Popup Page EnvelopesNamePage", After(screens, "type NameEntry"));
             Assert.Contains("Becker purchase New", After(screens, "tap CreateButton"));
-            var signing = After(screens, "tap StartButton");
+            var signing = screens.First(screen => screen.StartsWith("tap StartButton"));
             Assert.Contains("Page WebViewPage: Docusign", signing);
             Assert.Contains($"ExtendedWebView WebView: http://127.0.0.1:{fixture.Port}/esign/", signing);
             Assert.Contains("?signer=Alex%20Becker", signing);
+            // The signing page's Finish signs for the customer and returns to the app: the envelope awaits the next signer.
+            var signed = Waited(screens, "tap Finish");
+            Assert.Contains("Becker purchase Awaiting", signed);
+            Assert.Contains("Label: Dana Morgan", signed);
+            var next = After(screens, "tap StartButton");
+            Assert.Contains("Page WebViewPage: Docusign", next);
+            Assert.Contains("/2?signer=Dana%20Morgan", next);
         }
 
         [Fact]
