@@ -58,14 +58,20 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void TheTradesCustomerVehiclesListTheVehiclesThatTheCustomerOwns()
+        public void TheTradesCustomerVehiclesListTheVehiclesThatTheCustomerOwnsAndTheOneChosenFillsTheTrade()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
-                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "wait", "tap SelectOwnedVehicleButton", "wait"));
+                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "wait", "tap AddVehicleButton", "tap SelectOwnedVehicleButton", "wait", "tap 1AUXC1T20LA001313", "wait"));
 
-            Assert.Contains("Button SelectOwnedVehicleButton: Customer vehicles", screens[15]);
-            Assert.Contains("Popup Page CustomerVehiclesPopup", screens[17]);
-            Assert.Contains("ListView OwnedVehiclesListView" + Environment.NewLine + "    - 2018 Aurex Trailmark 1AUXT3E48JA000777 View", screens[17]);
+            Assert.Contains("Entry VinEntry: \"\" (VIN)" + Environment.NewLine + "  Button ScanVinButton: Scan" + Environment.NewLine + "  Button SelectOwnedVehicleButton: Customer vehicles", screens[16]);
+            Assert.Contains("Popup Page CustomerVehiclesPopup", screens[18]);
+            Assert.Contains("ListView OwnedVehiclesListView" + Environment.NewLine + "    - 2018 Aurex Trailmark 1AUXT3E48JA000777 View", screens[18]);
+            var filled = screens[20];
+            Assert.DoesNotContain("Popup Page", filled);
+            Assert.Contains("Entry VinEntry: \"1AUXC1T20LA001313\"", filled);
+            Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
+                + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
+            Assert.Contains("Entry MileageEntry: \"47500\"", filled);
         }
 
         [Fact]
