@@ -361,7 +361,9 @@ namespace RalvaRio.Server
             List<JsonObject> documents = ((Store.Field(envelope, "DocumentList") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()).Where(document => Store.Flag(document, "IsSelected")).ToList();
             JsonObject saved = store.All("envelopes").FirstOrDefault(record => Store.Text(envelope, "Id") is string id && Store.Text(record, "Id") == id);
             JsonObject signer = (Store.Field(saved, "Signers") as JsonArray)?.OfType<JsonObject>().FirstOrDefault(recipient => Store.Text(recipient, "Signed") == null);
+            JsonObject customer = store.Find("customers", Store.Number(deal, "CustomerId"));
             string problem = deal == null || !session.Sees(deal) ? "The deal was not found."
+                : string.IsNullOrWhiteSpace(Store.Text(customer, "EmailAddress")) ? "The customer has no e-mail address to sign with."
                 : string.IsNullOrWhiteSpace(Store.Text(envelope, "Name")) ? "The envelope has no name."
                 : documents.Count == 0 ? "The envelope has no documents."
                 : next && saved == null ? "The envelope has not been started."
@@ -371,7 +373,6 @@ namespace RalvaRio.Server
                 envelope["ErrorMessage"] = problem;
                 return Program.Json(envelope);
             }
-            JsonObject customer = store.Find("customers", Store.Number(deal, "CustomerId"));
             JsonObject manager = store.Find("employees", session.CurrentUserId);
             if (saved == null)
             {

@@ -206,6 +206,18 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("/2?signer=Dana%20Morgan", next);
         }
 
+        // Customer001 Pager has no e-mail address, so the signing service refuses to start: the app shows its message.
+        [Fact]
+        public void AnEnvelopeThatTheSigningServiceRefusesShowsItsErrorInTheAppsMessage()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] {
+                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Pager", "tap SearchButton", "wait", "tap Customer001 Pager", "wait",
+                "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Documents", "wait", "tap CreateButton", "wait", "toggle unchecked",
+                "tap CreateButton", "wait", "type NameEntry Pager purchase", "tap CreateButton", "wait", "tap START", "wait", "tap StartButton", "wait" }).ToArray());
+
+            Assert.Contains("An error occurred while trying to start the signing session. The customer has no e-mail address to sign with.", Waited(screens, "tap StartButton"));
+        }
+
         [Fact]
         public void ServiceEquityListsTheRangesLeadsAndQuotesOneIntoItsWorksheet()
         {
