@@ -203,12 +203,17 @@ namespace RalvaRio.Tests.Host
             Assert.Contains($"ExtendedWebView WebView: http://127.0.0.1:{fixture.Port}/worksheets/activity/9013", page);
         }
 
+        // From the customer's details: an envelope made from the Four Square template, named, and its signing started.
+        static string[] StartedEnvelope(string name)
+        {
+            return new[] { "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Documents", "wait", "tap CreateButton", "wait", "toggle unchecked",
+                "tap CreateButton", "wait", "type NameEntry " + name, "tap CreateButton", "wait", "tap START", "wait", "tap StartButton", "wait" };
+        }
+
         [Fact]
         public void AnEnvelopeMadeFromTheTemplateAndNamedOpensItsSigningAddressAndOnceSignedTheNextSigners()
         {
-            var screens = RunAsManager("tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Documents", "wait",
-                "tap CreateButton", "wait", "toggle unchecked", "tap CreateButton", "wait", "type NameEntry Becker purchase", "tap CreateButton", "wait",
-                "tap START", "wait", "tap StartButton", "wait", "tap Finish", "wait", "tap CONTINUE", "wait", "tap StartButton", "wait");
+            var screens = RunAsManager(StartedEnvelope("Becker purchase").Concat(new[] { "tap Finish", "wait", "tap CONTINUE", "wait", "tap StartButton", "wait" }).ToArray());
 
             Assert.Contains("Label: Four Square", After(screens, "toggle unchecked"));
             Assert.Contains("Popup Page EnvelopesNamePage", After(screens, "type NameEntry"));
@@ -231,9 +236,8 @@ namespace RalvaRio.Tests.Host
         public void AnEnvelopeThatTheSigningServiceRefusesShowsItsErrorInTheAppsMessage()
         {
             var screens = fixture.Run(ServerFixture.Manager.Concat(new[] {
-                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Pager", "tap SearchButton", "wait", "tap Customer001 Pager", "wait",
-                "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Documents", "wait", "tap CreateButton", "wait", "toggle unchecked",
-                "tap CreateButton", "wait", "type NameEntry Pager purchase", "tap CreateButton", "wait", "tap START", "wait", "tap StartButton", "wait" }).ToArray());
+                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Pager", "tap SearchButton", "wait", "tap Customer001 Pager", "wait" })
+                .Concat(StartedEnvelope("Pager purchase")).ToArray());
 
             Assert.Contains("An error occurred while trying to start the signing session. The customer has no e-mail address to sign with.", Waited(screens, "tap StartButton"));
         }
