@@ -359,8 +359,8 @@ namespace RalvaRio.Server
             Session session = context.Session();
             JsonObject deal = store.Find("opportunities", Store.Number(envelope, "OpportunityId"));
             List<JsonObject> documents = ((Store.Field(envelope, "DocumentList") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()).Where(document => Store.Flag(document, "IsSelected")).ToList();
-            JsonObject saved = store.All("envelopes").FirstOrDefault(record => Store.Text(envelope, "Id") is string id && Store.Text(record, "Id") == id);
-            JsonObject signer = (Store.Field(saved, "Signers") as JsonArray)?.OfType<JsonObject>().FirstOrDefault(recipient => Store.Text(recipient, "Signed") == null);
+            JsonObject saved = Envelope(store, Store.Text(envelope, "Id"));
+            JsonObject signer = NextSigner(saved);
             JsonObject customer = store.Find("customers", Store.Number(deal, "CustomerId"));
             string problem = deal == null || !session.Sees(deal) ? "The deal was not found."
                 : string.IsNullOrWhiteSpace(Store.Text(customer, "EmailAddress")) ? "The customer has no e-mail address to sign with."
@@ -389,7 +389,7 @@ namespace RalvaRio.Server
                 saved["Status"] = 0;
                 saved["Signers"] = new JsonArray(new[] { Store.Text(customer, "FullName"), $"{Store.Text(manager, "FirstName")} {Store.Text(manager, "LastName")}" }
                     .Select((name, index) => (JsonNode)new JsonObject { ["Number"] = index + 1, ["Name"] = name, ["Signed"] = null }).ToArray());
-                signer = (JsonObject)((JsonArray)saved["Signers"])[0];
+                signer = NextSigner(saved);
                 saved["NextSigner"] = Store.Text(signer, "Name");
             }
             saved["Name"] = Store.Text(envelope, "Name");
@@ -401,6 +401,24 @@ namespace RalvaRio.Server
             saved["ReturnUrl"] = "http://localhost:8080/";
             saved["ErrorMessage"] = null;
             return Program.Json(Answer(saved));
+        }
+
+        /// <summary>The envelope kept under the id.</summary>
+        static JsonObject Envelope(Store store, string id)
+        {
+            return id == null ? null : store.All("envelopes").FirstOrDefault(record => Store.Text(record, "Id") == id);
+        }
+
+        /// <summary>The envelope's signers, in their order.</summary>
+        static IEnumerable<JsonObject> Signers(JsonObject envelope)
+        {
+            return (Store.Field(envelope, "Signers") as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>();
+        }
+
+        /// <summary>The first of the envelope's signers who has not signed; none once all have.</summary>
+        static JsonObject NextSigner(JsonObject envelope)
+        {
+            return Signers(envelope).FirstOrDefault(recipient => Store.Text(recipient, "Signed") == null);
         }
 
         /// <summary>An envelope as the app reads it (Envelope): its signers stay on the server.</summary>
@@ -417,7 +435,7 @@ namespace RalvaRio.Server
             // An envelope's signing page for one signer: its documents and the link that signs them.
             app.MapGet("/esign/{id}/{number:int}", (string id, int number, string signer) =>
             {
-                JsonObject envelope = store.All("envelopes").FirstOrDefault(record => Store.Text(record, "Id") == id);
+                JsonObject envelope = Envelope(store, id);
                 if (envelope == null) return Results.NotFound();
                 StringBuilder html = new StringBuilder("<html><body><h1>").Append(WebUtility.HtmlEncode(Store.Text(envelope, "Name"))).Append("</h1><p>Signer ").Append(number).Append(": ")
                     .Append(WebUtility.HtmlEncode(signer)).Append("</p><ul>");
@@ -432,12 +450,11 @@ namespace RalvaRio.Server
             // the signing service then sends the browser to the envelope's return address with the event.
             app.MapGet("/esign/{id}/{number:int}/finish", (string id, int number) =>
             {
-                JsonObject envelope = store.All("envelopes").FirstOrDefault(record => Store.Text(record, "Id") == id);
-                List<JsonObject> signers = (Store.Field(envelope, "Signers") as JsonArray)?.OfType<JsonObject>().ToList();
-                JsonObject signer = signers?.FirstOrDefault(recipient => Store.Number(recipient, "Number") == number);
+                JsonObject envelope = Envelope(store, id);
+                JsonObject signer = Signers(envelope).FirstOrDefault(recipient => Store.Number(recipient, "Number") == number);
                 if (signer == null) return Results.NotFound();
                 signer["Signed"] ??= Store.Stamp(DateTime.Now);
-                JsonObject next = signers.FirstOrDefault(recipient => Store.Text(recipient, "Signed") == null);
+                JsonObject next = NextSigner(envelope);
                 envelope["Status"] = next == null ? 2 : 1;
                 envelope["NextSigner"] = Store.Text(next, "Name");
                 envelope["LastDateTime"] = Store.Stamp(DateTime.Now);

@@ -361,8 +361,8 @@ namespace RalvaRio.Server
 
         /// <summary>
         /// A VIN decoded from the VINs that the dealer's records hold (its vehicles, trade-ins and
-        /// customers' vehicles): those of the same maker (the first 3 characters) give the make,
-        /// of the same line (the first 5) the model, of the same line and body (the first 7) the
+        /// customers' vehicles): those of the same line (the first 5 characters) give the make and
+        /// the model, of the same line and body (the first 7) the
         /// trim, of the model year nearest; the 10th character gives the year, the latest not past
         /// next year. The trims of that year, make and model come with it, as the app's Vehicle.
         /// None when the VIN's line is not known.
