@@ -1,30 +1,42 @@
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace RalvaRio.Core.Models
 {
     /// <summary>
     /// A customer's deal (Opportunities endpoint): its status, source, sales team, vehicles of
-    /// interest and trade-ins.
+    /// interest and trade-ins. The members that pages bind and page models replace raise PropertyChanged.
     /// </summary>
-    public class Opportunity
+    public class Opportunity : INotifyPropertyChanged
     {
+        string sourceName;
+        UpType upType;
+        List<SalesTeamEmployee> salesTeamEmployees = new List<SalesTeamEmployee>();
+        SoughtVehicle soughtVehicle;
+        List<SoughtVehicle> soughtVehicles = new List<SoughtVehicle>();
+        TradeIn tradeIn;
+        List<TradeIn> tradeIns = new List<TradeIn>();
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public int id { get; set; }
         public int CustomerId { get; set; }
         public int CompanyId { get; set; }
         public int ChildCompanyId { get; set; }
         public string Status { get; set; }
         public int? SourceId { get; set; }
-        public string SourceName { get; set; }
+        public string SourceName { get { return sourceName; } set { sourceName = value; RaisePropertyChanged(); } }
         public int? SubSourceId { get; set; }
-        public UpType UpType { get; set; }
+        public UpType UpType { get { return upType; } set { upType = value; RaisePropertyChanged(); } }
         public int? PrimarySalespersonId { get; set; }
         public List<int> SalesSteps { get; set; } = new List<int>();
-        public List<SalesTeamEmployee> SalesTeamEmployees { get; set; } = new List<SalesTeamEmployee>();
-        public SoughtVehicle SoughtVehicle { get; set; }
-        public List<SoughtVehicle> SoughtVehicles { get; set; } = new List<SoughtVehicle>();
-        public TradeIn TradeIn { get; set; }
-        public List<TradeIn> TradeIns { get; set; } = new List<TradeIn>();
+        public List<SalesTeamEmployee> SalesTeamEmployees { get { return salesTeamEmployees; } set { salesTeamEmployees = value; RaisePropertyChanged(); } }
+        public SoughtVehicle SoughtVehicle { get { return soughtVehicle; } set { soughtVehicle = value; RaisePropertyChanged(); } }
+        public List<SoughtVehicle> SoughtVehicles { get { return soughtVehicles; } set { soughtVehicles = value; RaisePropertyChanged(); } }
+        public TradeIn TradeIn { get { return tradeIn; } set { tradeIn = value; RaisePropertyChanged(); } }
+        public List<TradeIn> TradeIns { get { return tradeIns; } set { tradeIns = value; RaisePropertyChanged(); } }
 
         /// <summary>
         /// An opportunity the server has not saved yet has no id.
@@ -38,6 +50,11 @@ namespace RalvaRio.Core.Models
         public Opportunity Clone()
         {
             return JsonConvert.DeserializeObject<Opportunity>(JsonConvert.SerializeObject(this));
+        }
+
+        void RaisePropertyChanged([CallerMemberName] string propertyName = "")
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
         public void Dispose()

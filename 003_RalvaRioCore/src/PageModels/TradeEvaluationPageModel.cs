@@ -880,8 +880,6 @@ namespace RalvaRio.Core.PageModels
                 VehicleClasses = System.Enum.GetValues(typeof(BaseVehicle.VehicleClass)).Cast<BaseVehicle.VehicleClass>().ToList();
 
                 await GetOpportunityTradeIn();
-                // Opportunity raises nothing itself: the views bound through it (VIN, mileage, payoff) read the trade-in set last.
-                RaisePropertyChanged(() => Opportunity);
                 await BindVehicleYears();
                 await LoadVehicleInfo();
 
