@@ -102,11 +102,11 @@ namespace RalvaRio.Core.PageModels.eBrochure
 
                 // When no category holds any option, the step advances and then removes itself
                 // from the stack, so going back never lands on an empty page. A null list counts
-                // as zero.
+                // as zero. It is not disposed: the next step holds its brochure, customer and deal.
                 if(allCategories.Sum(o => o.Value?.Count ?? 0) == 0)
                 {
                     await Next();
-                    await NavigationService.RemovePage(InstanceID);
+                    await NavigationService.RemovePage(InstanceID, false);
                     return;
                 }
                 
