@@ -540,7 +540,6 @@ namespace RalvaRio.Server
                 version["AcceptedPaymentId"] = selectedPaymentId;
                 version["AcceptedBy"] = context.Session().CurrentUserId;
                 version["AcceptedDate"] = Store.Stamp(DateTime.Now);
-                store.Save("quotes", version);
                 return Program.Json(Store.Copy(version));
             });
 
