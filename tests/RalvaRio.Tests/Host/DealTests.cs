@@ -42,7 +42,7 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void TheQuotesPaymentsFollowTheDownPaymentAndTermAndAnAcceptedQuoteIsAVersionInItsHistory()
+        public async System.Threading.Tasks.Task TheQuotesPaymentsFollowTheDownPaymentAndTermAndAnAcceptedQuoteIsAVersionInItsHistoryWhosePaymentTheSalespersonAccepts()
         {
             var screens = RunAsManager(Quote.Concat(new[]
             {
@@ -61,6 +61,19 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Popup Page QuoteHistoryPage", history);
             Assert.Contains("#2 ", history);
             Assert.Contains("#1 ", history);
+
+            // Sam Ortiz, who may not save a quote, accepts the submitted version's payment, and the page closes.
+            var accepted = fixture.Run(ServerFixture.Salesperson.Concat(AlexBecker).Concat(Quote).Concat(new[] { "tap SubmitOfferButton", "wait" }).ToArray());
+            var offer = accepted.Last(screen => screen.Contains("Page NorsaLinNewPage"));
+            Assert.Contains("QuoteCell: 36 2500 1119.16", offer);
+            Assert.Contains("Button SubmitOfferButton: Accept Offer", offer);
+            Assert.Contains("Page CustomerJourneyPage", Waited(accepted, "tap SubmitOfferButton"));
+            using var handler = new System.Net.Http.HttpClientHandler { CookieContainer = new CookieContainer() };
+            using var manager = new System.Net.Http.HttpClient(handler) { BaseAddress = new Uri($"http://127.0.0.1:{fixture.Port}/alnovia/api/") };
+            (await manager.PostAsync("Auth", new System.Net.Http.StringContent("{\"UserName\":\"dmorgan\",\"Password\":\"Riverside#1\"}", System.Text.Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
+            var saved = System.Text.Json.Nodes.JsonNode.Parse(await manager.GetStringAsync("QuoteCalculatorV7?OpportunityId=7001"));
+            Assert.Equal(102, (int)saved["AcceptedBy"]);
+            Assert.Equal((int)saved["SelectedGridCell"]["Id"], (int)saved["AcceptedPaymentId"]);
         }
 
         [Fact]

@@ -129,12 +129,24 @@ namespace RalvaRio.Tests.Host
         public void TheVirtualLotListsTheVehiclesMakesOnePrimaryAndRemovesOne()
         {
             var screens = RunFor("Jordan Ames", "tap VirtualLotButton", "wait", "tap AddNewVehicleButton", "wait", "tap Citylane", "wait", "back", "wait",
-                "tap SetPrimaryR1002", "wait", "back", "wait", "tap VirtualLotButton", "wait", "tap RemoveR1001", "wait", "back", "wait", "tap VirtualLotButton", "wait");
+                "tap SetPrimaryR1001", "wait", "tap SetPrimaryR1002", "wait", "tap RemoveR1001", "wait", "back", "wait", "tap VirtualLotButton", "wait");
 
+            // The screen that the wait after the command printed.
+            string Waited(string command) => screens[System.Array.FindIndex(screens, screen => screen.StartsWith(command)) + 1].Replace("\r", "");
+            // In the lot's inventory a vehicle of the lot says so, and a tapped one joins it.
+            Assert.Matches(@"- 2024 Aurex Trailmark .* R1001 .* In lot\n", Waited("tap AddNewVehicleButton"));
+            Assert.DoesNotMatch(@"R1002 .* In lot", Waited("tap AddNewVehicleButton"));
+            Assert.Matches(@"- 2024 Aurex Citylane .* R1002 .* In lot", Waited("tap Citylane"));
             var lot = screens.Single(screen => screen.StartsWith("tap SetPrimaryR1002"));
             Assert.Contains("Label: 2024\n  Label: Aurex\n  Label: Trailmark\n  Label: R1001", lot.Replace("\r", ""));
             Assert.Contains("Label: Citylane\n  Label: R1002", lot.Replace("\r", ""));
-            Assert.Contains("Label: R1002\n  Label: Primary", screens.Single(screen => screen.StartsWith("tap RemoveR1001")).Replace("\r", ""));
+            // The page redraws at once: each new primary first (the vehicle added was the primary), then without the removed vehicle.
+            Assert.Contains("Label: R1001\n  Label: Primary", Waited("tap SetPrimaryR1001"));
+            Assert.True(Waited("tap SetPrimaryR1001").IndexOf("R1001") < Waited("tap SetPrimaryR1001").IndexOf("R1002"));
+            Assert.Contains("Label: R1002\n  Label: Primary", Waited("tap SetPrimaryR1002"));
+            Assert.True(Waited("tap SetPrimaryR1002").IndexOf("R1002") < Waited("tap SetPrimaryR1002").IndexOf("R1001"));
+            Assert.Contains("Label: R1002\n  Label: Primary", Waited("tap RemoveR1001"));
+            Assert.DoesNotContain("Label: R1001", Waited("tap RemoveR1001"));
             var after = Final(screens);
             Assert.Contains("Label: R1002", after);
             Assert.DoesNotContain("Label: R1001", after);
@@ -249,13 +261,18 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void ABrochureForADealWithNoVehicleWantsAYearFirst()
+        public void ABrochureForADealWithNoVehicleWantsAYearFirstAndOfATrimWithNoOptionsGoesOnToThePrice()
         {
-            var screens = RunFor("Customer001 Pager", "tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap NextButton", "wait");
+            var screens = RunFor("Customer001 Pager", "tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap NextButton", "wait", "answer OK",
+                "pick YearPicker 2021", "wait", "pick MakePicker Norvik", "wait", "pick ModelPicker Ridgeback", "wait", "pick TrimPicker Sport", "wait",
+                "tap NextButton", "wait", "type RichTextEditor <p>Here is the Ridgeback.</p>", "tap NextButton", "wait");
 
-            var next = Final(screens);
+            var next = screens[System.Array.FindIndex(screens, screen => screen.StartsWith("tap NextButton")) + 1];
             Assert.Contains("Picker YearPicker: (Year)", next);
             Assert.Contains("Please select a Year for the vehicle.", next);
+            // The 2021 Ridgeback Sport has no options: its step passes on to the message, whose Next reaches the price.
+            Assert.Contains("Page PersonalizePage", screens.Single(screen => screen.StartsWith("type RichTextEditor")));
+            Assert.Contains("Page InternetPricePage", Final(screens));
         }
 
         [Fact]
@@ -263,14 +280,18 @@ namespace RalvaRio.Tests.Host
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap InventoryButton", "wait", "tap Citylane", "wait",
                 "tap NextButton", "wait", "toggle PKG3", "tap NextButton", "wait", "type RichTextEditor <p>Thanks for visiting!</p>", "tap NextButton", "wait",
-                "type InternetPriceEntry 23999", "tap PreviewButton", "wait", "wait");
+                "type InternetPriceEntry 23999", "toggle ShowPriceSwitch", "tap PreviewButton", "wait", "wait");
 
             Assert.Contains("StockNumberEntry: \"R1002\"", screens.Single(screen => screen.StartsWith("tap Citylane")));
             var options = screens.Single(screen => screen.StartsWith("toggle PKG3"));
             Assert.Contains("Switch PKG3: on", options);
             Assert.Contains("Heated Front Seats", options);
             Assert.Contains("Page InternetPricePage", screens.Single(screen => screen.StartsWith("type InternetPriceEntry")));
-            Assert.Matches(@"Other app Browser: http://127\.0\.0\.1:" + fixture.Port + @"/ebrochure/\d+", Final(screens));
+            var preview = Regex.Match(Final(screens), @"Other app Browser: (http://127\.0\.0\.1:" + fixture.Port + @"/ebrochure/\d+)");
+            Assert.True(preview.Success);
+            // The price typed and shown is on the customer's page.
+            using var browser = new System.Net.Http.HttpClient();
+            Assert.Contains("Internet price 23999", browser.GetStringAsync(preview.Groups[1].Value).Result);
         }
     }
 }
