@@ -251,12 +251,11 @@ namespace RalvaRio.Server
             api.MapDelete("TradeInDamage/{id:long}", (long id) => store.Remove("tradeindamages", id) ? Results.Ok() : Results.NotFound());
 
             // The vehicles that a customer owns (customervehicles.json), for the trade's owned-vehicle
-            // popup. (Written here while #23's CustomerActivityRoutes, which answers the same path
-            // from the same file, is not yet merged: keep one of the two.)
+            // popup: each as a trade-in not yet saved, without the record's own id.
             api.MapGet("CustomerVehicles", (HttpContext context, long customerId) =>
                 Program.Json(new JsonArray(store.All("customervehicles").Where(context.Session().Sees)
                     .Where(vehicle => Store.Number(vehicle, "VehicleOwnerId") == customerId)
-                    .Select(vehicle => (JsonNode)Store.Copy(vehicle)).ToArray())));
+                    .Select(vehicle => { JsonObject owned = Store.Copy(vehicle); owned.Remove("id"); return (JsonNode)owned; }).ToArray())));
 
             // The trade-ins entered over the days asked (Today sends start = end = now), as the
             // app's AppraisalLogEntry.
@@ -361,8 +360,8 @@ namespace RalvaRio.Server
 
         /// <summary>
         /// A VIN decoded from the VINs that the dealer's records hold (its vehicles, trade-ins and
-        /// customers' vehicles): those of the same line (the first 5 characters) give the make and
-        /// the model, of the same line and body (the first 7) the
+        /// customers' vehicles): those of the same line (the first 5 characters) give the make, the
+        /// model and the class, of the same line and body (the first 7) the
         /// trim, of the model year nearest; the 10th character gives the year, the latest not past
         /// next year. The trims of that year, make and model come with it, as the app's Vehicle.
         /// None when the VIN's line is not known.
@@ -394,6 +393,7 @@ namespace RalvaRio.Server
                 ["ModelId"] = catalogued == null ? null : Store.Number(catalogued, "ModelId"),
                 ["Model"] = model,
                 ["Trim"] = body == null ? null : Store.Text(body, "Trim"),
+                ["Class"] = Store.Field(line, "Class")?.DeepClone(),
                 ["NewUsed"] = "Used",
                 ["InStock"] = false,
                 ["VehicleTrims"] = new JsonArray(store.All("vehicletrims")

@@ -58,10 +58,11 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void TheTradesCustomerVehiclesListTheVehiclesThatTheCustomerOwnsAndTheOneChosenFillsTheTrade()
+        public void TheTradesCustomerVehiclesListTheVehiclesThatTheCustomerOwnsAndTheOneChosenFillsTheTradeAndIsSavedIntoTheAppraisalLog()
         {
-            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
-                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "wait", "tap AddVehicleButton", "tap SelectOwnedVehicleButton", "wait", "tap 1AUXC1T20LA001313", "wait"));
+            var screens = fixture.Run(As(ServerFixture.Manager, new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
+                "tap Maria Lopez", "wait", "tap Add Trade", "wait", "wait", "tap AddVehicleButton", "tap SelectOwnedVehicleButton", "wait", "tap 1AUXC1T20LA001313", "wait",
+                "tap ContinueButton", "wait" }.Concat(AppraisalLog).Append("pick StatusPicker All Vehicles").ToArray()));
 
             Assert.Contains("Entry VinEntry: \"\" (VIN)" + Environment.NewLine + "  Button ScanVinButton: Scan" + Environment.NewLine + "  Button SelectOwnedVehicleButton: Customer vehicles", screens[16]);
             Assert.Contains("Popup Page CustomerVehiclesPopup", screens[18]);
@@ -72,6 +73,9 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
                 + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
             Assert.Contains("Entry MileageEntry: \"47500\"", filled);
+            // Saved as a new trade-in, it goes on to its damage and is listed in the day's appraisal log.
+            Assert.Contains("Label AngleLabel: TOP", screens[22]);
+            Assert.Contains("- 2020 Aurex Citylane Touring 1AUXC1T20LA001313 Lopez, Maria Pending", screens[26]);
         }
 
         [Fact]
@@ -172,16 +176,23 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Label: 3" + Environment.NewLine + "  Label: Dent on the front fender", saved);
         }
 
+        // On a customer of its own (Customer001 Pager): the trade is saved, and Alex Becker's first trade is another test's.
         [Fact]
-        public void ATradesVinThatTheStockDoesNotHoldFillsItsYearMakeModelAndTrimFromItsDecoding()
+        public void ATradesVinThatTheStockDoesNotHoldFillsItsClassYearMakeModelAndTrimFromItsDecodingAndGoesOnToItsSummary()
         {
-            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
-                "tap Alex Becker", "wait", "tap Add Trade", "wait", "type VinEntry 1AUXC1T27LA004321", "wait"));
+            var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Customer001", "tap SearchButton", "wait",
+                "tap Customer001 Pager", "wait", "tap Add Trade", "wait", "type VinEntry 1AUXC1T27LA004321", "wait",
+                "type MileageEntry 30000", "tap ContinueButton", "wait", "tap ContinueButton", "wait"));
 
             var filled = screens[16];
             Assert.Contains("Entry VinEntry: \"1AUXC1T27LA004321\"", filled);
+            Assert.Contains("Picker VehicleClassPicker: Auto_Truck choices: ", filled);
             Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
                 + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
+            Assert.Contains("Label AngleLabel: TOP", screens[19]);
+            var summary = screens[21];
+            Assert.Contains("Label: 30000 miles" + Environment.NewLine + "  Label: 1AUXC1T27LA004321" + Environment.NewLine + "  Picker ConditionPicker: BlackBook Retail Xtr-Clean", summary);
+            Assert.Contains("Button ContinueButton: FINISH", summary);
         }
 
         [Fact]
