@@ -18,6 +18,21 @@ namespace RalvaRio.Server
             // GET ?opportunityId&desklogVisitId (the deal's newest activity, one object as FinishPageModel reads it), GET /{id}, POST (a new activity or note), PUT (completed).
             Program.MapRecords(api, store, "Activities", "activities", "DueDate", single: true);
 
+            // PUT: the activity saved; completed as the customer left the showroom (the visit's
+            // activity, LeftShowroom), its deal's visit ends. (Answers before the plain PUT.)
+            api.MapPut("Activities", async (HttpContext context) =>
+            {
+                JsonObject activity = await Program.Body(context.Request);
+                if (activity == null) return Results.BadRequest();
+                JsonObject saved = store.Save("activities", activity);
+                if (Store.Flag(saved, "LeftShowroom") && Store.Date(saved, "CompletedDate") != null
+                    && store.Find("opportunities", Store.Number(saved, "OpportunityId")) is JsonObject deal)
+                {
+                    CustomerAreaRoutes.SetInShowroom(store, deal, false);
+                }
+                return Program.Json(Store.Copy(saved));
+            }).WithOrder(-1);
+
             // The customer's activities as the app's ActivityHistory: the open ones "Scheduled"
             // (soonest first), then the done ones "Completed" (newest first), with their deal.
             api.MapGet("ActivityHistory", (HttpContext context, long customerId) =>

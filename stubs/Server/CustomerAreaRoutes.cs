@@ -130,12 +130,7 @@ namespace RalvaRio.Server
                 JsonObject deal = status == null ? null : store.Find("opportunities", Store.Number(status, "DealId"));
                 if (deal == null || !context.Session().Sees(deal)) return Results.NotFound();
                 bool inShowroom = Store.Flag(status, "IsInShowroom");
-                lock (store.Gate)
-                {
-                    List<long> steps = SalesSteps(deal).Where(step => step != InShowroomStep).ToList();
-                    if (inShowroom) steps.Add(InShowroomStep);
-                    deal["SalesSteps"] = new JsonArray(steps.Select(step => (JsonNode)step).ToArray());
-                }
+                SetInShowroom(store, deal, inShowroom);
                 return Program.Json(new JsonObject { ["IsInShowroom"] = inShowroom, ["DealId"] = Store.IdOf(deal) });
             });
 
@@ -165,6 +160,17 @@ namespace RalvaRio.Server
                     .Where(drive => Store.Number(drive, "OpportunityId") == opportunityId && Store.Number(drive, "VehicleSoughtId") == vehicleSoughtId)
                     .OrderByDescending(drive => Store.Date(drive, "StartTime"))
                     .Select(drive => (JsonNode)Store.Copy(drive)).ToArray())));
+        }
+
+        /// <summary>The deal's customer comes into the showroom or leaves it: the deal holds the in-showroom sales step or not.</summary>
+        public static void SetInShowroom(Store store, JsonObject deal, bool inShowroom)
+        {
+            lock (store.Gate)
+            {
+                List<long> steps = SalesSteps(deal).Where(step => step != InShowroomStep).ToList();
+                if (inShowroom) steps.Add(InShowroomStep);
+                deal["SalesSteps"] = new JsonArray(steps.Select(step => (JsonNode)step).ToArray());
+            }
         }
 
         /// <summary>The customer with his current deal (the newest, as GET Opportunities?customerId answers it).</summary>

@@ -504,7 +504,7 @@ namespace RalvaRio.Server
                 ["ProspectIn"] = Store.Field(deal, "DateIn")?.DeepClone() ?? Store.Stamp(DateTime.MinValue),
                 ["Status"] = Store.Text(deal, "Status"),
                 ["Greeting"] = salesSteps.Contains(1),
-                ["InventorySearch"] = salesSteps.Contains(2) || ForDeal(store, "virtuallot", id),
+                ["InventorySearch"] = salesSteps.Contains(2) || SoughtVehicles(deal).Any(),
                 ["Appraisal"] = ForDeal(store, "appraisals", id) || store.All("tradeins").Any(record => ForDeal(record, id) && Store.Number(record, "AppraisalValue") > 0),
                 ["TradeIn"] = tradeIn,
                 ["Demo"] = salesSteps.Contains(3) || ForDeal(store, "testdrives", id),

@@ -126,18 +126,20 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void TheVirtualLotListsTheVehiclesMakesOnePrimaryAndRemovesOne()
+        public void TheVirtualLotListsTheVehiclesMakesOnePrimaryAndRemovesOneAndTheJourneysVehicleSearchIsComplete()
         {
-            var screens = RunFor("Jordan Ames", "tap VirtualLotButton", "wait", "tap AddNewVehicleButton", "wait", "tap Citylane", "wait", "back", "wait",
-                "tap SetPrimaryR1002", "wait", "back", "wait", "tap VirtualLotButton", "wait", "tap RemoveR1001", "wait", "back", "wait", "tap VirtualLotButton", "wait");
+            var screens = RunFor("Jordan Ames", new[] { "tap VirtualLotButton", "wait", "tap AddNewVehicleButton", "wait", "tap Citylane", "wait", "back", "wait",
+                "tap SetPrimaryR1002", "wait", "back", "wait", "tap VirtualLotButton", "wait", "tap RemoveR1001", "wait", "back", "wait", "tap VirtualLotButton", "wait", "back", "wait" }.Concat(Journey).ToArray());
 
             var lot = screens.Single(screen => screen.StartsWith("tap SetPrimaryR1002"));
             Assert.Contains("Label: 2024\n  Label: Aurex\n  Label: Trailmark\n  Label: R1001", lot.Replace("\r", ""));
             Assert.Contains("Label: Citylane\n  Label: R1002", lot.Replace("\r", ""));
             Assert.Contains("Label: R1002\n  Label: Primary", screens.Single(screen => screen.StartsWith("tap RemoveR1001")).Replace("\r", ""));
-            var after = Final(screens);
+            var after = screens[System.Array.FindLastIndex(screens, screen => screen.StartsWith("tap VirtualLotButton")) + 1];
             Assert.Contains("Label: R1002", after);
             Assert.DoesNotContain("Label: R1001", after);
+            // The lot holds only the vehicle added to it: the journey's Vehicle Search is done.
+            Assert.Contains("Button Wants: Vehicle Search\n  Label: Complete", Final(screens).Replace("\r", ""));
         }
 
         [Fact]
@@ -201,17 +203,22 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void FinishingAVisitInTheShowroomOpensTheVisitsActivityAndSigningWantsAnOffer()
+        public void FinishingAVisitInTheShowroomOpensTheVisitsActivityAndSigningWantsAnOfferAndCompletingTheActivityEndsTheVisit()
         {
             var screens = RunFor("Chris Becker", Journey.Concat(new[]
             {
                 "toggle InShowroomSwitch", "wait", "tap Finish", "wait", "tap SignButton", "wait", "answer OK", "tap CompleteButton", "wait", "wait",
-            }).ToArray());
+                "pick StatusPicker Sold", "tap CompleteButton", "wait",
+            }).Concat(Customer("Chris Becker")).ToArray());
 
             Assert.Contains("The documents cannot be signed since an offer has not been submitted.", screens.Single(screen => screen.StartsWith("tap SignButton")));
-            var completing = Final(screens);
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: on", screens.Single(screen => screen.StartsWith("toggle InShowroomSwitch")));
+            var completing = screens.Single(screen => screen.StartsWith("pick StatusPicker"));
             Assert.Contains("Page CompleteActivityPage: Complete Activity", completing);
             Assert.Contains("Button CompleteButton: COMPLETE ACTIVITY", completing);
+            // Completed as he left the showroom: home, and his details show him out of the showroom.
+            Assert.Contains("Page HomePage", screens.Last(screen => screen.StartsWith("tap CompleteButton")));
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: off", Final(screens));
         }
 
         [Fact]
