@@ -2,8 +2,8 @@
 // favourites (reports.json), the e-mail templates and their merge codes (contacttemplates.json),
 // the user's e-mail (emailmessages.json: received, leads, unmatched and sent; sending keeps a
 // message and links its activity), the manager dashboard's figures and rows (desklogentries.json,
-// activities.json), texting tokens (kept in memory) and the texting web app's page that one opens,
-// files handed over by token (kept in memory).
+// activities.json), texting tokens (kept in memory) and the texting web app's page that one opens
+// (with the customer's text messages, textmessages.json), files handed over by token (kept in memory).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -187,8 +187,8 @@ namespace RalvaRio.Server
         /// <summary>
         /// The texting web app's mobile page (/rt/MessengerClient/Home/Mobile?token=, the address that
         /// the app derives from its environment), in its plainest form: the session that the token
-        /// opens, its user and, when the token names one, the customer and the number to text; an
-        /// unknown or expired token is refused.
+        /// opens, its user and, when the token names one, the customer and the number to text, and
+        /// his conversation (a picture as a link to it); an unknown or expired token is refused.
         /// </summary>
         public static void MapPages(IEndpointRouteBuilder app, Store store)
         {
@@ -204,6 +204,11 @@ namespace RalvaRio.Server
                 if (customer != null)
                 {
                     page.Append($"<p>{Encode(Store.Text(customer, "FirstName"))} {Encode(Store.Text(customer, "LastName"))} {Encode(Store.Text(session, "CustomerPhoneNumber"))}</p>");
+                    foreach (JsonObject message in store.All("textmessages").Where(entry => Store.Number(entry, "CustomerId") == Store.IdOf(customer)).OrderBy(entry => Store.Date(entry, "Sent")))
+                    {
+                        string picture = Store.Text(message, "MediaUrl") is string media ? $" <a href=\"{Encode(media)}\">Picture</a>" : "";
+                        page.Append($"<p>{Encode(Store.Text(message, "Sent"))} {Encode(Store.Text(message, "Body"))}{picture}</p>");
+                    }
                 }
                 page.Append("</body></html>");
                 return Results.Content(page.ToString(), "text/html");

@@ -122,10 +122,10 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void TextingFromTheMenuAndFromTheCustomersHeaderOpensTheTextingAppWithAToken()
+        public void TextingFromTheMenuAndFromTheCustomersHeaderOpensTheTextingAppWithATokenAndAPictureInTheViewer()
         {
-            var screens = AsManager("menu", "tap TEXTING", "wait", "back", "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
-                "tap Alex Becker", "wait", "tap NavButton", "tap TextCustomerMenuItem", "answer (555) 201-3344 (Cellular)", "wait");
+            var screens = AsManager("menu", "tap TEXTING", "wait", "back", "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
+                "tap Maria Lopez", "wait", "tap NavButton", "tap TextCustomerMenuItem", "answer (555) 201-7788 (Cellular)", "wait", "tap Picture");
 
             Assert.Contains("Page TextingPage", screens[7]);
             Assert.Matches("WebView TextingWebView: \\S+/\\?token=[0-9a-f]{32}", screens[7]);
@@ -136,7 +136,10 @@ namespace RalvaRio.Tests.Host
             using var browser = new System.Net.Http.HttpClient();
             string Page(string screen) => browser.GetStringAsync(System.Text.RegularExpressions.Regex.Match(screen, "WebView TextingWebView: (\\S+)").Groups[1].Value).Result;
             Assert.Contains("<p>Dana Morgan</p>", Page(screens[7]));
-            Assert.Contains("<p>Alex Becker ", Page(screens[20]));
+            Assert.Contains("<p>Maria Lopez ", Page(screens[20]));
+            // Her conversation's picture, a link into Twilio's media store, opens in the image viewer.
+            Assert.Contains("<a href=\"https://api.twilio.com/2010-04-01/Accounts/", Page(screens[20]));
+            Assert.Contains("Popup Page WebViewPopupPage: Texting - Image Viewer", screens[21]);
         }
 
         [Fact]
