@@ -70,36 +70,48 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("SalesPersonLabel: Sam Ortiz", screens[8]);
         }
 
-        // The BraneRen sign-on (biometrics declined): the tenant's sign-in page returns its token, which opens kbrandt's
-        // Home; LOGOUT signs out of the tenant and returns to login.
+        // The BraneRen sign-on with biometrics turned on: the device has no Custom Tabs browser, so the web-auth session
+        // fails (the renderer's alert) and the app falls back to the tenant's sign-in page, whose token opens kbrandt's
+        // Home; LOGOUT signs out of the tenant and returns to login, where the sign-on starts again.
         [Fact]
         public void BraneRenSignOnOpensHomeAndLogoutReturnsToLogin()
         {
-            var screens = fixture.Run("tap BraneRenSsoButton", "answer CANCEL", "wait", "menu", "tap LOGOUT", "wait");
+            var screens = fixture.Run("tap BraneRenSsoButton", "answer OK", "answer OK", "wait", "menu", "tap LOGOUT", "wait",
+                "tap BraneRenSsoButton", "answer OK", "wait");
 
+            var failed = "Alert: Application Exception" + Environment.NewLine + "  An error occurred while trying to start the SSO web-auth session.";
             Assert.Contains("Alert: Biometrics Available", screens[1]);
-            Assert.Contains("Page SSOLoginPage", screens[2]);
-            Assert.Contains("CompanyLabel: braneren", screens[2]);
-            Assert.Contains("SalesPersonLabel: Kai Brandt", screens[3]);
-            Assert.Contains("Page LoginPage", screens[6]);
-            Assert.DoesNotContain("Alert:", screens[6]);
+            foreach (var index in new[] { 2, 8 })
+            {
+                Assert.Contains("Page SSOLoginPage", screens[index]);
+                Assert.Contains("CompanyLabel: braneren", screens[index]);
+                Assert.Contains(failed, screens[index]);
+            }
+            Assert.Contains("SalesPersonLabel: Kai Brandt", screens[4]);
+            Assert.Contains("Page LoginPage", screens[7]);
+            Assert.DoesNotContain("Alert:", screens[7]);
+            Assert.Contains("SalesPersonLabel: Kai Brandt", screens[10]);
         }
 
-        // Forgot password: the challenge question (a wrong answer once), the PIN sent, a new password that logs in.
+        // Forgot password: the challenge question (a wrong answer once), the PIN sent (a wrong PIN once), a new password
+        // that logs in; each refusal shows the server's reason.
         [Fact]
         public void ForgotPasswordRecoversWithTheQuestionAndPinAndLogsIn()
         {
             var screens = fixture.Run("tap ForgotPasswordButton", "wait", "type UsernameEntry rhale", "tap BeginButton", "wait",
                 "type AnswerEntry Roosevelt", "tap QuestionNextButton", "wait", "type AnswerEntry Lincoln Elementary", "tap QuestionNextButton", "wait",
-                "type PinEntry 771203", "tap VerifyPinButton", "wait",
+                "type PinEntry 111111", "tap VerifyPinButton", "wait", "type PinEntry 771203", "tap VerifyPinButton", "wait",
                 "type NewPasswordEntry Recovered#61", "type NewPasswordConfirmationEntry Recovered#61", "tap ChangePasswordButton", "wait");
 
             Assert.Contains("QuestionLabel: What was the name of your first school?", screens[5]);
             Assert.Contains("QuestionLabel: What was the name of your first school?", screens[8]);
             Assert.Contains("AnswerEntry: \"\"", screens[8]);
+            Assert.Contains("AnswerFailedLabel: The answer is not correct.", screens[8]);
             Assert.Contains("PinSentToLabel: r****@riverside-motors.example", screens[11]);
-            Assert.Contains("NewPasswordEntry", screens[14]);
-            Assert.Contains("SalesPersonLabel: Robin Hale", screens[18]);
+            Assert.Contains("PinEntry: \"\"", screens[14]);
+            Assert.Contains("PinFailedLabel: The PIN is not correct.", screens[14]);
+            Assert.Contains("NewPasswordEntry", screens[17]);
+            Assert.Contains("SalesPersonLabel: Robin Hale", screens[21]);
         }
 
         // An expired password signs in to Home, which asks for a new one (a too-short one once); the new one logs in.
