@@ -507,7 +507,7 @@ namespace RalvaRio.Core.PageModels
             }
         }
 
-        DateTime startDate;
+        DateTime startDate = DateTime.Today;
         public DateTime StartDate
         {
             get
@@ -524,7 +524,7 @@ namespace RalvaRio.Core.PageModels
             }
         }
 
-        DateTime endDate;
+        DateTime endDate = DateTime.Today;
         public DateTime EndDate
         {
             get
@@ -1059,8 +1059,8 @@ namespace RalvaRio.Core.PageModels
                 List<OrganizerItem> response;
 
                 // When the range is reversed, no request is made and the list keeps its old
-                // contents; with both dates still at default(DateTime), the query still runs for
-                // that single equal date.
+                // contents; the first load, which runs before the pickers are bound, asks for
+                // today, the date that both show.
                 if (StartDate <= EndDate)
                 {
                     OrganizerQuery query = new OrganizerQuery(StartDate, EndDate);
