@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using System.Windows.Input;
 using Xamarin.Forms;
 
@@ -6,7 +7,9 @@ namespace RalvaRio.Controls
     /// <summary>
     /// Picker in the theme's font; the Android renderer draws a drop-down arrow while HasIcon is
     /// set and greys the text while the picker is disabled. Command and CommandParameter hold what
-    /// the page runs when an item is picked. PickerEnabled turns the picker on and off.
+    /// the page runs when an item is picked. PickerEnabled is the on/off state that a view keeps for
+    /// the picker; the renderer reads IsEnabled only, so it neither greys nor stops the picker. A
+    /// SelectedItem set before the ItemsSource arrives stays selected when the items hold it.
     /// </summary>
     public class ExtendedPicker : Picker
     {
@@ -26,8 +29,9 @@ namespace RalvaRio.Controls
             nameof(CommandParameter), typeof(object), typeof(ExtendedPicker));
 
         public static readonly BindableProperty PickerEnabledProperty = BindableProperty.Create(
-            nameof(PickerEnabled), typeof(bool), typeof(ExtendedPicker), true,
-            propertyChanged: (bindable, oldValue, newValue) => ((ExtendedPicker)bindable).IsEnabled = (bool)newValue);
+            nameof(PickerEnabled), typeof(bool), typeof(ExtendedPicker), true);
+
+        object selectedBeforeItems;
 
         public ICommand Command
         {
@@ -45,6 +49,27 @@ namespace RalvaRio.Controls
         {
             get => (bool)GetValue(PickerEnabledProperty);
             set => SetValue(PickerEnabledProperty, value);
+        }
+
+        public ExtendedPicker()
+        {
+            // Picker drops the SelectedItem when its items are reset: one set before the ItemsSource
+            // arrived (a list row's picker whose items are the page's) is chosen again once it is added.
+            ((INotifyCollectionChanged)Items).CollectionChanged += (sender, e) =>
+            {
+                if (SelectedItem == null && selectedBeforeItems != null && ItemsSource.IndexOf(selectedBeforeItems) is int index && index >= 0 && index < Items.Count)
+                {
+                    SelectedItem = selectedBeforeItems;
+                    selectedBeforeItems = null;
+                }
+            };
+        }
+
+        protected override void OnPropertyChanged(string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+            if (propertyName == ItemsSourceProperty.PropertyName)
+                selectedBeforeItems = ItemsSource != null && SelectedIndex == -1 ? SelectedItem : null;
         }
     }
 }

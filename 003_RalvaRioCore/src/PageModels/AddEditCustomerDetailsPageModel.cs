@@ -276,10 +276,6 @@ namespace RalvaRio.Core.PageModels
                         Opportunity.SourceName = SelectedUpSource?.Name;
                         Opportunity.SubSourceId = SelectedSubSource?.id;
                         Opportunity.PrimarySalespersonId = Opportunity.SalesTeamEmployees?.FirstOrDefault(e => e.IsOpportunityPrimary)?.EmployeeId;
-                        // A row's position picker drops the position it was shown before its list
-                        // arrived; the position code it keeps names it.
-                        foreach (var employee in Opportunity.SalesTeamEmployees ?? new List<SalesTeamEmployee>())
-                            employee.Position = employee.Position ?? Positions.FirstOrDefault(p => p.PositionCode == employee.PositionCode);
                     }
                     var saved = IsNewOpportunity ? await OpportunityQuery.PostOpportunityAsync(Opportunity) : await OpportunityQuery.PutOpportunityAsync(Opportunity);
                     if (saved == null)

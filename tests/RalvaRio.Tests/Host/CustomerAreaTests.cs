@@ -155,13 +155,23 @@ namespace RalvaRio.Tests.Host
                 "tap AddVehicleButton", "wait", "type SearchEntry R1002", "tap SearchButton", "wait", "tap R1002", "wait"));
 
             Assert.Contains("Page AddEditCustomerDetailsPage: New Opportunity", screens[15]);
-            Assert.Contains("Label: Dana Morgan", screens[15]);
-            Assert.Contains("SubSourcePicker: (Sub-source) choices: Dealer website | Third-party listing", screens[17]);
+            Assert.Contains("Label: Dana Morgan" + N + "  ExtendedPicker PositionPicker: Sales Manager choices:", screens[15]);
+            // The sub-source picker stays enabled (the screen marks a disabled view "(disabled)") through the source's pick and its own.
+            Assert.Contains("SubSourcePicker: (Sub-source) choices: Dealer website | Third-party listing" + N, screens[17]);
+            Assert.Contains("SubSourcePicker: Dealer website choices: Dealer website | Third-party listing" + N, screens[18]);
             var details = screens[20];
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("Label: OPPORTUNITY" + N + "  Label: Active" + N + "  Label: Internet" + N + "  Label: Internet", details);
             Assert.DoesNotContain("AddOpptyButton", details);
             Assert.Contains("Label PrimaryVehicleLabel: 2024 Aurex Citylane", screens[27]);
+            // No screen shows a deal's sub-source: the deal kept by the server holds Dealer website (21).
+            using var server = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { CookieContainer = new System.Net.CookieContainer() })
+            {
+                BaseAddress = new Uri($"http://127.0.0.1:{fixture.Port}/alnovia/api/")
+            };
+            server.PostAsync("Auth", new System.Net.Http.StringContent("{\"UserName\":\"dmorgan\",\"Password\":\"Riverside#1\"}", System.Text.Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
+            var deal = System.Text.Json.Nodes.JsonNode.Parse(server.GetStringAsync("Opportunities?customerId=5003").Result);
+            Assert.Equal(21, (int)deal["SubSourceId"]);
         }
 
         [Fact]

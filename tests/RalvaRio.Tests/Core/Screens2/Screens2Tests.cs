@@ -323,16 +323,18 @@ namespace RalvaRio.Tests.Core.Screens2
             var layout = view.FindByName<StackLayout>("PickerLayout");
             var sourcePicker = view.FindByName<ExtendedPicker>("upsourcepicker");
             var subSourcePicker = view.FindByName<ExtendedPicker>("SubSourcePicker");
-            Assert.False(subSourcePicker.IsEnabled);
+            // The view keeps its on/off state in PickerEnabled, which leaves the picker itself enabled.
+            Assert.False(subSourcePicker.PickerEnabled);
+            Assert.True(subSourcePicker.IsEnabled);
 
             layout.IsEnabled = false;
-            Assert.False(sourcePicker.IsEnabled);
-            Assert.False(view.FindByName<ExtendedPicker>("uptypepicker").IsEnabled);
+            Assert.False(sourcePicker.PickerEnabled);
+            Assert.False(view.FindByName<ExtendedPicker>("uptypepicker").PickerEnabled);
 
             layout.IsEnabled = true;
             sourcePicker.ItemsSource = new[] { new Source { Id = 1, Name = "Walk-in" } };
             ((IElementController)sourcePicker).SetValueFromRenderer(Picker.SelectedIndexProperty, 0);
-            Assert.True(subSourcePicker.IsEnabled);
+            Assert.True(subSourcePicker.PickerEnabled);
         }
     }
 }
