@@ -30,7 +30,8 @@ namespace RalvaRio.Tests.Host
             var stopped = false;
             try
             {
-                var screens = StartTests.RunDevice($"--api http://127.0.0.1:{port}/alnovia/api/", null, () => { LoginTests.Stop(server); stopped = true; },
+                var screens = StartTests.RunDeviceShowing("No network connection is available. Please check your connection and try again.",
+                    $"--api http://127.0.0.1:{port}/alnovia/api/", null, () => { LoginTests.Stop(server); stopped = true; },
                     ServerFixture.Manager.Concat(new[] { "answer OK", null, "menu", "tap HOME", "wait" }).ToArray()).Split("> ");
 
                 Assert.Contains("Alert: Application Exception" + Environment.NewLine

@@ -74,7 +74,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void ASalespersonAddingAFoundCustomerNeedsAManagersPassword()
         {
-            var screens = fixture.Run(As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
+            var screens = fixture.RunShowing("Invalid credentials.", As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
                 "tap Add Customer", "wait", "type UserNameEntry dmorgan", "type PasswordEntry wrong", "tap OverrideButton", "wait", "answer OK",
                 "type PasswordEntry Riverside#1", "tap OverrideButton", "wait"));
 

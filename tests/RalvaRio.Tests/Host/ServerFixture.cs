@@ -29,7 +29,13 @@ namespace RalvaRio.Tests.Host
         // The screens that the device printed: [0] the start, then one after each command.
         public string[] Run(params string[] commands)
         {
-            return StartTests.RunDevice($"--api http://127.0.0.1:{Port}/alnovia/api/", commands).Split("> ");
+            return RunShowing(null, commands);
+        }
+
+        // expected: the text of the app's "Application Exception" alert that the job shows by design.
+        public string[] RunShowing(string expected, params string[] commands)
+        {
+            return StartTests.RunDeviceShowing(expected, $"--api http://127.0.0.1:{Port}/alnovia/api/", null, null, commands).Split("> ");
         }
 
         public void Dispose()

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace RalvaRio.Tests.Host
@@ -17,6 +18,12 @@ namespace RalvaRio.Tests.Host
         // storage: the device's storage, kept between runs given the same, else a new one removed at the end. At a
         // null command the device first does the commands before it, then betweenCommands runs.
         internal static string RunDevice(string hostArguments, DirectoryInfo storage, Action betweenCommands, params string[] commands)
+        {
+            return RunDeviceShowing(null, hostArguments, storage, betweenCommands, commands);
+        }
+
+        // The app's "Application Exception" alert fails the run, but for one whose text is expected (its job shows it by design).
+        internal static string RunDeviceShowing(string expected, string hostArguments, DirectoryInfo storage, Action betweenCommands, params string[] commands)
         {
             var newStorage = storage == null ? Directory.CreateTempSubdirectory() : null;
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll") + " " + hostArguments)
@@ -50,6 +57,8 @@ namespace RalvaRio.Tests.Host
             var quit = device.WaitForExit(120000);
             newStorage?.Delete(true);
             Assert.True(quit, "the device did not quit");
+            foreach (Match alert in Regex.Matches(screensBefore + screens.Result, "Alert: Application Exception\r?\n  (.*?)\r?$", RegexOptions.Multiline))
+                Assert.True(alert.Groups[1].Value == expected, alert.Value);
             return screensBefore + screens.Result + errors.Result;
         }
 
