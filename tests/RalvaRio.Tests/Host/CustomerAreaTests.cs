@@ -119,6 +119,7 @@ namespace RalvaRio.Tests.Host
             var details = screens[14];
             Assert.Contains("LabelExt: (555) 201-3344", details);
             Assert.Contains("CustomerEmailButton: alex.becker@example.com", details);
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: off" + N + "  LabelExt: alex.becker@example.com", details);
             Assert.Contains("LabelExt: Active", details);
             Assert.Contains("Label: Work" + N + "  Button: (555) 790-4410", details);
             Assert.Contains("Label AddressLabel: 12 Elm Street Springfield, IL 62701", details);

@@ -9,7 +9,8 @@ namespace RalvaRio.Core.Controls.LabelExts
 {
     /// <summary>
     /// Binds the LabelExt property named PropertyName to Path. The value goes through the
-    /// Transforms in order, or, with none, through the one transform that TransformerKey names.
+    /// Transforms in order; with none, the transform that TransformerKey names tests it, and the
+    /// binding gives the value only while the test holds (StringToBool: while it has text).
     /// IsCacheable keeps the last value shown while Path gives nothing; IsCacheClearable lets a
     /// new binding context clear that kept value.
     /// </summary>
@@ -52,11 +53,11 @@ namespace RalvaRio.Core.Controls.LabelExts
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            var steps = Transforms.Count > 0 || string.IsNullOrEmpty(TransformerKey)
-                ? Transforms.ToList()
-                : new[] { new LabelExtTransform { TransformerKey = TransformerKey } }.ToList();
-            foreach (var step in steps)
+            foreach (var step in Transforms)
                 value = step.Transform(value);
+            if (Transforms.Count == 0 && !string.IsNullOrEmpty(TransformerKey)
+                && !true.Equals(new LabelExtTransform { TransformerKey = TransformerKey }.Transform(value)))
+                value = null;
 
             if (IsCacheable)
             {
