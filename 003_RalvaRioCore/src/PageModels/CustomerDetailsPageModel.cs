@@ -1526,6 +1526,7 @@ namespace RalvaRio.Core.PageModels
                 if (response)
                 {
                     await relationshipsEndpoint.DeleteAsync(relationship);
+                    await GetCustomerRelationships();
                 }
             }
         }

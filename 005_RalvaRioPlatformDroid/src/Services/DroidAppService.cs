@@ -135,8 +135,8 @@ namespace RalvaRio.Platform.Droid.Services
 
 			// Manually set up FileSystem
 			tempStoragePath = Path.GetTempPath();
-			// Only the path is built here. The CustomerPhotos directory is not created.
-			customerPhotosStoragePath = Path.Combine(tempStoragePath, "CustomerPhotos");
+			// The CustomerPhotos directory is created with its path: a customer photo is deleted there before any is saved.
+			customerPhotosStoragePath = Directory.CreateDirectory(Path.Combine(tempStoragePath, "CustomerPhotos")).FullName;
 		}
 
 		public override void OpenDeviceSettings()

@@ -138,15 +138,17 @@ namespace RalvaRio.Tests.Host
         public void TheInsuranceAndPersonalTabsAreSavedAndReloaded()
         {
             var screens = OnAlexBecker("tap NavButton", "wait", "tap InsuranceOtherMenuItem", "wait",
-                "type \"\" Statewide Mutual", "type \"\" Pat Agent", "type \"\" 12 Main St", "type \"\" Springfield", "type \"\" 62701", "tap SaveButton", "wait",
-                "tap PersonalTabButton", "wait", "type \"\" 123-45-6789", "pick EducationPicker Some College", "tap SaveButton", "wait",
+                "type \"\" Statewide Mutual", "type \"\" Pat Agent", "type \"\" 12 Main St", "type \"\" Springfield", "pick AgentStatePicker Indiana", "type \"\" 62701", "tap SaveButton", "wait",
+                "tap PersonalTabButton", "wait", "type \"\" 123-45-6789", "pick DriversLicenseStatePicker Iowa", "pick EducationPicker Some College", "tap SaveButton", "wait",
                 "back", "wait", "tap NavButton", "wait", "tap InsuranceOtherMenuItem", "wait", "tap PersonalTabButton", "wait");
 
             var insurance = screens[screens.Length - 4];
             Assert.Contains("Label: Insurance Company" + Environment.NewLine + "  ExtendedEntry: \"Statewide Mutual\"", insurance);
+            Assert.Contains("Picker AgentStatePicker: Indiana", insurance);
             Assert.Contains("Label: Zip" + Environment.NewLine + "  ExtendedEntry: \"62701\"", insurance);
             var personal = LastScreen(screens);
             Assert.Contains("ExtendedEntry: \"***-**-6789\"", personal);
+            Assert.Contains("Picker DriversLicenseStatePicker: Iowa", personal);
             Assert.Contains("Picker EducationPicker: Some College", personal);
         }
 
@@ -156,15 +158,16 @@ namespace RalvaRio.Tests.Host
             var screens = OnAlexBecker("tap NavButton", "wait", "tap InsuranceOtherMenuItem", "wait", "tap OtherTabButton", "wait",
                 "tap AddDocumentButton", "wait", "answer Camera Scan", "wait",
                 "tap View in IMG_", "wait", "tap CloseButton", "wait",
-                "tap PhotoOnePickerButton", "wait", "answer Take Photo", "wait", "answer OK", "wait", "tap PhotoOneButton", "wait", "tap CloseButton", "wait",
+                "tap PhotoOnePickerButton", "wait", "answer Take Photo", "wait", "tap PhotoOneButton", "wait", "tap CloseButton", "wait",
                 "tap Delete in IMG_", "wait", "answer OK", "wait");
 
             Assert.Contains("Buttons: [File] [Gallery] [Camera Scan] [Cancel]", screens[7]);
             Assert.Contains("Button DeleteDocumentButton: Delete", screens[9]);
             Assert.Contains("Popup Page WebViewPopupPage: Insurance/Other - Image Viewer", screens[11]);
             Assert.Contains("Buttons: [Take Photo] [Pick Photo] [Cancel]", screens[15]);
-            Assert.Contains("Popup Page WebViewPopupPage: Insurance/Other - Photo Viewer", screens[21]);
-            Assert.Contains("Alert: Delete Document", screens[25]);
+            Assert.DoesNotContain("Alert:", screens[17]);
+            Assert.Contains("Popup Page WebViewPopupPage: Insurance/Other - Photo Viewer", screens[19]);
+            Assert.Contains("Alert: Delete Document", screens[23]);
             Assert.DoesNotContain("IMG_", LastScreen(screens));
         }
 
@@ -185,17 +188,21 @@ namespace RalvaRio.Tests.Host
         {
             var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait", "tap Maria Lopez", "wait",
                 "tap AddCobuyerButton", "wait", "type SearchEntry Jordan Ames", "tap SearchButton", "wait", "tap Jordan Ames", "wait",
-                "pick RelationshipTypePicker Co-Buyer", "tap SaveButton", "wait", "tap SwapCobuyerButton", "wait" }).ToArray());
+                "pick RelationshipTypePicker Co-Buyer", "tap SaveButton", "wait", "tap SwapCobuyerButton", "wait",
+                "tap DeleteCobuyerButton", "wait", "answer OK", "wait" }).ToArray());
 
             Assert.Contains("Entry LastNameEntry: \"Ames\"", screens[18]);
             var added = screens[22];
             Assert.Contains("StackLayout: Co-Buyer Jordan Ames View Edit Swap Delete Options", added);
             Assert.Contains("Label PrimaryVehicleLabel: 2021 Norvik Ridgeback", added);
             // The deal is Jordan Ames's now: Maria Lopez's details reload without it.
-            var swapped = LastScreen(screens);
+            var swapped = screens[24];
             Assert.Contains("Button AddOpptyButton: Vehicle Quick Add", swapped);
             Assert.DoesNotContain("Norvik Ridgeback", swapped);
             Assert.Contains("StackLayout: Co-Buyer Jordan Ames View Edit Swap Delete Options", swapped);
+            // The row's Delete, once confirmed, takes the row off.
+            Assert.Contains("Alert: Delete Relationship", screens[26]);
+            Assert.DoesNotContain("Jordan Ames", LastScreen(screens));
         }
 
         [Fact]
