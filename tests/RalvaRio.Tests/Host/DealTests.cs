@@ -235,7 +235,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AnEnvelopeThatTheSigningServiceRefusesShowsItsErrorInTheAppsMessage()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] {
+            var screens = fixture.RunShowing("An error occurred while trying to start the signing session. The customer has no e-mail address to sign with.", ServerFixture.Manager.Concat(new[] {
                 "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Pager", "tap SearchButton", "wait", "tap Customer001 Pager", "wait" })
                 .Concat(StartedEnvelope("Pager purchase")).ToArray());
 
