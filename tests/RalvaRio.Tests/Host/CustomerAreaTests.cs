@@ -74,7 +74,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void ASalespersonAddingAFoundCustomerNeedsAManagersPassword()
         {
-            var screens = fixture.Run(As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
+            var screens = fixture.RunShowing("Invalid credentials.", As(ServerFixture.Salesperson, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait",
                 "tap Add Customer", "wait", "type UserNameEntry dmorgan", "type PasswordEntry wrong", "tap OverrideButton", "wait", "answer OK",
                 "type PasswordEntry Riverside#1", "tap OverrideButton", "wait"));
 
@@ -119,6 +119,7 @@ namespace RalvaRio.Tests.Host
             var details = screens[14];
             Assert.Contains("LabelExt: (555) 201-3344", details);
             Assert.Contains("CustomerEmailButton: alex.becker@example.com", details);
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: off" + N + "  LabelExt: alex.becker@example.com", details);
             Assert.Contains("LabelExt: Active", details);
             Assert.Contains("Label: Work" + N + "  Button: (555) 790-4410", details);
             Assert.Contains("Label AddressLabel: 12 Elm Street Springfield, IL 62701", details);
