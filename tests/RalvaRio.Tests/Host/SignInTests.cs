@@ -76,7 +76,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void BraneRenSignOnOpensHomeAndLogoutReturnsToLogin()
         {
-            var screens = fixture.Run("tap BraneRenSsoButton", "answer OK", "answer OK", "wait", "menu", "tap LOGOUT", "wait",
+            var screens = fixture.RunShowing("An error occurred while trying to start the SSO web-auth session.", "tap BraneRenSsoButton", "answer OK", "answer OK", "wait", "menu", "tap LOGOUT", "wait",
                 "tap BraneRenSsoButton", "answer OK", "wait");
 
             var failed = "Alert: Application Exception" + Environment.NewLine + "  An error occurred while trying to start the SSO web-auth session.";
