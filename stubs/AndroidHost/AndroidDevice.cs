@@ -25,6 +25,7 @@ namespace AndroidHost
         const string AppAssembly = "RalvaRio.Droid";
         // Where the app reads the server's address.
         public const string ApiUrlVariable = "RALVARIO_API_URL";
+        const string DeviceLocale = "en-US";
 
         static readonly TimeSpan CommandQuiet = TimeSpan.FromMilliseconds(100);
         static readonly TimeSpan CommandLimit = TimeSpan.FromSeconds(3);
@@ -62,6 +63,8 @@ namespace AndroidHost
         {
             if (apiUrl != null)
                 System.Environment.SetEnvironmentVariable(ApiUrlVariable, apiUrl);
+            // The phone's locale, as its settings give it to the app: amounts, dates and times are shown in it.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.GetCultureInfo(DeviceLocale);
             var types = Assembly.Load(AppAssembly).GetTypes();
             var applicationType = types.SingleOrDefault(type => type.IsDefined(typeof(ApplicationAttribute)));
             var launcherType = types.SingleOrDefault(type => type.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
@@ -202,7 +205,7 @@ namespace AndroidHost
                         ((IEditorController)editor).SendCompleted();
                     return null;
                 case "tap":
-                    var target = FindInRow(screen, rest) ?? Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
+                    var target = FindInRow(screen, rest) ?? FindInItem(screen, rest) ?? Find(screen, rest) ?? screen.Controls.FirstOrDefault(control => control.IsRow && control.Text != null && control.Text.Contains(rest, StringComparison.OrdinalIgnoreCase));
                     if (target?.Tap == null && TapLink(screen, rest))
                         return null;
                     if (target?.Tap == null)
@@ -212,8 +215,12 @@ namespace AndroidHost
                     target.Tap();
                     return null;
                 case "touch":
-                    return Touch(Find(screen, name)?.Element, name, value);
+                    var touched = Find(screen, name);
+                    return Touch(touched?.View ?? (touched?.Element is VisualElement view ? Xamarin.Forms.Platform.Android.Platform.GetRenderer(view)?.View : null), name, value);
                 case "pick":
+                    // Android's disabled picker doesn't open.
+                    if (Find(screen, name)?.Element is VisualElement { IsEnabled: false })
+                        return $"'{name}' is disabled.";
                     return Pick(Find(screen, name)?.Element, name, value);
                 case "scroll":
                     return Scroll(screen, rest);
@@ -270,7 +277,7 @@ namespace AndroidHost
                 case "back":
                     if (screen.Alert != null)
                         return "An alert is open: answer it.";
-                    activity.OnBackPressed();
+                    (Activity.Showing ?? activity).OnBackPressed();
                     return null;
                 case "menu":
                     // As the drawer's swipe or the navigation bar's menu button opens it.
@@ -326,19 +333,19 @@ namespace AndroidHost
         }
 
         // A finger touches a view at a point (X Y in the view's own units, from its top left corner): Android hands
-        // the view's renderer the touch as it goes down and comes up, in pixels, and the renderer handles it.
-        string Touch(Element element, string name, string point)
+        // the view (a Forms view's renderer) the touch as it goes down and comes up, in pixels, and it handles it.
+        string Touch(Android.Views.View touched, string name, string point)
         {
             var coordinates = point.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (coordinates.Length != 2 || !double.TryParse(coordinates[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var x)
                 || !double.TryParse(coordinates[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var y))
                 return "A touch is a view and a point: touch NAME X Y.";
-            if (element is not VisualElement view || Xamarin.Forms.Platform.Android.Platform.GetRenderer(view) is not { } renderer)
+            if (touched == null)
                 return $"No view named '{name}' with a renderer on this screen.";
             var (pixelX, pixelY) = (Xamarin.Forms.Platform.Android.ContextExtensions.ToPixels(activity, x), Xamarin.Forms.Platform.Android.ContextExtensions.ToPixels(activity, y));
             var time = System.Environment.TickCount64;
-            renderer.View.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(time, time, Android.Views.MotionEventActions.Down, pixelX, pixelY, 0));
-            renderer.View.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(time, time + 100, Android.Views.MotionEventActions.Up, pixelX, pixelY, 0));
+            touched.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(time, time, Android.Views.MotionEventActions.Down, pixelX, pixelY, 0));
+            touched.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(time, time + 100, Android.Views.MotionEventActions.Up, pixelX, pixelY, 0));
             return null;
         }
 
@@ -441,14 +448,14 @@ namespace AndroidHost
                 && (string.Equals(control.Name, inner, StringComparison.OrdinalIgnoreCase) || string.Equals(control.Text, inner, StringComparison.OrdinalIgnoreCase)));
         }
 
-        // A view inside an item of a bindable layout: "NAME in ROW", where ROW is part of a text shown in the item.
+        // A view inside an item of a bindable layout: "NAME in ROW" (its name or text), where ROW is part of a text shown in the item.
         static Control FindInItem(Screen screen, string target)
         {
             var at = target.LastIndexOf(" in ", StringComparison.OrdinalIgnoreCase);
             if (at < 0)
                 return null;
             var (inner, row) = (target.Substring(0, at).Trim(), target.Substring(at + 4).Trim());
-            return screen.Controls.FirstOrDefault(control => string.Equals(control.Name, inner, StringComparison.OrdinalIgnoreCase) && ItemOf(control.Element) is Element item
+            return screen.Controls.FirstOrDefault(control => (string.Equals(control.Name, inner, StringComparison.OrdinalIgnoreCase) || string.Equals(control.Text, inner, StringComparison.OrdinalIgnoreCase)) && ItemOf(control.Element) is Element item
                 && screen.Controls.Any(shown => shown.Text != null && shown.Text.Contains(row, StringComparison.OrdinalIgnoreCase) && ItemOf(shown.Element) == item));
         }
 

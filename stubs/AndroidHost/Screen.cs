@@ -18,6 +18,8 @@ namespace AndroidHost
         public string Name;
         public string Text;
         public Element Element;
+        // For a view of an activity that the app started, the Android view.
+        public Android.Views.View View;
         public bool IsRow;
         // For a view inside a list's row, the row's text.
         public string RowText;
@@ -48,6 +50,13 @@ namespace AndroidHost
             {
                 screen.Controls.Clear();
                 screen.ReadPage(popup, "Popup ");
+            }
+            if (Activity.Showing != null)
+            {
+                screen.Controls.Clear();
+                screen.text.AppendLine($"Activity {Activity.Showing.GetType().Name}");
+                foreach (var view in Activity.Showing.ContentViews)
+                    screen.ReadView(view);
             }
             if (Android.Content.OtherApps.Showing != null)
             {
@@ -252,6 +261,27 @@ namespace AndroidHost
                 line.Append(" (tappable)");
             text.AppendLine(line.ToString());
             Controls.Add(new Control { Name = name, Text = value, Element = element, Tap = tap });
+        }
+
+        // A started activity's views with an id, each with what it shows: a video view its file, a text view its text.
+        void ReadView(Android.Views.View view)
+        {
+            if (view.Visibility != Android.Views.ViewStates.Visible)
+                return;
+            if (view.Id != 0)
+            {
+                var name = view.Resources.GetResourceEntryName(view.Id);
+                var value = view switch
+                {
+                    Android.Widget.VideoView video => video.VideoPath + (video.IsPlaying ? " (playing)" : ""),
+                    Android.Widget.TextView label => label.Text,
+                    _ => null,
+                };
+                text.AppendLine($"  {view.GetType().Name} {name}{(value == null ? "" : ": " + value)}");
+                Controls.Add(new Control { Name = name, Text = value, View = view });
+            }
+            for (var index = 0; view is Android.Views.ViewGroup group && index < group.ChildCount; index++)
+                ReadView(group.GetChildAt(index));
         }
 
         // A list's rows go through its cells as Forms builds them from the templates; a tap is the list's row tap.

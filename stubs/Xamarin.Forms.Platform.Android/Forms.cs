@@ -3,6 +3,7 @@
 // Timers and the animation ticker run on .NET timers. Alerts and action sheets that pages ask for are shown as
 // Android dialogs (Android.App.Dialog.Showing), where the host program reads and answers them.
 using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -88,7 +89,17 @@ namespace Xamarin.Forms.Platform.Android
 		public string GetHash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
 		public string GetMD5Hash(string input) => GetHash(input);
 		public Color GetNamedColor(string name) => Color.Default;
-		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(Size.Zero);
+		// A native view measures at zero, but an Image at its picture: one of the app's drawables (Resources/drawable beside the
+		// program) is its pixel size in the screen's units, as Android scales a drawable of the default density.
+		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
+		{
+			var drawable = view is Image { Source: FileImageSource picture } ? Path.Combine(AppContext.BaseDirectory, "Resources", "drawable", picture.File) : null;
+			if (drawable == null || !File.Exists(drawable))
+				return new SizeRequest(Size.Zero);
+			// A PNG's width and height follow its signature and the IHDR chunk's length and type.
+			var png = File.ReadAllBytes(drawable);
+			return new SizeRequest(new Size(BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(16)), BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(20))));
+		}
 		public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => httpClient.GetStreamAsync(uri, cancellationToken);
 		public IIsolatedStorageFile GetUserStoreForApplication() => new DeviceStorage();
 		public void OpenUriAction(Uri uri) { context.StartActivity(new Intent(Intent.ActionView).SetData(global::Android.Net.Uri.Parse(uri.ToString()))); }

@@ -39,7 +39,7 @@ namespace Xamarin.Forms.Platform.Android
 		protected override void OnResume() { base.OnResume(); SetState(LifecycleState.OnResume); }
 		protected override void OnPause() { base.OnPause(); SetState(LifecycleState.OnPause); }
 		protected override void OnStop() { base.OnStop(); SetState(LifecycleState.OnStop); }
-		protected virtual void OnRestart() { SetState(LifecycleState.OnRestart); }
+		protected override void OnRestart() { base.OnRestart(); SetState(LifecycleState.OnRestart); }
 		protected override void OnDestroy() { base.OnDestroy(); SetState(LifecycleState.OnDestroy); }
 		protected override void OnNewIntent(Intent intent) { base.OnNewIntent(intent); }
 		protected override void OnActivityResult(int requestCode, Result resultCode, Intent data) { base.OnActivityResult(requestCode, resultCode, data); }

@@ -5,6 +5,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -54,25 +57,121 @@ namespace Android.App
 			set => requestedOrientation = value;
 		}
 
-		// The activity's screen: no layout inflater exists here, so a content view is only remembered and a view
-		// is found only when it was added in code.
+		// The activity's screen: the views of its content layout, and those added in code.
 		readonly List<View> contentViews = new List<View>();
+		public IReadOnlyList<View> ContentViews => contentViews;
 
-		public void Finish() { IsFinishing = true; }
+		// The activities that the app started over its launcher's, the one started last on top: it is on the screen
+		// until it finishes, and then its result goes back to the activity that started it.
+		static readonly List<Activity> started = new List<Activity>();
+		public static Activity Showing => started.Count > 0 ? started[started.Count - 1] : null;
+		Activity caller;
+		int requestCode;
+
+		// A started activity that finishes returns to its caller once the main thread is free, as on Android.
+		public void Finish()
+		{
+			IsFinishing = true;
+			if (started.Contains(this))
+				Post(Return);
+		}
 		public void FinishAffinity() { IsFinishing = true; }
-		// A request for a file (GET_CONTENT, PICK, or a chooser of one) shows the device's gallery as a dialog: the
-		// chosen file comes back as the result's data, Cancel as a cancelled result. No other activity exists to start.
+		// An intent that names one of the app's activities starts it over this one, as Android does: it is created with
+		// the intent and goes through OnCreate, OnStart and OnResume while this one pauses and stops. A request for a file
+		// (GET_CONTENT, PICK, or a chooser of one) shows the device's gallery as a dialog: the chosen file comes back as
+		// the result's data, Cancel as a cancelled result. No other activity exists to start.
 		public virtual void StartActivityForResult(Intent intent, int requestCode)
 		{
+			if (intent.Component?.Type is Type type && typeof(Activity).IsAssignableFrom(type))
+			{
+				Start(type, intent, requestCode);
+				return;
+			}
 			var target = intent.Action == Intent.ActionChooser ? intent.Extras?.Get(Intent.ExtraIntent) as Intent ?? intent : intent;
 			if (target.Action != Intent.ActionGetContent && target.Action != "android.intent.action.PICK")
 				return;
 			OtherApps.ChooseFromGallery(this, path => OnActivityResult(requestCode, path == null ? Result.Canceled : Result.Ok,
 				path == null ? null : new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(path)))));
 		}
-		public void SetContentView(int layoutResID) { ContentViewResource = layoutResID; }
+
+		void Start(Type type, Intent intent, int code)
+		{
+			var activity = (Activity)Activator.CreateInstance(type);
+			activity.Intent = intent;
+			activity.caller = this;
+			activity.requestCode = code;
+			started.Add(activity);
+			OnPause();
+			activity.OnCreate(null);
+			if (!activity.IsFinishing)
+			{
+				activity.OnStart();
+				activity.OnResume();
+			}
+			OnStop();
+		}
+
+		// The finished activity pauses, its caller comes back with the result (before it resumes), and it is destroyed.
+		void Return()
+		{
+			if (!started.Remove(this))
+				return;
+			OnPause();
+			caller.OnRestart();
+			caller.OnStart();
+			caller.OnActivityResult(requestCode, ResultCode, ResultData);
+			caller.OnResume();
+			OnStop();
+			OnDestroy();
+		}
+
+		static void Post(Action action)
+		{
+			if (SynchronizationContext.Current is SynchronizationContext mainThread)
+				mainThread.Post(state => action(), null);
+			else
+				action();
+		}
+
+		// The layout is inflated as Android's LayoutInflater does: each element of its file becomes a view of the class
+		// that it names (a plain name is one of android.widget's), made with this activity as context, with its android:id.
+		public void SetContentView(int layoutResID)
+		{
+			ContentViewResource = layoutResID;
+			contentViews.Add(Inflate(Resources.GetLayout(layoutResID)));
+		}
+
+		View Inflate(XElement element)
+		{
+			var javaName = element.Name.LocalName.Contains('.') ? element.Name.LocalName : "android.widget." + element.Name.LocalName;
+			// The class's binding: its package's words capitalised make the namespace.
+			var parts = javaName.Split('.');
+			for (var index = 0; index < parts.Length - 1; index++)
+				parts[index] = char.ToUpperInvariant(parts[index][0]) + parts[index].Substring(1);
+			var type = AppDomain.CurrentDomain.GetAssemblies().Select(assembly => assembly.GetType(string.Join(".", parts))).FirstOrDefault(found => found != null)
+				?? throw new Java.Lang.Exception("Binary XML file: Error inflating class " + javaName);
+			var view = (View)(type.GetConstructor(new[] { typeof(Context), typeof(Android.Util.IAttributeSet) }) != null
+				? Activator.CreateInstance(type, this, null) : Activator.CreateInstance(type, this));
+			var id = (string)element.Attribute(XName.Get("id", "http://schemas.android.com/apk/res/android"));
+			if (id != null)
+				view.Id = (int)Android.Content.Res.Resources.Field("Id", field => field.Name == id.Substring(id.IndexOf('/') + 1)).GetValue(null);
+			foreach (var child in element.Elements())
+				((ViewGroup)view).AddView(Inflate(child));
+			return view;
+		}
+
 		public void AddContentView(View view, ViewGroup.LayoutParams @params) { contentViews.Add(view); }
-		public View FindViewById(int id) => contentViews.Find(view => view.Id == id);
+		public View FindViewById(int id) => contentViews.Select(view => Find(view, id)).FirstOrDefault(found => found != null);
+		static View Find(View view, int id)
+		{
+			if (view.Id == id)
+				return view;
+			if (view is ViewGroup group)
+				for (var index = 0; index < group.ChildCount; index++)
+					if (Find(group.GetChildAt(index), id) is View found)
+						return found;
+			return null;
+		}
 		public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 		public void SetResult(Result resultCode) { SetResult(resultCode, null); }
 		public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
@@ -82,6 +181,7 @@ namespace Android.App
 		protected virtual void OnResume() { }
 		protected virtual void OnPause() { }
 		protected virtual void OnStop() { }
+		protected virtual void OnRestart() { }
 		protected virtual void OnDestroy() { }
 		protected virtual void OnNewIntent(Intent intent) { }
 		protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }

@@ -2,7 +2,7 @@
 // code (002, 004, 005) calls them: contexts, intents with their extras, the package's resources and its
 // preferences. No device exists here: the device's storage is a folder under the temporary folder, the
 // screen is a phone's (1080 x 1920 pixels at density 2.625), and resources are read from the app's
-// generated Resource classes and its Resources/values files.
+// generated Resource classes and its Resources/values and layout files.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -79,8 +79,10 @@ namespace Android.Content
 	public class ComponentName : Java.Lang.Object
 	{
 		public ComponentName(Context context, Java.Lang.Class cls) { ClassName = cls?.Name; }
-		public ComponentName(Context context, Type type) { ClassName = type.FullName; }
+		public ComponentName(Context context, Type type) { ClassName = type.FullName; Type = type; }
 		public string ClassName { get; }
+		// The app's own class that the component names.
+		internal Type Type { get; }
 	}
 
 	public class Intent : Java.Lang.Object, IParcelable
@@ -263,28 +265,39 @@ namespace Android.Content.Res
 
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { WidthPixels = 1080, HeightPixels = 1920, Density = 2.625f };
 
+		// A resource's field in the app's generated Resource classes (Resource.String, Resource.Layout, Resource.Id...; any
+		// kind when none is given), of the assemblies that carry the Resources files beside them (embedded resources).
+		internal static FieldInfo Field(string kind, Func<FieldInfo, bool> match) =>
+			AppDomain.CurrentDomain.GetAssemblies()
+				.Where(assembly => !assembly.IsDynamic && assembly.GetManifestResourceNames().Any(name => name.Contains(".values.") || name.Contains(".layout.")))
+				.SelectMany(assembly => assembly.GetTypes()).Where(type => (kind == null || type.Name == kind) && type.DeclaringType?.Name == "Resource")
+				.SelectMany(type => type.GetFields(BindingFlags.Public | BindingFlags.Static)).FirstOrDefault(match);
+
+		static Func<FieldInfo, bool> Of(int id) => field => field.GetValue(null) is int value && value == id;
+
+		static IEnumerable<XElement> Files(Assembly assembly, string folder) =>
+			assembly.GetManifestResourceNames().Where(name => name.Contains(folder)).Select(name =>
+			{
+				using var stream = assembly.GetManifestResourceStream(name);
+				return XDocument.Load(stream).Root;
+			});
+
 		// The name of a resource id is found in the app's generated Resource classes, its value in the
-		// Resources/values files beside them (embedded as resources of that assembly).
+		// Resources/values files beside them.
 		public string GetString(int id)
 		{
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies().Where(assembly => !assembly.IsDynamic))
-			{
-				var valueFiles = assembly.GetManifestResourceNames().Where(name => name.Contains(".values.")).ToList();
-				if (valueFiles.Count == 0)
-					continue;
-				var strings = assembly.GetTypes().Where(type => type.Name == "String" && type.DeclaringType?.Name == "Resource");
-				var field = strings.SelectMany(type => type.GetFields(BindingFlags.Public | BindingFlags.Static)).FirstOrDefault(candidate => candidate.GetValue(null) is int value && value == id);
-				if (field == null)
-					continue;
-				foreach (var resourceName in valueFiles)
-				{
-					using var stream = assembly.GetManifestResourceStream(resourceName);
-					var match = XDocument.Load(stream).Root.Elements("string").FirstOrDefault(element => (string)element.Attribute("name") == field.Name);
-					if (match != null)
-						return match.Value;
-				}
-			}
-			throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
+			var field = Field("String", Of(id)) ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
+			return Files(field.DeclaringType.Assembly, ".values.").SelectMany(values => values.Elements("string"))
+				.FirstOrDefault(element => (string)element.Attribute("name") == field.Name)?.Value ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
+		}
+
+		public string GetResourceEntryName(int resid) => Field(null, Of(resid))?.Name ?? throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
+
+		// A layout, Resources/layout/NAME.xml beside the Resource class that names it.
+		internal XElement GetLayout(int id)
+		{
+			var field = Field("Layout", Of(id)) ?? throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
+			return Files(field.DeclaringType.Assembly, ".layout." + field.Name + ".xml").Single();
 		}
 
 		// Android's own dimensions (the status bar's height) are no resources of the app: none is found.

@@ -1,9 +1,12 @@
 // Stand-in for Mono.Android's Android.Graphics and Android.Graphics.Drawables as the platform code (002, 005)
 // calls them: colours, bitmaps, paints and drawables. No screen exists here: drawing on a canvas changes no
-// pixels, and a bitmap has no image encoder to be compressed with.
+// pixels, so a bitmap stays blank, and compresses to a PNG of its size.
 using System;
+using System.Buffers.Binary;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
+using System.IO.Hashing;
 using Android.Runtime;
 
 namespace Android.Graphics
@@ -49,8 +52,37 @@ namespace Android.Graphics
 		public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
 		public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Width, source.Height);
 
-		// No image encoder exists on this device: nothing is written.
-		public bool Compress(CompressFormat format, int quality, Stream stream) => false;
+		// A bitmap's pixels stay blank here (transparent): PNG writes them, lossless; no JPEG encoder exists on this device.
+		public bool Compress(CompressFormat format, int quality, Stream stream)
+		{
+			if (format != CompressFormat.Png)
+				return false;
+			var header = new byte[13];
+			BinaryPrimitives.WriteInt32BigEndian(header, Width);
+			BinaryPrimitives.WriteInt32BigEndian(header.AsSpan(4), Height);
+			header[8] = 8;
+			header[9] = 6;
+			var pixels = new MemoryStream();
+			var row = new byte[1 + 4 * Width];
+			using (var deflated = new ZLibStream(pixels, CompressionLevel.Optimal, true))
+				for (var index = 0; index < Height; index++)
+					deflated.Write(row);
+			stream.Write(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 0x0D, 0x0A, 0x1A, 0x0A });
+			WriteChunk(stream, "IHDR", header);
+			WriteChunk(stream, "IDAT", pixels.ToArray());
+			WriteChunk(stream, "IEND", Array.Empty<byte>());
+			return true;
+		}
+
+		static void WriteChunk(Stream stream, string type, byte[] data)
+		{
+			var chunk = new byte[8 + data.Length + 4];
+			BinaryPrimitives.WriteInt32BigEndian(chunk, data.Length);
+			System.Text.Encoding.ASCII.GetBytes(type, chunk.AsSpan(4));
+			data.CopyTo(chunk, 8);
+			BinaryPrimitives.WriteUInt32BigEndian(chunk.AsSpan(8 + data.Length), Crc32.HashToUInt32(chunk.AsSpan(4, 4 + data.Length)));
+			stream.Write(chunk);
+		}
 
 		public sealed class CompressFormat : Java.Lang.Object
 		{

@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android's Android.Media as the platform code (005) calls it: media formats, the metadata
 // retriever, the extractor, the recorder, ringtones and thumbnails. No codec, microphone or speaker exists
-// here: a file is read for no frames or tracks, a recording writes an empty file, a ringtone is silent.
+// here: a file is read for no frames or tracks, a thumbnail is blank, a recording writes an empty file, a ringtone is silent.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -149,11 +149,14 @@ namespace Android.Media
 		public void Play() { IsPlaying = true; }
 	}
 
+	// A video file's frame as a bitmap of the thumbnail's size: the size asked, or the kind's (96 x 96 micro, 512 x 384
+	// mini). No decoder reads the frame here, so the bitmap is blank; a file that doesn't exist has none.
 	public static class ThumbnailUtils
 	{
-		// No decoder reads the video's frames here: no thumbnail is made.
-		public static Bitmap CreateVideoThumbnail(Java.IO.File file, Android.Util.Size size, Android.OS.CancellationSignal signal) => null;
-		public static Bitmap CreateVideoThumbnail(string filePath, ThumbnailKind kind) => null;
+		public static Bitmap CreateVideoThumbnail(Java.IO.File file, Android.Util.Size size, Android.OS.CancellationSignal signal)
+			=> file.Exists() ? Bitmap.CreateBitmap(size.Width, size.Height, Bitmap.Config.Argb8888) : null;
+		public static Bitmap CreateVideoThumbnail(string filePath, ThumbnailKind kind)
+			=> System.IO.File.Exists(filePath) ? Bitmap.CreateBitmap(kind == ThumbnailKind.MicroKind ? 96 : 512, kind == ThumbnailKind.MicroKind ? 96 : 384, Bitmap.Config.Argb8888) : null;
 	}
 }
 

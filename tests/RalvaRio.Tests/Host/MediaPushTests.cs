@@ -66,10 +66,11 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("An error occurred while trying to start the license scanner.", screens[11]);
         }
 
-        // Alex Becker's videos: a new recording (at the top) is trimmed, given audio and played on their pages (the
-        // trimmer and the audio renderer's Java SDKs do nothing here: back cancels), then sent to the storage and
-        // saved: it lists again for him; the seeded walk-around is deleted. The server's address also points AWSSDK.S3
-        // at the server's storage (the SDK's endpoint setting).
+        // Alex Becker's videos: a new recording (at the top) gets its thumbnail with no alert; the walk-around (the second
+        // card) is trimmed, the recording given audio and played, each in the app's activity that the page starts (the
+        // trimmer's and the audio's Java SDKs do nothing here: back cancels; the player shows the file and back returns to
+        // the list); then it is sent to the storage and saved: it lists again for him; the seeded walk-around is deleted.
+        // The server's address also points AWSSDK.S3 at the server's storage (the SDK's endpoint setting).
         [Fact]
         public void ARecordedVideoIsSentAndListsForTheCustomerAndOneIsDeleted()
         {
@@ -77,20 +78,27 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(ServerFixture.Manager
                 .Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait" })
                 .Concat(videos)
-                .Concat(new[] { "tap RecordButton", "wait", "answer OK", "toggle SelectSwitch", "tap TrimButton", "wait", "back", "tap AddAudioButton", "wait", "back",
+                .Concat(new[] { "tap RecordButton", "wait", "toggle SelectSwitch in VID_2", "tap TrimButton in walkaround", "wait", "back", "tap AddAudioButton", "wait", "back",
                     "tap PlayButton", "wait", "back", "tap SendButton", "wait", "back", "wait" })
                 .Concat(videos)
                 .Concat(new[] { "toggle SelectSwitch", "tap DeleteButton", "wait" }).ToArray());
 
+            Assert.DoesNotContain("Alert:", screens[18]);
             var recorded = screens[18].Split('\n').Single(line => line.StartsWith("  Label: VID_2")).Substring("  Label: ".Length);
             Assert.Contains("Page VideoTrimmerPage", screens[21]);
-            Assert.Contains("Page VideoAudioPage", screens[24]);
+            Assert.Contains("Label: VID_walkaround.mp4", screens[21]);
+            Assert.Contains("Activity VideoTrimmerViewController\n  NORLEROVideoTrimmer timeLine", screens[21]);
+            Assert.Contains("Activity VideoAudioViewController", screens[24]);
+            Assert.Contains("TextView record_label: Press and hold to record audio", screens[24]);
             Assert.Contains("Page VideoPlayerPage", screens[27]);
-            Assert.Contains("Button SendButton: Send (disabled)", screens[31]);
-            Assert.Contains("Label: VID_walkaround.mp4", screens[37]);
-            Assert.Contains("Label: " + recorded, screens[37]);
-            Assert.DoesNotContain("VID_walkaround.mp4", screens[40]);
-            Assert.Contains("Label: " + recorded, screens[40]);
+            Assert.Matches("Activity VideoPlayerViewController\n  VideoView videoView: file://\\S+/" + System.Text.RegularExpressions.Regex.Escape(recorded) + " \\(playing\\)", screens[27]);
+            Assert.Contains("Page EditVideoPage", screens[28]);
+            Assert.DoesNotContain("Activity", screens[28]);
+            Assert.Contains("Button SendButton: Send (disabled)", screens[30]);
+            Assert.Contains("Label: VID_walkaround.mp4", screens[36]);
+            Assert.Contains("Label: " + recorded, screens[36]);
+            Assert.DoesNotContain("VID_walkaround.mp4", screens[39]);
+            Assert.Contains("Label: " + recorded, screens[39]);
         }
 
         // Two recordings, each selected in its row, are joined: each clip is first converted, and the camera's blank
@@ -102,13 +110,13 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(ServerFixture.Manager
                 .Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Alex Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
                     "tap NavButton", "wait", "tap VideosMenuItem", "wait" })
-                .Concat(new[] { "tap RecordButton", "wait", "answer OK", "toggle SelectSwitch in VID_2", "tap RecordButton", "wait", "answer OK",
+                .Concat(new[] { "tap RecordButton", "wait", "toggle SelectSwitch in VID_2", "tap RecordButton", "wait",
                     "toggle SelectSwitch in VID_2", "tap JoinButton", "wait" }).ToArray());
 
-            Assert.Equal(2, screens[24].Split('\n').Count(line => line == "  Switch SelectSwitch: on"));
-            Assert.Contains("Button JoinButton: Join\n", screens[24]);
-            Assert.Contains("Unable to join the videos.", screens[26]);
-            Assert.DoesNotContain("_joined", screens[26]);
+            Assert.Equal(2, screens[22].Split('\n').Count(line => line == "  Switch SelectSwitch: on"));
+            Assert.Contains("Button JoinButton: Join\n", screens[22]);
+            Assert.Contains("Unable to join the videos.", screens[24]);
+            Assert.DoesNotContain("_joined", screens[24]);
         }
     }
 }

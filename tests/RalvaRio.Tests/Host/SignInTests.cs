@@ -23,6 +23,8 @@ namespace RalvaRio.Tests.Host
 
         // Closes the alert that a login may leave (the push registration's, while the device has no token).
         static readonly string[] Alerts = { "answer OK" };
+        // The device's locale, in which the app shows its dates.
+        static readonly System.Globalization.CultureInfo Device = System.Globalization.CultureInfo.GetCultureInfo("en-US");
 
         // The server refuses a wrong password and a locked user; the app reads its answer through and alerts. The fresh
         // device offers biometrics before its first login, whatever the password.
@@ -130,12 +132,12 @@ namespace RalvaRio.Tests.Host
             {
                 "tap OrganizerButton", "wait", "tap OrganizerTextButton", "tap OrganizerAppointmentsButton", "tap OrganizerPhoneButton", "tap OrganizerEmailButton",
                 "tap OrganizerAllButton", "tap Phone Call", "wait", "back", "tap MyDayButton", "tap Alex Becker", "wait",
-                "back", "tap OrganizerButton", "pick ToPicker " + DateTime.Today.AddDays(1).ToString("d"), "wait", "wait", "wait",
+                "back", "tap OrganizerButton", "pick ToPicker " + DateTime.Today.AddDays(1).ToString("d", Device), "wait", "wait", "wait",
             }).ToArray());
 
             Assert.Contains("ListView AppointmentsListView" + Environment.NewLine + "    - Alex Becker", screens[4]);
             Assert.DoesNotContain("OrganizerListView", screens[4]);
-            Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d"), screens[7]);
+            Assert.Contains("ExtendedDatePicker FromPicker: " + DateTime.Today.ToString("d", Device), screens[7]);
             Assert.Contains("    - Text Message Sales" + Environment.NewLine + "  Button", screens[8]);
             Assert.Contains("    - Sales Appointment Sales" + Environment.NewLine + "  Button", screens[9]);
             Assert.Contains("    - Phone Call Sales" + Environment.NewLine + "  Button", screens[10]);

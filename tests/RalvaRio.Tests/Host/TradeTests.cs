@@ -154,12 +154,16 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Entry ActualCashValueEntry: \"9800.0\"", screens[19]);
         }
 
+        // A damage on the first angle (TOP) with its photo, one on the next (FRONT); the canvas measures at its picture
+        // (400 x 200, as the seed's damages), so both pins are placed, and Continue reaches the summary.
         [Fact]
         public void ADamageMarkedByATouchOnTheTradesCanvasIsSavedWithItsPhoto()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait",
                 "tap Maria Lopez", "wait", "tap Add Trade", "wait", "tap Edit", "wait", "tap ContinueButton", "wait", "touch backgroundImage 120 80", "wait",
-                "tap DentButton", "type NotesEditor Dent on the front fender", "tap AddMediaButton", "answer Take Photo", "wait", "tap SaveButton", "wait"));
+                "tap DentButton", "type NotesEditor Dent on the front fender", "tap AddMediaButton", "answer Take Photo", "wait", "tap SaveButton", "wait",
+                "tap NextAngleButton", "touch backgroundImage 150 90", "wait", "tap ScratchButton", "type NotesEditor Key scratch on the front bumper", "tap SaveButton", "wait",
+                "tap ContinueButton", "wait"));
 
             var popup = screens[19];
             Assert.Contains("Popup Page TradeInDamageInfoPage", popup);
@@ -170,6 +174,13 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("Popup Page", saved);
             Assert.Contains("TouchableImage backgroundImage: File: SedanTop.png" + Environment.NewLine + "  IconButton DamageIcon: md-add-circle", saved);
             Assert.Contains("Label: 3" + Environment.NewLine + "  Label: Dent on the front fender", saved);
+            var front = screens[34];
+            Assert.DoesNotContain("Alert:", front);
+            Assert.Contains("TouchableImage backgroundImage: File: SedanFront.png" + Environment.NewLine + "  IconButton DamageIcon: md-add-circle", front);
+            Assert.Contains("Label: 1" + Environment.NewLine + "  Label: Key scratch on the front bumper", front);
+            var summary = screens[36];
+            Assert.Contains("Picker ConditionPicker: BlackBook Retail Xtr-Clean", summary);
+            Assert.Contains("Label TradeInValueLabel: $", summary);
         }
 
         [Fact]

@@ -107,7 +107,7 @@ namespace RalvaRio.Tests.Host
 
             var details = screens.Single(screen => screen.StartsWith("tap ViewVehicleButton"));
             Assert.Contains("YearMakeModelLabel: 2021 Norvik Ridgeback Sport", details);
-            Assert.Contains("PriceLabel: ¤27,900", details);
+            Assert.Contains("PriceLabel: $27,900", details);
             Assert.Contains("VIN ", details);
             Assert.Contains("VehicleDetailValueLabel: 3.5L V6", details);
             Assert.Contains("AddToLotButton: REMOVE FROM LOT (disabled)", details);
@@ -153,7 +153,7 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Alert", screens.First(screen => screen.StartsWith("tap AddButton")));
             var compared = Final(screens);
             Assert.Contains("Trailmark EX AWD", compared);
-            Assert.Contains("MSRP ¤41,200", compared);
+            Assert.Contains("MSRP $41,200", compared);
             Assert.Contains("Ridgeback Sport", compared);
             Assert.Contains("3.5L V6", compared);
         }
@@ -178,8 +178,8 @@ namespace RalvaRio.Tests.Host
             var again = Final(screens);
             Assert.Contains("Switch NewSwitch: off", again);
             Assert.Contains("Switch UsedSwitch: on", again);
-            Assert.Contains("Label: Low ¤20", again);
-            Assert.Contains("Label: High ¤38", again);
+            Assert.Contains("Label: Low $20", again);
+            Assert.Contains("Label: High $38", again);
         }
 
         [Fact]
