@@ -1,6 +1,7 @@
 // Stand-in for the device's screen: what a user of the Android app sees, read from the Forms pages as text.
 // The current page (through side menu, navigation stack and tabs, a modal page over it), then an open popup
-// page, then an open alert; the controls of the topmost of these are the ones a finger can reach.
+// page, then an activity that the app started, then an open alert; the controls of the topmost of these are the
+// ones a finger can reach.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -56,7 +57,7 @@ namespace AndroidHost
                 screen.Controls.Clear();
                 screen.text.AppendLine($"Activity {Activity.Showing.GetType().Name}");
                 foreach (var view in Activity.Showing.ContentViews)
-                    screen.ReadView(view);
+                    screen.ReadActivityView(view);
             }
             if (Android.Content.OtherApps.Showing != null)
             {
@@ -264,7 +265,7 @@ namespace AndroidHost
         }
 
         // A started activity's views with an id, each with what it shows: a video view its file, a text view its text.
-        void ReadView(Android.Views.View view)
+        void ReadActivityView(Android.Views.View view)
         {
             if (view.Visibility != Android.Views.ViewStates.Visible)
                 return;
@@ -280,8 +281,9 @@ namespace AndroidHost
                 text.AppendLine($"  {view.GetType().Name} {name}{(value == null ? "" : ": " + value)}");
                 Controls.Add(new Control { Name = name, Text = value, View = view });
             }
-            for (var index = 0; view is Android.Views.ViewGroup group && index < group.ChildCount; index++)
-                ReadView(group.GetChildAt(index));
+            if (view is Android.Views.ViewGroup group)
+                for (var index = 0; index < group.ChildCount; index++)
+                    ReadActivityView(group.GetChildAt(index));
         }
 
         // A list's rows go through its cells as Forms builds them from the templates; a tap is the list's row tap.
