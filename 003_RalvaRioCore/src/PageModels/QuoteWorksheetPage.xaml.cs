@@ -232,6 +232,18 @@ namespace RalvaRio.Core.PageModels
 
             return true;
         }
+
+        /// <summary>
+        /// The e-mail editor returns the saved e-mail here; the send page opens with it and sends it
+        /// with the worksheet, as from the eBrochure's price page.
+        /// </summary>
+        public override async Task<bool> ReturnData(object returnedData)
+        {
+            if (returnedData is EmailEditorPageModel.SharedData emailEditorData)
+                await NavigationService.PushPage(PageModelHelper.ResolvePageModel<SendEmailPageModel, EmailEditorPageModel.SharedData>(emailEditorData, true));
+
+            return true;
+        }
         #endregion
 
         #region Methods

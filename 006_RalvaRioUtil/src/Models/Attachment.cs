@@ -13,7 +13,10 @@ namespace RalvaRio.Util.Models
         public string Data { get; set; }
         public DateTime Created { get; set; } = DateTime.Now;
 
-        /// <summary>An attachment can be sent once it has a file name and content.</summary>
-        public bool IsValid => !string.IsNullOrEmpty(FileName) && !string.IsNullOrEmpty(Data);
+        /// <summary>
+        /// An attachment can be sent once it has a file name and content; a worksheet goes by its file
+        /// name alone (QuoteWorksheetPageModel.EmailClicked).
+        /// </summary>
+        public bool IsValid => !string.IsNullOrEmpty(FileName) && (Type == AttachmentType.Worksheet || !string.IsNullOrEmpty(Data));
     }
 }
