@@ -347,7 +347,8 @@ namespace RalvaRio.Server
             }));
 
             // POST (Envelope): the signing session of its next signer (first the customer, then the user who started it), the
-            // envelope kept with its signers; GetNextSigningUrl continues an envelope already started.
+            // envelope kept with its signers and the activity that it was started from; GetNextSigningUrl continues an envelope
+            // already started.
             api.MapPost("Envelope/GetSigningUrl", async (HttpContext context) => { return await Signing(store, context, false); });
             api.MapPost("Envelope/GetNextSigningUrl", async (HttpContext context) => { return await Signing(store, context, true); });
         }
@@ -381,7 +382,7 @@ namespace RalvaRio.Server
                     ["id"] = 0,
                     ["CompanyId"] = session.CompanyId,
                     ["OpportunityId"] = Store.IdOf(deal),
-                    ["ActivityId"] = null,
+                    ["ActivityId"] = Store.Text(envelope, "ActivityId"),
                     ["Cost"] = Amount(DealSettings(store, session), "EnvelopeCost"),
                     ["ShowCost"] = true,
                 });

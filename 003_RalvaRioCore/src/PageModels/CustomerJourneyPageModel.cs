@@ -267,7 +267,7 @@ namespace RalvaRio.Core.PageModels
                         await NavigationService.PushPage(PageModelHelper.ResolvePageModel<ProtectionPlansQuestionsPageModel, ProtectionPlansQuestionsPageModel.InitArgs>(new ProtectionPlansQuestionsPageModel.InitArgs { Customer = Customer, Opportunity = Opportunity, QuoteCalculator = quote }));
                         break;
                     case Steps.Documents:
-                        await NavigationService.PushPage(PageModelHelper.ResolvePageModel<EnvelopesPageModel, EnvelopesPageModel.InitArgs>(new EnvelopesPageModel.InitArgs { Customer = Customer }));
+                        await NavigationService.PushPage(PageModelHelper.ResolvePageModel<EnvelopesPageModel, EnvelopesPageModel.InitArgs>(new EnvelopesPageModel.InitArgs { Customer = UtilsHelper.DeepClone(Customer) }));
                         break;
                     case Steps.Finish:
                         FinishClicked();
@@ -298,7 +298,7 @@ namespace RalvaRio.Core.PageModels
         {
             if (Customer == null)
                 return;
-            await NavigationService.PushPage(PageModelHelper.ResolvePageModel<FinishPageModel, ALNOVIACustomer>(Customer));
+            await NavigationService.PushPage(PageModelHelper.ResolvePageModel<FinishPageModel, ALNOVIACustomer>(UtilsHelper.DeepClone(Customer)));
         }
 
         public override void Dispose(bool disposing)

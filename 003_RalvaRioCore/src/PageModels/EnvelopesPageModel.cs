@@ -23,6 +23,7 @@ namespace RalvaRio.Core.PageModels
         #region Private Members
         private ALNOVIACustomer customer;
         private long? opportunityId;
+        private string activityId;
         private SmartCollection<Envelope> envelopeList = new SmartCollection<Envelope>();
         private ExtendedCommand createCommand;
         #endregion
@@ -134,6 +135,8 @@ namespace RalvaRio.Core.PageModels
             // customer is null or has none. Both missing leaves the id null, and then no list is
             // loaded and CanCreate stays false.
             opportunityId = customer?.OpportunityId ?? args.Activity?.OpptyId;
+            // Opened from a Sign Document activity, a new envelope is that activity's.
+            activityId = args.Activity?.id.ToString();
 
             await GetEnvelopeList();
             return true;
@@ -159,6 +162,7 @@ namespace RalvaRio.Core.PageModels
                 // The cast throws if no opportunity id is set; a new envelope is only expected
                 // when CanCreate was true, which needs an id.
                 tempEnvelope.OpportunityId = (long)opportunityId;
+                tempEnvelope.ActivityId = activityId;
                 EnvelopeList.Add(tempEnvelope);
             }
             if (!string.IsNullOrEmpty(callbackUrl))

@@ -447,7 +447,7 @@ namespace RalvaRio.Core.PageModels
             {
                 var initArgs = new EnvelopesPageModel.InitArgs
                 {
-                    Customer = Customer
+                    Customer = UtilsHelper.DeepClone(Customer)
                 };
                 await NavigationService.PushPage(PageModelHelper.ResolvePageModel<EnvelopesPageModel, EnvelopesPageModel.InitArgs>(initArgs, true));
             }

@@ -184,12 +184,20 @@ namespace RalvaRio.Tests.Host
         public void ACompanyWorksheetOpensPrintsInTheBrowserAndGoesIntoAnEmail()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap View Worksheets", "wait", "tap Customer Summary", "wait",
-                "tap PrintButton", "wait", "back", "tap EmailButton", "wait");
+                "tap PrintButton", "wait", "back", "tap EmailButton", "wait", "type RichTextEditor <p>Your customer summary.</p>", "tap SaveButton", "wait",
+                "type SubjectEntry Your customer summary", "tap AttachmentsButton", "tap CloseButton", "tap SendButton", "wait",
+                "menu", "tap EMAIL", "wait", "tap SentButton");
 
             Assert.Contains("- Customer Summary", After(screens, "tap View Worksheets"));
             Assert.Contains("ExtendedWebView WorksheetWebView: HtmlWebViewSource", After(screens, "tap Customer Summary"));
             Assert.Contains($"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/CompanyWorksheets?token=", After(screens, "tap PrintButton"));
             Assert.Contains("Page EmailEditorPage: Email Message", After(screens, "tap EmailButton"));
+            Assert.Contains("Button AttachmentsButton: ATTACHMENTS (1)", After(screens, "tap EmailButton"));
+            // The saved e-mail opens the send page, addressed to the customer, with the worksheet attached; sent, it is listed.
+            Assert.Contains("Entry ToEntry: \"alex.becker@example.com\"", After(screens, "tap SaveButton"));
+            Assert.Contains("Label: Worksheet: Customer Summary", After(screens, "tap AttachmentsButton"));
+            Assert.Contains("Page QuoteWorksheetPage", After(screens, "tap SendButton"));
+            Assert.Contains("- Your customer summary", After(screens, "tap SentButton"));
         }
 
         [Fact]
@@ -210,25 +218,36 @@ namespace RalvaRio.Tests.Host
                 "tap CreateButton", "wait", "type NameEntry " + name, "tap CreateButton", "wait", "tap START", "wait", "tap StartButton", "wait" };
         }
 
+        // Signed by the customer and left, the envelope's customer stays the journey's: Finish's Sign opens the envelopes.
         [Fact]
         public void AnEnvelopeMadeFromTheTemplateAndNamedOpensItsSigningAddressAndOnceSignedTheNextSigners()
         {
-            var screens = RunAsManager(StartedEnvelope("Becker purchase").Concat(new[] { "tap Finish", "wait", "tap CONTINUE", "wait", "tap StartButton", "wait" }).ToArray());
+            var screens = RunAsManager(StartedEnvelope("Becker purchase").Concat(new[] { "tap Finish", "wait", "tap CONTINUE", "wait", "tap StartButton", "wait",
+                "back", "wait", "back", "wait", "tap Finish", "wait", "tap SignButton", "wait" }).ToArray());
 
             Assert.Contains("Label: Four Square", After(screens, "toggle unchecked"));
             Assert.Contains("Popup Page EnvelopesNamePage", After(screens, "type NameEntry"));
-            Assert.Contains("Becker purchase New", After(screens, "tap CreateButton"));
+            var created = After(screens, "tap CreateButton");
+            Assert.Contains("Becker purchase New", created);
+            Assert.Contains("Label: Four Square", created);
+            Assert.DoesNotContain("Payment Menu", created);
+            // Before START, the charge that starting makes, for an envelope of one document.
+            Assert.Contains("You have only selected 1 document for this envelope. Please note that your dealership will be still be charged " + 4.95m.ToString("c")
+                + " for this envelope. By touching start, you agree to this payment on behalf of your dealership.", Waited(screens, "tap START"));
             var signing = screens.First(screen => screen.StartsWith("tap StartButton"));
             Assert.Contains("Page WebViewPage: Docusign", signing);
             Assert.Contains($"ExtendedWebView WebView: http://127.0.0.1:{fixture.Port}/esign/", signing);
             Assert.Contains("?signer=Alex%20Becker", signing);
             // The signing page's Finish signs for the customer and returns to the app: the envelope awaits the next signer.
-            var signed = Waited(screens, "tap Finish");
+            var signed = screens[Array.FindIndex(screens, screen => screen.StartsWith("tap Finish")) + 1];
             Assert.Contains("Becker purchase Awaiting", signed);
             Assert.Contains("Label: Dana Morgan", signed);
             var next = After(screens, "tap StartButton");
             Assert.Contains("Page WebViewPage: Docusign", next);
             Assert.Contains("/2?signer=Dana%20Morgan", next);
+            var envelopes = Waited(screens, "tap SignButton");
+            Assert.Contains("Page EnvelopesPage", envelopes);
+            Assert.Contains("Becker purchase Awaiting", envelopes);
         }
 
         // Customer001 Pager has no e-mail address, so the signing service refuses to start: the app shows its message.
