@@ -45,12 +45,16 @@ namespace RalvaRio.Tests.Host
                 "tap Delete", "wait", "tap Edit", "tap PaintButton", "type NotesEditor Paint scuff on the rear bumper", "tap SaveButton", "wait",
                 "tap ContinueButton", "wait", "tap BackButton", "wait", "tap ContinueButton", "wait", "wait", "pick ConditionPicker BlackBook Wholesale Average", "tap ContinueButton", "wait"));
 
+            // The trade list's step has no CONTINUE: a vehicle is edited or added there.
+            Assert.DoesNotContain("ContinueButton", screens[14]);
             Assert.Contains("Label AngleLabel: TOP", screens[18]);
             Assert.Contains("Label AngleLabel: DRIVERSIDE" + Environment.NewLine + "  Button PreviousAngleButton: Previous" + Environment.NewLine + "  Button NextAngleButton: Next"
                 + Environment.NewLine + "  TouchableImage backgroundImage: File: SedanDriverSide.png" + Environment.NewLine + "  IconButton DamageIcon", screens[20]);
             Assert.DoesNotContain("Dent on the driver's door", screens[22]);
             Assert.Contains("Popup Page TradeInDamageInfoPage", screens[23]);
             Assert.Contains("ImageButton ScratchButton: File: u61386_selected.png", screens[23]);
+            // The edited damage's row reads the edit once saved, and again back from the summary.
+            Assert.Contains("Label: 4" + Environment.NewLine + "  Label: Paint scuff on the rear bumper", screens[27]);
             Assert.Contains("Label: 4" + Environment.NewLine + "  Label: Paint scuff on the rear bumper", screens[31]);
             Assert.Contains("Picker ConditionPicker: BlackBook Wholesale Average", screens[35]);
             Assert.Contains("Label TradeInValueLabel: ", screens[35]);
