@@ -10,6 +10,7 @@ namespace RalvaRio.Core.Models
     {
         public int OpportunityID { get; set; }
         public int CustomerId { get; set; }
+        public string Customer { get; set; }
         public string Salesperson { get; set; }
         public string AppointmentStatus { get; set; }
         public string Comment { get; set; }

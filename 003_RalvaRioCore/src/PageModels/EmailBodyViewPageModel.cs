@@ -8,9 +8,9 @@ using RalvaRio.Util.ServiceInterfaces;
 namespace RalvaRio.Core.PageModels
 {
     /// <summary>
-    /// Reads one e-mail (EmailMessages/{id}). Opened from the inbox, an activity row or a push
-    /// notification; from the inbox it can be marked processed, and goes back to the list with
-    /// the e-mail.
+    /// Reads one e-mail (EmailMessages?id=, its body EmailMessages/{id}). Opened from the inbox,
+    /// an activity row or a push notification; from the inbox it can be marked processed, and goes
+    /// back to the list with the e-mail.
     /// </summary>
     public class EmailBodyViewPageModel : DataAwarePageModel
     {
@@ -58,6 +58,14 @@ namespace RalvaRio.Core.PageModels
             {
                 DisplayAlert(PageTitle, "This e-mail could not be found.", "OK");
                 return false;
+            }
+
+            // Opened by its id alone (an activity row, a notification), the e-mail is read first,
+            // so its subject, sender, addressee and date show.
+            if (args.Email == null)
+            {
+                Email = (await emailEndpoint.GetAsync(new EmailMessagesQuery { MessageId = (int)Email.id.Value }))?.Result ?? Email;
+                RaisePropertyChanged(nameof(Email));
             }
 
             var response = await emailBodyEndpoint.GetAsync(new EmailBodyQuery

@@ -28,20 +28,25 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void ReportsListByCategoryTakeAndGiveAFavouriteAndOpenAReportWithItsToolbar()
         {
-            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite", "wait", "tap Favorite", "wait", "tap Lead Response Time", "wait",
-                "tap Export", "wait", "back", "tap Print", "wait");
+            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite Daily Sales Summary", "wait", "tap Favorite Daily Sales Summary", "wait",
+                "tap Lead Response Time", "wait", "tap Export", "wait", "back", "tap Print", "wait");
 
             var list = screens[7];
             Assert.Contains("Page ReportsPage", list);
-            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary", list);
-            Assert.Contains("Label: Internet Leads" + Environment.NewLine + "  Button: Lead Response Time", list);
-            // The favourite taken from the Favorites group, then the first report given back as one.
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary" + Environment.NewLine
+                + "  Button Favorite Daily Sales Summary: Favorite: True", list);
+            Assert.Contains("Label: Internet Leads" + Environment.NewLine + "  Button: Lead Response Time" + Environment.NewLine
+                + "  Button Favorite Lead Response Time: Favorite: False", list);
+            // The favourite taken from the Favorites group, its report no longer one, then the first report given back as one.
             Assert.Contains("Label: Favorites" + Environment.NewLine + "  Label: Sales", screens[9]);
-            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary", screens[11]);
+            Assert.Contains("Button Favorite Daily Sales Summary: Favorite: False", screens[9]);
+            Assert.Contains("Label: Favorites" + Environment.NewLine + "  Button: Daily Sales Summary" + Environment.NewLine
+                + "  Button Favorite Daily Sales Summary: Favorite: True", screens[11]);
             var report = screens[13];
             Assert.Contains("Page WebViewPage: Reports", report);
-            Assert.Contains("Button: Export", report);
-            Assert.Contains("Button: Print", report);
+            Assert.Contains("IconButton Export: md-file-download", report);
+            Assert.Contains("IconButton Print: md-print", report);
+            Assert.Contains("IconButton OpenCurrentUrlInBrowser: fab-chrome", report);
             Assert.Contains("ExtendedWebView WebView: HtmlWebViewSource", report);
             // The report's page as the web view gives it, handed over by a token and opened in the browser.
             var files = $"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/Files/GetFileByToken/";
@@ -158,6 +163,8 @@ namespace RalvaRio.Tests.Host
                 "tap PreviousActivitiesButton", "wait", "tap Send Email " + DateTime.Today.AddDays(-2).AddHours(9.5).ToString("M/d/yyyy h:mm tt", CultureInfo.InvariantCulture) + " Dana Morgan Comments");
 
             Assert.Contains("Page EmailBodyViewPage: Email", screens[16]);
+            Assert.Contains("Label: Your price quote for the Trailmark" + Environment.NewLine + "  Label: dana.morgan@riversidemotors.example.com"
+                + Environment.NewLine + "  Label: alex.becker@example.com", screens[16]);
             Assert.Contains("WebView BodyWebView: HtmlWebViewSource", screens[16]);
         }
 
@@ -209,8 +216,9 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Page CustomerDetailsPage", screens[15]);
             Assert.Contains("LabelExt: Ames", screens[15]);
             Assert.Contains("Page AppointmentsPage", screens[19]);
-            Assert.Contains("- Morgan, Dana", screens[19]);
-            Assert.Contains("- Ortiz, Sam", screens[19]);
+            // Each appointment's row names its customer, then its salesperson.
+            Assert.Contains("- Becker, Alex Morgan, Dana", screens[19]);
+            Assert.Contains("- Becker, Chris Ortiz, Sam", screens[19]);
             Assert.Contains("Page CustomerDetailsPage", screens[21]);
             Assert.Contains("LabelExt: Becker", screens[21]);
             Assert.Contains("Button: Sold" + Environment.NewLine + "  Label: 0", screens[25]);

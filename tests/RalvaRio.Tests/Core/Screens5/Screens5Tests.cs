@@ -61,12 +61,14 @@ namespace RalvaRio.Tests.Core.Screens5
         }
 
         [Fact]
-        public void ReadingAnEmailLoadsItsBodyByTheActivitysEmailId_AndWithoutAnIdOnlyWarns()
+        public void ReadingAnEmailLoadsItAndItsBodyByTheActivitysEmailId_AndWithoutAnIdOnlyWarns()
         {
             ServeEndpoints(ServiceFake.Create<IEndpointService<Email>>(), ServiceFake.Create<IEndpointService<EmailBody>>());
             ServiceFake.Handlers["GetAsync"] = args =>
             {
                 calls.Add("GET " + ((IQuery)args[0]).BuildUrl());
+                if (args[0] is RalvaRio.Core.Queries.EmailMessagesQuery)
+                    return new DefaultResponse<Email> { Success = true, Result = new Email { id = 5, ActivityId = 77, Subject = "See you at 10" } };
                 return new DefaultResponse<EmailBody> { Success = true, Result = new EmailBody { id = 5, Text = "<p>See you at 10</p>" } };
             };
 
@@ -76,7 +78,8 @@ namespace RalvaRio.Tests.Core.Screens5
                 Referrer = EmailBodyViewPageModel.ReferrerTypes.ActivityHistory
             });
             var pageModel = Assert.IsType<EmailBodyViewPageModel>(Assert.IsType<EmailBodyViewPage>(page).BindingContext);
-            Assert.Contains("GET /5?companyId=3&childCompanyId=4&activityId=77", calls);
+            Assert.Equal(new[] { "GET ?id=5", "GET /5?companyId=3&childCompanyId=4&activityId=77" }, calls.Where(call => call.StartsWith("GET")));
+            Assert.Equal("See you at 10", pageModel.Email.Subject);
             Assert.Equal("<p>See you at 10</p>", pageModel.Body.Text);
             Assert.False(pageModel.CanProcess);
             Assert.Empty(alerts);
