@@ -154,6 +154,9 @@ namespace RalvaRio.Core.Services
             IsPreLoginInitialized = true;
 
             MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.PreLoginInitialized), "AppEvent");
+            // The cached settings start the analytics before the login, so the start and a crash of
+            // the last session are recorded (App.ConfigureStartup).
+            MessagingCenter.Send(new AppEventMessage(AppEventMessage.EventTypes.FetchStartupResourceLocationsComplete), "AppEvent");
         }
 
         /// <summary>

@@ -32,7 +32,8 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Entry SearchEntry: \"Chris Becker\"", screens[11]);
         }
         // After the login the settings are fetched (FetchStartupResourceLocationsComplete): App Center starts with the
-        // seed's empty id, and both stand-ins keep the app's events from then on in the device's storage.
+        // seed's empty id, and both stand-ins keep the app's events from then on in the device's storage. At the next
+        // start the settings cached on the device start them before the login: the app's start is recorded.
         [Fact]
         public void AfterTheStartTheAnalyticsReceiveTheAppsEvents()
         {
@@ -45,6 +46,12 @@ namespace RalvaRio.Tests.Host
                 Assert.StartsWith("Start android=; Analytics, Crashes", appCenter[0]);
                 Assert.Contains(appCenter, line => line.StartsWith("Analytics Endpoint.") && line.Contains("UserId=101"));
                 Assert.NotEmpty(File.ReadAllLines(Path.Combine(storage.FullName, "android-device", "amplitude-events")));
+
+                StartTests.RunDevice($"--api http://127.0.0.1:{fixture.Port}/alnovia/api/", storage, null, "wait");
+                var secondStart = File.ReadAllLines(Path.Combine(storage.FullName, "android-device", "appcenter-logs")).Skip(appCenter.Length).ToArray();
+                Assert.StartsWith("Start android=; Analytics, Crashes", secondStart[0]);
+                Assert.StartsWith("Analytics App.Launched", secondStart[1]);
+                Assert.Contains("IsLoggedIn=False", secondStart[1]);
             }
             finally
             {
