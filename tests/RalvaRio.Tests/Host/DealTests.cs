@@ -245,7 +245,7 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Label: Four Square", created);
             Assert.DoesNotContain("Payment Menu", created);
             // Before START, the charge that starting makes, for an envelope of one document.
-            Assert.Contains("You have only selected 1 document for this envelope. Please note that your dealership will be still be charged " + 4.95m.ToString("c")
+            Assert.Contains("You have only selected 1 document for this envelope. Please note that your dealership will be still be charged $4.95"
                 + " for this envelope. By touching start, you agree to this payment on behalf of your dealership.", Waited(screens, "tap START"));
             var signing = screens.First(screen => screen.StartsWith("tap StartButton"));
             Assert.Contains("Page WebViewPage: Docusign", signing);
