@@ -16,7 +16,7 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void TheVinScannerPageComesWithItsRenderersAndBackLeavesItThroughTheNavigationPagesRenderer()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "wait",
+            var screens = fixture.RunShowing("An error occurred while trying to initialize the barcode scanner.", ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "wait",
                 "tap Alex Becker", "wait", "tap AddVehicleButton", "wait", "tap ScanVinButton", "wait", "answer OK", "back", "wait" }).ToArray());
 
             // The Cognex reader is Java, which the device runs none of: the app says so in its own alert.

@@ -74,21 +74,6 @@ namespace RalvaRio.Tests.Host
             Assert.DoesNotContain("Page HomePage", screens[8]);
         }
 
-        // (An expired password signs in, and Home asks for a new one: SignInTests.) A refused login's other
-        // handled exceptions (the push registration without a token) may alert too.
-        [Theory]
-        [InlineData("sortiz", "wrong")]
-        public void WrongOrExpiredPasswordShowsAuthorizationFailedAndStaysOnLogin(string userName, string password)
-        {
-            var screens = RunDeviceAgainstServer($"type UserNameEntry {userName}", $"type PasswordEntry {password}", "tap LoginButton", "answer CANCEL",
-                "answer OK", "answer OK", "answer OK").Split("> ");
-
-            Assert.Contains(screens.Skip(4), screen => screen.Contains("Alert: Authorization Failed"));
-            Assert.Contains("Page LoginPage", screens[7]);
-            Assert.DoesNotContain("Alert:", screens[7]);
-            Assert.DoesNotContain(screens, screen => screen.Contains("Page HomePage"));
-        }
-
         // After the server forgets the session, a page on EndpointService gets 401 and stays empty; its "Unauthorized"
         // logs in again with the kept password (App, as DataService does), so the next page on EndpointService
         // (PROSPECTS, then the same page again) gets its data. The new login may alert as the first did.

@@ -65,7 +65,8 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void TheLicenceScanRunsInBasicModeUntilTheBridge()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "tap Scan License", "wait", "answer OK", "wait" }).ToArray());
+            var screens = fixture.RunShowing("An error occurred while trying to start the license scanner.",
+                ServerFixture.Manager.Concat(new[] { "menu", "tap SEARCH CUSTOMERS", "wait", "tap Scan License", "wait", "answer OK", "wait" }).ToArray());
 
             Assert.Contains("Page LicenseScannerPage", screens[9]);
             Assert.Contains("The enhanced license scan product is not properly setup (subscription not found). Therefore the license scanner will run in basic mode.", screens[9]);

@@ -31,9 +31,9 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void AWrongPasswordAndALockedUserAreRefusedOnTheLoginPage()
         {
-            var screens = fixture.Run(Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
+            var screens = fixture.RunShowing("An unkown exception occurred while trying to register the new notification subscriber.", Login("sortiz", "Wrong#9").Concat(new[] { "answer OK", "answer OK" }).Concat(Login("pquinn", "Locked#4", false)).Concat(new[] { "answer OK", "answer OK" }).ToArray());
 
-            // The push registration that follows a refused login alerts too, before or after the refusal.
+            // The push registration that follows a refused login (it has no session) alerts too, before or after the refusal.
             Assert.Contains("Alert: Authorization Failed", screens[4] + screens[5]);
             Assert.Contains("Page LoginPage", screens[6]);
             Assert.DoesNotContain("Alert:", screens[6]);

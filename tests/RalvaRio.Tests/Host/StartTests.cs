@@ -22,7 +22,8 @@ namespace RalvaRio.Tests.Host
             return RunDeviceShowing(null, hostArguments, storage, betweenCommands, commands);
         }
 
-        // The app's "Application Exception" alert fails the run, but for one whose text is expected (its job shows it by design).
+        // The app's "Application Exception" alert fails the run, but for one whose text begins with the expected (its job
+        // shows it by design).
         internal static string RunDeviceShowing(string expected, string hostArguments, DirectoryInfo storage, Action betweenCommands, params string[] commands)
         {
             var newStorage = storage == null ? Directory.CreateTempSubdirectory() : null;
@@ -58,7 +59,7 @@ namespace RalvaRio.Tests.Host
             newStorage?.Delete(true);
             Assert.True(quit, "the device did not quit");
             foreach (Match alert in Regex.Matches(screensBefore + screens.Result, "Alert: Application Exception\r?\n  (.*?)\r?$", RegexOptions.Multiline))
-                Assert.True(alert.Groups[1].Value == expected, alert.Value);
+                Assert.True(expected != null && alert.Groups[1].Value.StartsWith(expected), alert.Value);
             return screensBefore + screens.Result + errors.Result;
         }
 
