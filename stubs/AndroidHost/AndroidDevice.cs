@@ -192,7 +192,7 @@ namespace AndroidHost
                     // A finger focuses the field, the keyboard types, and its Done ends the entry (an Editor's ends
                     // as it loses the focus).
                     if (Find(screen, name)?.Element is not InputView input)
-                        return $"No Entry, Editor or SearchBar named '{name}' on this screen.";
+                        return TypeInPage(screen, name, value) ? null : $"No Entry, Editor, SearchBar or web page field named '{name}' on this screen.";
                     SetFocus(input, true);
                     ((IElementController)input).SetValueFromRenderer(InputView.TextProperty, value);
                     if (input is Entry typedEntry)
@@ -342,11 +342,16 @@ namespace AndroidHost
             return null;
         }
 
-        // A finger taps a link of the page that a web view on the screen shows, by the link's text: the page's web view
-        // handles it as Android's does (its client is told of the navigation and may take it over).
-        static bool TapLink(Screen screen, string text) =>
+        // A finger taps a link or a button of the page that a web view on the screen shows, by its text: the page's web
+        // view handles it as Android's does (a navigation is told to its client, which may take it over).
+        static bool TapLink(Screen screen, string text) => WebViews(screen).Any(webView => webView.Tap(text));
+
+        // The keyboard types into the field of that name of the page that a web view on the screen shows.
+        static bool TypeInPage(Screen screen, string name, string text) => WebViews(screen).Any(webView => webView.Type(name, text));
+
+        static IEnumerable<Android.Webkit.WebView> WebViews(Screen screen) =>
             screen.Controls.Select(control => control.Element is WebView webView ? Xamarin.Forms.Platform.Android.Platform.GetRenderer(webView) : null)
-                .OfType<Xamarin.Forms.Platform.Android.WebViewRenderer>().Any(renderer => renderer.Control?.TapLink(text) == true);
+                .OfType<Xamarin.Forms.Platform.Android.WebViewRenderer>().Select(renderer => renderer.Control).Where(webView => webView != null);
 
         static string Chosen(VisualElement view, Action choose)
         {

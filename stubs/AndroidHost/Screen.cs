@@ -213,6 +213,8 @@ namespace AndroidHost
                     break;
                 case WebView webView:
                     Show(webView, (webView.Source as UrlWebViewSource)?.Url ?? webView.Source?.GetType().Name, tap);
+                    if (Xamarin.Forms.Platform.Android.Platform.GetRenderer(webView) is Xamarin.Forms.Platform.Android.WebViewRenderer { Control.Document.Body: { } body })
+                        ReadWebPage(body);
                     break;
                 case Image image:
                     if (image.StyleId != null || tap != null)
@@ -252,6 +254,69 @@ namespace AndroidHost
                 line.Append(" (tappable)");
             text.AppendLine(line.ToString());
             Controls.Add(new Control { Name = name, Text = value, Element = element, Tap = tap });
+        }
+
+        static readonly HashSet<string> WebBlocks = new HashSet<string> { "p", "div", "br", "h1", "h2", "h3", "h4", "h5", "h6", "table", "tr", "ul", "ol", "li", "form", "fieldset", "legend" };
+
+        // The page that a web view shows, as a user reads it: its visible text, a line a block (a table's cells
+        // between bars), its fields each on a line with its name and value, and its buttons.
+        void ReadWebPage(AngleSharp.Dom.IElement body)
+        {
+            var line = new StringBuilder();
+            void Break()
+            {
+                var shown = string.Join(" ", line.ToString().Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+                if (shown.Length > 0)
+                    text.AppendLine("    " + shown);
+                line.Clear();
+            }
+            void Own(string shown)
+            {
+                Break();
+                line.Append(shown);
+                Break();
+            }
+            void Read(AngleSharp.Dom.INode node)
+            {
+                switch (node)
+                {
+                    case AngleSharp.Dom.IText part:
+                        line.Append(part.Data);
+                        break;
+                    case AngleSharp.Html.Dom.IHtmlScriptElement or AngleSharp.Html.Dom.IHtmlStyleElement:
+                        break;
+                    case AngleSharp.Html.Dom.IHtmlInputElement input when input.Type == "hidden":
+                        break;
+                    case AngleSharp.Html.Dom.IHtmlInputElement input when input.Type is "submit" or "button":
+                        Own("Button: " + input.Value);
+                        break;
+                    case AngleSharp.Html.Dom.IHtmlButtonElement button:
+                        Own("Button: " + button.TextContent.Trim());
+                        break;
+                    case AngleSharp.Html.Dom.IHtmlInputElement input:
+                        Own($"Input {input.Name}: \"{(input.Type == "password" ? new string('*', input.Value.Length) : input.Value)}\"");
+                        break;
+                    case AngleSharp.Html.Dom.IHtmlTextAreaElement area:
+                        Own($"TextArea {area.Name}: \"{area.Value}\"");
+                        break;
+                    case AngleSharp.Html.Dom.IHtmlSelectElement list:
+                        Own($"Select {list.Name}: {list.Options.ElementAtOrDefault(list.SelectedIndex)?.Text} choices: " + string.Join(" | ", list.Options.Select(option => option.Text)));
+                        break;
+                    case AngleSharp.Dom.IElement element:
+                        var block = WebBlocks.Contains(element.LocalName);
+                        if (block)
+                            Break();
+                        if (element.LocalName is "td" or "th" && line.ToString().Trim().Length > 0)
+                            line.Append(" | ");
+                        foreach (var child in element.ChildNodes)
+                            Read(child);
+                        if (block)
+                            Break();
+                        break;
+                }
+            }
+            Read(body);
+            Break();
         }
 
         // A list's rows go through its cells as Forms builds them from the templates; a tap is the list's row tap.

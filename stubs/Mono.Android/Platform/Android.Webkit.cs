@@ -1,16 +1,25 @@
 // Stand-in for Mono.Android's Android.Webkit as the platform code (002) calls it: the web view, its clients,
-// settings and callbacks, and the MIME type map. No browser engine exists here: a web view keeps the address it
-// is given and tells its client the page started and finished; an address on this machine is fetched, and a
-// redirect that it answers is a navigation that the client may take over (ShouldOverrideUrlLoading), as Android's
-// web view follows it; a script gives back what Android gives for a page without it ("null"). A finger's tap on a
-// link of the fetched page is a navigation that the client may take over too (TapLink).
+// settings and callbacks, and the MIME type map. Android's browser engine stands here as AngleSharp with its
+// JavaScript (AngleSharp.Js, on Jint): a web view tells its client the page started, fetches an address on this
+// machine with the device's cookies (a redirect that it answers is a navigation that the client may take over,
+// ShouldOverrideUrlLoading, as Android's web view follows it), parses the page, runs its scripts and tells its client
+// the page finished; an HTML string is parsed and run the same way. A navigation that the page starts (a link or a
+// button that a finger taps, a form that a script submits) is loaded the same way, and a script evaluated in the page
+// answers its value as JSON.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.Content;
+using AngleSharp;
+using AngleSharp.Browser;
+using AngleSharp.Dom;
+using AngleSharp.Html.Dom;
+using AngleSharp.Io;
+using AngleSharp.Scripting;
 using Android.Runtime;
 using Android.Views;
 
@@ -44,8 +53,12 @@ namespace Android.Webkit
 	public class WebView : ViewGroup
 	{
 		WebViewClient client;
+		readonly IBrowsingContext browser;
 
-		public WebView(Context context) : base(context) { }
+		public WebView(Context context) : base(context)
+		{
+			browser = BrowsingContext.New(Configuration.Default.WithJs().With(new NamedForms()).With(new Navigator(this)));
+		}
 
 		public WebSettings Settings { get; } = new WebSettings();
 		public string Url { get; private set; }
@@ -57,12 +70,15 @@ namespace Android.Webkit
 		public void SetInitialScale(int scaleInPercent) { InitialScale = scaleInPercent; }
 		public void ClearCache(bool includeDiskFiles) { }
 
-		static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+		// The device's cookies, which every web view shares, as Android's CookieManager holds them.
+		static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() });
 
-		public void LoadUrl(string url)
+		public void LoadUrl(string url) { Load(url, new HttpRequestMessage(System.Net.Http.HttpMethod.Get, url)); }
+
+		void Load(string url, HttpRequestMessage request)
 		{
 			Url = url;
-			Page = null;
+			Document = null;
 			client?.OnPageStarted(this, url, null);
 			if (!System.Uri.TryCreate(url, UriKind.Absolute, out var address) || !address.IsLoopback || !address.Scheme.StartsWith("http"))
 			{
@@ -70,46 +86,87 @@ namespace Android.Webkit
 				return;
 			}
 			var mainThread = SynchronizationContext.Current;
-			http.GetAsync(address).ContinueWith(task =>
+			http.SendAsync(request).ContinueWith(task =>
 			{
 				var location = task.IsCompletedSuccessfully && (int)task.Result.StatusCode / 100 == 3 ? task.Result.Headers.Location : null;
-				var page = task.IsCompletedSuccessfully && task.Result.IsSuccessStatusCode ? task.Result.Content.ReadAsStringAsync().Result : null;
-				void Loaded()
+				var page = task.IsCompletedSuccessfully && task.Result.IsSuccessStatusCode && task.Result.Content.Headers.ContentType?.MediaType == "text/html" ? task.Result.Content.ReadAsStringAsync().Result : null;
+				OnMainThread(mainThread, () =>
 				{
 					if (location == null)
-					{
-						if (url == Url)
-							Page = page;
-						client?.OnPageFinished(this, url);
-					}
+						Show(url, page);
 					else if (client?.ShouldOverrideUrlLoading(this, new ResourceRequest(new System.Uri(address, location).ToString())) != true)
 						LoadUrl(new System.Uri(address, location).ToString());
-				}
-				if (mainThread == null)
-					Loaded();
-				else
-					mainThread.Post(state => Loaded(), null);
+				});
 			});
 		}
 
-		// The page that the view shows, as fetched (none for an address that is not fetched).
-		public string Page { get; private set; }
-
-		// A finger taps the link of the shown page whose text is TEXT: as Android's web view does for a link, the client may
-		// take the navigation to its address over (ShouldOverrideUrlLoading), else the view loads it. False for no such link.
-		public bool TapLink(string text)
+		static void OnMainThread(SynchronizationContext mainThread, Action action)
 		{
-			foreach (Match link in Regex.Matches(Page ?? "", "<a\\s[^>]*href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+			if (mainThread == null)
+				action();
+			else
+				mainThread.Post(state => action(), null);
+		}
+
+		// The page is parsed and its scripts run; then the client is told it finished.
+		async void Show(string url, string page)
+		{
+			if (page != null)
 			{
-				var shown = WebUtility.HtmlDecode(Regex.Replace(link.Groups[2].Value, "<[^>]*>", "")).Trim();
-				if (!string.Equals(shown, text, StringComparison.OrdinalIgnoreCase))
-					continue;
-				var address = new System.Uri(new System.Uri(Url), WebUtility.HtmlDecode(link.Groups[1].Value)).ToString();
-				if (client?.ShouldOverrideUrlLoading(this, new ResourceRequest(address)) != true)
-					LoadUrl(address);
-				return true;
+				var document = await browser.OpenAsync(response => response.Content(page).Address(url));
+				if (url == Url)
+					Document = document;
 			}
-			return false;
+			client?.OnPageFinished(this, url);
+		}
+
+		// The page that the view shows, as parsed (none for an address that is not fetched).
+		public IDocument Document { get; private set; }
+
+		// A navigation that the page starts, once the page's own work is done: as Android's web view does, the client may
+		// take a GET over (ShouldOverrideUrlLoading; a form's POST is not offered to it), else the view loads it.
+		void Navigate(DocumentRequest request)
+		{
+			var url = request.Target.Href;
+			var message = new HttpRequestMessage(new System.Net.Http.HttpMethod(request.Method.ToString().ToUpperInvariant()), url);
+			if (request.Method == AngleSharp.Io.HttpMethod.Post)
+				message.Content = new StreamContent(request.Body) { Headers = { { "Content-Type", request.MimeType } } };
+			OnMainThread(SynchronizationContext.Current, () =>
+			{
+				if (request.Method == AngleSharp.Io.HttpMethod.Post || client?.ShouldOverrideUrlLoading(this, new ResourceRequest(url)) != true)
+					Load(url, message);
+			});
+		}
+
+		// A finger taps the link or button of the shown page whose text is TEXT, as Android's web view handles a tap on it
+		// (a link or a form's button navigates, a button runs its script). False for no such link or button.
+		public bool Tap(string text)
+		{
+			var target = Document?.QuerySelectorAll("a[href], button, input[type=submit], input[type=button]").OfType<IHtmlElement>()
+				.FirstOrDefault(element => string.Equals((element as IHtmlInputElement)?.Value ?? element.TextContent.Trim(), text, StringComparison.OrdinalIgnoreCase));
+			target?.DoClick();
+			return target != null;
+		}
+
+		// The keyboard types TEXT into the shown page's field named NAME (a list's choice by its text or value). False for no such field.
+		public bool Type(string name, string text)
+		{
+			switch (Document?.QuerySelectorAll("input, select, textarea").FirstOrDefault(field => field.GetAttribute("name") == name))
+			{
+				case IHtmlSelectElement list:
+					var choice = list.Options.FirstOrDefault(option => string.Equals(option.Text.Trim(), text, StringComparison.OrdinalIgnoreCase) || option.Value == text);
+					if (choice != null)
+						list.Value = choice.Value;
+					return choice != null;
+				case IHtmlInputElement input:
+					input.Value = text;
+					return true;
+				case IHtmlTextAreaElement area:
+					area.Value = text;
+					return true;
+				default:
+					return false;
+			}
 		}
 
 		sealed class ResourceRequest : Java.Lang.Object, IWebResourceRequest
@@ -118,12 +175,53 @@ namespace Android.Webkit
 			public Android.Net.Uri Url { get; }
 		}
 
+		// The page's navigations come to the view.
+		sealed class Navigator : INavigationHandler
+		{
+			readonly WebView view;
+			public Navigator(WebView view) { this.view = view; }
+			public bool SupportsProtocol(string protocol) => protocol.StartsWith("http");
+			public Task<IDocument> NavigateAsync(DocumentRequest request, CancellationToken cancel)
+			{
+				view.Navigate(request);
+				return Task.FromResult<IDocument>(null);
+			}
+		}
+
+		// As a browser does, a script finds the page's forms by their names as the document's properties (document.NAME).
+		sealed class NamedForms : IScriptingService
+		{
+			static readonly IScriptingService javaScript = new JsScriptingService();
+			public bool SupportsType(string mimeType) => javaScript.SupportsType(mimeType);
+			public Task EvaluateScriptAsync(IResponse response, ScriptOptions options, CancellationToken cancel)
+			{
+				var scripts = options.Document.Context.GetService<JsScriptingService>();
+				scripts.GetOrCreateJint(options.Document).Execute("for (var form of document.forms) if (form.name && !(form.name in document)) document[form.name] = form;");
+				return scripts.EvaluateScriptAsync(response, options, cancel);
+			}
+		}
+
 		public string Data { get; private set; }
-		public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { Data = data; client?.OnPageFinished(this, baseUrl); }
+		public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+		{
+			Url = baseUrl;
+			Data = data;
+			Show(baseUrl, data);
+		}
 		public Android.Print.PrintDocumentAdapter CreatePrintDocumentAdapter(string documentName) => new Android.Print.PrintDocumentAdapter(documentName, Data);
 
-		// No script engine runs the script: the callback gets what Android gives for a page without it, the JSON "null".
-		public void EvaluateJavascript(string script, IValueCallback resultCallback) { resultCallback?.OnReceiveValue(new Java.Lang.String("null")); }
+		// The script runs in the shown page, and the callback gets its value as JSON ("null" for none or an error), as Android's does.
+		public void EvaluateJavascript(string script, IValueCallback resultCallback)
+		{
+			var engine = Document == null ? null : browser.GetService<JsScriptingService>().GetOrCreateJint(Document);
+			string json = null;
+			try
+			{
+				json = engine == null ? null : (new Jint.Native.Json.JsonSerializer(engine).Serialize(engine.Evaluate(script)) as Jint.Native.JsString)?.ToString();
+			}
+			catch (Jint.Runtime.JavaScriptException) { }
+			resultCallback?.OnReceiveValue(new Java.Lang.String(json ?? "null"));
+		}
 	}
 
 	public class WebViewClient : Java.Lang.Object
