@@ -35,7 +35,8 @@ namespace RalvaRio.Server
         public const string CookieName = "ALNOVIASession";
         readonly ConcurrentDictionary<string, Session> open = new ConcurrentDictionary<string, Session>();
 
-        public Session Open(JsonObject login, JsonObject employee)
+        /// <summary>A new session for the user, its cookie set on the response.</summary>
+        public Session Open(HttpContext context, JsonObject login, JsonObject employee)
         {
             Session session = new Session
             {
@@ -47,59 +48,48 @@ namespace RalvaRio.Server
                 ChildCompanyId = Store.Number(employee, "ChildCompanyId"),
             };
             open[session.Id] = session;
+            context.Response.Cookies.Append(CookieName, session.Id, new CookieOptions { HttpOnly = true, Path = "/" });
             return session;
         }
 
         /// <summary>
         /// Lets through what needs no session (signing in, the heartbeat, password recovery, single sign-on,
-        /// a file opened by its token outside the app) and requests with an open session's cookie, which it
-        /// hands on in the request's items.
+        /// a file or a worksheet's page opened by its token outside the app, the pages outside the API) and
+        /// requests with an open session's cookie, which it hands on in the request's items.
         /// </summary>
         public bool Admit(HttpContext context)
         {
             string path = context.Request.Path.Value ?? "";
-            if (!path.StartsWith(Program.BasePath + "/", StringComparison.OrdinalIgnoreCase))
-            {
-                return true;
-            }
-            string resource = path.Substring(Program.BasePath.Length + 1);
             if (context.Request.Cookies.TryGetValue(CookieName, out string id) && open.TryGetValue(id, out Session session))
             {
                 context.Items[nameof(Session)] = session;
                 return true;
             }
+            if (!path.StartsWith(Program.BasePath + "/", StringComparison.OrdinalIgnoreCase))
+            {
+                return true;
+            }
+            string resource = path.Substring(Program.BasePath.Length + 1);
             return (resource.Equals("Auth", StringComparison.OrdinalIgnoreCase) && HttpMethods.IsPost(context.Request.Method))
                 || resource.Equals("Heartbeat", StringComparison.OrdinalIgnoreCase)
                 || resource.StartsWith("SecuritySettings/PasswordRecovery", StringComparison.OrdinalIgnoreCase)
                 || resource.StartsWith("auth/sso/", StringComparison.OrdinalIgnoreCase)
-                || resource.StartsWith("Files/GetFileByToken/", StringComparison.OrdinalIgnoreCase);
+                || resource.StartsWith("Files/GetFileByToken/", StringComparison.OrdinalIgnoreCase)
+                || (resource.Equals("CompanyWorksheets", StringComparison.OrdinalIgnoreCase) && HttpMethods.IsGet(context.Request.Method) && context.Request.Query.ContainsKey("token"));
         }
     }
 
     public static class AuthRoutes
     {
         // The app's AuthStatus numbers (006 Models/AuthStatus.cs).
-        const int Authorized = 0, UserNotFound = 2, UserInactive = 3, UserLocked = 4, PasswordExpired = 5;
+        public const int Authorized = 0, UserNotFound = 2, UserInactive = 3, UserLocked = 4, PasswordExpired = 5;
 
         public static void Map(RouteGroupBuilder api, Store store, Sessions sessions)
         {
             api.MapPost("Auth", async (HttpContext context) =>
             {
                 JsonObject body = await Program.Body(context.Request) ?? new JsonObject();
-                string userName = Store.Text(body, "UserName") ?? "";
-                string password = Store.Text(body, "Password") ?? "";
-                string token = Store.Text(body, "SSOAuthToken") ?? "";
-
-                JsonObject login = store.All("users").FirstOrDefault(user => string.IsNullOrEmpty(token)
-                    ? string.Equals(Store.Text(user, "UserName"), userName, StringComparison.OrdinalIgnoreCase) && Store.Text(user, "Password") == password
-                    : Store.Text(user, "SSOAuthToken") == token);
-                JsonObject employee = login == null ? null : store.Find("employees", Store.Number(login, "EmployeeId"));
-
-                int status = login == null || employee == null ? UserNotFound
-                    : !Store.Flag(login, "IsActive") ? UserInactive
-                    : Store.Flag(login, "IsLocked") ? UserLocked
-                    : Store.Flag(login, "PasswordExpired") ? PasswordExpired
-                    : Authorized;
+                (int status, JsonObject login, JsonObject employee) = Check(store, Store.Text(body, "UserName"), Store.Text(body, "Password"), Store.Text(body, "SSOAuthToken"));
                 // A refused user is the app's User with no one signed in (no roles, products or departments); an expired
                 // password signs in, flagged, so that the app asks for a new one.
                 if (status != Authorized && status != PasswordExpired)
@@ -116,8 +106,7 @@ namespace RalvaRio.Server
                     });
                 }
 
-                Session session = sessions.Open(login, employee);
-                context.Response.Cookies.Append(Sessions.CookieName, session.Id, new CookieOptions { HttpOnly = true, Path = "/" });
+                Session session = sessions.Open(context, login, employee);
                 return Program.Json(UserOf(store, session));
             });
 
@@ -222,6 +211,25 @@ namespace RalvaRio.Server
             });
 
             api.MapGet("PushNotificationTypes", () => Program.Json(new JsonArray(store.All("pushnotificationtypes").Select(Store.Copy).ToArray())));
+        }
+
+        /// <summary>
+        /// The user of the name and password, or of the single sign-on token when one is given, with his employee
+        /// record and whether he may sign in: an expired password signs in (PasswordExpired), the others are refused.
+        /// </summary>
+        public static (int Status, JsonObject Login, JsonObject Employee) Check(Store store, string userName, string password, string token)
+        {
+            JsonObject login = store.All("users").FirstOrDefault(user => string.IsNullOrEmpty(token)
+                ? string.Equals(Store.Text(user, "UserName"), userName ?? "", StringComparison.OrdinalIgnoreCase) && Store.Text(user, "Password") == (password ?? "")
+                : Store.Text(user, "SSOAuthToken") == token);
+            JsonObject employee = login == null ? null : store.Find("employees", Store.Number(login, "EmployeeId"));
+
+            int status = login == null || employee == null ? UserNotFound
+                : !Store.Flag(login, "IsActive") ? UserInactive
+                : Store.Flag(login, "IsLocked") ? UserLocked
+                : Store.Flag(login, "PasswordExpired") ? PasswordExpired
+                : Authorized;
+            return (status, login, employee);
         }
 
         static bool HasRole(JsonObject employee, string role)

@@ -18,7 +18,7 @@ namespace RalvaRio.Server
     public static class CustomerAreaRoutes
     {
         /// <summary>The desk log's statistic bit of an internet lead (the app's query asks for it).</summary>
-        const long InternetLead = 512;
+        public const long InternetLead = 512;
 
         /// <summary>The sales step that the app adds to a deal while its customer is in the showroom.</summary>
         const long InShowroomStep = 254;
@@ -194,7 +194,7 @@ namespace RalvaRio.Server
             }
         }
 
-        static long StatisticType(JsonObject entry)
+        public static long StatisticType(JsonObject entry)
         {
             return Store.Has(entry, "StatisticType") ? Store.Number(entry, "StatisticType") : Store.Number(entry, "StatisticsType");
         }

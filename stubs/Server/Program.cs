@@ -65,6 +65,7 @@ namespace RalvaRio.Server
             MediaRoutes.MapStorage(app, store);
             TradeRoutes.Map(api, store);
             CustomerActivityRoutes.Map(api, store);
+            CrmPageRoutes.Map(app, store, sessions);
 
             app.Run();
         }
