@@ -188,8 +188,42 @@ namespace RalvaRio.Tests.Host
 
             Assert.Contains("- Customer Summary", After(screens, "tap View Worksheets"));
             Assert.Contains("ExtendedWebView WorksheetWebView: HtmlWebViewSource", After(screens, "tap Customer Summary"));
-            Assert.Contains($"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/CompanyWorksheets?token=", After(screens, "tap PrintButton"));
+            var print = System.Text.RegularExpressions.Regex.Match(After(screens, "tap PrintButton"), $"Other app Browser: (http://127.0.0.1:{fixture.Port}/alnovia/api/CompanyWorksheets\\?token=\\S+)");
+            Assert.True(print.Success, After(screens, "tap PrintButton"));
+            // The worksheet's page as the web view gives it, which a browser opens by its token without a session.
+            using var browser = new System.Net.Http.HttpClient();
+            var page = browser.GetStringAsync(print.Groups[1].Value).Result;
+            Assert.Contains("<h1>Customer Summary</h1>", page);
+            Assert.Contains("window.print()", page);
             Assert.Contains("Page EmailEditorPage: Email Message", After(screens, "tap EmailButton"));
+        }
+
+        [Fact]
+        public void TheFullCreditApplicationAsksForItsRequiredFieldsThenCompletesTheJourneysStepAndAwaitsTheLenders()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Lopez", "tap SearchButton", "wait", "tap Maria Lopez", "wait",
+                "tap NavButton", "wait", "tap CustomerDetailsMenuItem", "wait", "tap Credit Application", "wait",
+                "type SSN 123-45-6789", "tap Submit", "wait", "type DateOfBirth 04/12/1988", "type MonthlyIncome 5200", "type Housing Rent", "tap Submit", "wait",
+                "back", "wait", "back", "wait", "tap NavButton", "wait", "tap Credit App Disposition", "wait",
+            }).ToArray());
+
+            var step = "Button Credit: Credit Application" + Environment.NewLine + "  Label: ";
+            Assert.Contains(step + "Not started", Waited(screens, "tap CustomerDetailsMenuItem"));
+            // The CRM's form, filled with the customer, in the web view.
+            var form = Waited(screens, "tap Credit Application");
+            Assert.Contains("Page CreditApplicationFullPage", form);
+            Assert.Contains("Input FirstName: \"Maria\"", form);
+            Assert.Contains("Input Street: \"40 Oak Lane\"", form);
+            var refused = screens[Array.FindIndex(screens, screen => screen.StartsWith("tap Submit")) + 1];
+            Assert.Contains("Required: Date of birth, Monthly income, Housing.", refused);
+            Assert.Contains("Input SSN: \"123-45-6789\"", refused);
+            Assert.Contains("Select Housing: Rent choices:", After(screens, "type Housing Rent"));
+            Assert.Contains("The credit application was submitted to the lenders.", Waited(screens, "tap Submit"));
+            // Back on the journey, whose status counts the deal's credit application.
+            Assert.Contains(step + "Complete", screens[Array.FindIndex(screens, screen => screen.StartsWith("back")) + 1]);
+            Assert.Contains("Label: Our Finance Team is Finding the Best Lender.", Waited(screens, "tap Credit App Disposition"));
         }
 
         [Fact]

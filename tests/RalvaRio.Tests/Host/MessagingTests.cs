@@ -28,8 +28,8 @@ namespace RalvaRio.Tests.Host
         [Fact]
         public void ReportsListByCategoryTakeAndGiveAFavouriteAndOpenAReportWithItsToolbar()
         {
-            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite", "wait", "tap Favorite", "wait", "tap Lead Response Time", "wait",
-                "tap Export", "wait", "back", "tap Print", "wait");
+            var screens = AsManager("menu", "tap REPORTS", "wait", "tap Favorite", "wait", "tap Favorite", "wait", "tap Daily Sales Summary", "wait",
+                "tap Export", "wait", "back", "tap Print", "wait", "back", "tap OpenCurrentUrlInBrowser", "wait");
 
             var list = screens[7];
             Assert.Contains("Page ReportsPage", list);
@@ -43,13 +43,24 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Button: Export", report);
             Assert.Contains("Button: Print", report);
             Assert.Contains("ExtendedWebView WebView: HtmlWebViewSource", report);
+            // The CRM's report page that the web view's login form led to: today's desk log.
+            var today = DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            Assert.Contains("    Daily Sales Summary" + Environment.NewLine, report);
+            Assert.Contains("    Date | Ups | Sales | Front gross | Back gross" + Environment.NewLine + $"    {today} | 5 | 2 | $3,050 | $1,550", report);
             // The report's page as the web view gives it, handed over by a token and opened in the browser.
-            var files = $"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/Files/GetFileByToken/";
-            Assert.Matches(System.Text.RegularExpressions.Regex.Escape(files) + "[0-9a-f]{32}/File.xls", screens[15]);
-            var print = System.Text.RegularExpressions.Regex.Match(screens[18], System.Text.RegularExpressions.Regex.Escape(files) + "[0-9a-f]{32}/File.html");
-            Assert.True(print.Success, screens[18]);
-            using var browser = new System.Net.Http.HttpClient();
-            Assert.Contains("window.print()", browser.GetStringAsync(print.Value.Substring("Other app Browser: ".Length)).Result);
+            var files = System.Text.RegularExpressions.Regex.Escape($"Other app Browser: http://127.0.0.1:{fixture.Port}/alnovia/api/Files/GetFileByToken/") + "[0-9a-f]{32}/File";
+            string Handed(string screen, string extension) => System.Text.RegularExpressions.Regex.Match(screen, files + extension).Value.Substring("Other app Browser: ".Length);
+            var row = $"<td>{today}</td><td>5</td><td>2</td><td>$3,050</td><td>$1,550</td>";
+            using var browser = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { CookieContainer = new System.Net.CookieContainer() });
+            Assert.Contains(row, browser.GetStringAsync(Handed(screens[15], ".xls")).Result);
+            var print = browser.GetStringAsync(Handed(screens[18], ".html")).Result;
+            Assert.Contains(row, print);
+            Assert.Contains("window.print()", print);
+            // The current address as a login form, which takes a browser without a session to the report.
+            var login = browser.GetStringAsync(Handed(screens[21], ".html")).Result;
+            var fields = System.Text.RegularExpressions.Regex.Matches(login, "name='(\\w+)' value='([^']*)'").ToDictionary(field => field.Groups[1].Value, field => field.Groups[2].Value);
+            var action = System.Text.RegularExpressions.Regex.Match(login, "action='([^']+)'").Groups[1].Value;
+            Assert.Contains(row, browser.PostAsync(action, new System.Net.Http.FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result);
         }
 
         [Fact]
