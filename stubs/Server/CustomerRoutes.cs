@@ -59,14 +59,27 @@ namespace RalvaRio.Server
                         ["Company"] = Store.Text(store.All("companies").FirstOrDefault(company => Store.Number(company, "Id") == Store.Number(deal, "CompanyId")), "Name"),
                     }).ToArray())));
 
-            // Deals: GET ?customerId[&Id] (the customer's current deal, one object), PUT, POST, as stored.
+            // A new deal comes in now, with the id of its status (statuslist.json). (Answers before the plain POST.)
+            api.MapPost("Opportunities", async (HttpContext context) =>
+            {
+                JsonObject deal = await Program.Body(context.Request);
+                if (deal == null) return Results.BadRequest();
+                deal["DateIn"] = Store.Stamp(DateTime.Now);
+                deal["StatusId"] = StatusId(store, Store.Text(deal, "Status"));
+                return Program.Json(Store.Copy(store.Add("opportunities", deal)));
+            }).WithOrder(-1);
+
+            // Deals: GET ?customerId[&Id] (the customer's current deal, one object), PUT, as stored.
             Program.MapRecords(api, store, "Opportunities", "opportunities", "DateIn", single: true);
 
             // Deals that came in over the query's dates, as the app's Prospects (PersonId: the
-            // customer; nliColorId: the deal's status), with their customer's name.
+            // customer; nliColorId: the colour of the deal as a lead, which the app keeps the
+            // prospects by: its status while it is active, Active or Active - Hot, and Active's
+            // once it is closed), with their customer's name.
             api.MapGet("Prospects", (HttpContext context) =>
             {
                 Session session = context.Session();
+                long active = StatusId(store, "Active");
                 (DateTime? start, DateTime? end) = Store.Range(context.Request.Query);
                 return Program.Json(new JsonArray(Store.Between(store.All("opportunities").Where(session.Sees), "DateIn", start, end)
                     .OrderByDescending(deal => Store.Date(deal, "DateIn"))
@@ -74,7 +87,7 @@ namespace RalvaRio.Server
                     {
                         JsonObject prospect = Store.Copy(deal);
                         prospect["PersonId"] = Store.Number(deal, "CustomerId");
-                        prospect["nliColorId"] = Store.Number(deal, "StatusId");
+                        prospect["nliColorId"] = Store.Text(deal, "Status") == "Active" ? Store.Number(deal, "StatusId") : active;
                         prospect["CustomerName"] = HomeRoutes.CustomerName(store, Store.Number(deal, "CustomerId"));
                         prospect["Salesperson"] = HomeRoutes.EmployeeName(store, Store.Number(deal, "PrimarySalespersonId"));
                         return (JsonNode)prospect;
@@ -84,6 +97,12 @@ namespace RalvaRio.Server
             Program.MapRecords(api, store, "Positions", "positions");
             Program.MapRecords(api, store, "UpTypes", "uptypes");
             Program.MapRecords(api, store, "RelationshipTypes", "relationshiptypes");
+        }
+
+        /// <summary>The id of the status of that name (statuslist.json), 0 for none.</summary>
+        static long StatusId(Store store, string name)
+        {
+            return store.All("statuslist").Where(status => Store.Text(status, "Name") == name).Select(Store.IdOf).FirstOrDefault();
         }
 
         /// <summary>100 when the words make the whole name; else the share of words found in the customer's fields.</summary>

@@ -29,9 +29,12 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap PROSPECTS", "wait",
                 "pick StatusPicker Sold", "pick TimeRangePicker 60 Days", "tap RefreshButton", "wait", "pick StatusPicker Active", "tap Maria Lopez", "wait"));
 
-            Assert.Contains("- Alex Becker Active " + DateTime.Today.ToString("M/d/yyyy") + " Dana Morgan" + N + "    - Maria Lopez Active", screens[8]);
+            // (A deal quick-added today by another test of the class lists among them.)
+            Assert.Contains("- Alex Becker Active " + DateTime.Today.ToString("M/d/yyyy") + " Dana Morgan" + N, screens[8]);
+            Assert.Contains("- Maria Lopez Active", screens[8]);
             Assert.Contains("ListView ProspectsList" + N + "> ", screens[9] + "> ");
             Assert.Contains("FromPicker: " + DateTime.Today.AddDays(-60).ToString("MM/dd/yyyy"), screens[10]);
+            Assert.Contains("- Chris Becker Sold " + DateTime.Today.AddDays(-30).ToString("M/d/yyyy") + " Sam Ortiz", screens[12]);
             Assert.Contains("- Maria Lopez Active", screens[13]);
             Assert.Contains("Page CustomerDetailsPage", screens[15]);
             Assert.Contains("LabelExt: Maria", screens[15]);
@@ -161,6 +164,8 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("Label: OPPORTUNITY" + N + "  Label: Active" + N + "  Label: Internet" + N + "  Label: Internet", details);
             Assert.DoesNotContain("AddOpptyButton", details);
+            // The new deal is his current one; his history keeps the sold deal.
+            Assert.Contains("Label: OPPORTUNITY HISTORY" + N + "  Label: " + DateTime.Today.AddDays(-30).ToString("M/d/yyyy") + N + "  Label: Sold", details);
             Assert.Contains("Label PrimaryVehicleLabel: 2024 Aurex Citylane", screens[27]);
         }
 
