@@ -18,6 +18,38 @@ namespace RalvaRio.Server
             // GET ?opportunityId&desklogVisitId (the deal's newest activity, one object as FinishPageModel reads it), GET /{id}, POST (a new activity or note), PUT (completed).
             Program.MapRecords(api, store, "Activities", "activities", "DueDate", single: true);
 
+            // An activity completed with a next due date: saved, and the open activity that its
+            // outcome (StatusId, workflowoutcomes.json) names next is added for NextEmployeeId at
+            // NextDueDate, on the same customer and deal. (Answers before the plain PUT.)
+            api.MapPut("Activities", async (HttpContext context) =>
+            {
+                JsonObject activity = await Program.Body(context.Request);
+                if (activity == null) return Results.BadRequest();
+                JsonObject saved = store.Save("activities", activity);
+                JsonObject outcome = store.Find("workflowoutcomes", Store.Number(saved, "StatusId"));
+                JsonObject next = (Store.Field(outcome, "WorkflowNextActivities") as JsonArray)?.OfType<JsonObject>()
+                    .Select(link => store.Find("workflowactivities", Store.Number(link, "NextWorkflowActivityId"))).FirstOrDefault(found => found != null);
+                if (Store.Date(saved, "CompletedDate") != null && Store.Date(saved, "NextDueDate") is DateTime due && next != null)
+                {
+                    store.Add("activities", new JsonObject
+                    {
+                        ["CompanyId"] = Store.Number(saved, "CompanyId"),
+                        ["CustomerId"] = Store.Number(saved, "CustomerId"),
+                        ["OpportunityId"] = Store.Number(saved, "OpportunityId"),
+                        ["CurrentOwnerId"] = Store.Number(saved, "NextEmployeeId"),
+                        ["CreatorId"] = context.Session().CurrentUserId,
+                        ["DepartmentId"] = Store.Field(saved, "DepartmentId")?.DeepClone(),
+                        ["Type"] = Store.Number(next, "ActivityType"),
+                        ["Name"] = Store.Text(next, "Name"),
+                        ["DueDate"] = Store.Stamp(due),
+                        ["EntryDate"] = Store.Stamp(DateTime.Now),
+                        ["UserComments"] = Store.Text(saved, "NextUserComments"),
+                        ["CreateTaskId"] = Store.IdOf(next),
+                    });
+                }
+                return Program.Json(Store.Copy(saved));
+            }).WithOrder(-1);
+
             // The customer's activities as the app's ActivityHistory: the open ones "Scheduled"
             // (soonest first), then the done ones "Completed" (newest first), with their deal.
             api.MapGet("ActivityHistory", (HttpContext context, long customerId) =>

@@ -235,7 +235,10 @@ namespace RalvaRio.Server
             } ?? match.Value);
         }
 
-        /// <summary>Keeps the posted e-mail as sent by the user, and links the activity that it completes.</summary>
+        /// <summary>The task type of a sent e-mail's activity, one that the activity history opens as e-mail (ActivityRules.IsEmail).</summary>
+        const long EmailTask = 14;
+
+        /// <summary>Keeps the posted e-mail as sent by the user, and links the activity that it completes as an e-mail task.</summary>
         static async System.Threading.Tasks.Task<IResult> Send(Store store, HttpContext context)
         {
             JsonObject email = await Program.Body(context.Request);
@@ -261,6 +264,8 @@ namespace RalvaRio.Server
                 {
                     activity["EmailMessageId"] = Store.IdOf(sent);
                     activity["CompletedDate"] ??= Store.Stamp(DateTime.Now);
+                    activity["CompletedById"] ??= session.CurrentUserId;
+                    activity["Type"] = EmailTask;
                 }
             }
             return Program.Json(Store.Copy(sent));

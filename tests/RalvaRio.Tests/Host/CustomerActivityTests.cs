@@ -93,32 +93,44 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Label: Send Email" + Environment.NewLine + "  Label: " + Stamp(due) + Environment.NewLine + "  Label: Dana Morgan", LastScreen(screens));
         }
 
+        // Its outcome's next activity, for Sam Ortiz at the chosen time, is then current.
         [Fact]
         public void AnActivityCompletedFromHomeWithItsOutcomeShowsAsCompletedOnTheDetails()
         {
-            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "wait", "tap OrganizerButton", "wait", "tap Sales Appointment", "wait", "pick NextActivityPicker Call back", "tap CompleteButton", "wait" })
-                .Concat(AlexBecker).Concat(new[] { "tap PreviousActivitiesButton", "wait" }).ToArray());
+            var next = DateTime.Today.AddDays(3).AddHours(14.25);
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[] { "wait", "tap OrganizerButton", "wait", "tap Sales Appointment", "wait", "pick NextActivityPicker Call back",
+                    "pick NextActivitySalesmanPicker Sam Ortiz", "pick NextDueDatePicker " + next.ToString("d", CultureInfo.CurrentCulture), "pick NextDueTimePicker 14:15", "tap CompleteButton", "wait" })
+                .Concat(AlexBecker).Concat(new[] { "tap PreviousActivitiesButton", "wait", "tap CurrentActivitiesButton", "wait" }).ToArray());
 
             Assert.Contains("- Sales Appointment", screens[7]);
             Assert.Contains("Picker NextActivityPicker: Set appointment choices: Call back | Set appointment | Send e-mail", screens[9]);
-            Assert.Contains("Page HomePage", screens[12]);
-            Assert.DoesNotContain("- Sales Appointment", screens[12]);
-            var previous = LastScreen(screens);
+            Assert.Contains("Page HomePage", screens[15]);
+            Assert.DoesNotContain("- Sales Appointment", screens[15]);
+            var previous = screens[screens.Length - 4];
             Assert.Contains("Label: Sales Appointment" + Environment.NewLine + "  Label: " + DateTime.Now.ToString("M/d/yyyy", CultureInfo.InvariantCulture), previous);
+            Assert.Contains("Label: Phone Call" + Environment.NewLine + "  Label: " + Stamp(next) + Environment.NewLine + "  Label: Sam Ortiz", LastScreen(screens));
         }
 
+        // An e-mail sent from his details is a row done by the user that opens the message.
         [Fact]
         public void AnActivityRowOpensItsDetailAndItsCommentsOpenAndClose()
         {
+            var sent = OnAlexBecker("tap EmailButton", "wait", "pick TemplatesPicker Test drive follow-up", "wait", "tap SendButton", "wait", "tap PreviousActivitiesButton", "wait");
+            var email = System.Text.RegularExpressions.Regex.Match(LastScreen(sent), "StackLayout: (Send Email " + DateTime.Today.ToString("M/d/yyyy", CultureInfo.InvariantCulture) + " .* Dana Morgan Comments) \\(tappable\\)").Groups[1].Value;
+            Assert.NotEmpty(email);
+
             var row = "Phone Call " + Stamp(DateTime.Today.AddDays(-3).AddHours(10).AddMinutes(20)) + " Dana Morgan Comments";
             var screens = OnAlexBecker("tap PreviousActivitiesButton", "wait", "tap " + row, "wait", "tap DoneButton", "wait",
-                "tap CurrentActivitiesButton", "wait", "tap Comments", "wait", "tap CloseButton", "wait");
+                "tap CurrentActivitiesButton", "wait", "tap Comments", "wait", "tap CloseButton", "wait",
+                "tap PreviousActivitiesButton", "wait", "tap " + email, "wait");
 
             Assert.Contains("Popup Page ActivityHistoryDetailsPage", screens[3]);
             Assert.Contains("Label: Asked about AWD trims", screens[3]);
             Assert.Contains("Popup Page CommentsPopup", screens[9]);
             Assert.Contains("Label CommentsLabel: Send the Trailmark brochure", screens[9]);
-            Assert.DoesNotContain("Popup Page", LastScreen(screens));
+            Assert.DoesNotContain("Popup Page", screens[12]);
+            Assert.Contains("Page EmailBodyViewPage: Email", LastScreen(screens));
+            Assert.Contains("WebView BodyWebView: HtmlWebViewSource", LastScreen(screens));
         }
 
         [Fact]
