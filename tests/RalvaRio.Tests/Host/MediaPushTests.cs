@@ -16,13 +16,15 @@ namespace RalvaRio.Tests.Host
         }
 
         // A New Lead tapped while logged out opens Alex Becker's journey after the login; a Skate Alert received in
-        // the app asks VIEW or DISMISS, and VIEW searches for Chris Becker (pushnotifications.json 1 and 2).
+        // the app asks VIEW or DISMISS, and VIEW searches for Chris Becker; a Personalized Message's VIEW opens the
+        // e-mail that it names (pushnotifications.json 1, 2 and 4).
         [Fact]
         public void NotificationsOpenThePagesThatTheirDetailsName()
         {
             var screens = fixture.Run(new[] { "opennotification title=New Lead message=Alex Becker is a new internet lead. notificationEventTypeId=1 messagetwo=1", "wait" }
                 .Concat(ServerFixture.Manager)
-                .Concat(new[] { "wait", "push title=Skate Alert message=Chris Becker was skated. notificationEventTypeId=8 messagetwo=2", "wait", "answer VIEW", "wait" }).ToArray());
+                .Concat(new[] { "wait", "push title=Skate Alert message=Chris Becker was skated. notificationEventTypeId=8 messagetwo=2", "wait", "answer VIEW", "wait",
+                    "push title=Personalized Message message=Alex Becker replied to your price quote. notificationEventTypeId=7 messagetwo=4", "wait", "answer VIEW", "wait" }).ToArray());
 
             Assert.Contains("Page CustomerJourneyPage", screens[7]);
             Assert.Contains("LabelExt: Becker", screens[7]);
@@ -30,6 +32,9 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Buttons: [DISMISS] [VIEW]", screens[9]);
             Assert.Contains("Page SearchCustomerPage", screens[11]);
             Assert.Contains("Entry SearchEntry: \"Chris Becker\"", screens[11]);
+            Assert.Contains("Alert: Personalized Message", screens[13]);
+            Assert.Contains("Page EmailBodyViewPage: Email", screens[15]);
+            Assert.Contains("WebView BodyWebView: HtmlWebViewSource", screens[15]);
         }
         // After the login the settings are fetched (FetchStartupResourceLocationsComplete): App Center starts with the
         // seed's empty id, and both stand-ins keep the app's events from then on in the device's storage.
