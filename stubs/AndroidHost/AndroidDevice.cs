@@ -40,7 +40,16 @@ namespace AndroidHost
         FirebaseMessagingService messagingService;
         bool inOtherApp;
 
-        AndroidDevice() { }
+        // A page that the app's navigation brought onto the screen, or took off it, appears or disappears right after
+        // the work that navigated, before an answer that the app then awaits arrives (Android's fragment transaction).
+        AndroidDevice()
+        {
+            looper.Handled = () =>
+            {
+                if (!Screen.PagesOnScreen().SequenceEqual(pagesOnScreen))
+                    ShowPages();
+            };
+        }
 
         // Firebase gives an app its device token once, at its first start on the device: the token is kept in the
         // device's storage, and the app's messaging service gets it through OnNewToken.

@@ -22,6 +22,9 @@ namespace AndroidHost
             thread.Start();
         }
 
+        // Runs after each message that the app's work handled.
+        public Action Handled { get; set; }
+
         // What the app threw on the main thread and nothing caught (Android would show "the app has stopped").
         public ConcurrentQueue<Exception> Uncaught { get; } = new ConcurrentQueue<Exception>();
 
@@ -86,7 +89,11 @@ namespace AndroidHost
             foreach (var (callback, state) in queue.GetConsumingEnumerable())
             {
                 handling = true;
-                try { callback(state); }
+                try
+                {
+                    callback(state);
+                    Handled?.Invoke();
+                }
                 catch (Exception exception) { Uncaught.Enqueue(exception); }
                 finally
                 {

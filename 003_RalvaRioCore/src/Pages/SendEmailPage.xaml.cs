@@ -41,11 +41,13 @@ namespace RalvaRio.Core.Pages
 
         /// <summary>
         /// The e-mail's fields raise no changes of their own: the page shows them again when a
-        /// template has been applied or another e-mail is set.
+        /// template has been applied, another e-mail is set or a load has ended (the page appears
+        /// before the customer's address is loaded).
         /// </summary>
         private void PageModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(SendEmailPageModel.SelectedTemplate) || e.PropertyName == nameof(SendEmailPageModel.Email))
+            if (e.PropertyName == nameof(SendEmailPageModel.SelectedTemplate) || e.PropertyName == nameof(SendEmailPageModel.Email)
+                || (e.PropertyName == nameof(SendEmailPageModel.IsLoadingData) && !((SendEmailPageModel)sender).IsLoadingData))
             {
                 ShowEmail();
             }

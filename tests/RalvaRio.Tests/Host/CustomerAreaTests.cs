@@ -146,6 +146,7 @@ namespace RalvaRio.Tests.Host
             var details = screens[22];
             Assert.Contains("LabelExt: Jordy", details);
             Assert.Contains("Button: (555) 600-1234", details);
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: off" + N, details);
             Assert.Contains("- Jordy Ames (555) 600-1234", screens[27]);
         }
 
@@ -164,8 +165,9 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("Label: OPPORTUNITY" + N + "  Label: Active" + N + "  Label: Internet" + N + "  Label: Internet", details);
             Assert.DoesNotContain("AddOpptyButton", details);
-            // The new deal is his current one; his history keeps the sold deal.
+            // The new deal is his current one; his history keeps the sold deal, and the showroom switch is his deal's.
             Assert.Contains("Label: OPPORTUNITY HISTORY" + N + "  Label: " + DateTime.Today.AddDays(-30).ToString("M/d/yyyy") + N + "  Label: Sold", details);
+            Assert.Contains("ExtendedSwitch InShowroomSwitch: off" + N, details);
             Assert.Contains("Label PrimaryVehicleLabel: 2024 Aurex Citylane", screens[27]);
         }
 
