@@ -18,13 +18,36 @@ namespace RalvaRio.Server
             // GET ?opportunityId&desklogVisitId (the deal's newest activity, one object as FinishPageModel reads it), GET /{id}, POST (a new activity or note), PUT (completed).
             Program.MapRecords(api, store, "Activities", "activities", "DueDate", single: true);
 
-            // PUT: the activity saved; completed as the customer left the showroom (the visit's
-            // activity, LeftShowroom), its deal's visit ends. (Answers before the plain PUT.)
+            // PUT: the activity saved. Completed with a next due date, the open activity that its outcome
+            // (StatusId, workflowoutcomes.json) names next is added for NextEmployeeId at NextDueDate, on the
+            // same customer and deal; completed as the customer left the showroom (the visit's activity,
+            // LeftShowroom), its deal's visit ends. (Answers before the plain PUT.)
             api.MapPut("Activities", async (HttpContext context) =>
             {
                 JsonObject activity = await Program.Body(context.Request);
                 if (activity == null) return Results.BadRequest();
                 JsonObject saved = store.Save("activities", activity);
+                JsonObject outcome = store.Find("workflowoutcomes", Store.Number(saved, "StatusId"));
+                JsonObject next = (Store.Field(outcome, "WorkflowNextActivities") as JsonArray)?.OfType<JsonObject>()
+                    .Select(link => store.Find("workflowactivities", Store.Number(link, "NextWorkflowActivityId"))).FirstOrDefault(found => found != null);
+                if (Store.Date(saved, "CompletedDate") != null && Store.Date(saved, "NextDueDate") is DateTime due && next != null)
+                {
+                    store.Add("activities", new JsonObject
+                    {
+                        ["CompanyId"] = Store.Number(saved, "CompanyId"),
+                        ["CustomerId"] = Store.Number(saved, "CustomerId"),
+                        ["OpportunityId"] = Store.Number(saved, "OpportunityId"),
+                        ["CurrentOwnerId"] = Store.Number(saved, "NextEmployeeId"),
+                        ["CreatorId"] = context.Session().CurrentUserId,
+                        ["DepartmentId"] = Store.Field(saved, "DepartmentId")?.DeepClone(),
+                        ["Type"] = Store.Number(next, "ActivityType"),
+                        ["Name"] = Store.Text(next, "Name"),
+                        ["DueDate"] = Store.Stamp(due),
+                        ["EntryDate"] = Store.Stamp(DateTime.Now),
+                        ["UserComments"] = Store.Text(saved, "NextUserComments"),
+                        ["CreateTaskId"] = Store.IdOf(next),
+                    });
+                }
                 if (Store.Flag(saved, "LeftShowroom") && Store.Date(saved, "CompletedDate") != null
                     && store.Find("opportunities", Store.Number(saved, "OpportunityId")) is JsonObject deal)
                 {
