@@ -27,10 +27,11 @@ namespace RalvaRio.Server
                 JsonObject activity = await Program.Body(context.Request);
                 if (activity == null) return Results.BadRequest();
                 JsonObject saved = store.Save("activities", activity);
+                if (Store.Date(saved, "CompletedDate") == null) return Program.Json(Store.Copy(saved));
                 JsonObject outcome = store.Find("workflowoutcomes", Store.Number(saved, "StatusId"));
                 JsonObject next = (Store.Field(outcome, "WorkflowNextActivities") as JsonArray)?.OfType<JsonObject>()
                     .Select(link => store.Find("workflowactivities", Store.Number(link, "NextWorkflowActivityId"))).FirstOrDefault(found => found != null);
-                if (Store.Date(saved, "CompletedDate") != null && Store.Date(saved, "NextDueDate") is DateTime due && next != null)
+                if (Store.Date(saved, "NextDueDate") is DateTime due && next != null)
                 {
                     store.Add("activities", new JsonObject
                     {
@@ -48,8 +49,7 @@ namespace RalvaRio.Server
                         ["CreateTaskId"] = Store.IdOf(next),
                     });
                 }
-                if (Store.Flag(saved, "LeftShowroom") && Store.Date(saved, "CompletedDate") != null
-                    && store.Find("opportunities", Store.Number(saved, "OpportunityId")) is JsonObject deal)
+                if (Store.Flag(saved, "LeftShowroom") && store.Find("opportunities", Store.Number(saved, "OpportunityId")) is JsonObject deal)
                 {
                     CustomerAreaRoutes.SetInShowroom(store, deal, false);
                 }
