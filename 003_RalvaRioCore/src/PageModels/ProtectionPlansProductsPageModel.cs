@@ -524,6 +524,7 @@ namespace RalvaRio.Core.PageModels
             customer = args.Customer;
             opportunity = args.Opportunity;
             QuoteVehicle = opportunity.SoughtVehicle;
+            hasSaveQuotePermission = args.HasSaveQuotePermission;
             UpdateQuoteObject(args.QuoteCalculator, true, false);
             initialPaymentTypeId = Quote.PaymentType;
 
@@ -536,8 +537,6 @@ namespace RalvaRio.Core.PageModels
             paymentChanged = args.PaymentChanged;
             // A payment change made on an earlier page already counts as an unsaved change.
             needsSave = args.PaymentChanged;
-
-            hasSaveQuotePermission = args.HasSaveQuotePermission;
 
             var addOnPlans = new List<IAddOnPlan>();
             addOnPlans.AddRange(saveInterviewResponse.AddOns);

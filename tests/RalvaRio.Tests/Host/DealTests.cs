@@ -150,7 +150,10 @@ namespace RalvaRio.Tests.Host
             Assert.Contains("Popup Page WebViewPopupPage: AddOn - More Info", info);
             Assert.Contains($"http://127.0.0.1:{fixture.Port}/alnovia/api/Darwin/GetSalesTool/", info);
             Assert.Contains("Button AddButton: REMOVE PLAN", After(screens, "tap AddButton"));
-            Assert.Contains("QuoteCell: 48 0 622.90", After(screens, "tap TogglePaymentGridButton"));
+            var grid = After(screens, "tap TogglePaymentGridButton");
+            Assert.Contains("QuoteCell: 48 0 622.90", grid);
+            // Every term row of the grid can be edited before any Recalculate.
+            Assert.Contains("Button EditGrid2Button: Edit 2", grid);
             Assert.Contains("QuoteCell: 48 0 641.47", Waited(screens, "tap RecalculateButton"));
             var quote = Waited(screens, "tap AddPlansButton");
             Assert.Contains("Page NorsaLinNewPage", quote);
