@@ -147,6 +147,12 @@ namespace RalvaRio.Tests.Host
             Assert.True(Waited("tap SetPrimaryR1002").IndexOf("R1002") < Waited("tap SetPrimaryR1002").IndexOf("R1001"));
             Assert.Contains("Label: R1002\n  Label: Primary", Waited("tap RemoveR1001"));
             Assert.DoesNotContain("Label: R1001", Waited("tap RemoveR1001"));
+            // Remove shows only while the lot holds two or more vehicles: not on the lone vehicle, before or after.
+            Assert.Contains("Button DetailsR1001", Waited("tap VirtualLotButton"));
+            Assert.DoesNotContain("Remove", Waited("tap VirtualLotButton"));
+            Assert.Contains("Button RemoveR1001: Remove", lot);
+            Assert.Contains("Button RemoveR1002: Remove", lot);
+            Assert.DoesNotContain("Remove", Waited("tap RemoveR1001"));
             var after = screens[System.Array.FindLastIndex(screens, screen => screen.StartsWith("tap VirtualLotButton")) + 1];
             Assert.Contains("Label: R1002", after);
             Assert.DoesNotContain("Label: R1001", after);
