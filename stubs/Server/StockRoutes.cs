@@ -1,7 +1,8 @@
 // Stands for the CRM server's stock paths: the dealer's inventory and its vehicles from
 // vehicles.json, found by id, VIN or stock number (a VIN not in stock decoded: TradeRoutes.DecodeVin), and the
-// years, makes and models they give.
+// years, makes and models that they, the trade-ins and the customers' vehicles give.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
@@ -35,19 +36,34 @@ namespace RalvaRio.Server
             });
             api.MapGet("Vehicles/{id:long}", (long id) => Program.Json(store.Find("vehicles", id) is JsonObject vehicle ? Store.Copy(vehicle) : null));
 
+            // The catalogue: the years, makes and models of the records that a VIN is decoded from
+            // (TradeRoutes.DecodeVin), each make and model with the stock's id of it.
             api.MapGet("VehicleYears", (HttpContext context) =>
-                Program.Json(new JsonArray(store.All("vehicles").Select(vehicle => Store.Number(vehicle, "Year")).Distinct().OrderByDescending(year => year)
+                Program.Json(new JsonArray(Known(store).Select(vehicle => Store.Number(vehicle, "Year")).Distinct().OrderByDescending(year => year)
                     .Select(year => (JsonNode)new JsonObject { ["Year"] = year }).ToArray())));
 
             api.MapGet("VehicleMakes", (HttpContext context, int year) =>
-                Program.Json(new JsonArray(store.All("vehicles").Where(vehicle => Store.Number(vehicle, "Year") == year)
-                    .GroupBy(vehicle => Store.Number(vehicle, "MakeId")).OrderBy(group => Store.Text(group.First(), "Make"))
-                    .Select(group => (JsonNode)new JsonObject { ["id"] = group.Key, ["Make"] = Store.Text(group.First(), "Make") }).ToArray())));
+                Program.Json(new JsonArray(Known(store).Where(vehicle => Store.Number(vehicle, "Year") == year)
+                    .GroupBy(vehicle => Store.Text(vehicle, "Make")).OrderBy(group => group.Key)
+                    .Select(group => (JsonNode)new JsonObject { ["id"] = StockId(store, "Make", group.Key), ["Make"] = group.Key }).ToArray())));
 
             api.MapGet("VehicleModels", (HttpContext context, int year, long makeID) =>
-                Program.Json(new JsonArray(store.All("vehicles").Where(vehicle => Store.Number(vehicle, "Year") == year && Store.Number(vehicle, "MakeId") == makeID)
-                    .GroupBy(vehicle => Store.Number(vehicle, "ModelId")).OrderBy(group => Store.Text(group.First(), "Model"))
-                    .Select(group => (JsonNode)new JsonObject { ["id"] = group.Key, ["Model"] = Store.Text(group.First(), "Model") }).ToArray())));
+                Program.Json(new JsonArray(Known(store).Where(vehicle => Store.Number(vehicle, "Year") == year && StockId(store, "Make", Store.Text(vehicle, "Make")) == makeID)
+                    .GroupBy(vehicle => Store.Text(vehicle, "Model")).OrderBy(group => group.Key)
+                    .Select(group => (JsonNode)new JsonObject { ["id"] = StockId(store, "Model", group.Key), ["Model"] = group.Key }).ToArray())));
+        }
+
+        /// <summary>The vehicles in stock, the trade-ins and the customers' vehicles that have a year, make and model.</summary>
+        public static IEnumerable<JsonObject> Known(Store store)
+        {
+            return store.All("vehicles").Concat(store.All("tradeins")).Concat(store.All("customervehicles"))
+                .Where(record => Store.Number(record, "Year") > 0 && !string.IsNullOrEmpty(Store.Text(record, "Make")) && !string.IsNullOrEmpty(Store.Text(record, "Model")));
+        }
+
+        /// <summary>The stock's id of a make or model (its MakeId or ModelId), by name.</summary>
+        static long StockId(Store store, string field, string name)
+        {
+            return store.All("vehicles").Where(vehicle => Store.Text(vehicle, field) == name).Select(vehicle => Store.Number(vehicle, field + "Id")).FirstOrDefault();
         }
 
         static JsonObject ByVin(Store store, HttpContext context, string vin)

@@ -251,11 +251,11 @@ namespace RalvaRio.Server
             api.MapDelete("TradeInDamage/{id:long}", (long id) => store.Remove("tradeindamages", id) ? Results.Ok() : Results.NotFound());
 
             // The vehicles that a customer owns (customervehicles.json), for the trade's owned-vehicle
-            // popup: each as a trade-in not yet saved, without the record's own id.
+            // popup: each as a trade-in not yet saved, without the record's own id, its mileage as the trade-in's EstimatedMileage.
             api.MapGet("CustomerVehicles", (HttpContext context, long customerId) =>
                 Program.Json(new JsonArray(store.All("customervehicles").Where(context.Session().Sees)
                     .Where(vehicle => Store.Number(vehicle, "VehicleOwnerId") == customerId)
-                    .Select(vehicle => { JsonObject owned = Store.Copy(vehicle); owned.Remove("id"); return (JsonNode)owned; }).ToArray())));
+                    .Select(vehicle => { JsonObject owned = Store.Copy(vehicle); owned.Remove("id"); owned["EstimatedMileage"] = Store.Number(vehicle, "Mileage"); return (JsonNode)owned; }).ToArray())));
 
             // The trade-ins entered over the days asked (Today sends start = end = now), as the
             // app's AppraisalLogEntry.

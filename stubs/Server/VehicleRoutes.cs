@@ -202,18 +202,20 @@ namespace RalvaRio.Server
 
         static void MapTrims(RouteGroupBuilder api, Store store)
         {
-            // GET ?year&Model&make: the trims of that year, make and model (VehicleTrimWithAcode: the same, each with its Acode).
+            // GET ?year&Model&make: the trims of that year, make and model (VehicleTrimWithAcode: the same, each with its Acode);
+            // a trim that only a trade-in or a customer's vehicle holds (StockRoutes.Known) by its name alone.
             foreach (string path in new[] { "VehicleTrims", "VehicleTrimWithAcode" })
             {
                 api.MapGet(path, (HttpContext context) =>
                 {
                     IQueryCollection query = context.Request.Query;
-                    return Program.Json(new JsonArray(store.All("vehicletrims")
-                        .Where(trim => Store.Text(trim, "Year") == query["year"].ToString()
-                            && string.Equals(Store.Text(trim, "Make"), query["make"].ToString(), StringComparison.OrdinalIgnoreCase)
-                            && string.Equals(Store.Text(trim, "Model"), query["Model"].ToString(), StringComparison.OrdinalIgnoreCase))
-                        .OrderBy(trim => Store.Text(trim, "Trim"))
-                        .Select(trim => (JsonNode)Store.Copy(trim)).ToArray()));
+                    bool Same(JsonObject record) => Store.Text(record, "Year") == query["year"].ToString()
+                        && string.Equals(Store.Text(record, "Make"), query["make"].ToString(), StringComparison.OrdinalIgnoreCase)
+                        && string.Equals(Store.Text(record, "Model"), query["Model"].ToString(), StringComparison.OrdinalIgnoreCase);
+                    List<JsonObject> trims = store.All("vehicletrims").Where(Same).Select(Store.Copy).ToList();
+                    trims.AddRange(StockRoutes.Known(store).Where(Same).Select(record => Store.Text(record, "Trim")).Distinct()
+                        .Where(name => !string.IsNullOrEmpty(name) && !trims.Any(trim => Store.Text(trim, "Trim") == name)).Select(name => new JsonObject { ["Trim"] = name }).ToList());
+                    return Program.Json(new JsonArray(trims.OrderBy(trim => Store.Text(trim, "Trim")).Select(trim => (JsonNode)trim).ToArray()));
                 });
             }
 
