@@ -27,7 +27,8 @@ namespace RalvaRio.Tests.Host
             var screens = fixture.Run(As(ServerFixture.Manager, "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait",
                 "tap Alex Becker", "wait", "tap Add Trade", "wait", "tap ContinueButton", "answer OK",
                 "pick YearPicker 2020", "wait", "pick MakePicker Aurex", "wait", "pick ModelPicker Citylane", "wait", "wait", "pick TrimPicker Touring", "wait",
-                "type MileageEntry 52000", "tap Owned", "tap ContinueButton", "wait"));
+                "type MileageEntry 52000", "tap Owned", "tap ContinueButton", "wait",
+                "tap Add Trade", "wait", "wait", "tap AddVehicleButton", "tap SelectOwnedVehicleButton", "wait", "tap 2NRVR5B16GA000555", "wait"));
 
             Assert.Contains("Page TradeEvaluationPage", screens[14]);
             Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  Please enter a Year for the TradeIn", screens[15]);
@@ -35,6 +36,11 @@ namespace RalvaRio.Tests.Host
             var details = screens[29];
             Assert.Contains("Page CustomerDetailsPage", details);
             Assert.Contains("ListView TradeInsList" + Environment.NewLine + "    - 2020 Aurex Citylane 52000 miles", details);
+            // His 2016 vehicle, of a year that the stock lacks, chosen from his vehicles: its year, make, model and trim chosen, its mileage.
+            var owned = screens[37];
+            Assert.Contains("Picker YearPicker: 2016 choices: ", owned);
+            Assert.Contains("Picker MakePicker: Norvik choices: Norvik" + Environment.NewLine + "  Picker ModelPicker: Ridgeback choices: Ridgeback" + Environment.NewLine + "  Picker TrimPicker: Base choices: Base", owned);
+            Assert.Contains("Entry MileageEntry: \"88400\"", owned);
         }
 
         [Fact]
@@ -74,8 +80,8 @@ namespace RalvaRio.Tests.Host
             var filled = screens[20];
             Assert.DoesNotContain("Popup Page", filled);
             Assert.Contains("Entry VinEntry: \"1AUXC1T20LA001313\"", filled);
-            Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
-                + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
+            Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019 | 2018 | 2017 | 2016 | 2015 | 2012" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
+                + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane | Trailmark" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
             Assert.Contains("Entry MileageEntry: \"47500\"", filled);
             // Saved as a new trade-in, it goes on to its damage and is listed in the day's appraisal log.
             Assert.Contains("Label AngleLabel: TOP", screens[22]);
@@ -202,8 +208,8 @@ namespace RalvaRio.Tests.Host
             var filled = screens[16];
             Assert.Contains("Entry VinEntry: \"1AUXC1T27LA004321\"", filled);
             Assert.Contains("Picker VehicleClassPicker: Auto_Truck choices: ", filled);
-            Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
-                + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
+            Assert.Contains("Picker YearPicker: 2020 choices: 2024 | 2021 | 2020 | 2019 | 2018 | 2017 | 2016 | 2015 | 2012" + Environment.NewLine + "  Picker MakePicker: Aurex choices: Aurex"
+                + Environment.NewLine + "  Picker ModelPicker: Citylane choices: Citylane | Trailmark" + Environment.NewLine + "  Picker TrimPicker: Touring choices: Touring", filled);
             Assert.Contains("Label AngleLabel: TOP", screens[19]);
             var summary = screens[21];
             Assert.Contains("Label: 30000 miles" + Environment.NewLine + "  Label: 1AUXC1T27LA004321" + Environment.NewLine + "  Picker ConditionPicker: BlackBook Retail Xtr-Clean", summary);
