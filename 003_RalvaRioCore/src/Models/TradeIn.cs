@@ -48,7 +48,8 @@ namespace RalvaRio.Core.Models
         public string ExteriorColor { get; set; }
         public string InteriorColor { get; set; }
         public int? Mileage { get; set; }
-        public int EstimatedMileage { get; set; }
+        int estimatedMileage;
+        public int EstimatedMileage { get { return estimatedMileage; } set { estimatedMileage = value; RaisePropertyChanged(); } }
         public int? ManheimBodyId { get; set; }
         public decimal ActualCashValue { get; set; }
         public decimal RetailPrice { get; set; }

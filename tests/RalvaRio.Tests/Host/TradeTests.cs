@@ -86,18 +86,24 @@ namespace RalvaRio.Tests.Host
         public void AWholesaleBuyEnteredByVinFromTheLogNeedsItsVinAndMileageAndOpensOnItsValuation()
         {
             var screens = fixture.Run(As(ServerFixture.Manager, AppraisalLog.Concat(new[] {
-                "tap AddTradeInButton", "wait", "tap ContinueButton", "answer OK", "type VinEntry 2NRVR5B11KA000444", "answer Create a new Appraisal using this vehicle.",
-                "wait", "wait", "type MileageEntry 40500", "tap ContinueButton", "wait", "wait", "wait" }).ToArray()));
+                "tap AddTradeInButton", "wait", "tap ContinueButton", "answer OK", "type MileageEntry 40500", "type VinEntry 2NRVR5B11KA000444", "answer Create a new Appraisal using this vehicle.",
+                "wait", "wait", "tap ContinueButton", "wait", "wait", "wait", "back", "tap 2NRVR5S14HA000888", "wait" }).ToArray()));
 
             Assert.Contains("Page TradeEvaluationPage", screens[9]);
             Assert.Contains("Alert: Missing Information" + Environment.NewLine + "  The following fields are required to appraise the vehicle.", screens[10]);
             Assert.Contains("- VIN Number" + Environment.NewLine + "- Mileage", screens[10]);
-            Assert.Contains("for Maria Lopez" + Environment.NewLine + "  Buttons: [Pull Vehicle...] [Create a new Appraisal using this vehicle.]", screens[12]);
-            Assert.Contains("Picker YearPicker: 2019", screens[15]);
-            Assert.Contains("Picker ModelPicker: Ridgeback", screens[15]);
-            Assert.Contains("Picker TrimPicker: Base", screens[15]);
+            Assert.Contains("for Maria Lopez" + Environment.NewLine + "  Buttons: [Pull Vehicle...] [Create a new Appraisal using this vehicle.]", screens[13]);
+            Assert.Contains("Picker YearPicker: 2019", screens[16]);
+            Assert.Contains("Picker ModelPicker: Ridgeback", screens[16]);
+            Assert.Contains("Picker TrimPicker: Base", screens[16]);
+            // The mileage typed before the VIN stays once the VIN decodes, and the valuation's header shows the trade that it loads, from the add flow as from a log row.
+            Assert.Contains("Entry MileageEntry: \"40500\"", screens[16]);
+            string Header(string yearMakeModel, string trim, string vin, string mileage) => "Label YearMakeLabel: " + yearMakeModel + Environment.NewLine + "  Label ModelTrimLabel: " + trim
+                + Environment.NewLine + "  Label VinLabel: " + vin + Environment.NewLine + "  Label MileageLabel: " + mileage;
             var valuation = screens[20];
             Assert.Contains("Page AppraisalVehicleValuationPage", valuation);
+            Assert.Contains(Header("2019 Norvik Ridgeback", "Base", "2NRVR5B11KA000444", "40,500"), valuation);
+            Assert.Contains(Header("2017 Norvik Ridgeback", "Sport", "2NRVR5S14HA000888", "67,300"), screens[23]);
             Assert.Contains("Picker BookPicker: BlackBook choices: BlackBook | Kelly Blue Book", valuation);
             Assert.Contains("Label: BlackBook Retail Clean", valuation);
         }
