@@ -655,10 +655,10 @@ namespace RalvaRio.Core.PageModels
         {
             if (Email is object && customer is object)
             {
-                // Picks the address not marked do-not-email first, then the primary address, then
-                // the lowest id. It falls back to customer.EmailAddress when the list is null or
-                // empty.
-                Email.To = customer.EmailAddresses?.OrderBy(e => e.DoNotEmail).ThenByDescending(e => e.IsPrimary).ThenBy(e => e.id)?.FirstOrDefault()?.Email ?? customer.EmailAddress;
+                // Keeps a To that the caller set. Otherwise picks the address not marked
+                // do-not-email first, then the primary address, then the lowest id. It falls back
+                // to customer.EmailAddress when the list is null or empty.
+                Email.To ??= customer.EmailAddresses?.OrderBy(e => e.DoNotEmail).ThenByDescending(e => e.IsPrimary).ThenBy(e => e.id)?.FirstOrDefault()?.Email ?? customer.EmailAddress;
                 Email.CompanyId = ClientService.CurrentUser.CurrentCompanyId;
                 Email.ChildCompanyId = ClientService.CurrentUser.CurrentChildCompanyId;
                 Email.OpportunityId = Activity.OpportunityId;

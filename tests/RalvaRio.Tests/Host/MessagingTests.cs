@@ -117,24 +117,27 @@ namespace RalvaRio.Tests.Host
         public void AnEmailFromATemplateWithItsBodyEditedIsSentOnceItHasASubjectAndListedAsSent()
         {
             var screens = AsManager("menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Becker", "tap SearchButton", "wait", "tap Alex Becker", "wait",
-                "tap EmailButton", "wait", "pick TemplatesPicker Test drive follow-up", "wait", "tap EditBodyButton", "wait",
+                "tap alex.b.work@example.com", "back", "tap EmailButton", "wait", "pick TemplatesPicker Test drive follow-up", "wait", "tap EditBodyButton", "wait",
                 "type RichTextEditor <p>Hi Alex, see you on Thursday.</p>", "tap SaveButton", "wait",
                 "type SubjectEntry", "tap SendButton", "answer OK", "type SubjectEntry Thursday test drive", "tap SendButton", "wait",
                 "menu", "tap EMAIL", "wait", "tap SentButton");
 
-            Assert.Contains("Page SendEmailPage", screens[14]);
-            Assert.Contains("Entry ToEntry: \"alex.becker@example.com\"", screens[14]);
-            Assert.Contains("choices: Price quote | Service reminder | Test drive follow-up", screens[14]);
-            Assert.Contains("Entry SubjectEntry: \"Thank you for your test drive\"", screens[16]);
+            // The address tapped in his details is kept; the header's Email button takes his primary one.
+            Assert.Contains("Page SendEmailPage", screens[13]);
+            Assert.Contains("Entry ToEntry: \"alex.b.work@example.com\"", screens[13]);
+            Assert.Contains("Page SendEmailPage", screens[16]);
+            Assert.Contains("Entry ToEntry: \"alex.becker@example.com\"", screens[16]);
+            Assert.Contains("choices: Price quote | Service reminder | Test drive follow-up", screens[16]);
+            Assert.Contains("Entry SubjectEntry: \"Thank you for your test drive\"", screens[18]);
             // The template's merge codes filled in for the customer, his deal's vehicle and the user.
-            Assert.Contains("Page EmailEditorPage", screens[18]);
-            Assert.Contains("Editor RichTextEditor: \"<p>Hi Alex,</p><p>Thank you for driving the 2024 Aurex Trailmark with us.", screens[18]);
-            Assert.Contains("Page SendEmailPage", screens[21]);
-            Assert.Contains("Alert: Missing or Invalid Information", screens[23]);
-            Assert.Contains("-Subject (missing)", screens[23]);
-            Assert.DoesNotContain("-Body", screens[23]);
-            Assert.Contains("Page CustomerDetailsPage", screens[27]);
-            Assert.Contains("- Thursday test drive Dana Morgan", screens[31]);
+            Assert.Contains("Page EmailEditorPage", screens[20]);
+            Assert.Contains("Editor RichTextEditor: \"<p>Hi Alex,</p><p>Thank you for driving the 2024 Aurex Trailmark with us.", screens[20]);
+            Assert.Contains("Page SendEmailPage", screens[23]);
+            Assert.Contains("Alert: Missing or Invalid Information", screens[25]);
+            Assert.Contains("-Subject (missing)", screens[25]);
+            Assert.DoesNotContain("-Body", screens[25]);
+            Assert.Contains("Page CustomerDetailsPage", screens[29]);
+            Assert.Contains("- Thursday test drive Dana Morgan", screens[33]);
         }
 
         [Fact]
