@@ -155,7 +155,7 @@ namespace AndroidHost
         {
             var settled = true;
             do
-                settled &= looper.Settle(quiet, limit, true, () => Dialog.Showing != null);
+                settled &= looper.Settle(quiet, limit, true, () => Dialog.Showing != null || ((Plugin.Geolocator.GeolocatorImplementation)Plugin.Geolocator.CrossGeolocator.Current).WaitsForFix);
             while (looper.Invoke(() =>
             {
                 try { return ShowPages(); }

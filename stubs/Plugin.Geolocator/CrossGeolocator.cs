@@ -62,13 +62,19 @@ namespace Plugin.Geolocator
         public event EventHandler<PositionEventArgs> PositionChanged;
         public event EventHandler<PositionErrorEventArgs> PositionError;
 
+        // A GetPositionAsync awaits the next fix, which only the device's GPS gives (the host's position command).
+        public bool WaitsForFix { get; private set; }
+
         /// <summary>The last fix, or the next one reported within the timeout (TaskCanceledException after it).</summary>
         public async Task<Position> GetPositionAsync(TimeSpan? timeout = null)
         {
             if (lastPosition != null)
                 return lastPosition;
             var waiting = nextPosition.Task;
-            if (await Task.WhenAny(waiting, Task.Delay(timeout ?? Timeout.InfiniteTimeSpan)) != waiting)
+            WaitsForFix = true;
+            var fix = await Task.WhenAny(waiting, Task.Delay(timeout ?? Timeout.InfiniteTimeSpan));
+            WaitsForFix = false;
+            if (fix != waiting)
                 throw new TaskCanceledException("No location fix within the timeout");
             return await waiting;
         }

@@ -1,5 +1,6 @@
 // Stand-in for Xamarin.Forms.Forms of Xamarin.Forms.Platform.Android: Forms.Init gives Xamarin.Forms what the
-// Android platform gives it. The main thread is the caller's thread: an action invoked on it runs at once.
+// Android platform gives it. The main thread is the one that called Init: an action invoked on it runs at once there,
+// and is posted to its queue from another thread.
 // Timers and the animation ticker run on .NET timers. Alerts and action sheets that pages ask for are shown as
 // Android dialogs (Android.App.Dialog.Showing), where the host program reads and answers them.
 using System;
@@ -76,6 +77,7 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		static readonly HttpClient httpClient = new HttpClient();
 		readonly Context context;
+		readonly SynchronizationContext mainThread = SynchronizationContext.Current;
 
 		public AndroidPlatformServices(Context context) { this.context = context; }
 
@@ -83,7 +85,13 @@ namespace Xamarin.Forms.Platform.Android
 		public string RuntimePlatform => Device.Android;
 		public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-		public void BeginInvokeOnMainThread(Action action) { action(); }
+		public void BeginInvokeOnMainThread(Action action)
+		{
+			if (SynchronizationContext.Current == mainThread)
+				action();
+			else
+				mainThread.Post(state => action(), null);
+		}
 		public Ticker CreateTicker() => new TimerTicker();
 		public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
 		public string GetHash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();

@@ -74,25 +74,29 @@ namespace RalvaRio.Tests.Host
 
         // The BraneRen sign-on with biometrics turned on: the device has no Custom Tabs browser, so the web-auth session
         // fails (the renderer's alert) and the app falls back to the tenant's sign-in page, whose token opens kbrandt's
-        // Home; LOGOUT signs out of the tenant and returns to login, where the sign-on starts again.
+        // Home; the next start on the device opens Home again without an alert; LOGOUT signs out of the tenant and returns
+        // to login, where the sign-on starts again.
         [Fact]
         public void BraneRenSignOnOpensHomeAndLogoutReturnsToLogin()
         {
-            var screens = fixture.RunShowing("An error occurred while trying to start the SSO web-auth session.", "tap BraneRenSsoButton", "answer OK", "answer OK", "wait", "menu", "tap LOGOUT", "wait",
-                "tap BraneRenSsoButton", "answer OK", "wait");
+            var deviceStorage = Directory.CreateTempSubdirectory();
+            var api = $"--api http://127.0.0.1:{fixture.Port}/alnovia/api/";
+            var expected = "An error occurred while trying to start the SSO web-auth session.";
+            var first = StartTests.RunDeviceShowing(expected, api, deviceStorage, null, "tap BraneRenSsoButton", "answer OK", "answer OK", "wait").Split("> ");
+            var next = StartTests.RunDeviceShowing(expected, api, deviceStorage, null, "menu", "tap LOGOUT", "wait", "tap BraneRenSsoButton", "answer OK", "wait").Split("> ");
+            deviceStorage.Delete(true);
 
             var failed = "Alert: Application Exception" + Environment.NewLine + "  An error occurred while trying to start the SSO web-auth session.";
-            Assert.Contains("Alert: Biometrics Available", screens[1]);
-            foreach (var index in new[] { 2, 8 })
-            {
-                Assert.Contains("Page SSOLoginPage", screens[index]);
-                Assert.Contains("CompanyLabel: braneren", screens[index]);
-                Assert.Contains(failed, screens[index]);
-            }
-            Assert.Contains("SalesPersonLabel: Kai Brandt", screens[4]);
-            Assert.Contains("Page LoginPage", screens[7]);
-            Assert.DoesNotContain("Alert:", screens[7]);
-            Assert.Contains("SalesPersonLabel: Kai Brandt", screens[10]);
+            Assert.Contains("Alert: Biometrics Available", first[1]);
+            // The sign-in goes on behind the alert, over the tenant's page or already Home.
+            Assert.Contains(failed, first[2]);
+            Assert.Contains(failed, next[4]);
+            Assert.Contains("SalesPersonLabel: Kai Brandt", first[4]);
+            Assert.Contains("SalesPersonLabel: Kai Brandt", next[0]);
+            Assert.DoesNotContain("Alert:", next[0]);
+            Assert.Contains("Page LoginPage", next[3]);
+            Assert.DoesNotContain("Alert:", next[3]);
+            Assert.Contains("SalesPersonLabel: Kai Brandt", next[6]);
         }
 
         // Forgot password: the challenge question (a wrong answer once), the PIN sent (a wrong PIN once), a new password
