@@ -53,11 +53,10 @@ namespace RalvaRio.Server
                     .Select(group => (JsonNode)new JsonObject { ["id"] = StockId(store, "Model", group.Key), ["Model"] = group.Key }).ToArray())));
         }
 
-        /// <summary>The vehicles in stock, the trade-ins and the customers' vehicles that have a year, make and model.</summary>
+        /// <summary>The records that a VIN is decoded from (TradeRoutes.DecodedFrom) that have a year, make and model.</summary>
         public static IEnumerable<JsonObject> Known(Store store)
         {
-            return store.All("vehicles").Concat(store.All("tradeins")).Concat(store.All("customervehicles"))
-                .Where(record => Store.Number(record, "Year") > 0 && !string.IsNullOrEmpty(Store.Text(record, "Make")) && !string.IsNullOrEmpty(Store.Text(record, "Model")));
+            return TradeRoutes.DecodedFrom(store).Where(record => Store.Number(record, "Year") > 0 && !string.IsNullOrEmpty(Store.Text(record, "Make")) && !string.IsNullOrEmpty(Store.Text(record, "Model")));
         }
 
         /// <summary>The stock's id of a make or model (its MakeId or ModelId), by name.</summary>

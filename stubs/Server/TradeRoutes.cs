@@ -358,6 +358,12 @@ namespace RalvaRio.Server
         // The model years of a VIN's 10th character, from 1980 on; the letters repeat each 30 years.
         const string YearCodes = "ABCDEFGHJKLMNPRSTVWXY123456789";
 
+        /// <summary>The records that a VIN is decoded from: the vehicles in stock, the trade-ins and the customers' vehicles.</summary>
+        public static IEnumerable<JsonObject> DecodedFrom(Store store)
+        {
+            return store.All("vehicles").Concat(store.All("tradeins")).Concat(store.All("customervehicles"));
+        }
+
         /// <summary>
         /// A VIN decoded from the VINs that the dealer's records hold (its vehicles, trade-ins and
         /// customers' vehicles): those of the same line (the first 5 characters) give the make, the
@@ -374,7 +380,7 @@ namespace RalvaRio.Server
             int year = 1980 + code;
             while (year + 30 <= DateTime.Today.Year + 1) year += 30;
 
-            List<JsonObject> known = store.All("vehicles").Concat(store.All("tradeins")).Concat(store.All("customervehicles")).Where(session.Sees)
+            List<JsonObject> known = DecodedFrom(store).Where(session.Sees)
                 .Where(record => Store.Text(record, "Vin")?.Length == 17 && !string.IsNullOrEmpty(Store.Text(record, "Model"))).ToList();
             IEnumerable<JsonObject> Sharing(int length) => known.Where(record => string.Compare(Store.Text(record, "Vin"), 0, vin, 0, length, StringComparison.OrdinalIgnoreCase) == 0)
                 .OrderBy(record => Math.Abs(Store.Number(record, "Year") - year));
