@@ -95,7 +95,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
             if (url.StartsWith(ServiceHelper.SecurityService.SsoWebAuthCallbackUrl, StringComparison.OrdinalIgnoreCase))
             {
                 var authToken = Core.Models.SSOTenant.GetAuthToken(url);
-                this.RequestVariables.Add("authtoken", authToken);
+                this.RequestVariables["authtoken"] = authToken;
 
                 // The event carries the bare callback URL; the token travels only in
                 // RequestVariables.
