@@ -51,9 +51,9 @@ namespace RalvaRio.Controls.Android.CustomRenderers
         // ============================================================
         private void SetMaxLines()
         {
-            // MaxLines of 1, 0 or below switches the TextView to single-line mode; the value is
-            // still passed to SetMaxLines afterwards.
-            if (formsLabel.MaxLines <= 1)
+            // MaxLines of 1 or 0 switches the TextView to single-line mode; a negative value means
+            // unlimited lines. The value is still passed to SetMaxLines afterwards.
+            if (formsLabel.MaxLines >= 0 && formsLabel.MaxLines <= 1)
             {
                 nativeLabel.SetSingleLine(true);
             }
@@ -62,7 +62,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                 nativeLabel.SetSingleLine(false);
             }
 
-            nativeLabel.SetMaxLines(formsLabel.MaxLines);
+            nativeLabel.SetMaxLines(formsLabel.MaxLines < 0 ? int.MaxValue : formsLabel.MaxLines);
         }
 
         private void SetLineBreak()
