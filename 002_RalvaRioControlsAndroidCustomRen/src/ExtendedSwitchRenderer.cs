@@ -20,7 +20,10 @@ namespace RalvaRio.Controls.Android.CustomRenderers
         protected override void Dispose(bool disposing)
         {
             // Unsubscribed here so the element stops calling back into a disposed renderer.
-            this.Element.Toggled -= this.Switch_Toggled;
+            if (this.Element != null)
+            {
+                this.Element.Toggled -= this.Switch_Toggled;
+            }
             base.Dispose(disposing);
         }
 
