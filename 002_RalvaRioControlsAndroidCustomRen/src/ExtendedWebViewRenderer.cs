@@ -41,6 +41,8 @@ namespace RalvaRio.Controls.Android.CustomRenderers
 
         private bool touchesDelayed;
 
+        private int touchGeneration;
+
         public ExtendedWebViewRenderer(Context context) : base(context)
         {
 
@@ -140,7 +142,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
             });
 
             // Then we load it back up with our second updated URL.
-            var viewerUrl = PDF_VIEWER + webViewSource.Url;
+            var viewerUrl = PDF_VIEWER + System.Uri.EscapeDataString(webViewSource.Url);
             Device.BeginInvokeOnMainThread(() =>
             {
                 Control.LoadUrl(viewerUrl);
@@ -169,10 +171,17 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                     case MotionEventActions.Down:
                         if (!touchesDelayed)
                         {
+                            var generation = touchGeneration;
                             Task.Run(async () =>
                             {
                                 await Task.Delay(100);
-                                touchesDelayed = true;
+                                Device.BeginInvokeOnMainThread(() =>
+                                {
+                                    if (generation == touchGeneration)
+                                    {
+                                        touchesDelayed = true;
+                                    }
+                                });
                             });
                         }
 
@@ -186,6 +195,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
 
                     case MotionEventActions.Up:
                         Control.Parent.RequestDisallowInterceptTouchEvent(false);
+                        touchGeneration++;
                         touchesDelayed = false;
                         break;
                 }
