@@ -165,6 +165,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
             catch (Exception ex)
             {
                 AppHelper.LoggingService.LogException(new ExceptionLoggingInfo(ex, AppHelper.LoggingService.CallerFullName(GetType(), "CustomTabsActivityManager_CustomTabsServiceConnected")));
+                MessagingCenter.Send<SSOMessage>(new SSOMessage() { EventType = SSOMessage.EventTypes.SingleSignOnCancelled }, "SSOMessage");
             }
         }
     }
