@@ -23,7 +23,7 @@ namespace Briretec.Mobile.Modules.Opportunity.Queries
             return string.Format("?opportunityId={0}&selectedPaymentId={1}&versionDate={2}",
                 this.OpportunityId,
                 this.SelectedPayment,
-                this.VersionDate.HasValue ? this.VersionDate.Value.ToString(EFFECTIVE_DATE_FORMAT) : null);
+                this.VersionDate.HasValue ? System.Uri.EscapeDataString(this.VersionDate.Value.ToString(EFFECTIVE_DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture)) : null);
         }
     }
 }
