@@ -144,7 +144,7 @@ namespace RalvaRio.Core.Models
         {
             get
             {
-                if (Trims != null)
+                if (Trims != null && Trims.Count > 0)
                 {
                     //since we can not show multiple trims at the same time neither we can select a trim
                     //so I am just selecting the first one here.
@@ -213,7 +213,7 @@ namespace RalvaRio.Core.Models
             {
                 if (VehicleTrimsVisible == true)
                 {
-                    var trims = Trims.Where(x => x.Trim.Equals(SelectedVehicleTrim));
+                    var trims = Trims.Where(x => x.Trim == SelectedVehicleTrim);
                     var vehicleTrim = trims.FirstOrDefault();
                     // Matches the stored category field, so changing the trim keeps the category
                     // selection.
@@ -239,7 +239,11 @@ namespace RalvaRio.Core.Models
                 
                 // When the category selector is hidden, the category is ignored and all values are
                 // listed.
-                if (CategoriesVisible == true)
+                if (SelectedVehicleTrim != null && VehicleTrimsVisible == true)
+                {
+                    SetVisibleValuationsByTrim();
+                }
+                else if (CategoriesVisible == true)
                 {
                     var categories = SelectedTrim.Values.Where(x => x.Category == selectedCategory).ToList();
                     VisibleValuations.Reset(categories);
