@@ -283,7 +283,7 @@ namespace RalvaRio.Core.Models
                 {
                     inSSN = inSSN.Remove(0, length);
                 }
-                part1 = p1;
+                part1 = p1.TrimEnd();
 
                 length = Math.Min(2, inSSN.Length);
                 string p2 = inSSN.Substring(0, length);
@@ -291,7 +291,7 @@ namespace RalvaRio.Core.Models
                 {
                     inSSN = inSSN.Remove(0, length);
                 }
-                part2 = p2;
+                part2 = p2.TrimEnd();
 
                 length = Math.Min(4, inSSN.Length);
                 string p3 = inSSN.Substring(0, length);
@@ -305,8 +305,9 @@ namespace RalvaRio.Core.Models
 
         /// <summary>
         /// A null argument keeps the existing part, and an empty string clears it. For example,
-        /// with SSN "123456789", calling SetSSN(null, "99", null) gives "123996789". The field is
-        /// written directly, so no change notification is raised here.
+        /// with SSN "123456789", calling SetSSN(null, "99", null) gives "123996789". Short leading
+        /// parts are padded with spaces so later parts keep their positions, and setting SSN raises
+        /// the change notifications.
         /// </summary>
         public void SetSSN(string p1, string p2, string p3)
         {
@@ -314,7 +315,9 @@ namespace RalvaRio.Core.Models
             ssn1 = p1 ?? ssn1;
             ssn2 = p2 ?? ssn2;
             ssn3 = p3 ?? ssn3;
-            this.ssn = ssn1 + ssn2 + ssn3;
+            if (ssn2.Length + ssn3.Length > 0) ssn1 = ssn1.PadRight(3);
+            if (ssn3.Length > 0) ssn2 = ssn2.PadRight(2);
+            this.SSN = ssn1 + ssn2 + ssn3;
         }
 	}
     #endregion
