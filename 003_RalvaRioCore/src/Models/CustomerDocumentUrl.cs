@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 
 namespace RalvaRio.Core.Models
@@ -16,7 +17,7 @@ namespace RalvaRio.Core.Models
 
         public string BuildUrl(string baseUrl)
         {
-            return baseUrl + "CustomerDocuments/" + WebUtility.UrlEncode(Token) + "/" + FileName;
+            return baseUrl + "CustomerDocuments/" + WebUtility.UrlEncode(Token) + "/" + Uri.EscapeDataString(FileName ?? string.Empty);
         }
 
     }
