@@ -599,7 +599,7 @@ namespace RalvaRio.Core.Models
         /// unchanged.
         /// </summary>
         [JsonIgnore]
-        public string PNGImage => Image.Replace(".jpg",".png");
+        public string PNGImage => Image?.Replace(".jpg",".png") ?? "N/A";
 
         /// <summary>
         /// Always "N/A", because a factory record carries no per-unit value for this. The same
