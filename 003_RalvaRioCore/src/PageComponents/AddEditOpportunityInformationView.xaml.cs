@@ -22,8 +22,8 @@ namespace RalvaRio.Core.PageComponents
         }
 
         /// <summary>
-        /// Any property change other than a SelectedItem change while the source picker is enabled
-        /// disables the sub-source picker, including unrelated ones such as layout changes.
+        /// A SelectedItem change while the source picker is enabled enables the sub-source picker;
+        /// any property change while the source picker is disabled disables it.
         /// </summary>
         void SourcePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -31,7 +31,7 @@ namespace RalvaRio.Core.PageComponents
             {
                 SubSourcePicker.PickerEnabled = true;
             }
-            else
+            else if (upsourcepicker.PickerEnabled == false)
             {
                 SubSourcePicker.PickerEnabled = false;
             }
