@@ -407,7 +407,9 @@ namespace RalvaRio.Core.PageComponents
                 // the request is pending Customer still holds the previous value. Lookup failures
                 // are logged inside GetInShowroomStatus and come back as "not in showroom", so
                 // this async void handler does not throw for them.
-                customerHeader.showroomStatus = await customerHeader.GetInShowroomStatus(newCustomer?.Id, newCustomer?.OpportunityId);
+                DealShowroomStatus status = await customerHeader.GetInShowroomStatus(newCustomer?.Id, newCustomer?.OpportunityId);
+                if (!ReferenceEquals(customerHeader.GetValue(CustomerProperty), newValue)) { return; }
+                customerHeader.showroomStatus = status;
                 customerHeader.Customer = newCustomer;
 
                 // Runs only after Customer is set, because the menu visibility reads
