@@ -36,6 +36,8 @@ namespace RalvaRio.Core.PageComponents.ProtectionPlans
         {
             base.OnBindingContextChanged();
 
+            ControlsContainer.Children.Clear();
+
             if (controlViewModel == null) return;
 
             switch (controlViewModel.ControlType)
