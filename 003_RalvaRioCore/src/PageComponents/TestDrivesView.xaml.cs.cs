@@ -23,6 +23,10 @@ namespace RalvaRio.Core.PageComponents
         }
         private async void TestDrive_Selected(object sender, SelectedItemChangedEventArgs e)
         {
+            if (e.SelectedItem == null)
+                return;
+            if (sender is ListView listView)
+                listView.SelectedItem = null;
             // List items must be TestDriveSummaryRowModel, or this cast throws.
             var testDrive = (TestDriveSummaryRowModel)e.SelectedItem;
             var testDriveDetail = PageModelHelper.ResolvePageModel<TestDriveSummaryPageModel, TestDriveSummaryRowModel>(testDrive);
