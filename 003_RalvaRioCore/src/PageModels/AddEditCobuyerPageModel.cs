@@ -1265,21 +1265,32 @@ namespace RalvaRio.Core.PageModels
                             this.Customer.PostalAddress = null;
                         }
 
-                        // The adding and removing flags are not exclusive. If both are set,
-                        // UpdateCustomer and PopPage run twice, once in each branch.
+                        // The adding and removing flags are not exclusive. If both are set, both
+                        // updates run and only the removing branch closes the page. A failed update
+                        // keeps the page open.
                         if (!this.adding && !this.removing)
                         {
-                            await this.UpdateCustomer();
+                            if (await this.UpdateCustomer() == null)
+                            {
+                                return;
+                            }
 
                             await this.NavigationService.PopPage(response);
                             success = true;
                         }
                         if (this.adding)
                         {
-                            await this.UpdateCustomer();
+                            if (await this.UpdateCustomer() == null)
+                            {
+                                return;
+                            }
+
                             this.adding = false;
-                            await this.NavigationService.PopPage(response);
-                            success = true;
+                            if (!this.removing)
+                            {
+                                await this.NavigationService.PopPage(response);
+                                success = true;
+                            }
                         }
                         // Setting Phones and EmailAddresses to CustomerPhones and
                         // CustomerEmailAddresses sends only the id-only stubs queued by the remove
@@ -1289,7 +1300,11 @@ namespace RalvaRio.Core.PageModels
                         {
                             this.Customer.Phones = this.CustomerPhones;
                             this.Customer.EmailAddresses = this.CustomerEmailAddresses;
-                            await this.UpdateCustomer();
+                            if (await this.UpdateCustomer() == null)
+                            {
+                                return;
+                            }
+
                             this.removing = false;
 
                             await this.NavigationService.PopPage(response);
@@ -1610,13 +1625,12 @@ namespace RalvaRio.Core.PageModels
             {
                 // The row is matched by number text, not by reference. With duplicate numbers, the
                 // first match supplies the id.
-                var index = this.Customer.Phones.FindIndex(x => x.FullNumber.Equals(Phone.FullNumber));
+                var index = this.Customer.Phones.FindIndex(x => string.Equals(x.FullNumber, Phone.FullNumber));
                 long theId = 0;
                 if (index != -1)
                 {
-                    // id.Value throws for a phone not yet saved, whose id is null. The handler is
-                    // async void, so that exception is not caught by any try block here.
-                    theId = this.Customer.Phones[index].id.Value;
+                    // A phone not yet saved has a null id, which is queued as 0.
+                    theId = this.Customer.Phones[index].id ?? 0;
                 }
 
                 // An id-only stub queues the phone for deletion. SaveCustomer sends these stubs as
@@ -1673,7 +1687,7 @@ namespace RalvaRio.Core.PageModels
         {
             if (await this.CoreMethods.DisplayAlert("Removing Email Address", "Are you sure you want to remove " + Email.Email + "?", "Yes", "No"))
             {
-                var index = this.Customer.EmailAddresses.FindIndex(x => x.Email.Equals(Email.Email));
+                var index = this.Customer.EmailAddresses.FindIndex(x => string.Equals(x.Email, Email.Email));
                 long? theId = 0;
                 if (index != -1)
                 {
@@ -1807,12 +1821,12 @@ namespace RalvaRio.Core.PageModels
             // Phone, email and sales team editing is always allowed when the opportunity is
             // unsaved (id 0), whatever the user's permissions.
             this.CanEditCustomerPhone = this.PermissionService.HavePermissionImpersonatedUser(Util.ServiceInterfaces.Permissions.CanEditCustomerPhone) ||
-                this.Opportunity.id == 0;
+                this.opportunityId == 0;
             this.CanEditCustomerEmail = this.PermissionService.HavePermissionImpersonatedUser(Util.ServiceInterfaces.Permissions.CanEditCustomerEmail) ||
-                this.Opportunity.id == 0;
+                this.opportunityId == 0;
             this.CanCompleteOtherUserTasks = this.PermissionService.HavePermissionImpersonatedUser(Util.ServiceInterfaces.Permissions.CanCompleteOtherUserTasks);
             this.CanAdminSalesTeam = this.PermissionService.HavePermissionImpersonatedUser(Util.ServiceInterfaces.Permissions.SalesTeamAdmin) ||
-                this.Opportunity.id == 0;
+                this.opportunityId == 0;
         }
 
         private bool IsValidEmail(string email)
@@ -1880,7 +1894,12 @@ namespace RalvaRio.Core.PageModels
         private async void SearchButtonClicked()
         {
             // This requires the page to have been opened with a CustomerRelationshipMessage.
-            // Otherwise the field is null and this line throws.
+            // Otherwise the field is null and the search is not opened.
+            if (this.customerRelationshipMessage == null)
+            {
+                return;
+            }
+
             this.customerRelationshipMessage.SearchString = this.SearchString;
 
             var args = new SearchCustomerPageModel.InitArgs
