@@ -276,29 +276,31 @@ namespace RalvaRio.Core.PageModels
 				var userList = Result.GroupBy(i => i.customDimensions.UserName).Where(i => !string.IsNullOrEmpty(i.Key))
 					.Select(i => new { UserName = i.Key, DisplayText = i.Key, Count = i.Count() }).ToList();
 
-				UserList = new List<User>();
+				List<User> users = new List<User>();
 				foreach (var f in userList)
 				{
 					User t = new User() { Count = f.Count, UserName = f.UserName, DisplayText = f.UserName };
 					if (f.UserName != null)
 					{
-						UserList.Add(t);
+						users.Add(t);
 					}
 				}
+				UserList = users;
 
 				//get filter category(Eventcode)
 				var EventTypes = Result.GroupBy(i => i.customDimensions.EventCode).Where(i => !string.IsNullOrEmpty(i.Key))
 				   .Select(i => new { EventName = i.Key, Count = i.Count() });
 
-				EventTypeList = new List<EventType>();
+				List<EventType> newEventTypes = new List<EventType>();
 				foreach (var f in EventTypes)
 				{
 					EventType t = new EventType() { Code = f.EventName, DisplayText = f.EventName};
 					if (f.EventName != null)
 					{
-						EventTypeList.Add(t);
+						newEventTypes.Add(t);
 					}
 				}
+				EventTypeList = newEventTypes;
 			}
 			catch (Exception ex)
 			{
