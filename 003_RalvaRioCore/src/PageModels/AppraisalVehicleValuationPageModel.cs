@@ -505,8 +505,13 @@ namespace RalvaRio.Core.PageModels
                 this.TradeIn = trade;
             }
 
-            // This runs even if the trade query failed. In that case TradeIn may still be null
-            // here.
+            // If the trade query failed, TradeIn may still be null here, and the appraisal is not
+            // queried.
+            if (TradeIn == null)
+            {
+                return;
+            }
+
             var q = new AppraisalQuery
             {
                 VehicleId = TradeIn.TradeInVehicleId
@@ -710,12 +715,15 @@ namespace RalvaRio.Core.PageModels
                 {
                     TradeIn = response.Result;
                     // Cash and retail values come from the trade as returned by the server, not
-                    // from local edits. The appraisal save is not awaited, so its failures are
-                    // neither caught nor logged here.
+                    // from local edits. A failed appraisal save is logged here.
                     appraisal.Value = TradeIn.ActualCashValue;
                     appraisal.AppraisalPrice = TradeIn.ActualCashValue;
                     appraisal.RetailPrice = TradeIn.RetailPrice;
-                    appraisalEndpoint.PutAsync(appraisal);
+                    var appraisalResponse = await appraisalEndpoint.PutAsync(appraisal);
+                    if (appraisalResponse == null || !appraisalResponse.Success)
+                    {
+                        throw new Exception("The appraisal values could not be saved.");
+                    }
                 }
             }
             catch (Exception ex)
