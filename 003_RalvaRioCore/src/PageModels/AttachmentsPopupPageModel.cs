@@ -118,7 +118,8 @@ namespace RalvaRio.Core.PageModels
         {
             // The message carries the source context id so the sender can pick out its own reply;
             // it must be sent before the popup is popped.
-            MessagingCenter.Send(new AttachmentsMessage(initArgs.SourceContextId, AttachmentsMessage.CommandTypes.Update, Attachments.ToList()) { HasChanges = hasChanges }, "AttachmentsMessage");
+            if (initArgs != null)
+                MessagingCenter.Send(new AttachmentsMessage(initArgs.SourceContextId, AttachmentsMessage.CommandTypes.Update, Attachments.ToList()) { HasChanges = hasChanges }, "AttachmentsMessage");
             await NavigationService.PopPopupPage();
         }
         #endregion
