@@ -86,8 +86,8 @@ namespace RalvaRio.Core.PageModels
         public override async void Init(object initData)
         {
             base.Init(initData);
-            // Until this response arrives, passwordCriteria stays null and VerifyPassword throws
-            // at the length check.
+            // Until this response arrives, passwordCriteria stays null and VerifyPassword skips
+            // the length check.
             DefaultResponse<ChangePasswordCriteria> criteriaResponse = await changePasswordCriteriaEndpoint.GetAsync(false);
             if (criteriaResponse != null && criteriaResponse.Result!=null)
             {
@@ -153,7 +153,7 @@ namespace RalvaRio.Core.PageModels
                 PasswordErrorMessage = "The Passwords provided do not match. Please re-type and submit again.";
                 return false;
             }
-            else if (NewPassword.Length < passwordCriteria.MinimumPasswordLength || NewPassword.Length > passwordCriteria.MaximumPasswordLength)
+            else if (passwordCriteria != null && (NewPassword.Length < passwordCriteria.MinimumPasswordLength || NewPassword.Length > passwordCriteria.MaximumPasswordLength))
             {
                 PasswordErrorMessage = "The Password must be " + passwordCriteria.MinimumPasswordLength + " to " + passwordCriteria.MaximumPasswordLength + " characters in length. Please re-type and submit again.";
                 return false;
