@@ -107,6 +107,9 @@ namespace RalvaRio.Core.PageModels
                 hasCustomerNumbers = value;
                 RaisePropertyChanged();
                 RaisePropertyChanged(nameof(NoCustomerNumbers));
+                RaisePropertyChanged(nameof(CallEnabled));
+                RaisePropertyChanged(nameof(Message));
+                RaisePropertyChanged(nameof(TextEnabled));
             }
         }
 
@@ -414,6 +417,7 @@ namespace RalvaRio.Core.PageModels
             else
             {
                 HasCustomerNumbers = true;
+                ResultShowing = false;
             }
         }
 
