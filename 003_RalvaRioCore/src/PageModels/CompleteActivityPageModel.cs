@@ -948,6 +948,7 @@ namespace RalvaRio.Core.PageModels
             catch (Exception ex)
             {
                 LogException(new ExceptionLoggingInfo(ex, Logger.CallerFullName(GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "complete the activity"), true));
+                IsLoadingData = false;
             }
 
         }
