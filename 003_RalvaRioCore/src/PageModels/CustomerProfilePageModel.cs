@@ -85,7 +85,7 @@ namespace RalvaRio.Core.PageModels
             this.questionsGrid = new List<EntryWithLabelGridModel>();
             var customerAnswers = await customerAnswersEndpoint.GetAsync(new CustomerAnswersQuery() { customerId = Customer.Id.Value });
             var customerQuestions = await customerQuestionEndpoint.GetAsync();
-            if (customerAnswers != null)
+            if (customerAnswers != null && customerQuestions?.Results != null)
             {
                 // Every question gets a row. A question with no saved answer gets a new answer
                 // object, so saving can create it.
