@@ -82,10 +82,10 @@ namespace RalvaRio.Core.PageModels
 
                 if (result != null && result.Results != null)
                 {
-                    // The displayed list is sorted by due date, but OriginalOverdueTasks keeps the
-                    // service order, so picking a filter shows unsorted tasks.
+                    // The displayed list and OriginalOverdueTasks are both sorted by due date, so
+                    // picking a filter keeps the sorted order.
                     OverdueTasks.Reset(result.Results.OrderBy(x => x.DueDate));
-                    OriginalOverdueTasks = result.Results.ToList();
+                    OriginalOverdueTasks = result.Results.OrderBy(x => x.DueDate).ToList();
                 }
             }
             catch (Exception ex)
