@@ -208,10 +208,13 @@ namespace RalvaRio.Core.PageModels
         void BuildLists() {
             RaisePropertyChanged(nameof(UPS_IN_SHOWROOM_NEW));
             RaisePropertyChanged(nameof(UPS_IN_SHOWROOM_USED));
+            RaisePropertyChanged(nameof(UPS_IN_SHOWROOM_ALL));
             RaisePropertyChanged(nameof(SOLD_WRITE_NEW_TODAY));
             RaisePropertyChanged(nameof(SOLD_WRITE_USED_TODAY));
+            RaisePropertyChanged(nameof(SOLD_WRITE_ALL_TODAY));
             RaisePropertyChanged(nameof(DELIVERED_NEW_TODAY));
             RaisePropertyChanged(nameof(DELIVERED_USED_TODAY));
+            RaisePropertyChanged(nameof(DELIVERED_ALL_TODAY));
             RaisePropertyChanged(nameof(SPOT_TODAY));
         }
 
