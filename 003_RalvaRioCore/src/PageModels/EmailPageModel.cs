@@ -49,8 +49,8 @@ namespace RalvaRio.Core.PageModels
                 searchString = value;
                 if (string.IsNullOrEmpty(searchString) && SearchedList != null)
                 {
-                    SetVisibleEmails();
                     SearchedList = null;
+                    SetVisibleEmails();
                 }
                 RaisePropertyChanged(nameof(SearchString));
             }
@@ -125,13 +125,11 @@ namespace RalvaRio.Core.PageModels
                 }
                 else
                 {
-                    Emails
-                        .Where(x => x.id == changedEmail.id)
-                        .Select(x => x = changedEmail);
+                    var emailIndex = Emails.FindIndex(x => x.id == changedEmail.id);
+                    if (emailIndex >= 0) Emails[emailIndex] = changedEmail;
 
-                    SelectedEmails
-                        .Where(x => x.id == changedEmail.id)
-                            .Select(x => x = changedEmail);
+                    var selectedIndex = SelectedEmails.FindIndex(x => x.id == changedEmail.id);
+                    if (selectedIndex >= 0) SelectedEmails[selectedIndex] = changedEmail;
 
                     SetVisibleEmails();
                 }
@@ -397,9 +395,9 @@ namespace RalvaRio.Core.PageModels
                     return;
                 }
 
-                // Two spaces in a row produce an empty word, and Contains("") is true for every
-                // non-empty field.
-                var searchWords = SearchString.Split(' ');
+                // Empty words from repeated or trailing spaces are dropped, since Contains("") is
+                // true for every non-empty field.
+                var searchWords = SearchString.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                 SearchedList = new List<Email>();
 
