@@ -386,7 +386,7 @@ namespace RalvaRio.Core.PageModels
                         {
                             ActivityQuery activityQuery = new ActivityQuery
                             {
-                                OpportunityId = Customer.OpportunityId.Value,
+                                OpportunityId = Customer.OpportunityId ?? 0,
                                 DesklogVisitId = AppGlobalData.GetDesklogVisit(Customer.Id.Value)?.DesklogVisitId
                             };
 
