@@ -306,11 +306,11 @@ namespace RalvaRio.Core.PageModels
                 AccountRecoveryChallenge = response.Result;
                 // The server reports a missing recovery method only through failureReason text, so
                 // this substring must match it exactly; a null failureReason with success false
-                // would throw here.
+                // is treated as an incorrect user.
                 if (AccountRecoveryChallenge.success == false)
                 {
                     UserFailedMessage = AccountRecoveryChallenge.failureReason;
-                    if (UserFailedMessage.Contains("No recovery method"))
+                    if (UserFailedMessage?.Contains("No recovery method") == true)
                     {
                         // SetRecoveryOption may pick a panel from the returned fields, but
                         // ShowCustomerSupport is set afterwards and always wins because every Show
