@@ -258,8 +258,8 @@ namespace RalvaRio.Core.PageModels
                     VehicleConditionId = newusedRes,
                     MakeId = makeId,
                     Model = ModelFilter == null ? null : ModelFilter.DisplayText.Substring(0, (ModelFilter.DisplayText.IndexOf('(') - 1)),
-                    MinPrice = (int)LowPrice * 1000,
-                    MaxPrice = (int)HighPrice * 1000
+                    MinPrice = (int)(LowPrice * 1000),
+                    MaxPrice = (int)(HighPrice * 1000)
                 };
 
                 // Update Greeting
@@ -307,6 +307,8 @@ namespace RalvaRio.Core.PageModels
 
                 // fromPrice defaults to false here, so LowPrice and HighPrice snap to the full
                 // inventory range.
+                LowPrice = 0;
+                HighPrice = 250;
                 FilterInventory();
             }
             catch (Exception ex)
@@ -348,25 +350,25 @@ namespace RalvaRio.Core.PageModels
                         // This uses the same 250 cap as the slider maximum.
                         HighPrice = high > 250 ? 250 : high;
 
-                        // The placeholder item only carries KeyId, so previousMake is set. If
-                        // MakeTypes is loaded, the real picker item with that KeyId then replaces
-                        // it, which rebuilds the models. The restored model is matched there by
-                        // Key through previousModel.
+                        // The placeholder item only carries KeyId, so previousMake is set. The
+                        // make list is then rebuilt for the restored choices, and the real picker
+                        // item with that KeyId replaces it, which rebuilds the models. The restored
+                        // model is matched there by Key through previousModel.
                         MakeFilter = new PickerWithLabelItem();
                         MakeFilter.KeyId = filter.MakeId.ToString();
                         ModelFilter = new PickerWithLabelItem();
-                        ModelFilter.Key = filter.Model.ToString();
-                        if (MakeTypes.Count() > 0 && previousMake != null)
-                            MakeFilter = MakeTypes.FirstOrDefault(x => x.KeyId == previousMake.KeyId);
+                        ModelFilter.Key = filter.Model?.ToString();
+                        FilterInventory(true);
                     }
                 }
             }
             catch (Exception ex)
             {
-                // IsLoadingData is reset only when an exception is caught.
+                // IsLoadingData is reset here and again after the try block.
                 IsLoadingData = false;
                 LogException(new ExceptionLoggingInfo(ex, Logger.CallerFullName(GetType(), nameof(GetSearchFilters)), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the search filters")));
             }
+            IsLoadingData = false;
         }
         #endregion
 
