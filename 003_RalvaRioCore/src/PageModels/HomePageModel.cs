@@ -682,9 +682,11 @@ namespace RalvaRio.Core.PageModels
         protected override void ViewIsAppearing(object sender, EventArgs e)
         {
             base.ViewIsAppearing(sender, e);
-            // Clearing this lets a poll timer started later keep running; a timer that already
-            // stopped is not restarted here.
+            // Clearing this lets a poll timer keep running; a timer that already stopped is
+            // restarted here once polling has begun.
             endConnection = false;
+            if (IsPolling)
+                PollConnectionToSignalR();
         }
 
         protected override void ViewIsDisappearing(object sender, EventArgs e)
@@ -760,12 +762,23 @@ namespace RalvaRio.Core.PageModels
             // loaded the organizer in LoadPrimaryData, so only the salesperson and hub are loaded.
             if (ClientService.HasPremium)
             {
-                LoadingShowroom = true;
-                LoadingOrganizer = true;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    LoadingShowroom = true;
+                    LoadingOrganizer = true;
+                });
 
                 await LoadSalesPerson();
 
-                await LoadShowroom();
+                try
+                {
+                    await LoadShowroom();
+                }
+                catch (Exception ex)
+                {
+                    LogException(new ExceptionLoggingInfo(ex, Logger.CallerFullName(GetType()), string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "get the showroom data")));
+                    Device.BeginInvokeOnMainThread(() => { LoadingShowroom = false; });
+                }
 
                 await LoadOrganizer();
 
@@ -800,6 +813,7 @@ namespace RalvaRio.Core.PageModels
         #region Private Methods
 
         private bool IsPolling;
+        private bool pollTimerRunning;
 
         // Sync the appointments and then showroom appointments with server.
         private void RefreshAppointments()
@@ -833,8 +847,9 @@ namespace RalvaRio.Core.PageModels
         private void PollConnectionToSignalR()
         {
             // polling function called during check in to re-establish server connection if it drops
-            if (IsPolling) return;
+            if (pollTimerRunning) return;
             IsPolling = true;
+            pollTimerRunning = true;
 
             // The timer fires every 20 seconds on the UI thread and keeps running while the
             // callback returns true. It stops only when the page has disappeared (endConnection),
@@ -850,6 +865,7 @@ namespace RalvaRio.Core.PageModels
                 }
                 else
                 {
+                    pollTimerRunning = false;
                     return false;
                 }
             });
@@ -958,18 +974,22 @@ namespace RalvaRio.Core.PageModels
 
                 if (result != null)
                 {
-                    SalesPerson = result;
-                    // Not awaited; the desk log stats are applied to SalesPerson whenever they
-                    // arrive, and LoadDeskLog has its own reentrancy flag.
-                    LoadDeskLog();
+                    // Also called from the background loads and the hub's events, so the bound
+                    // properties are set on the main thread.
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        SalesPerson = result;
+                        // Not awaited; the desk log stats are applied to SalesPerson whenever they
+                        // arrive, and LoadDeskLog has its own reentrancy flag.
+                        LoadDeskLog();
 
-                    // When QueuePosition is null, Connected is left as it was. "NOT AVAILABLE" is
-                    // the sentinel that means the user is out of the rotation.
-                    if (SalesPerson.QueuePosition != null)
-                        if (!SalesPerson.QueuePosition.Equals("NOT AVAILABLE"))
-                            Connected = true;
-                        else Connected = false;
-                        
+                        // When QueuePosition is null, Connected is left as it was. "NOT AVAILABLE" is
+                        // the sentinel that means the user is out of the rotation.
+                        if (SalesPerson.QueuePosition != null)
+                            if (!SalesPerson.QueuePosition.Equals("NOT AVAILABLE"))
+                                Connected = true;
+                            else Connected = false;
+                    });
                 }
                 else
                 {
@@ -986,7 +1006,7 @@ namespace RalvaRio.Core.PageModels
             {
                 // Runs on success and on failure, so the switch (OnPointEnabled) is unlocked after
                 // every load attempt.
-                UpdateQueue = false;
+                Device.BeginInvokeOnMainThread(() => { UpdateQueue = false; });
                 isLoadingSalesPerson = false;
             }
         }
