@@ -555,14 +555,17 @@ namespace RalvaRio.Core.PageModels
                 if (addDocumentPickedFile != null)
                 {
                     // A new document is added only on success, followed by a resize. The callback
-                    // runs off the main thread and changes the bound ObservableCollection
-                    // directly.
+                    // runs off the main thread, so the bound ObservableCollection is changed on
+                    // the main thread.
                     Task.Run(async () => await UploadDocument(addDocumentPickedFile, (result) =>
                     {
                         if (result != null)
                         {
-                            Documents.Add(result);
-                            ResizeDocumentsListView();
+                            Device.BeginInvokeOnMainThread(() =>
+                            {
+                                Documents.Add(result);
+                                ResizeDocumentsListView();
+                            });
                         }
                         addDocumentPickedFile?.Dispose();
                         addDocumentPickedFile = null;
@@ -1467,8 +1470,8 @@ namespace RalvaRio.Core.PageModels
                 //Image?
                 if (UriUtils.IsImage(document.FileUrl))
                 {
-                    //don't show .tif images on iOS - Xamarin Image cannot load these properly, exception is thrown
-                    if (Device.RuntimePlatform == Device.iOS || (!UriUtils.IsFileType(document.FileUrl, ".tif") && !UriUtils.IsFileType(document.FileUrl, ".tiff")))
+                    //don't show .tif images in the image viewer - Xamarin Image cannot load these properly, on iOS an exception is thrown
+                    if (!UriUtils.IsFileType(document.FileUrl, ".tif") && !UriUtils.IsFileType(document.FileUrl, ".tiff"))
                     {
                         ViewImage("Insurance/Other - Image Viewer", document.FileUrl);
                         return;
