@@ -252,9 +252,12 @@ namespace RalvaRio.Core.PageModels
 				// Runs on success and failure alike. After a failure this publishes null, and
 				// ShowLeads and ShowNoLeads are then both false, so neither the list nor the empty
 				// message shows.
-				LeadsList = allLeadsList;
-				IsLoadingData = false;
-				IsPullToRefreshing = false;
+				if (selectedTab == TabTypes.ALL)
+				{
+					LeadsList = allLeadsList;
+					IsLoadingData = false;
+					IsPullToRefreshing = false;
+				}
 			}
 		}
 
