@@ -537,10 +537,9 @@ namespace RalvaRio.Core.PageModels
                 {
                     Customer = customer;
                     IsCustomerInventory = true;
-                    // This call is not awaited, so the opportunity may still be loading while
-                    // inventory is fetched. CheckOpptyVehicles can run before Opportunity is set,
-                    // and in that case no vehicle gets marked.
-                    _ = GetOpportunityData();
+                    // The opportunity is loaded before inventory is fetched, so CheckOpptyVehicles
+                    // can mark the vehicles already on it.
+                    await GetOpportunityData();
                 }
                 else
                 {
@@ -585,6 +584,8 @@ namespace RalvaRio.Core.PageModels
                     }
 
                     await GetInventoryData();
+                    ApplyInventoryFilters();
+                    SearchInventory();
                 }
 
                 return true;
@@ -871,26 +872,26 @@ namespace RalvaRio.Core.PageModels
                 // If the selection didn't cover New, Used, and Generic.
                 if (ClientService.CurrentUser.ImpersonatedCompany.BrandId != BraneRen_Brand_Id)
                 {
-                    // With exactly two types ticked, no type filtering is done. Any other count,
-                    // including none, runs the checks below. Each check that matches resets from
-                    // OriginalInventory, so a later match replaces an earlier one rather than
-                    // adding to it.
-                    if (InventoryTypes.Where(f => f.Value).Count() != 2)
+                    // New and Used ticked together need no type narrowing; when only one of them
+                    // is ticked, stock is narrowed to that type.
+                    bool newSelected = InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() != null;
+                    bool usedSelected = InventoryTypes.Where(f => f.Key.Contains("Used") && f.Value).FirstOrDefault() != null;
+                    if (newSelected != usedSelected)
                     {
-                        if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() != null)
+                        if (newSelected)
                         {
                             temporaryInventory.Reset(OriginalInventory.Where(f => f.VehicleType == "N").ToList());
                         }
-                        if (InventoryTypes.Where(f => f.Key.Contains("Used") && f.Value).FirstOrDefault() != null)
+                        if (usedSelected)
                         {
                             temporaryInventory.Reset(OriginalInventory.Where(f => f.VehicleType == "U").ToList());
                         }
-                        if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
-                        {
-                            // Generic narrows whatever the New or Used step left, instead of
-                            // starting again from OriginalInventory.
-                            temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
-                        }
+                    }
+                    if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
+                    {
+                        // Generic narrows whatever the New or Used step left, instead of
+                        // starting again from OriginalInventory.
+                        temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
                     }
                 }
                 else
@@ -1035,8 +1036,7 @@ namespace RalvaRio.Core.PageModels
         /// Splits the search text on single spaces and requires every word to match at least one
         /// field. Matching is a case-insensitive substring test, so "red 2019" keeps only vehicles
         /// that contain both words. Consecutive spaces produce empty words, and those match
-        /// everything. A null field on any vehicle throws, and the catch leaves SearchingInventory
-        /// true.
+        /// everything. A null field on a vehicle does not match.
         /// </summary>
         private void SearchInventory()
         {
@@ -1053,16 +1053,16 @@ namespace RalvaRio.Core.PageModels
                     foreach (string search in searchWords)
                     {
                         tempList = tempList
-                        .Where(x => x.Make.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.Model.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.ModelClass.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.Status.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.ExteriorColor.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.InteriorColor.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.Location.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.Trim.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.Vin.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
-                            || x.StockNumber.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                        .Where(x => x.Make?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.Model?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.ModelClass?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.Status?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.ExteriorColor?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.InteriorColor?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.Location?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.Trim?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.Vin?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                            || x.StockNumber?.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
                             || x.Year.ToString().IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0)
                         .ToList();
                     }
@@ -1137,9 +1137,9 @@ namespace RalvaRio.Core.PageModels
                         // Save to DB
                         if (await virtualLotEndpoint.PostAsync(vehicleToAdd, false) != null)
                         {
-                            // This reads the opportunity as it was before the add, since it is
-                            // only refreshed afterwards.
-                            IsStepCompleted = Opportunity.SoughtVehicles.Count > 0;
+                            // A successful save means the opportunity now has at least one
+                            // sought vehicle.
+                            IsStepCompleted = true;
                             Logger.LogEvent(
                                 SoughtVehicleLoggingInfo.CreateAmplitudeEvent(
                                         LoggingCustomer, LoggingOpptyId, LoggingOppty,
