@@ -118,8 +118,8 @@ namespace RalvaRio.Core.PageModels
 
             var query = new ProspectEntriesQuery
             {
-                StartDate = StartDate + new TimeSpan(0, 0, 0),
-                EndDate = EndDate + new TimeSpan(23, 59, 59)
+                StartDate = StartDate.Date + new TimeSpan(0, 0, 0),
+                EndDate = EndDate.Date + new TimeSpan(23, 59, 59)
             };
             var bsopData = await desklogEndpoint.GetAsync(query);
 
