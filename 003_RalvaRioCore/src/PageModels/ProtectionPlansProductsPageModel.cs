@@ -807,7 +807,7 @@ namespace RalvaRio.Core.PageModels
 
                 if (response.Success)
                 {
-                    if (response?.Result != null)
+                    if (response?.Result?.Success == true)
                     {
                         retVal = response.Result;
 
@@ -817,7 +817,7 @@ namespace RalvaRio.Core.PageModels
 
                 if (retVal?.Success != true)
                 {
-                    errorMessage = retVal?.FriendlyErrorText ?? errorMessage;
+                    errorMessage = response?.Result?.FriendlyErrorText ?? errorMessage;
                     throw new Exception(errorMessage);
                 }
             }
@@ -957,7 +957,7 @@ namespace RalvaRio.Core.PageModels
                 // returned.
                 if (response.Success)
                 {
-                    if (response?.Result != null)
+                    if (response?.Result?.Success == true)
                     {
                         UpdateQuoteObject(response.Result, isFirstTimePaymentChange, getWorkingCopy);
                         // Both events are logged only for a save. Which completion event is used
