@@ -375,6 +375,7 @@ namespace RalvaRio.Core.PageModels
         /// </summary>
         private async void Back()
         {
+            this.hasGoneBack = true;
             await this.NavigationService.PopPage(null, true, false);
         }
 
