@@ -391,7 +391,7 @@ namespace RalvaRio.Core.PageModels
                             var textAreaList = document.getElementsByTagName('textarea');
 
                             for (i = 0; i < textAreaList.length; i++) {
-                                textAreaList[i].setAttribute('value', textAreaList[i].value);
+                                textAreaList[i].textContent = textAreaList[i].value;
                             }
 
                             // select elements
@@ -538,13 +538,14 @@ namespace RalvaRio.Core.PageModels
                         throw new Exception("There was an unknown exception while trying to convert the worksheet data.");
                     }
 
-                    // The attachment carries no Data: the base64 conversion above is only checked
-                    // for success, and the worksheet is named by FileName.
+                    // The attachment carries the converted live HTML as Data, and the worksheet
+                    // is named by FileName.
                     var attachment = new RalvaRio.Util.Models.Attachment()
                     {
                         DisplayName = $"Worksheet: {currentWorksheet.Name}",
                         FileName = currentWorksheet.FileName,
                         Type = AttachmentType.Worksheet,
+                        Data = conversionResult.Data,
                         Created = DateTime.Now
                     };
 
