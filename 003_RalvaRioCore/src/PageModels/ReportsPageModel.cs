@@ -202,13 +202,13 @@ namespace RalvaRio.Core.PageModels
 
         /// <summary>
         /// Flips the shared state and applies it to every group, so groups a user toggled one by
-        /// one are all brought back into line. Throws if ReportsList is still null because loading
-        /// has not finished or has failed.
+        /// one are all brought back into line. If ReportsList is still null only the shared state
+        /// flips, and groups built later by GetReports use it.
         /// </summary>
         public void ExpandCollapse()
         {
             isExpanded = !isExpanded;
-            foreach (var group in this.ReportsList)
+            foreach (var group in this.ReportsList ?? new List<ExpandableGrouping<string, ReportMenuItem>>())
             {
                 group.IsExpanded = isExpanded;
             }
