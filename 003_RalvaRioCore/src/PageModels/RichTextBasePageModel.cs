@@ -93,6 +93,7 @@ namespace RalvaRio.Core.PageModels
         private bool                            attachmentsHasChanges;
         private List<Attachment>                attachments = new List<Attachment>();
         private SaveNavActions                  saveNavAction;
+        private bool                            customerHandedOff;
 
 
         #endregion
@@ -347,9 +348,10 @@ namespace RalvaRio.Core.PageModels
                     templateEndpoint?.Dispose();
                     templateEndpoint = null;
 
-                    // The customer object is disposed with this model, so it must not be reused
-                    // after the editor is torn down.
-                    customer?.Dispose();
+                    // The customer object is disposed with this model unless a save handed it on
+                    // in SavedArgs, in which case the receiver keeps using it.
+                    if (!customerHandedOff)
+                        customer?.Dispose();
                     customer = null;
 
                     InventoryCommand = null;
@@ -483,6 +485,7 @@ namespace RalvaRio.Core.PageModels
                     Html = html,
                     Attachments = Attachments
                 };
+                customerHandedOff = true;
 
                 // Do navigation based on save action
 
