@@ -715,7 +715,8 @@ namespace RalvaRio.Core.PageModels
             }
 
             // special compare
-            if (currentContext?.InitArgs?.CustomerRelationshipSearchModel?.CurrentCustomerId ==
+            if (currentContext?.InitArgs?.CustomerRelationshipSearchModel != null &&
+                currentContext?.InitArgs?.CustomerRelationshipSearchModel?.CurrentCustomerId ==
                 compareContext?.InitArgs?.CustomerRelationshipSearchModel?.CurrentCustomerId &&
                 currentContext?.InitArgs?.CustomerRelationshipSearchModel?.OpportunityId ==
                 compareContext?.InitArgs?.CustomerRelationshipSearchModel?.OpportunityId)
