@@ -287,7 +287,8 @@ namespace RalvaRio.Core.PageModels
                 // The customer is fetched before CreateNewActivity because the activity takes the
                 // customer's id and opportunity.
                 await GetCustomerData();
-                CreateNewActivity();
+                if (customer is object)
+                    CreateNewActivity();
                 InitFromCustomer();
             }
 
@@ -635,7 +636,7 @@ namespace RalvaRio.Core.PageModels
                 var cid = this.customerId;
                 var response = await customerEndpoint.GetAsync(cid);
 
-                if (response is object)
+                if (response?.Success == true && response.Result is object)
                     customer = response.Result;
             }
             catch (Exception e)
