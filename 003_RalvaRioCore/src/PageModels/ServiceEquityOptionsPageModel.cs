@@ -828,7 +828,7 @@ namespace RalvaRio.Core.PageModels
                 // avoids two calls on every recalculation.
                 if (existingId != updatedId)
                 {
-                    await GetQuoteVehicle(quote.NextVehicle.VehicleId);
+                    await GetQuoteVehicle(existingId);
                 }
 
                 Tax = quote.TaxDisplay;
