@@ -530,6 +530,10 @@ namespace RalvaRio.Core.PageModels
                     LogException(new ExceptionLoggingInfo(e, Logger.CallerFullName(this.GetType(),nameof(StartTestDrive)),  string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "start the test drive")));
 
                     Logger.LogEvent(TestDriveEventLoggingInfo.CreateAppCenterEvent(LoggingCustomer, LoggingOpptyId, LoggingOppty, SelectedVehicle, TestDriveEventLoggingInfo.EventTypes.Failed));
+
+                    testDriveIsActive = false;
+                    SelectVehicle();
+                    SelectedVehicle = null;
                 }
             }, 100);
         }
@@ -547,8 +551,8 @@ namespace RalvaRio.Core.PageModels
 
         private void CompleteTestDrive()
         {
-            // Guards against a second tap while the summary is being saved. savingRoute is never
-            // reset, so a test drive can be completed only once per page instance.
+            // Guards against a second tap while the summary is being saved. savingRoute is reset
+            // only when the save fails, so a saved test drive is completed once per page instance.
             if (savingRoute)
             {
                 return;
@@ -595,10 +599,12 @@ namespace RalvaRio.Core.PageModels
 
                         customer.TestDriveDone = true;
 
-                        // Neither this call nor UpdateOpportunity is awaited. The success UI below
-                        // is shown without waiting for either save to finish, and errors from the
-                        // put are not caught here.
-                        testDriveEndpoint.PutAsync(driveSummary);
+                        // The put is awaited, and a failed save goes to the catch below. UpdateOpportunity
+                        // is not awaited, and the success UI below is shown without waiting for it.
+                        if (!(await testDriveEndpoint.PutAsync(driveSummary)).Success)
+                        {
+                            throw new Exception("The drive summary was not saved.");
+                        }
 
                         UpdateOpportunity();
 
@@ -619,6 +625,12 @@ namespace RalvaRio.Core.PageModels
                         LogException(new ExceptionLoggingInfo(e, Logger.CallerFullName(GetType(), nameof(CompleteTestDrive)),  string.Format(Constants.Logging.ExceptionMessages.GenericExceptionFormat, "save the drive summary")));
 
                         Logger.LogEvent(TestDriveEventLoggingInfo.CreateAppCenterEvent(LoggingCustomer, LoggingOpptyId, LoggingOppty, SelectedVehicle, TestDriveEventLoggingInfo.EventTypes.Failed));
+
+                        SavingRouteBtnVisible.Value = false;
+                        CompleteRouteBtnVisible.Value = true;
+                        MapIsVisible.Value = true;
+                        StartLocationServices();
+                        savingRoute = false;
                     }
                 }, 100);
             }
