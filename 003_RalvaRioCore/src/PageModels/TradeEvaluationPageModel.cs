@@ -819,6 +819,7 @@ namespace RalvaRio.Core.PageModels
 
                 // LoadData can replace the trade-in with the server copy. The owner picked in the
                 // popup is kept in ownerId and set again afterwards.
+                ownerId = 0;
                 if (Opportunity.TradeIn.VehicleOwnerId > 0)
                 {
                     ownerId = Opportunity.TradeIn.VehicleOwnerId;
@@ -1814,7 +1815,10 @@ namespace RalvaRio.Core.PageModels
 					// valuation the page still marks the step complete and pops.
 					if (SelectedCondition != null)
 					{
-						await SubmitTradeIn();
+						if (!await SubmitTradeIn())
+						{
+							return;
+						}
 					}
 
 					SaveTradeInStatus(3, true);
@@ -2610,6 +2614,7 @@ namespace RalvaRio.Core.PageModels
             VehicleInfoVisible = true;
 
             addCustomerTradePending = true;
+            ownerId = 0;
 
             TradeInCurrentStep++;
 
@@ -2638,6 +2643,7 @@ namespace RalvaRio.Core.PageModels
 
                 Opportunity.TradeIn = tradeIn;
 
+                ownerId = 0;
                 if (Opportunity.TradeIn.VehicleOwnerId > 0)
                 {
                     ownerId = Opportunity.TradeIn.VehicleOwnerId;
