@@ -431,6 +431,7 @@ namespace RalvaRio.Core.PageModels
 
                     // Id 0 sends the record down the create path below.
                     DamageItem.Id = 0;
+                    updatePhoto = false;
                 }
                 
                 DamageItem.DamageId = (int)SelectedDamageType;
