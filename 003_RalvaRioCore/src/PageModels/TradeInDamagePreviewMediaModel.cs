@@ -128,8 +128,8 @@ namespace RalvaRio.Core.PageModels {
         }
 
         /// <summary>
-        /// buffer is set only when a photo was taken on this page. Without a new photo, ImageUrl is
-        /// blanked, which clears any image loaded earlier.
+        /// buffer is set only when a photo was taken on this page. Without a new photo, ImageUrl
+        /// keeps any image loaded earlier.
         /// </summary>
         private async void SaveDamageInfoButtonClicked() {
             try {
@@ -139,7 +139,7 @@ namespace RalvaRio.Core.PageModels {
                     DamageItem.ImageUrl = System.Convert.ToBase64String(buffer);
                 }
                 else {
-                    DamageItem.ImageUrl = "";
+                    DamageItem.ImageUrl = DamageItem.ImageUrl ?? "";
                 }
                 // Id 0 marks a record not yet saved, and it is sent through PutAsync. An existing
                 // record goes through PostAsync.
