@@ -303,7 +303,7 @@ namespace RalvaRio.Core.PageModels
                 }
                 // When the opportunity has exactly one sought vehicle and it is this one, the
                 // button is disabled, so the last vehicle cannot be removed from the lot.
-                if (VehicledetailsParams.Opportunity.SoughtVehicles.Count() == 1 && IsInVirtualLot)
+                if (VehicledetailsParams.Opportunity.SoughtVehicles != null && VehicledetailsParams.Opportunity.SoughtVehicles.Count() == 1 && IsInVirtualLot)
                 {
                     return false;
                 }
@@ -722,7 +722,7 @@ namespace RalvaRio.Core.PageModels
                 DefaultResponse<Vehicle> result = null;
 
                 // Lookup order: id when positive, then VIN when the id gave no vehicle, then stock
-                // number only when there is still no response at all.
+                // number when there is still no vehicle.
                 if (VehicledetailsParams.VehicleId > 0)
                 {
                     result = await vehicleEndpoint.GetAsync(VehicledetailsParams.VehicleId);
@@ -733,7 +733,7 @@ namespace RalvaRio.Core.PageModels
                     result = await vehicleEndpoint.GetAsync(new VehicleDataOptionQuery { Vin = VehicledetailsParams.VIN }, false);
                 }
 
-                if (result == null && !(String.IsNullOrEmpty(VehicledetailsParams.StockNumber)))
+                if ((result == null || result.Result == null) && !(String.IsNullOrEmpty(VehicledetailsParams.StockNumber)))
                 {
                     result = await vehicleEndpoint.GetAsync(new VehicleDataOptionQuery { StockNumber = VehicledetailsParams.StockNumber }, false);
                 }
@@ -745,7 +745,7 @@ namespace RalvaRio.Core.PageModels
                     {
                         // Item type 2 is the AZ plan price and type 3 the X plan price; the X
                         // price is set only when an AZ price exists.
-                        if(Vehicle.InventoryItems.Where(f => f.InventoryItemTypeId == 2).FirstOrDefault() != null)
+                        if(Vehicle.InventoryItems != null && Vehicle.InventoryItems.Where(f => f.InventoryItemTypeId == 2).FirstOrDefault() != null)
                         {
                             Vehicle.AZPlanPrice = "$" + Vehicle.InventoryItems.Where(f => f.InventoryItemTypeId == 2).FirstOrDefault().Value;
                             if(Vehicle.InventoryItems.Where(f => f.InventoryItemTypeId == 3).FirstOrDefault() != null)
