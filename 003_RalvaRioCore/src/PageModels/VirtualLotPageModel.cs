@@ -280,9 +280,8 @@ namespace RalvaRio.Core.PageModels
                     if (vehicle.IsPrimaryVehicle)
                     {
                         vehicle.IsPrimaryVehicle = false;
-                        // A new primary is picked only when two or more vehicles remain; with one
-                        // left, none is set.
-                        if (temp.Count > 1)
+                        // A new primary is picked whenever at least one vehicle remains.
+                        if (temp.Count > 0)
                         {
                             SetPrimaryVehicleClicked(temp.FirstOrDefault());
                         }
