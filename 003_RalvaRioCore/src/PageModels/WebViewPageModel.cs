@@ -649,9 +649,8 @@ namespace RalvaRio.Core.PageModels
 		}
 
 		/// <summary>
-		/// Only the first request with a matching URL (case-insensitive) is marked complete, so a
-		/// URL loaded twice leaves the later entry pending and it can still trip the timeout
-		/// monitors.
+		/// Only the oldest pending request with a matching URL (case-insensitive) is marked
+		/// complete, so each load of the same URL completes its own entry.
 		/// </summary>
 		public void LoadingCompleted(string url)
 		{
@@ -662,7 +661,7 @@ namespace RalvaRio.Core.PageModels
 			if (LoadingIndicatorType == LoadingIndicatorTypes.OneTime)
 				urlLoadingCancellationToken?.Cancel();
 
-			var loadUrlRequest = loadUrlRequests.FirstOrDefault(r => r.Url.Equals(url, StringComparison.OrdinalIgnoreCase));
+			var loadUrlRequest = loadUrlRequests.FirstOrDefault(r => !r.IsCompleted && r.Url.Equals(url, StringComparison.OrdinalIgnoreCase));
 
 			if (loadUrlRequest != null)
 				loadUrlRequest.IsCompleted = true;
