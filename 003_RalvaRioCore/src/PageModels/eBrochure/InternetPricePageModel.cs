@@ -129,8 +129,9 @@ namespace RalvaRio.Core.PageModels.eBrochure
         private async Task Preview()
         {
             // PreviewUrl comes from the server result of the save; if it is null or not an
-            // absolute URI, the Uri constructor throws.
-            await Launcher.OpenAsync(new Uri(eBrochureData.PreviewUrl));
+            // absolute URI, no preview is opened.
+            if (!Uri.TryCreate(eBrochureData.PreviewUrl, UriKind.Absolute, out var previewUri)) return;
+            await Launcher.OpenAsync(previewUri);
         }
         private bool PreviewClickedCanExecute()
         {
@@ -142,7 +143,7 @@ namespace RalvaRio.Core.PageModels.eBrochure
             string title = "User Input Validation";
 
             //Validate Internet Price
-            if (!eBrochureData.ShowPrice)
+            if (eBrochureData.ShowPrice)
             {
                 if (!eBrochureData.InternetPriceDisplay.HasValue)
                 {
