@@ -14,9 +14,9 @@ namespace RalvaRio.Core.Pages
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            // Tablets get the whole content container wrapped in a new scroll view as page
-            // content; other idioms scroll only the pricing container.
-            if (CrossDeviceInfo.Current.Idiom == Idiom.Tablet)
+            // Non-tablet idioms get the whole content container wrapped in a new scroll view as page
+            // content; tablets scroll only the pricing container.
+            if (CrossDeviceInfo.Current.Idiom != Idiom.Tablet)
             {
                 var scroll = new ScrollView();
                 scroll.Content = PageContentContainer;
