@@ -30,11 +30,11 @@ namespace RalvaRio.Core.Queries
 
         public string BuildUrl()
         {
-            // The phone numbers are appended unescaped, so a "+" or "&" in them changes how the
-            // server reads the string. A null DealId is sent as the literal text "null".
+            // The phone numbers are escaped before being appended, so a "+" or "&" in them is
+            // sent as data. A null DealId is sent as the literal text "null".
             // PageNumber is never sent.
-            return "?customerPhoneNumber=" + CustomerPhonenumber +
-                "&agentPhonenumber=" + AgentPhonenumber +
+            return "?customerPhoneNumber=" + System.Uri.EscapeDataString(CustomerPhonenumber ?? string.Empty) +
+                "&agentPhonenumber=" + System.Uri.EscapeDataString(AgentPhonenumber ?? string.Empty) +
                 "&personId=" + PersonId.ToString() +
                 "&dealId=" + (DealId == null ? "null" : DealId.ToString()) +
                 "&taskId=" + TaskId.ToString() +
