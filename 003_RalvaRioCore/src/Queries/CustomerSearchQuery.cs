@@ -1,3 +1,4 @@
+using System;
 using RalvaRio.Util.Models;
 
 namespace RalvaRio.Core.Queries
@@ -16,7 +17,7 @@ namespace RalvaRio.Core.Queries
         public string BuildUrl()
         {
             var skip = PageSize * (PageNum - 1);
-            return $"?search={Search}&skip={skip}&take={PageSize}&maxRows={MaxItems}";
+            return $"?search={Uri.EscapeDataString(Search ?? string.Empty)}&skip={skip}&take={PageSize}&maxRows={MaxItems}";
         }
     }
 
