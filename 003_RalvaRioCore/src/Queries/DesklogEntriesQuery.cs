@@ -1,5 +1,6 @@
 using RalvaRio.Util.Models;
 using System;
+using System.Globalization;
 
 namespace RalvaRio.Core.Queries
 {
@@ -10,13 +11,13 @@ namespace RalvaRio.Core.Queries
         public long? StatisticsType { get; set; }
 
         /// <summary>
-        /// The "d" format follows the current culture, so the date text differs by device locale.
+        /// The "d" format uses the invariant culture, so the date text is the same on every device locale.
         /// </summary>
         public string BuildUrl()
         {
             string url;
 
-            url = "?startDate=" + StartDate.ToString("d") + "&endDate=" + EndDate.ToString("d");
+            url = "?startDate=" + StartDate.ToString("d", CultureInfo.InvariantCulture) + "&endDate=" + EndDate.ToString("d", CultureInfo.InvariantCulture);
             url = url + "&statisticType=" + StatisticsType.ToString();
 
             return url;
