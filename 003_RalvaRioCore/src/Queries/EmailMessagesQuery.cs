@@ -35,7 +35,7 @@ namespace RalvaRio.Core.Queries
                 url = "?companyId=" + this.CompanyId.ToString();
                 url = url + "&childCompanyId=" + this.ChildCompanyId.ToString();
                 // Round-trip "O" format keeps the local offset and fractional seconds.
-                url = url + "&sinceDateString=" + this.SinceDateString.ToString("O");
+                url = url + "&sinceDateString=" + Uri.EscapeDataString(this.SinceDateString.ToString("O"));
                 // includeRead is sent only when set, as "True" or "False".
                 if(IncludeRead.HasValue)
                     url = url + "&includeRead=" + this.IncludeRead.ToString();       
