@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using RalvaRio.Util.Queries;
 
 namespace RalvaRio.Core.Queries
@@ -24,14 +25,14 @@ namespace RalvaRio.Core.Queries
 
         /// <summary>
         /// A single day is sent as SearchDate; a range is sent as StartDate and EndDate. "d" is the
-        /// culture's short date pattern, so the text depends on the device culture.
+        /// invariant culture's short date pattern, so the text does not depend on the device culture.
         /// </summary>
         public string BuildUrl()
         {
             if (StartDate.Date.Equals(EndDate.Date))
-                return Endpoint + "?SearchDate=" + StartDate.ToString("d");
+                return Endpoint + "?SearchDate=" + Uri.EscapeDataString(StartDate.ToString("d", CultureInfo.InvariantCulture));
             else
-                return Endpoint + "?StartDate=" + StartDate.ToString("d") + "&EndDate=" + EndDate.ToString("d");
+                return Endpoint + "?StartDate=" + Uri.EscapeDataString(StartDate.ToString("d", CultureInfo.InvariantCulture)) + "&EndDate=" + Uri.EscapeDataString(EndDate.ToString("d", CultureInfo.InvariantCulture));
         }
     }
 }
