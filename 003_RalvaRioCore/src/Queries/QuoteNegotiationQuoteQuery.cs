@@ -22,7 +22,7 @@ namespace RalvaRio.Core.Queries
             string url = "?opptyId=" + OpportunityId.ToString()
                 + "&selectedPayment=" 
                 + SelectedPayment.ToString()
-                + "&versionDate=" + versionDate;
+                + "&versionDate=" + Uri.EscapeDataString(versionDate);
                 
             return url;
         }
