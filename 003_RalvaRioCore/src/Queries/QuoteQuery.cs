@@ -78,7 +78,7 @@ namespace RalvaRio.Core.Queries
             // Quote must be non-null; creditScore reads it even when HasTypeChanges is true.
             var url = string.Empty +
                 string.Format("?opportunityId={0}", OpportunityId) +
-                "&effectiveDate=" + EffectiveDate?.ToString(EFFECTIVE_DATE_FORMAT) +
+                "&effectiveDate=" + EffectiveDate?.ToString(EFFECTIVE_DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture) +
                 "&isSaving=" + IsSaving.ToString() +
                 string.Format("&tradeAllowance={0}", (HasTypeChanges) ? -1 : Quote.TradeInAllowance) +
                 string.Format("&tradePayoff={0}", (HasTypeChanges) ? -1 : Quote.TradeInPayoff) +
