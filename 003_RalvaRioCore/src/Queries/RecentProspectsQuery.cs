@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using RalvaRio.Util.Models;
 using RalvaRio.Core.Models;
@@ -16,9 +17,9 @@ namespace RalvaRio.Core.Queries
 
 		public string BuildUrl()
 		{
-			// Dates use DateTime.ToString with the current culture, so the format varies with
-			// device settings.
-			string url = "/" + UserId.ToString() + "?startDate=" + StartDate.ToString() + "&endDate=" + EndDate.ToString();
+			// Dates use DateTime.ToString with the invariant culture, so the format does not
+			// vary with device settings, and are escaped for the query string.
+			string url = "/" + UserId.ToString(CultureInfo.InvariantCulture) + "?startDate=" + Uri.EscapeDataString(StartDate.ToString(CultureInfo.InvariantCulture)) + "&endDate=" + Uri.EscapeDataString(EndDate.ToString(CultureInfo.InvariantCulture));
 			return url;
 		}
 	}
