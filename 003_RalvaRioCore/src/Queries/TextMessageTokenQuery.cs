@@ -4,6 +4,7 @@ using RalvaRio.Core.Queries;
 
 using RalvaRio.Util.ServiceInterfaces;
 using FreshMvvm;
+using System;
 using System.Net.Http;
 
 namespace RalvaRio.Core.Queries
@@ -21,12 +22,12 @@ namespace RalvaRio.Core.Queries
 		public int Pull { get; set; }
 
 		/// <summary>
-		/// CustomerId and CustomerPhoneNumber are appended as given; PageNumber and Pull are not
+		/// CustomerId is appended as given and CustomerPhoneNumber is url-escaped; PageNumber and Pull are not
 		/// sent.
 		/// </summary>
 		public string BuildUrl()
 		{
-			string url = "?companyId=" + CompanyId.ToString() + "&childCompanyId=" + ChildCompanyId.ToString() + "&userId=" + UserId.ToString() + "&customerId=" + CustomerId + "&customerPhoneNumber=" + CustomerPhoneNumber + "&daysToExpire=" + DaysToExpire.ToString();
+			string url = "?companyId=" + CompanyId.ToString() + "&childCompanyId=" + ChildCompanyId.ToString() + "&userId=" + UserId.ToString() + "&customerId=" + CustomerId + "&customerPhoneNumber=" + Uri.EscapeDataString(CustomerPhoneNumber ?? string.Empty) + "&daysToExpire=" + DaysToExpire.ToString();
 			return url;
 		}
 	}
