@@ -162,6 +162,7 @@ namespace RalvaRio
 			}
 			catch (Exception e)
 			{
+				logger.LogException(new ExceptionLoggingInfo(e, logger.CallerFullName(GetType(), nameof(SetupNavigation))));
 			}
 		}
 
