@@ -13,6 +13,8 @@ namespace Akavache
 
         IObservable<IEnumerable<T>> GetAllObjects<T>();
 
+        IObservable<IEnumerable<string>> GetAllKeys();
+
         IObservable<Unit> InvalidateAllObjects<T>();
 
         IObservable<Unit> InvalidateAll();

@@ -47,6 +47,16 @@ namespace Akavache
             return Observable.Return(values.Select(JsonConvert.DeserializeObject<T>).ToList().AsEnumerable());
         }
 
+        public IObservable<IEnumerable<string>> GetAllKeys()
+        {
+            List<string> keys;
+            lock (entries)
+            {
+                keys = entries.Keys.Select(key => key.key).Distinct().ToList();
+            }
+            return Observable.Return(keys.AsEnumerable());
+        }
+
         public IObservable<Unit> InvalidateAllObjects<T>()
         {
             lock (entries)

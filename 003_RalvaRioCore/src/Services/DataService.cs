@@ -184,7 +184,7 @@ namespace RalvaRio.Core.Services
                         return cachedValue;
                     }
                 }
-                var remoteCopy = await GetFromNetworkAsync<T>(endpoint + lastUpdate);
+                var remoteCopy = await GetFromNetworkAsync<T>(endpoint + lastUpdate, tryAgain);
                 if (!ObjectIsNull(remoteCopy))
                 {
                     StartInitialObjectInsertThread<T>(remoteCopy, endpoint, lastUpdate, updateTime);
@@ -481,8 +481,11 @@ namespace RalvaRio.Core.Services
 		{
 			try
 			{
-                // This reads every cached object of type T.
-                var item = await Task<IEnumerable<T>>.FromResult(await BlobCache.LocalMachine.GetAllObjects<T>());
+                // This reads the cached objects of type T stored under the current company key.
+                var companyKey = GetCompanyKey();
+                var allKeys = (await BlobCache.LocalMachine.GetAllKeys()).ToList();
+                var keys = (await BlobCache.LocalMachine.GetAllObjects<T>()).Select(x => companyKey + GetCacheKey(x)).Distinct().Where(x => allKeys.Contains(x)).ToList();
+                var item = await Task<IEnumerable<T>>.FromResult((await BlobCache.LocalMachine.GetObjects<T>(keys)).Values);
 
                 return item?.ToList();
 			}
