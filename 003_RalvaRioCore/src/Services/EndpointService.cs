@@ -223,7 +223,7 @@ namespace RalvaRio.Core.Services
             }
             catch (Exception ex)
             {
-                await HandleEndpointError(defaultResponse, ex, endPoint, retryCommand, HttpVerbs.PUT, jsonRequest, silent);
+                await HandleEndpointError(deleteResponse, ex, endPoint, retryCommand, HttpVerbs.DELETE, jsonRequest, silent);
             }
             stopwatch.Stop();
 
