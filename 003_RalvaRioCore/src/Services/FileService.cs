@@ -35,6 +35,7 @@ namespace RalvaRio.Core.Services
         /// removes each entry once its callback has run.
         /// </summary>
         protected List<PendingFileAction> pendingActions = new List<PendingFileAction>();
+        private readonly object pendingActionsLock = new object();
 
         /// <summary>
         /// This suffix marks the copy kept when a remote file is deleted.
@@ -461,11 +462,14 @@ namespace RalvaRio.Core.Services
                     // A request is a duplicate when any action already in the list matches it
                     // under PendingFileAction.IsDuplicate. This check must come before the Add, or
                     // the new action would match itself.
-                    pendingAction.Result.IsDuplicateAction = pendingActions.Any(u => u.IsDuplicate(pendingAction));
-                    // Every request is recorded, duplicates included, so that CompleteAction on
-                    // the first request can find the later matching ones and answer their
-                    // callbacks.
-                    pendingActions.Add(pendingAction);
+                    lock (pendingActionsLock)
+                    {
+                        pendingAction.Result.IsDuplicateAction = pendingActions.Any(u => u.IsDuplicate(pendingAction));
+                        // Every request is recorded, duplicates included, so that CompleteAction on
+                        // the first request can find the later matching ones and answer their
+                        // callbacks.
+                        pendingActions.Add(pendingAction);
+                    }
 
                     // A duplicate does no transfer of its own. Its callback waits until the
                     // matching first request completes and passes on its success value.
@@ -539,8 +543,11 @@ namespace RalvaRio.Core.Services
 
                 try
                 {
-                    pendingAction.Result.IsDuplicateAction = pendingActions.Any(u => u.IsDuplicate(pendingAction));
-                    pendingActions.Add(pendingAction);
+                    lock (pendingActionsLock)
+                    {
+                        pendingAction.Result.IsDuplicateAction = pendingActions.Any(u => u.IsDuplicate(pendingAction));
+                        pendingActions.Add(pendingAction);
+                    }
 
                     if (pendingAction.Result.IsDuplicateAction)
                     {
@@ -558,13 +565,12 @@ namespace RalvaRio.Core.Services
                         // credentials, so it must already be readable or signed. The whole body is
                         // held in memory before it is written.
                         var fileContents = await client.GetByteArrayAsync(file.RemotePath);
-                        // The return value of WriteAllBytes is not checked. A failed local write
-                        // is only logged, and the download is still reported as successful.
-                        WriteAllBytes(file.LocalPath, fileContents);
-                        result.Success = true;
+                        // A failed local write is logged by WriteAllBytes, and the download is
+                        // then reported as failed.
+                        result.Success = WriteAllBytes(file.LocalPath, fileContents).Success;
                     }
 
-                    CompleteAction(pendingAction, true);
+                    CompleteAction(pendingAction, result.Success);
                 }
                 catch (Exception ex)
                 {
@@ -592,7 +598,10 @@ namespace RalvaRio.Core.Services
 
             // The task id match ignores case. When several actions share a task id and type, the
             // earliest one added is returned.
-            return pendingActions.FirstOrDefault(pa => taskId.Equals(pa.TaskId, StringComparison.OrdinalIgnoreCase) && pa.ActionType == actionType);
+            lock (pendingActionsLock)
+            {
+                return pendingActions.FirstOrDefault(pa => taskId.Equals(pa.TaskId, StringComparison.OrdinalIgnoreCase) && pa.ActionType == actionType);
+            }
         }
 
         /// <summary>
@@ -608,7 +617,10 @@ namespace RalvaRio.Core.Services
             try //Note: Required 'try' since this can be called from an async task that is not knowngingly wrapped with try/catch already
             {
                 //Remove the action from the queue since its completed
-                pendingActions.Remove(pendingAction);
+                lock (pendingActionsLock)
+                {
+                    pendingActions.Remove(pendingAction);
+                }
 
                 //Update the task status as completed
                 pendingAction.Result.Success = success;
@@ -626,21 +638,30 @@ namespace RalvaRio.Core.Services
                      * from the queue.
                      */
 
-                    for (int i = pendingActions.Count - 1; i >= 0; i--)
+                    List<PendingFileAction> duplicateActions = new List<PendingFileAction>();
+                    lock (pendingActionsLock)
                     {
-                        PendingFileAction cPendingAction = pendingActions[i];
-
-                        //Check matching actions
-                        if (cPendingAction.IsDuplicate(pendingAction))
+                        for (int i = pendingActions.Count - 1; i >= 0; i--)
                         {
-                            pendingActions.Remove(cPendingAction);
-                            // Each duplicate gets the same success value as the action that did
-                            // the work. Each keeps its own Result object and callback.
-                            cPendingAction.Result.Success = success;
+                            PendingFileAction cPendingAction = pendingActions[i];
 
-                            //Invoke the callback with the result
-                            cPendingAction.Callback?.Invoke(cPendingAction.Result);
+                            //Check matching actions
+                            if (cPendingAction.IsDuplicate(pendingAction))
+                            {
+                                pendingActions.Remove(cPendingAction);
+                                duplicateActions.Add(cPendingAction);
+                            }
                         }
+                    }
+
+                    foreach (PendingFileAction cPendingAction in duplicateActions)
+                    {
+                        // Each duplicate gets the same success value as the action that did
+                        // the work. Each keeps its own Result object and callback.
+                        cPendingAction.Result.Success = success;
+
+                        //Invoke the callback with the result
+                        cPendingAction.Callback?.Invoke(cPendingAction.Result);
                     }
                 }
             }
@@ -750,24 +771,25 @@ namespace RalvaRio.Core.Services
 
                 // Any failure, including a missing key, leaves the result false. A missing key is
                 // detected only by the exception below.
-                var response = await s3Client.GetObjectAsync(request);
-
-                if(checkMetaData)
+                using (var response = await s3Client.GetObjectAsync(request))
                 {
-                    // S3 returns user metadata with the "x-amz-meta-" prefix, so the stored key
-                    // "isdeleted" is looked up as "x-amz-meta-isdeleted". Only the presence of the
-                    // key counts, not its value.
-                    var isDeletedKey = $"{AWS_METADATA_KEY_PREFIX}{AWS_DELETED_METADATA_KEY}";
-                    var metaDataContainsDeletedKey = response.Metadata.Keys.Contains(isDeletedKey);
+                    if(checkMetaData)
+                    {
+                        // S3 returns user metadata with the "x-amz-meta-" prefix, so the stored key
+                        // "isdeleted" is looked up as "x-amz-meta-isdeleted". Only the presence of the
+                        // key counts, not its value.
+                        var isDeletedKey = $"{AWS_METADATA_KEY_PREFIX}{AWS_DELETED_METADATA_KEY}";
+                        var metaDataContainsDeletedKey = response.Metadata.Keys.Contains(isDeletedKey);
 
-                    // The default is false, so an object without the flag counts as existing only
-                    // when metadata checking is requested. Without the check, any object found
-                    // counts.
-                    exists = !metaDataContainsDeletedKey;
-                }
-                else
-                {
-                    exists = true;
+                        // The default is false, so an object without the flag counts as existing only
+                        // when metadata checking is requested. Without the check, any object found
+                        // counts.
+                        exists = !metaDataContainsDeletedKey;
+                    }
+                    else
+                    {
+                        exists = true;
+                    }
                 }
             }
             catch (Exception ex)
