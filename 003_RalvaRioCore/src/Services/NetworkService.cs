@@ -48,9 +48,10 @@ namespace RalvaRio.Core.Services
                     return false;
                 }
 
-                // Probes the API host on port 80 with a 5000 ms timeout; any exception is logged
+                // Probes the API host on its URL's port with a 5000 ms timeout; any exception is logged
                 // and reported as not reachable.
-                reachable = await connectivity.IsRemoteReachable(originalBaseUrl, 80, 5000);
+                var apiUri = new Uri(originalBaseUrl);
+                reachable = await connectivity.IsRemoteReachable(apiUri.Host, apiUri.Port, 5000);
             }
             catch (Exception ex)
             {
