@@ -137,7 +137,10 @@ namespace zalneVex.Mobile.Tools
         {
             foreach (var item in source.ObjectData.Items)
             {
-                ObjectData.Add(item.VariableName, item.Value);
+                if (!ObjectData.ContainsKey(item.VariableName))
+                {
+                    ObjectData.Add(item.VariableName, item.Value);
+                }
             }
         }
         public void Add(string left, dynamic right, int position = -1)
@@ -379,8 +382,9 @@ namespace zalneVex.Mobile.Tools
                         // Floats are narrowed to float, so double precision is lost.
                         return (float)token;
                     case JTokenType.Integer:
-                        // An integer outside the int range makes this cast throw.
-                        return (int)token;
+                        // An integer outside the int range is returned as its raw integer value.
+                        var rawInteger = ((JValue)token).Value;
+                        return rawInteger is long l && l >= int.MinValue && l <= int.MaxValue ? (object)(int)l : rawInteger;
                     case JTokenType.String:
                         return (string)token;
                     case JTokenType.Bytes:
