@@ -320,10 +320,11 @@ namespace RalvaRio.Platform.Droid
                     Data = data
                 });
 
+                // base.OnActivityResult is called for every result.
+                base.OnActivityResult(requestCode, resultCode, data);
+
                 if (activityResultCallback != null)
                 {
-                    // base.OnActivityResult is called only when a callback is pending.
-                    base.OnActivityResult(requestCode, resultCode, data);
                     activityResultCallback(requestCode, resultCode, data);
                     activityResultCallback = null;
                 }
@@ -369,20 +370,25 @@ namespace RalvaRio.Platform.Droid
             base.OnTrimMemory(level);
         }
 
-        // Asks for each ungranted permission separately with request code 1. Permissions already
-        // granted are skipped.
+        // Asks for all ungranted permissions in one request with request code 1. Permissions
+        // already granted are skipped.
         public void RequestPermissions(string[] permissions = null, string permission = "")
         {
             // Request multiple permissions
             if (permissions != null)
             {
+                var pending = new List<string>();
                 foreach (var item in permissions)
                 {
                     var grant_status = AndroidX.Core.Content.ContextCompat.CheckSelfPermission(this, item);
                     if (grant_status != Android.Content.PM.Permission.Granted)
                     {
-                        AndroidX.Core.App.ActivityCompat.RequestPermissions(this, new String[] { item }, 1);
+                        pending.Add(item);
                     }
+                }
+                if (pending.Count > 0)
+                {
+                    AndroidX.Core.App.ActivityCompat.RequestPermissions(this, pending.ToArray(), 1);
                 }
             }
             else // Request a single permission
