@@ -326,9 +326,10 @@ namespace RalvaRio.Platform.Droid.NativeViewControllers
 
                 audioCount++;
                 // Check the recorder was shut down properly.
-                while (mRecorder != null)
+                if (mRecorder != null)
                 {
-                    System.Threading.Thread.Sleep(100);
+                    mRecorder.Release();
+                    mRecorder = null;
                 }
 
                 var extractor = new MediaExtractor();
@@ -391,7 +392,7 @@ namespace RalvaRio.Platform.Droid.NativeViewControllers
 
                 mRecorder.Stop();
                 mRecorder.Release();
-                // Setting this to null releases the wait loop in StartRecording.
+                // Setting this to null lets StartRecording create a fresh recorder.
                 mRecorder = null;
 
                 await SaveTempRecording();
