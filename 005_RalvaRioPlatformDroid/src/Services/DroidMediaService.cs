@@ -287,7 +287,7 @@ namespace RalvaRio.Platform.Droid.Services
                         }
                     }
 
-                    retVal.OutputFile = outputFile;
+                    retVal.OutputFile = overwriteInputFile ? inputFile : outputFile;
                     retVal.Success = true;
                 }
             }
