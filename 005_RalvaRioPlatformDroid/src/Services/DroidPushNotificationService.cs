@@ -129,7 +129,7 @@ namespace RalvaRio.Platform.Droid.Services
                     case PushNotification.NotificationEventTypes.Invalid:
                         {
                             Intent intent = new Intent(context, mainActivityType);
-                            PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.OneShot);
+                            PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.Immutable);
 
                             Android.App.TaskStackBuilder stackBuilder = Android.App.TaskStackBuilder.Create(context);
                             stackBuilder.AddNextIntent(intent);
@@ -137,7 +137,7 @@ namespace RalvaRio.Platform.Droid.Services
                             // lets the pending intent fire only once.
                             stackBuilder.AddParentStack(Class.FromType(mainActivityType));
 
-                            PendingIntent pendingIntent = stackBuilder.GetPendingIntent(0, PendingIntentFlags.OneShot);
+                            PendingIntent pendingIntent = stackBuilder.GetPendingIntent(0, PendingIntentFlags.OneShot | PendingIntentFlags.Immutable);
 
                             Notification.Builder notificationBuilder = Helpers.PushNotifications.GetNotificationBuilder(
                                 context,
