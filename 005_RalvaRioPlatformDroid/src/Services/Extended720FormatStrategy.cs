@@ -118,8 +118,8 @@ namespace RalvaRio.Platform.Droid.Services
                     longer = LONGER_LENGTH;
                     shorter = SHORTER_LENGTH;
 
-                    // A width of exactly 1280 skips the ratio test and is treated as 16:9.
-                    if (width != LONGER_LENGTH)
+                    // The ratio test runs for every landscape width, including 1280.
+                    if (width != LONGER_LENGTH || width * 9 != height * 16)
                     {
                         // This is an integer cross-multiplication, so no rounding is involved. For
                         // 1920x1080, 1920*9 = 17280 = 1080*16, so the frame is 16:9 and the output
