@@ -261,7 +261,7 @@ namespace RalvaRio.Util.Helpers
                     return emptyValue;
                 }
 
-                var digitsOnly = Regex.Replace(text, @"[^0-9.]", "");
+                var digitsOnly = Regex.Replace(text, @"[^0-9]", "");
                 if (string.IsNullOrEmpty(digitsOnly))
                 {
                     return emptyValue;
