@@ -484,8 +484,8 @@ namespace Com.Coremedia.Iso.Boxes {
 
 			static IntPtr id_getContent_Ljava_nio_ByteBuffer_;
 			/// <summary>
-			/// This method always makes a virtual call, unlike the properties. A managed subclass
-			/// that overrides GetContent and calls base would therefore reach its own override
+			/// This method chooses a virtual or nonvirtual call like the properties, so a managed
+			/// subclass that overrides GetContent and calls base does not reach its own override
 			/// again through the Java callback.
 			/// </summary>
 			public virtual unsafe void GetContent (global::Java.Nio.ByteBuffer? bb)
@@ -499,7 +499,10 @@ namespace Com.Coremedia.Iso.Boxes {
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_bb);
-					JNIEnv.CallVoidMethod (Handle, id_getContent_Ljava_nio_ByteBuffer_, __args);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_getContent_Ljava_nio_ByteBuffer_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContent", "(Ljava/nio/ByteBuffer;)V"), __args);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_bb);
 				}
