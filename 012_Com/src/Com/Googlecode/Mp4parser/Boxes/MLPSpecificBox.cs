@@ -150,8 +150,7 @@ namespace Com.Googlecode.Mp4parser.Boxes {
 
 		/// <summary>
 		/// p0 is the int Java passes to setFormat_info. The managed setter runs so an override can
-		/// see the value; the property declaration here has only a getter, so that setter has to
-		/// come from another part of this partial class.
+		/// see the value; the property declaration here supplies that setter.
 		/// </summary>
 		static void n_SetFormat_info_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
