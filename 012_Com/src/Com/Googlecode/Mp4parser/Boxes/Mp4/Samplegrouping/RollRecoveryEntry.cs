@@ -102,8 +102,8 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 		#pragma warning restore 0169
 
 		/// <summary>
-		/// The setter ID is declared but the shown property has only a getter; the setter callback
-		/// still writes through RollDistance.
+		/// The property has a getter and a setter; the setter callback writes through
+		/// RollDistance.
 		/// </summary>
 		static IntPtr id_getRollDistance;
 		static IntPtr id_setRollDistance_S;
