@@ -136,8 +136,8 @@ namespace Com.Googlecode.Mp4parser.Boxes.Mp4.Samplegrouping
 
 		static IntPtr id_getDefaultLength;
 		/// <summary>
-		/// Setter IDs are declared but the shown properties have only getters; the set callbacks
-		/// still assign through those properties.
+		/// Setter IDs are resolved on first use by the property setters, which the set callbacks
+		/// assign through.
 		/// </summary>
 		static IntPtr id_setDefaultLength_I;
 		public virtual unsafe int DefaultLength {
