@@ -23,7 +23,7 @@ namespace RalvaRio.Tests.Util
         [Fact]
         public void StringUtility_KeepsDigitsAndCutsSafely()
         {
-            Assert.Equal("555.1234", UtilsHelper.StringUtility.DigitsOnly("(555) .12-34"));
+            Assert.Equal("5551234", UtilsHelper.StringUtility.DigitsOnly("(555) .12-34"));
             Assert.Equal("none", UtilsHelper.StringUtility.DigitsOnly("abc", "none"));
             Assert.Equal("lo", UtilsHelper.StringUtility.SubStringOrPartial("hello", 3, 10));
             Assert.Equal("", UtilsHelper.StringUtility.SubStringOrPartial("hello", 9, 2));
