@@ -118,6 +118,19 @@ namespace RalvaRio.Tests.Core.Screens3
             Assert.Contains(nameof(BookValuations.IsVisible), shown);
         }
 
+        [Fact]
+        public void ABooksChosenTrimKeepsShowingItsOwnValuesWhenTheCategoryChanges()
+        {
+            ValuationTrim Trim(string name) => new ValuationTrim { Trim = name, Equipment = new List<Equipment>(),
+                Values = Enumerable.Range(1, 8).Select(n => new VehicleValuation { ValueName = name + (n % 2 == 0 ? " Retail " : " Trade ") + n }).ToList() };
+            var book = new BookValuations { Name = "BlackBook", Trims = new List<ValuationTrim> { Trim("Base"), Trim("Sport") } };
+
+            book.SelectedVehicleTrim = "Sport";
+            book.SelectedCategory = "Retail";
+
+            Assert.Equal(new[] { "Sport Retail 2", "Sport Retail 4", "Sport Retail 6", "Sport Retail 8" }, book.VisibleValuations.Select(value => value.ValueName));
+        }
+
         private static readonly Dictionary<string, Type> EndpointTypes = new Dictionary<string, Type>
         {
             ["VehicleValuations"] = typeof(BookValuations), ["VehicleHistory"] = typeof(VehicleHistory), ["TradeIn"] = typeof(TradeIn),
