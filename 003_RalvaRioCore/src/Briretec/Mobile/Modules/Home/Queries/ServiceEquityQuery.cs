@@ -14,7 +14,7 @@ namespace Briretec.Mobile.Modules.Home.Queries
             var queryText = string.Empty;
             if (this.StartDate.HasValue && this.EndDate.HasValue)
             {
-                queryText = string.Format("?startDate={0:d}&endDate={1:d}", this.StartDate.Value, this.EndDate.Value);
+                queryText = string.Format(System.Globalization.CultureInfo.InvariantCulture, "?startDate={0:d}&endDate={1:d}", this.StartDate.Value, this.EndDate.Value);
             }
 
             return queryText;
