@@ -17,8 +17,8 @@ namespace Briretec.Mobile.Modules.Home.Queries
             return this.DeptId != 0
 
                        // To get only one department:
-                       ? $"/byDept/{this.DeptId}?startDate={this.StartDate:d}&endDate={this.EndDate:d}&statisticType={this.StatisticsType}"
-                       : $"?startDate={this.StartDate:d}&endDate={this.EndDate:d}&statisticType={this.StatisticsType}";
+                       ? FormattableString.Invariant($"/byDept/{this.DeptId}?startDate={this.StartDate:d}&endDate={this.EndDate:d}&statisticType={this.StatisticsType}")
+                       : FormattableString.Invariant($"?startDate={this.StartDate:d}&endDate={this.EndDate:d}&statisticType={this.StatisticsType}");
         }
     }
 }
