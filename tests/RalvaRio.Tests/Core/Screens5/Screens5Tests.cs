@@ -317,7 +317,7 @@ namespace RalvaRio.Tests.Core.Screens5
             var day = new DateTime(2024, 5, 2);
 
             pageModel.InitializeData(new DesklogEntry { StatisticsType = 512, StartDate = day, EndDate = day, DeptFilterId = 7 }).Wait();
-            Assert.Contains($"GET /byDept/7?startDate={day:d}&endDate={day:d}&statisticType=512", calls);
+            Assert.Contains(FormattableString.Invariant($"GET /byDept/7?startDate={day:d}&endDate={day:d}&statisticType=512"), calls);
             Assert.Equal(new[] { 1001 }, pageModel.DesklogEntryList.Select(e => e.CustomerID));
 
             calls.Clear();
