@@ -657,14 +657,14 @@ namespace RalvaRio.Core.PageModels
 
                         if (Customer.VehicalPreference.LowPrice >= 0)
                         {
-                            // The preference prices are stored in thousands. They are cast to int
-                            // before the multiply, so a LowPrice of 24.9 becomes 24000.
-                            norsaLinSearchFilter.MinPrice = (int)Customer.VehicalPreference.LowPrice * 1000;
+                            // The preference prices are stored in thousands. They are scaled
+                            // before the cast to int, so a LowPrice of 24.9 becomes 24900.
+                            norsaLinSearchFilter.MinPrice = (int)(Customer.VehicalPreference.LowPrice * 1000);
                         }
 
                         if (Customer.VehicalPreference.HighPrice >= 0)
                         {
-                            norsaLinSearchFilter.MaxPrice = (int)Customer.VehicalPreference.HighPrice * 1000;
+                            norsaLinSearchFilter.MaxPrice = (int)(Customer.VehicalPreference.HighPrice * 1000);
                         }
 
                         if (!String.IsNullOrEmpty(Customer.VehicalPreference.Make))
