@@ -317,6 +317,57 @@ namespace RalvaRio.Tests.Core.Screens2
         }
 
         [Fact]
+        public void AnExistingCobuyerWithAPhoneAddedAndAnotherRemovedIsSavedWithBothAndClosedOnce()
+        {
+            var popped = new List<object>();
+            var sentNumbers = new List<string>();
+            ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] switch
+            {
+                "RelationshipTypes" => ServiceFake.Create<IEndpointService<RelationshipType>>(),
+                "CustomerRelationships" => ServiceFake.Create<IEndpointService<CustomerRelationship>>(),
+                "Customer" => ServiceFake.Create<IEndpointService<ALNOVIACustomer>>(),
+                "UpTypes" => ServiceFake.Create<IEndpointService<UpType>>(),
+                "Positions" => ServiceFake.Create<IEndpointService<Position>>(),
+                "Sources" => ServiceFake.Create<IEndpointService<Source>>(),
+                _ => null,
+            };
+            var gets = new Queue<object>(new object[] { new DefaultResponse<RelationshipType> { Results = new[] { new RelationshipType { Id = 2, Name = "Spouse" } } },
+                new DefaultResponse<UpType>(), new DefaultResponse<Position>(), new DefaultResponse<Source>() });
+            ServiceFake.Handlers["GetAsync"] = args => gets.Count > 0 ? gets.Dequeue() : null;
+            ServiceFake.Handlers["PutAsync"] = args =>
+            {
+                if (args[0] is ALNOVIACustomer customer)
+                {
+                    sentNumbers.AddRange(customer.Phones.Select(phone => phone.FullNumber));
+                    return new DefaultResponse<ALNOVIACustomer> { Result = customer };
+                }
+                return new DefaultResponse<CustomerRelationship> { Result = (CustomerRelationship)args[0] };
+            };
+            ServiceFake.Handlers["PopPage"] = args => { popped.Add(args[0]); return null; };
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, alert) => alert.SetResult(true));
+            try
+            {
+                var cobuyer = new ALNOVIACustomer { id = 43, LastName = "Lee", Phones = new List<Phone> { new Phone { id = 4, FullNumber = "(555) 339-1200", PhoneType = "Cell" } } };
+                var page = Resolve<AddEditCobuyerPageModel, AddEditCobuyerPage>(new CustomerRelationshipMessage { OpportunityId = 7001, CurrentCustomer = new ALNOVIACustomer { id = 42 },
+                    CustomerRelationship = new CustomerRelationship { Customer = cobuyer, RelationshipTypeId = 2 } });
+                typeof(VisualElement).GetProperty("IsPlatformEnabled").SetValue(page, true);
+                var pageModel = (AddEditCobuyerPageModel)page.BindingContext;
+                pageModel.AddPhoneClickCommand.Execute(null);
+                pageModel.Customer.Phones[1].FullNumber = "(555) 700-1000";
+                pageModel.Customer.Phones[1].PhoneType = "Cell";
+                pageModel.RemovePhoneClickedCommand.Execute(pageModel.Customer.Phones[0]);
+                pageModel.SaveCustomerClickCommand.Execute(null);
+
+                Assert.Contains("(555) 700-1000", sentNumbers);
+                Assert.Single(popped);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(this, "Xamarin.SendAlert");
+            }
+        }
+
+        [Fact]
         public void TheOpportunityPickersFollowTheirLayoutAndAChosenSourceOpensTheSubSources()
         {
             var view = new AddEditOpportunityInformationView();
