@@ -194,12 +194,13 @@ namespace RalvaRio.Tests.Host
             var journey = screens.Single(screen => screen.StartsWith("tap ContinueButton"));
             Assert.Contains("Page CustomerJourneyPage", journey);
             Assert.Contains("Button CustomerGreet: Greet\n  Label: Complete", screens.Last(screen => screen.Contains("Page CustomerJourneyPage")).Replace("\r", ""));
-            // The saved search comes back: used only, the price range in whole thousands.
+            // The saved search comes back: used only, the price range as chosen and the make.
             var again = Final(screens);
             Assert.Contains("Switch NewSwitch: off", again);
             Assert.Contains("Switch UsedSwitch: on", again);
             Assert.Contains("Label: Low $20", again);
-            Assert.Contains("Label: High $38", again);
+            Assert.Contains("Label: High $39", again);
+            Assert.Contains("Picker MakePicker: Norvik (1) choices: Norvik (1)", again);
         }
 
         [Fact]
