@@ -952,7 +952,7 @@ namespace RalvaRio.Core.PageModels
                         {
                             if (InventoryTypes.Where(f => f.Key.Contains("Pipeline") && !f.Value).FirstOrDefault() != null)
                             {
-                                if (InventoryTypes.Where(f => f.Value).Count() != 2)
+                                if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() == null || InventoryTypes.Where(f => f.Key.Contains("Used") && f.Value).FirstOrDefault() == null)
                                 {
                                     if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() != null)
                                     {
@@ -962,10 +962,10 @@ namespace RalvaRio.Core.PageModels
                                     {
                                         temporaryInventory.Reset(OriginalInventory.Where(f => f.VehicleType == "U").ToList());
                                     }
-                                    if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
-                                    {
-                                        temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
-                                    }
+                                }
+                                if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
+                                {
+                                    temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
                                 }
                             }
                         }
@@ -1312,8 +1312,8 @@ namespace RalvaRio.Core.PageModels
                     List<KeyValuePair<string, int>> Makes = new List<KeyValuePair<string, int>>();
                     SmartCollection<InventorySearchTrimmed> temporaryInventory = new SmartCollection<InventorySearchTrimmed>(OriginalInventory);
 
-                    // If the selection didn't cover New, Used, and Generic.
-                    if (InventoryTypes.Where(f => f.Value).Count() != 2)
+                    // Unless New and Used are both ticked, stock is narrowed to the one ticked.
+                    if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() == null || InventoryTypes.Where(f => f.Key.Contains("Used") && f.Value).FirstOrDefault() == null)
                     {
                         if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() != null)
                         {
@@ -1324,10 +1324,10 @@ namespace RalvaRio.Core.PageModels
                         {
                             temporaryInventory.Reset(OriginalInventory.Where(f => f.VehicleType == "U").ToList());
                         }
-                        if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
-                        {
-                            temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
-                        }
+                    }
+                    if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
+                    {
+                        temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
                     }
 
                     if (InventoryTypes.Where(f => f.Key.Contains("Pipeline") && f.Value).FirstOrDefault() != null)
@@ -1406,8 +1406,8 @@ namespace RalvaRio.Core.PageModels
 
                     SmartCollection<InventorySearchTrimmed> temporaryInventory = new SmartCollection<InventorySearchTrimmed>(OriginalInventory);
 
-                    // If the selection didn't cover New, Used, and Generic.
-                    if (InventoryTypes.Where(f => f.Value).Count() != 2)
+                    // Unless New and Used are both ticked, stock is narrowed to the one ticked.
+                    if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() == null || InventoryTypes.Where(f => f.Key.Contains("Used") && f.Value).FirstOrDefault() == null)
                     {
                         if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() != null)
                         {
@@ -1417,10 +1417,10 @@ namespace RalvaRio.Core.PageModels
                         {
                             temporaryInventory.Reset(OriginalInventory.Where(f => f.VehicleType == "U").ToList());
                         }
-                        if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
-                        {
-                            temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
-                        }
+                    }
+                    if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
+                    {
+                        temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
                     }
 
                     if (InventoryTypes.Where(f => f.Key.Contains("Pipeline") && f.Value).FirstOrDefault() != null)
@@ -1505,8 +1505,8 @@ namespace RalvaRio.Core.PageModels
                 {
                     SmartCollection<InventorySearchTrimmed> temporaryInventory = new SmartCollection<InventorySearchTrimmed>(OriginalInventory);
 
-                    // If the selection didn't cover New, Used, and Generic.
-                    if (InventoryTypes.Where(f => f.Value).Count() != 2)
+                    // Unless New and Used are both ticked, stock is narrowed to the one ticked.
+                    if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() == null || InventoryTypes.Where(f => f.Key.Contains("Used") && f.Value).FirstOrDefault() == null)
                     {
                         if (InventoryTypes.Where(f => f.Key.Contains("New") && f.Value).FirstOrDefault() != null)
                         {
@@ -1516,10 +1516,10 @@ namespace RalvaRio.Core.PageModels
                         {
                             temporaryInventory.Reset(OriginalInventory.Where(f => f.VehicleType == "U").ToList());
                         }
-                        if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
-                        {
-                            temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
-                        }
+                    }
+                    if (InventoryTypes.Where(f => f.Key.Contains("Generic") && f.Value).FirstOrDefault() != null)
+                    {
+                        temporaryInventory.Reset(temporaryInventory.Where(f => f.Status == "Generic").ToList());
                     }
 
                     if (InventoryTypes.Where(f => f.Key.Contains("Pipeline") && f.Value).FirstOrDefault() != null)
