@@ -101,6 +101,18 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void TheProspectsInventoryKeepsItsFiltersAfterThePageItOpenedIsLeft()
+        {
+            var screens = RunAsManager("tap VirtualLotButton", "wait", "tap AddNewVehicleButton", "wait",
+                "tap InventoryFilterButton", "wait", "toggle Citylane", "tap ApplyFiltersButton", "wait",
+                "tap VirtualLotButton", "wait", "back", "wait", "type InventorySearchBar Aurex", "wait");
+
+            Assert.Contains("Citylane Base R1002", Final(screens));
+            Assert.DoesNotContain("Trailmark", Final(screens));
+            Assert.DoesNotContain("U2002", Final(screens));
+        }
+
+        [Fact]
         public void VehicleDetailsShowTheVehicleAndOpenItsWindowSticker()
         {
             var screens = RunFor("Maria Lopez", "tap ViewVehicleButton", "wait", "tap WindowStickerButton", "wait");
