@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Reflection;
@@ -67,6 +68,7 @@ namespace RalvaRio.Tests.Core.Services
 
             Assert.True((await DataService.GetObjectAsync<Heartbeat>(endpoint)).IsAuthenticated);
             Assert.False((await DataService.GetObjectAsync<Heartbeat>(endpoint, requiresCurrent: true)).IsAuthenticated);
+            await BackgroundReadReached(2);
         }
 
         [Fact]
@@ -104,6 +106,35 @@ namespace RalvaRio.Tests.Core.Services
             server.Status = () => HttpStatusCode.Unauthorized;
             ServiceFake.Handlers["ReauthorizeUserAsync"] = args => Task.FromResult(new User { IsAuthorized = false });
             Assert.Null(await DataService.GetObjectAsync<Heartbeat>("Heartbeat/" + Guid.NewGuid(), requiresCurrent: true));
+        }
+
+        public class CachedRow
+        {
+            public long id { get; set; }
+        }
+
+        [Fact]
+        public async Task A_cached_list_holds_only_the_current_companys_items()
+        {
+            var user = new User { CurrentCompanyId = 1, CurrentChildCompanyId = 2 };
+            ServiceFake.Handlers["CurrentUser"] = args => user;
+            // Each item is cached under its company's key and its id: company 1/2's row 7, company 3/2's row 8.
+            await BlobCache.LocalMachine.InsertObject("127", new CachedRow { id = 7 });
+            await BlobCache.LocalMachine.InsertObject("328", new CachedRow { id = 8 });
+            user.CurrentCompanyId = 3;
+
+            Assert.Equal(new long[] { 8 }, (await DataService.GetListAsync<CachedRow>("CachedRows")).Select(row => row.id));
+            await BackgroundReadReached(1);
+        }
+
+        /// <summary>A cached answer is refreshed from the network in the background: the test ends once that read has reached
+        /// its own server, so that it isn't counted by the next test's.</summary>
+        async Task BackgroundReadReached(int requests)
+        {
+            for (int wait = 0; wait < 50 && server.Requests < requests; wait++)
+            {
+                await Task.Delay(20);
+            }
         }
     }
 }
