@@ -302,6 +302,16 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void ABrochureThatShowsThePriceWantsAPriceOrAConfirmation()
+        {
+            var screens = RunFor("Customer001 Pager", "tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "pick YearPicker 2021", "wait", "pick MakePicker Norvik", "wait",
+                "pick ModelPicker Ridgeback", "wait", "pick TrimPicker Sport", "wait", "tap NextButton", "wait", "type RichTextEditor <p>Hi</p>", "tap NextButton", "wait",
+                "toggle ShowPriceSwitch", "tap NextButton", "wait");
+
+            Assert.Contains("The internet price has not been entered.", Final(screens));
+        }
+
+        [Fact]
         public void ABrochureOfAnInventoryVehicleWithItsOptionsMessageAndPriceIsSavedAndPreviewed()
         {
             var screens = RunAsManager("tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "tap InventoryButton", "wait", "tap Citylane", "wait",
