@@ -91,7 +91,7 @@ namespace RalvaRio.Core.Services
         {
             get
             {
-                return CRMLoginBaseUrl + "?user=" + this.CurrentUser.UserName + "&Password=" + this.CurrentUser.Password;
+                return CRMLoginBaseUrl + "?user=" + Uri.EscapeDataString(this.CurrentUser.UserName ?? string.Empty) + "&Password=" + Uri.EscapeDataString(this.CurrentUser.Password ?? string.Empty);
             }
         }
         public string CRMBaseUrl
