@@ -101,6 +101,18 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void TheProspectsInventoryKeepsItsFiltersAfterThePageItOpenedIsLeft()
+        {
+            var screens = RunAsManager("tap VirtualLotButton", "wait", "tap AddNewVehicleButton", "wait",
+                "tap InventoryFilterButton", "wait", "toggle Citylane", "tap ApplyFiltersButton", "wait",
+                "tap VirtualLotButton", "wait", "back", "wait", "type InventorySearchBar Aurex", "wait");
+
+            Assert.Contains("Citylane Base R1002", Final(screens));
+            Assert.DoesNotContain("Trailmark", Final(screens));
+            Assert.DoesNotContain("U2002", Final(screens));
+        }
+
+        [Fact]
         public void VehicleDetailsShowTheVehicleAndOpenItsWindowSticker()
         {
             var screens = RunFor("Maria Lopez", "tap ViewVehicleButton", "wait", "tap WindowStickerButton", "wait");
@@ -194,12 +206,13 @@ namespace RalvaRio.Tests.Host
             var journey = screens.Single(screen => screen.StartsWith("tap ContinueButton"));
             Assert.Contains("Page CustomerJourneyPage", journey);
             Assert.Contains("Button CustomerGreet: Greet\n  Label: Complete", screens.Last(screen => screen.Contains("Page CustomerJourneyPage")).Replace("\r", ""));
-            // The saved search comes back: used only, the price range in whole thousands.
+            // The saved search comes back: used only, the price range as chosen and the make.
             var again = Final(screens);
             Assert.Contains("Switch NewSwitch: off", again);
             Assert.Contains("Switch UsedSwitch: on", again);
             Assert.Contains("Label: Low $20", again);
-            Assert.Contains("Label: High $38", again);
+            Assert.Contains("Label: High $39", again);
+            Assert.Contains("Picker MakePicker: Norvik (1) choices: Norvik (1)", again);
         }
 
         [Fact]
@@ -286,6 +299,16 @@ namespace RalvaRio.Tests.Host
             // The 2021 Ridgeback Sport has no options: its step passes on to the message, whose Next reaches the price.
             Assert.Contains("Page PersonalizePage", screens.Single(screen => screen.StartsWith("type RichTextEditor")));
             Assert.Contains("Page InternetPricePage", Final(screens));
+        }
+
+        [Fact]
+        public void ABrochureThatShowsThePriceWantsAPriceOrAConfirmation()
+        {
+            var screens = RunFor("Customer001 Pager", "tap NavButton", "wait", "tap eBrochureMenuItem", "wait", "pick YearPicker 2021", "wait", "pick MakePicker Norvik", "wait",
+                "pick ModelPicker Ridgeback", "wait", "pick TrimPicker Sport", "wait", "tap NextButton", "wait", "type RichTextEditor <p>Hi</p>", "tap NextButton", "wait",
+                "toggle ShowPriceSwitch", "tap NextButton", "wait");
+
+            Assert.Contains("The internet price has not been entered.", Final(screens));
         }
 
         [Fact]
