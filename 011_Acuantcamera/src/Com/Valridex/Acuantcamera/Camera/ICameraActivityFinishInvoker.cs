@@ -3,7 +3,7 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Valridex.Acuantcamera.Camera {
-	// Second copy of the ICameraActivityFinish interface: its header is built from ICameraActivityFinish.2.cs; the invoker below is built from here.
+	// Second copy of the ICameraActivityFinish interface: its header is built from ICameraActivityFinish.cs; the invoker below is built from here.
 #if DUPLICATE_COPY
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.valridex.acuantcamera.camera']/interface[@name='ICameraActivityFinish']"
 	[Register ("com/valridex/acuantcamera/camera/ICameraActivityFinish", "", "Com.Valridex.Acuantcamera.Camera.ICameraActivityFinishInvoker")]
