@@ -9,7 +9,7 @@ using RalvaRio.Tests.Core.Services;
 using RalvaRio.Util.Models;
 using RalvaRio.Util.ServiceInterfaces;
 
-namespace RalvaRio.Tests.Core.Screens1
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// Test double of the services the screens resolve: each call answers with the handler set for

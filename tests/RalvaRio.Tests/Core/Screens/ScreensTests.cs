@@ -15,7 +15,7 @@ using RalvaRio.Util.ViewModels;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens1
+namespace RalvaRio.Tests.Core.Screens
 {
     [Collection(ServiceHelperCollection.Name)]
     public class ScreensTests

@@ -11,7 +11,7 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens2
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The rules that the customer area's mends touch: the prospects' status and time range, the

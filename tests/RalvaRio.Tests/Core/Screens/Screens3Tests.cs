@@ -13,7 +13,7 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens3
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The inventory, trade-in, appraisal and scanning screens' page models as the app resolves

@@ -15,7 +15,7 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens5
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The e-mail editor's rich-text control and the attachments popup, with the client and

@@ -9,7 +9,7 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens1
+namespace RalvaRio.Tests.Core.Screens
 {
     [Collection(ServiceHelperCollection.Name)]
     public class LoginRulesTests

@@ -19,7 +19,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens2
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The customer screens' page models as the app resolves them, with the services the

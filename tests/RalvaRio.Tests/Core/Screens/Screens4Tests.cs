@@ -15,7 +15,7 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens4
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The quote, credit, protection plan, e-sign and service equity screens' page models as the

@@ -13,7 +13,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens5
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The e-mail, video and manager dashboard screens' page models as the app resolves them, with

@@ -17,7 +17,7 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens3
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The trade evaluation's damage angles, an appraisal's books and options, and the Kelly Blue
