@@ -20,12 +20,12 @@ namespace RalvaRio.Tests.Core.Screens
     /// them, with the services they reach stood in for.
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens3Tests
+    public class VehicleScreensTests
     {
         private readonly List<object[]> pops = new List<object[]>();
         private readonly List<string> endpointCalls = new List<string>();
 
-        public Screens3Tests()
+        public VehicleScreensTests()
         {
             FormsTestPlatform.Init();
             if (!(FreshIOC.Container.Resolve<ILoggingService>() is RecordingLogger))

@@ -20,7 +20,7 @@ namespace RalvaRio.Tests.Core.Screens
     /// the client and navigation services stood in for (company 3, child company 4).
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens5Tests : IDisposable
+    public class EmailVideoAndDashboardScreensTests : IDisposable
     {
         readonly List<string> calls = new List<string>();
         readonly List<string> alerts = new List<string>();
@@ -28,7 +28,7 @@ namespace RalvaRio.Tests.Core.Screens
         readonly List<Page> pushed = new List<Page>();
         bool answer;
 
-        public Screens5Tests()
+        public EmailVideoAndDashboardScreensTests()
         {
             FormsTestPlatform.Init();
             ServiceFake.Handlers.Clear();

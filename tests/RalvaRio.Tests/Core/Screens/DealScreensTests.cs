@@ -22,11 +22,11 @@ namespace RalvaRio.Tests.Core.Screens
     /// app resolves them, with the client and navigation services stood in for.
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens4Tests
+    public class DealScreensTests
     {
         readonly List<string> calls = new List<string>();
 
-        public Screens4Tests()
+        public DealScreensTests()
         {
             FormsTestPlatform.Init();
             ServiceFake.Handlers.Clear();

@@ -26,11 +26,11 @@ namespace RalvaRio.Tests.Core.Screens
     /// screens reach stood in for (the signed-in user is user 7 of company 3).
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens2Tests
+    public class CustomerScreensTests
     {
         private readonly List<string> calls = new List<string>();
 
-        public Screens2Tests()
+        public CustomerScreensTests()
         {
             FormsTestPlatform.Init();
             ServiceFake.Register<IClientService>();
