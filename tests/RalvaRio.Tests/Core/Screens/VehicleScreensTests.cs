@@ -13,19 +13,19 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens3
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The inventory, trade-in, appraisal and scanning screens' page models as the app resolves
     /// them, with the services they reach stood in for.
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens3Tests
+    public class VehicleScreensTests
     {
         private readonly List<object[]> pops = new List<object[]>();
         private readonly List<string> endpointCalls = new List<string>();
 
-        public Screens3Tests()
+        public VehicleScreensTests()
         {
             FormsTestPlatform.Init();
             if (!(FreshIOC.Container.Resolve<ILoggingService>() is RecordingLogger))

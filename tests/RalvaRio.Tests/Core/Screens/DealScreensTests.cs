@@ -15,18 +15,18 @@ using RalvaRio.Util.ServiceInterfaces;
 using Xamarin.Forms;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens4
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The quote, credit, protection plan, e-sign and service equity screens' page models as the
     /// app resolves them, with the client and navigation services stood in for.
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens4Tests
+    public class DealScreensTests
     {
         readonly List<string> calls = new List<string>();
 
-        public Screens4Tests()
+        public DealScreensTests()
         {
             FormsTestPlatform.Init();
             ServiceFake.Handlers.Clear();

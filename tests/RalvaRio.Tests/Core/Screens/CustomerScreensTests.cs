@@ -19,18 +19,18 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens2
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The customer screens' page models as the app resolves them, with the services the
     /// screens reach stood in for (the signed-in user is user 7 of company 3).
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens2Tests
+    public class CustomerScreensTests
     {
         private readonly List<string> calls = new List<string>();
 
-        public Screens2Tests()
+        public CustomerScreensTests()
         {
             FormsTestPlatform.Init();
             ServiceFake.Register<IClientService>();

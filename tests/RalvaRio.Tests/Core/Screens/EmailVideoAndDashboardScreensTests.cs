@@ -13,14 +13,14 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
 
-namespace RalvaRio.Tests.Core.Screens5
+namespace RalvaRio.Tests.Core.Screens
 {
     /// <summary>
     /// The e-mail, video and manager dashboard screens' page models as the app resolves them, with
     /// the client and navigation services stood in for (company 3, child company 4).
     /// </summary>
     [Collection(nameof(ServiceFake))]
-    public class Screens5Tests : IDisposable
+    public class EmailVideoAndDashboardScreensTests : IDisposable
     {
         readonly List<string> calls = new List<string>();
         readonly List<string> alerts = new List<string>();
@@ -28,7 +28,7 @@ namespace RalvaRio.Tests.Core.Screens5
         readonly List<Page> pushed = new List<Page>();
         bool answer;
 
-        public Screens5Tests()
+        public EmailVideoAndDashboardScreensTests()
         {
             FormsTestPlatform.Init();
             ServiceFake.Handlers.Clear();
