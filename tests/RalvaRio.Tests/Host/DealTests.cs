@@ -5,7 +5,7 @@ using Xunit;
 
 namespace RalvaRio.Tests.Host
 {
-    // Issue 26's jobs through the device's stand-in against one server for the class: the quote and its
+    // The user's jobs through the device's stand-in against one server for the class: the quote and its
     // negotiation, the credit app disposition, the company and activity worksheets and the service equity leads.
     public class DealTests : IClassFixture<ServerFixture>
     {

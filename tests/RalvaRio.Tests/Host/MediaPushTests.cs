@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RalvaRio.Tests.Host
 {
-    // Issue 28's jobs through the device's stand-in against one server for the class: push notifications, the
+    // The user's jobs through the device's stand-in against one server for the class: push notifications, the
     // analytics that the app starts, the licence scan and the customer's videos.
     public class MediaPushTests : IClassFixture<ServerFixture>
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RalvaRio.Tests.Host
 {
-    // Issue 24's jobs through the device's stand-in against one server for the class: the customer journey,
+    // The user's jobs through the device's stand-in against one server for the class: the customer journey,
     // the vehicles, the virtual lot, the comparison and the eBrochure.
     public class VehicleJourneyTests : IClassFixture<ServerFixture>
     {
