@@ -335,8 +335,8 @@ namespace RalvaRio.Core.PageModels
 
             if (selectedTasks != null && selectedTasks.Count > 0)
             {
-                UndoneTaskPageModel.InitArgs icargs = new UndoneTaskPageModel.InitArgs { TodayTasks = selectedTasks, FilterType = type };
-                await NavigationService.PushPage(PageModelHelper.ResolvePageModel<UndoneTaskPageModel, UndoneTaskPageModel.InitArgs>(icargs));
+                UndoneTaskPageModel.InitArgs initArgs = new UndoneTaskPageModel.InitArgs { TodayTasks = selectedTasks, FilterType = type };
+                await NavigationService.PushPage(PageModelHelper.ResolvePageModel<UndoneTaskPageModel, UndoneTaskPageModel.InitArgs>(initArgs));
             }
         }
 

@@ -1422,9 +1422,9 @@ namespace RalvaRio.Core.PageModels
                         }
                     }
                 }
-                catch (ArgumentOutOfRangeException aOgrEx)
+                catch (ArgumentOutOfRangeException argumentEx)
                 {
-                    LogException(new ExceptionLoggingInfo(aOgrEx, Logger.CallerFullName(GetType(), nameof(GetQuote)), String.Format(ExMessages.GenericExceptionFormat, "get the quote")));
+                    LogException(new ExceptionLoggingInfo(argumentEx, Logger.CallerFullName(GetType(), nameof(GetQuote)), String.Format(ExMessages.GenericExceptionFormat, "get the quote")));
                     await NavigationService.PopPage();
                 }
                 catch (Exception ex)

@@ -88,10 +88,10 @@ namespace RalvaRio.Core.PageModels
 
         public async Task GetPushNotificationTypes()
         {
-            var bsopData = await pushNotificationTypesEndpoint.GetAsync();
-            if (bsopData.Results != null)
+            var response = await pushNotificationTypesEndpoint.GetAsync();
+            if (response.Results != null)
             {
-                foreach (var notificationSubscription in bsopData.Results)
+                foreach (var notificationSubscription in response.Results)
                 {
                     // Every type starts switched off; only the user's saved subscriptions turn any
                     // back on.

@@ -121,13 +121,13 @@ namespace RalvaRio.Core.PageModels
                 StartDate = StartDate + new TimeSpan(0, 0, 0),
                 EndDate = EndDate + new TimeSpan(23, 59, 59)
             };
-            var bsopData = await desklogEndpoint.GetAsync(query);
+            var response = await desklogEndpoint.GetAsync(query);
 
             // A null response or result list leaves the previous entries and filter in place.
-            if (bsopData != null && bsopData.Results != null)
+            if (response != null && response.Results != null)
             {
                 // Null rows are dropped before the colour test reads nliColorId.
-                DesklogEntries.Reset(bsopData.Results.Where(x => x != null && (x.nliColorId == 15 || x.nliColorId == 18)).ToList());
+                DesklogEntries.Reset(response.Results.Where(x => x != null && (x.nliColorId == 15 || x.nliColorId == 18)).ToList());
                 // A separate list copy of the chosen status, so it does not follow later changes
                 // to DesklogEntries until the next load or status choice.
                 FilterEntries();

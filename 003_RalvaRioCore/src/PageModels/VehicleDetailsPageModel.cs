@@ -542,8 +542,8 @@ namespace RalvaRio.Core.PageModels
             var imgURL = "";
             // OEM Exterior Standard photos are preferred; Exterior Standard is the fallback, and
             // the first photo of the set is used.
-            var sovtakVehiclePhotos = Vehicle.VehicleManufactureData.OemStockVehiclePhotos.Where(f => f.PhotoType == "OEM Exterior Standard").FirstOrDefault();
-            if (sovtakVehiclePhotos == null)
+            var oemExteriorPhotos = Vehicle.VehicleManufactureData.OemStockVehiclePhotos.Where(f => f.PhotoType == "OEM Exterior Standard").FirstOrDefault();
+            if (oemExteriorPhotos == null)
             {
                 var exteriorPhotos = Vehicle.VehicleManufactureData.OemStockVehiclePhotos.Where(f => f.PhotoType == "Exterior Standard").FirstOrDefault();
                 if (exteriorPhotos == null)
@@ -553,7 +553,7 @@ namespace RalvaRio.Core.PageModels
             }
             else
             { 
-                imgURL = sovtakVehiclePhotos.Photos.FirstOrDefault()?.Image;               
+                imgURL = oemExteriorPhotos.Photos.FirstOrDefault()?.Image;               
             }
 
             // For sized image links, everything after the first "&" is dropped and the width is
