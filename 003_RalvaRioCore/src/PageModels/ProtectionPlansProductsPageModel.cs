@@ -1146,7 +1146,7 @@ namespace RalvaRio.Core.PageModels
         {
             // Cells with a cash down of -1 or a term of 255 are unused grid slots returned by the
             // server and are dropped before display.
-            updatedQuote.Cells = updatedQuote.Cells.Where(cell => cell.CashDown != -1m && cell.Term != 255).ToList();
+            updatedQuote.Cells = updatedQuote.Cells.Where(cell => cell.CashDown != -1m && cell.Term != QuoteCalculator.INVALID_VAL_255).ToList();
 
             foreach (var cell in updatedQuote.Cells)
             {
@@ -1276,11 +1276,11 @@ namespace RalvaRio.Core.PageModels
                 Columns = 1;
             }
 
-            if (quote.Term3 != 255)
+            if (quote.Term3 != QuoteCalculator.INVALID_VAL_255)
             {
                 Rows = 3;
             }
-            else if (quote.Term2 != 255)
+            else if (quote.Term2 != QuoteCalculator.INVALID_VAL_255)
             {
                 Rows = 2;
             }
