@@ -394,7 +394,7 @@ namespace RalvaRio.Server
                 saved["NextSigner"] = Store.Text(signer, "Name");
             }
             saved["Name"] = Store.Text(envelope, "Name");
-            saved["DocumentList"] = new JsonArray(documents.Select(document => (JsonNode)document.DeepClone()).ToArray());
+            saved["DocumentList"] = new JsonArray(documents.Select(document => document.DeepClone()).ToArray());
             saved["LastDateTime"] = Store.Stamp(DateTime.Now);
             saved["SigningStartTime"] = Store.Stamp(DateTime.Now);
             string id = Store.Text(saved, "Id");

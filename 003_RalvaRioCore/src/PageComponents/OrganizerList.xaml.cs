@@ -30,7 +30,7 @@ namespace RalvaRio.Core.PageComponents
             // Desklog visit data is cleared on every tap, even when no page opens afterwards.
             AppGlobalData.ClearDesklogVisit();
 
-			INavigationService NavigationService = (INavigationService)FreshIOC.Container.Resolve<INavigationService>();
+			INavigationService NavigationService = FreshIOC.Container.Resolve<INavigationService>();
 
 			// Clearing the selection keeps the row from staying highlighted after the tap.
 			if (sender != null)

@@ -47,7 +47,7 @@ namespace RalvaRio.Core.PageModels
             set
             {
                 this.questionsList = value;
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<List<RalvaRio.Core.Models.Darwin.ProtectionPlans.Question>>>) (() => this.QuestionsList));
+                this.RaisePropertyChanged(() => this.QuestionsList);
             }
         }
 
@@ -57,7 +57,7 @@ namespace RalvaRio.Core.PageModels
             set
             {
                 this.pageQuestionsList = value;
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<List<RalvaRio.Core.Models.Darwin.ProtectionPlans.Question>>>) (() => this.PageQuestionsList));
+                this.RaisePropertyChanged(() => this.PageQuestionsList);
             }
         }
 
@@ -82,7 +82,7 @@ namespace RalvaRio.Core.PageModels
             set
             {
                 this.backCommand = value;
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<Util.Helpers.ExtendedCommand>>) (() => this.BackCommand));
+                this.RaisePropertyChanged(() => this.BackCommand);
             }
         }
 
@@ -92,7 +92,7 @@ namespace RalvaRio.Core.PageModels
             set
             {
                 this.continueCommand = value;
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<Util.Helpers.ExtendedCommand>>) (() => this.ContinueCommand));
+                this.RaisePropertyChanged(() => this.ContinueCommand);
             }
         }
 
@@ -118,15 +118,15 @@ namespace RalvaRio.Core.PageModels
                 this.customer?.Dispose();
                 this.opportunity?.Dispose();
                 this.quoteCalculator?.Dispose();
-                this.darwinEndpoint = (Util.ServiceInterfaces.IEndpointService<object>) null;
-                this.darwinSession = (StartSessionResponse) null;
-                this.QuestionsList = (List<RalvaRio.Core.Models.Darwin.ProtectionPlans.Question>) null;
-                this.PageQuestionsList = (List<RalvaRio.Core.Models.Darwin.ProtectionPlans.Question>) null;
-                this.customer = (ALNOVIACustomer) null;
-                this.opportunity = (Opportunity) null;
-                this.quoteCalculator = (QuoteCalculator) null;
-                this.BackCommand = (Util.Helpers.ExtendedCommand) null;
-                this.ContinueCommand = (Util.Helpers.ExtendedCommand) null;
+                this.darwinEndpoint = null;
+                this.darwinSession = null;
+                this.QuestionsList = null;
+                this.PageQuestionsList = null;
+                this.customer = null;
+                this.opportunity = null;
+                this.quoteCalculator = null;
+                this.BackCommand = null;
+                this.ContinueCommand = null;
             }
             base.Dispose(disposing);
         }
@@ -141,13 +141,13 @@ namespace RalvaRio.Core.PageModels
             if (context != null)
             {
                 context.Customer?.Dispose();
-                context.Customer = (ALNOVIACustomer) null;
+                context.Customer = null;
                 context.Opportunity?.Dispose();
-                context.Opportunity = (Opportunity) null;
+                context.Opportunity = null;
                 context.QuoteCalculator?.Dispose();
-                context.QuoteCalculator = (QuoteCalculator) null;
+                context.QuoteCalculator = null;
                 context.DarwinSession?.Dispose();
-                context.DarwinSession = (StartSessionResponse) null;
+                context.DarwinSession = null;
             }
             base.DisposeContext();
         }
@@ -189,7 +189,7 @@ namespace RalvaRio.Core.PageModels
             this.paymentTypeChanged = initArgs.PaymentTypeChanged;
             this.hasSaveQuotePermissions = initArgs.HasSaveQuotePermission;
             this.pageNum = initArgs.PageNum;
-            this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<bool>>) (() => this.ShowInstructions));
+            this.RaisePropertyChanged(() => this.ShowInstructions);
 
             // if not moving to different question page then we need to start the session
             if (this.darwinSession == null)
@@ -207,8 +207,8 @@ namespace RalvaRio.Core.PageModels
                 var questionSkipItems = (this.pageNum - 1) * this.darwinSession.PageSize;
                 this.PageQuestionsList = this.darwinSession.Questions.Skip(questionSkipItems).Take(this.darwinSession.PageSize).ToList();
                 
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<bool>>) (() => this.IsBackButtonVisible));
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<string>>) (() => this.ContinueButtonText));
+                this.RaisePropertyChanged(() => this.IsBackButtonVisible);
+                this.RaisePropertyChanged(() => this.ContinueButtonText);
                 isInitialized = true;
             }
 

@@ -29,7 +29,7 @@ namespace RalvaRio.Core.PageModels
             set
             {
                 this.quoteHistoryList = value;
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<List<QuoteHistory>>>) (() => this.QuoteHistoryList));
+                this.RaisePropertyChanged(() => this.QuoteHistoryList);
             }
         }
 
@@ -59,7 +59,7 @@ namespace RalvaRio.Core.PageModels
             set
             {
                 this.closeCommand = value;
-                this.RaisePropertyChanged((System.Linq.Expressions.Expression<System.Func<ICommand>>) (() => this.CloseCommand));
+                this.RaisePropertyChanged(() => this.CloseCommand);
             }
         }
 
@@ -81,7 +81,7 @@ namespace RalvaRio.Core.PageModels
                 quoteHistoryEndpoint?.Dispose();
                 quoteHistoryEndpoint = null;
                 
-                this.CloseCommand = (ICommand) null;
+                this.CloseCommand = null;
             }
             base.Dispose(disposing);
         }

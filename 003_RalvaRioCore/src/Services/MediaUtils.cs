@@ -35,7 +35,7 @@ namespace RalvaRio.Core.Services {
         /// Always returns 1 whatever the url.
         /// </summary>
         public long? GetFileSize(string url) {
-            return (long?)1;
+            return 1;
         }
 
         /// <summary>
