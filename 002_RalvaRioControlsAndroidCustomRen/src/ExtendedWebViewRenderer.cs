@@ -232,8 +232,7 @@ namespace RalvaRio.Controls.Android.CustomRenderers
                 var context = global::Android.App.Application.Context;
                 var componentName = new ComponentName(context, Java.Lang.Class.FromType(typeof(FileProvider)));
                 var providerInfo = context.PackageManager.GetProviderInfo(componentName, global::Android.Content.PM.PackageInfoFlags.MetaData);
-                var authority = providerInfo.Authority;
-                return authority;
+                return providerInfo.Authority;
             }
 
             public override bool OnShowFileChooser(global::Android.Webkit.WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams)

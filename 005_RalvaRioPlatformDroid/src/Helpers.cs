@@ -32,8 +32,7 @@ namespace RalvaRio.Platform.Droid
     {
       // Divides by the display density, so with a density of 2.0 a value of 300 becomes 150; the
       // result is in density-independent units.
-      var result = devicePixels / Resources.System.DisplayMetrics.Density;
-      return result;
+      return devicePixels / Resources.System.DisplayMetrics.Density;
     }
 
     public static class PushNotifications
@@ -210,8 +209,7 @@ namespace RalvaRio.Platform.Droid
       {
         // Converts timescale units to milliseconds, for example a Duration of 90000 at a Timescale
         // of 30000 gives 3000.
-        var result = Convert.ToInt64((((double)track.Duration) / ((double)track.TrackMetaData.Timescale)) * 1000);
-        return result;
+        return Convert.ToInt64((((double)track.Duration) / ((double)track.TrackMetaData.Timescale)) * 1000);
       }
 
       /// <summary>

@@ -14,7 +14,6 @@ namespace RalvaRio.Core.PageComponents
         public VehicleValuationsTable()
         {
             InitializeComponent();
-            var st = BindingContext;
         }
 
         async void Handle_Clicked(object sender, EventArgs e)

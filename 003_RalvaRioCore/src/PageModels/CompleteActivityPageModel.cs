@@ -244,7 +244,6 @@ namespace RalvaRio.Core.PageModels
             set
             {
                 nextDueDate = value;
-                var time = NextDueTime;
                 nextDueDate = nextDueDate.Value.Date + NextDueTime;
 
                 if (Activity != null)
@@ -266,7 +265,6 @@ namespace RalvaRio.Core.PageModels
             {
                 nextDueTime = value;
 
-                var date = NextDueDate;
                 NextDueDate = NextDueDate.Date;
 
                 RaisePropertyChanged(nameof(NextDueTime));

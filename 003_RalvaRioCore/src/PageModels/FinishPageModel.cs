@@ -106,8 +106,7 @@ namespace RalvaRio.Core.PageModels
         {
             get
             {
-                var response = Opportunity?.SoughtVehicle != null && Quote?.QuoteId > 0;
-                return response;
+                return Opportunity?.SoughtVehicle != null && Quote?.QuoteId > 0;
             }
         }
 

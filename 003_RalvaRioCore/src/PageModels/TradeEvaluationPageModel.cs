@@ -199,8 +199,8 @@ namespace RalvaRio.Core.PageModels
         /// A customer with Id 0 can always perform and edit appraisals. The permission flags apply
         /// only to existing customers.
         /// </summary>
-        public bool CanEditAppraisalValues { get { return Customer != null && Customer.Id == 0 ? true : canEditAppraisalValues; } set { var editvalue = canEditAppraisalValues; canEditAppraisalValues = value; RaisePropertyChanged(); } }
-        public bool CanPerformAppraisal { get { return Customer != null && Customer.Id == 0 ? true : canPerformAppraisal; } set { var editvalue = canPerformAppraisal; canPerformAppraisal = value; RaisePropertyChanged(); } }
+        public bool CanEditAppraisalValues { get { return Customer != null && Customer.Id == 0 ? true : canEditAppraisalValues; } set { canEditAppraisalValues = value; RaisePropertyChanged(); } }
+        public bool CanPerformAppraisal { get { return Customer != null && Customer.Id == 0 ? true : canPerformAppraisal; } set { canPerformAppraisal = value; RaisePropertyChanged(); } }
 
         private CustomerJourneyStep SaveTradeInStatus(int step, bool complete)
         {

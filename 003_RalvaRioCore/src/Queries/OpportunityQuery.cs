@@ -32,8 +32,7 @@ namespace RalvaRio.Core.Queries
 																  long? opportunityId = null)
 		{
 			// Passing null for both ids still builds a url, with an empty customerId value.
-			var opportunity = await StoreService.GetAsync<Opportunity>(Controller, new OpportunityQuery(customerId, opportunityId));
-			return opportunity;
+			return await StoreService.GetAsync<Opportunity>(Controller, new OpportunityQuery(customerId, opportunityId));
 
 		}
 
@@ -42,15 +41,13 @@ namespace RalvaRio.Core.Queries
 			// The quote calculator store is flushed before the write so no cached quote outlives a
 			// changed opportunity.
 			QuoteCalculatorQuery.ClearStore();
-			var updated = await StoreService.PutAsync<Opportunity>(Controller, new OpportunityQuery(opportunity.CustomerId), opportunity);
-			return updated;
+			return await StoreService.PutAsync<Opportunity>(Controller, new OpportunityQuery(opportunity.CustomerId), opportunity);
 		}
 
 		public static async Task<Opportunity> PostOpportunityAsync(Opportunity opportunity)
 		{
 			QuoteCalculatorQuery.ClearStore();
-			var created = await StoreService.PostAsync<Opportunity>(Controller, new OpportunityQuery(opportunity.CustomerId), opportunity);
-			return created;
+			return await StoreService.PostAsync<Opportunity>(Controller, new OpportunityQuery(opportunity.CustomerId), opportunity);
 		}
 
 		public string BuildUrl()

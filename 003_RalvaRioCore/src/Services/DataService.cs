@@ -542,8 +542,7 @@ namespace RalvaRio.Core.Services
 		private static Dictionary<string, object> CreateCacheKeyDictionaryFromItem<T>(T objectToSave)
 		{
 			var companyKey = GetCompanyKey();
-			var retVal = new Dictionary<string, object>() { { companyKey + GetCacheKey(objectToSave), objectToSave } };
-			return retVal;
+			return new Dictionary<string, object>() { { companyKey + GetCacheKey(objectToSave), objectToSave } };
 		}
 
 		private static string GetCompanyKey()
@@ -687,8 +686,7 @@ namespace RalvaRio.Core.Services
 		{
 			// SingleOrDefault gives null for a non-generic type and throws if there is more than
 			// one type argument.
-			var type = typeof(T).GenericTypeArguments.SingleOrDefault();
-			return type;
+			return typeof(T).GenericTypeArguments.SingleOrDefault();
 		}
 
         private static async Task<string> GetEndpointWithLastUpdatetime<T>(bool checkLastUpdate, string endpoint)

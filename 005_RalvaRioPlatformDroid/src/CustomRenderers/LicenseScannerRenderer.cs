@@ -384,8 +384,7 @@ namespace RalvaRio.Platform.Droid.CustomRenderers
         {
             // Gives a fixed text for a null error or a null message, so the caller always gets a
             // non-null string.
-            var errorMessage = error?.Message ?? "An unknown exception occured.";
-            return errorMessage;
+            return error?.Message ?? "An unknown exception occured.";
         }
         #endregion
     }
