@@ -24,7 +24,7 @@ namespace RalvaRio.Core.PageModels
         IEndpointService<SalesAppointment> salesAppointmentEndpoint;
         IEndpointService<Department> departmentEndpoint;
         List<SalesAppointment> appointments, dateRangeAppts, apptsSetAppts;
-        List<Department> departments;
+        List<Department> departments = new List<Department>();
         Department departmentFilter;
 
 
@@ -230,7 +230,7 @@ namespace RalvaRio.Core.PageModels
         async Task GetDeskLogDepts()
         {
             DefaultResponse<Department> response = await departmentEndpoint.GetAsync();
-            if (response != null)
+            if (response?.Results != null)
             {
                 departments = response.Results.ToList();
 

@@ -4,6 +4,7 @@ using System.Linq;
 using RalvaRio.Core.Models;
 using RalvaRio.Core.PageModels;
 using RalvaRio.Core.Pages;
+using RalvaRio.Core.Queries;
 using RalvaRio.Tests.Core.Services;
 using RalvaRio.Tests.Util;
 using RalvaRio.Util.Helpers;
@@ -324,6 +325,38 @@ namespace RalvaRio.Tests.Core.Screens
             ServeEndpoints(ServiceFake.Create<IEndpointService<DesklogEntry>>());
             new DeskLogEntryPageModel().InitializeData(512).Wait();
             Assert.DoesNotContain(calls, call => call.StartsWith("GET"));
+        }
+
+        [Fact]
+        public void AFailedDepartmentLoadLeavesAllDepartmentsChosenWithItsCounts_AndACountOpensItsEntries()
+        {
+            ServeEndpoints(ServiceFake.Create<IEndpointService<DesklogStatisticsFull>>(), ServiceFake.Create<IEndpointService<SalesAppointment>>(),
+                ServiceFake.Create<IEndpointService<Department>>(), ServiceFake.Create<IEndpointService<DesklogEntry>>());
+            ServiceFake.Register<IPermissionService>();
+            ServiceFake.Handlers["GetAsync"] = args =>
+            {
+                if (args[0] is IQuery query)
+                    calls.Add("GET " + query.BuildUrl());
+                return args[0] switch
+                {
+                    DesklogStatisticsFullQuery => new DefaultResponse<DesklogStatisticsFull> { Success = true, Result = new DesklogStatisticsFull { Sold = 2 } },
+                    Briretec.Mobile.Modules.Home.Queries.AppointmentQuery => new DefaultResponse<SalesAppointment> { Success = true, Results = new SalesAppointment[0] },
+                    Briretec.Mobile.Modules.Home.Queries.DesklogEntryQuery => new DefaultResponse<DesklogEntry> { Success = true, Results = new DesklogEntry[0] },
+                    // The departments request failed, as the endpoint reports it: no Success, no Results.
+                    _ => new DefaultResponse<Department>()
+                };
+            };
+            var pageModel = new DeskLogStatsPageModel();
+
+            pageModel.InitializeData(null).Wait();
+            Assert.Equal("All Departments", Assert.Single(pageModel.Departments).Name);
+            Assert.Same(pageModel.Departments[0], pageModel.DepartmentFilter);
+            Assert.Equal(2, pageModel.DesklogStats.Sold);
+
+            calls.Clear();
+            pageModel.DesklogEntryClickedCommand.Execute("8");
+            Assert.IsType<DeskLogEntryPage>(Assert.Single(pushed));
+            Assert.Contains(calls, call => call.StartsWith("GET ?startDate=") && call.EndsWith("&statisticType=8"));
         }
     }
 }
