@@ -1292,14 +1292,13 @@ namespace RalvaRio.Core.PageModels
                                 success = true;
                             }
                         }
-                        // Setting Phones and EmailAddresses to CustomerPhones and
-                        // CustomerEmailAddresses sends only the id-only stubs queued by the remove
-                        // handlers. This replaces the lists that were just cleaned, so the
-                        // sequence of these steps matters.
+                        // The id-only stubs queued by the remove handlers (CustomerPhones and
+                        // CustomerEmailAddresses) are sent after the remaining phones and emails,
+                        // so the edits to those are saved with the removals.
                         if (this.removing)
                         {
-                            this.Customer.Phones = this.CustomerPhones;
-                            this.Customer.EmailAddresses = this.CustomerEmailAddresses;
+                            this.Customer.Phones = this.Customer.Phones.Concat(this.CustomerPhones).ToList();
+                            this.Customer.EmailAddresses = this.Customer.EmailAddresses.Concat(this.CustomerEmailAddresses).ToList();
                             if (await this.UpdateCustomer() == null)
                             {
                                 return;
@@ -1633,8 +1632,8 @@ namespace RalvaRio.Core.PageModels
                     theId = this.Customer.Phones[index].id ?? 0;
                 }
 
-                // An id-only stub queues the phone for deletion. SaveCustomer sends these stubs as
-                // the phone list when the removing flag is set.
+                // An id-only stub queues the phone for deletion. SaveCustomer sends these stubs after
+                // the remaining phones when the removing flag is set.
                 this.CustomerPhones.Add(new Phone() { id = theId });
                 this.Customer.Phones.Remove(Phone);
                 // At least one row is always left so there is still an entry field to type into.
