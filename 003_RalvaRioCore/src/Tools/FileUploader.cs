@@ -24,8 +24,10 @@ namespace RalvaRio.Core.Tools {
     public class FileUploader {
 
         private const string S3_Bucket_ARN = "YOUR_S3_BUCKET_NAME";
-        private const string Access_Key_ID = "YOUR_AWS_ACCESS_KEY_ID";
-        private const string Secret_access_Key = "YOUR_AWS_SECRET_ACCESS_KEY";
+        // The keys come from the framework settings that the server sends, as FileService's do,
+        // and are not built into the app.
+        private static string Access_Key_ID => ServiceHelper.AppService.FrameworkSettings.AWS.KeyId;
+        private static string Secret_access_Key => ServiceHelper.AppService.FrameworkSettings.AWS.Secret;
 
         private static object appGlobalData;
         public static object AppGlobalData {
