@@ -360,8 +360,9 @@ namespace zalneVex.Mobile.Tools
                         var TheResult = token.Select(a => Recurse(a)).ToList();
                         var newdictionary1 = new Dictionary<string, object>();
                         // The list is keyed by the property name passed down from the caller,
-                        // which the object branch above relies on to unwrap it.
-                        newdictionary1.Add(parentName, TheResult);
+                        // which the object branch above relies on to unwrap it; a root array, or
+                        // an array directly inside another, has no name and is keyed "".
+                        newdictionary1.Add(parentName ?? string.Empty, TheResult);
                         return newdictionary1;
 
                     default:
