@@ -34,6 +34,8 @@ namespace RalvaRio.Core.Services
 		private static INavigationService NavigationService = FreshMvvm.FreshIOC.Container.Resolve<INavigationService>();
 		private static ILoggingService logger = FreshMvvm.FreshIOC.Container.Resolve<ILoggingService>();
         private static List<Guid> backgroundUpdates = new List<Guid>();
+        // The polling loop that runs for each endpoint, so a repeated request replaces it.
+        private static Dictionary<string, Guid> pollingUpdates = new Dictionary<string, Guid>();
 		private static object originalEntity;
         private static Task<HttpResponseMessage> loginTask;
 
@@ -94,6 +96,7 @@ namespace RalvaRio.Core.Services
             // The id registers this loop in backgroundUpdates, and removing the id stops the loop
             // after its current pass.
             backgroundUpdates.Add(threadId);
+            StopPreviousPolling(endpoint, threadId, updateTime);
 
             try
             {
@@ -719,10 +722,26 @@ namespace RalvaRio.Core.Services
             return "";
         }
 
+        private static void StopPreviousPolling(string endpoint, Guid threadId, int? updateTime)
+        {
+            if (updateTime == null)
+                return;
+
+            lock (pollingUpdates)
+            {
+                // A repeated request for an endpoint that is polled already stops the earlier
+                // loop after its current pass, so one loop polls each endpoint.
+                if (pollingUpdates.TryGetValue(endpoint, out var previousId))
+                    backgroundUpdates.Remove(previousId);
+                pollingUpdates[endpoint] = threadId;
+            }
+        }
+
         private static void StartObjectUpdateThread<T>(string endpoint, string lastUpdate, int? updateTime, bool tryAgain = true)
         {
             var threadId = Guid.NewGuid();
             backgroundUpdates.Add(threadId);
+            StopPreviousPolling(endpoint, threadId, updateTime);
             try
             {
                 var updateThread = Task.Run(async () =>

@@ -20,6 +20,7 @@ namespace RalvaRio.Tests.Core.Services
     public class DataServiceTests : IDisposable
     {
         static readonly FieldInfo clientServiceField = typeof(DataService).GetField("ClientService", BindingFlags.NonPublic | BindingFlags.Static);
+        static readonly FieldInfo backgroundUpdatesField = typeof(DataService).GetField("backgroundUpdates", BindingFlags.NonPublic | BindingFlags.Static);
         readonly object previousClientService;
         /// <summary>Answers each request with the server's current reply and counts them.</summary>
         class Server : HttpMessageHandler
@@ -125,6 +126,30 @@ namespace RalvaRio.Tests.Core.Services
 
             Assert.Equal(new long[] { 8 }, (await DataService.GetListAsync<CachedRow>("CachedRows")).Select(row => row.id));
             await BackgroundReadReached(1);
+        }
+
+        // A request with an update interval polls its endpoint from then on; a repeated request replaces that loop
+        // instead of adding one (three loops would read about 15 times a second).
+        [Fact]
+        public async Task A_repeated_request_with_an_update_interval_keeps_one_loop_polling()
+        {
+            string endpoint = "Heartbeat/" + Guid.NewGuid();
+            server.Authenticated = true;
+            try
+            {
+                for (int request = 0; request < 3; request++)
+                    await DataService.GetObjectAsync<Heartbeat>(endpoint, requiresCurrent: true, updateTime: 200);
+                await Task.Delay(300);
+                int before = server.Requests;
+                await Task.Delay(1000);
+                Assert.InRange(server.Requests - before, 1, 8);
+            }
+            finally
+            {
+                // Every loop ends after its current pass, before the next test's server stands in.
+                ((List<Guid>)backgroundUpdatesField.GetValue(null)).Clear();
+                await Task.Delay(500);
+            }
         }
 
         /// <summary>A cached answer is refreshed from the network in the background: the test ends once that read has reached
