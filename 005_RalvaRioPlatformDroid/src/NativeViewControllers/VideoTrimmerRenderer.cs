@@ -44,8 +44,8 @@ namespace RalvaRio.Platform.Droid.NativeViewControllers
 			this.page = e.NewElement as VideoTrimmerPage;
 			this.pageModel = (VideoTrimmerPageModel)this.page.GetModel();
 			path = pageModel.ViewModel.Path;
-			// The trimming activity reads the source file location from the "PATH" extra.
-			trimVideoActivity.PutExtra("PATH", path);
+			// The trimming activity reads the source file location from the "Path" extra.
+			trimVideoActivity.PutExtra("Path", path);
 
 			mainActivity.StartActivityForResult(trimVideoActivity, 0);
 		}
