@@ -75,14 +75,14 @@ namespace RalvaRio.Platform.Droid.NativeViewControllers
 			// finished renderer.
 			this.mainActivity.ActivityResult -= HandleActivityResult;
 			System.Console.WriteLine ($"Activity result is {e.ResultCode}");
-			if(e.Data != null && e.Data.GetStringExtra("uri") != null)
+			if(e.Data != null && e.Data.GetStringExtra("Uri") != null)
 			{
 				var trimName = Guid.NewGuid().ToString();
 				// Keeps the source folder including its trailing slash and swaps the file name for
 				// a new GUID, e.g. "/a/b/clip.mp4" becomes "/a/b/<guid>.mp4".
 				var newPath = path.Substring(0, path.LastIndexOf('/') + 1) + trimName + ".mp4";
-				System.IO.File.Move(e.Data.GetStringExtra("uri"), newPath);
-				System.IO.File.Delete(e.Data.GetStringExtra("uri"));
+				System.IO.File.Move(e.Data.GetStringExtra("Uri"), newPath);
+				System.IO.File.Delete(e.Data.GetStringExtra("Uri"));
 			}
 			// Runs whether or not a trimmed file came back, so cancelling also leaves the screen.
 			GoBackPressed();
