@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Com.Valridex.Acuantcommon;
+using Com.Valridex.Acuantcommon.Model;
 using Com.Briretec.Syvavo.Droid.Bridge.Backgroundtasks;
 using Java.Lang;
 
@@ -10,12 +11,13 @@ namespace Com.Briretec.Syvavo.Droid.Bridge.Backgroundtasks
     {
         /// <summary>
         /// Wraps the Java callback in a task that never faults: a failure completes it with "Error:
-        /// " plus the response code instead of a token.
+        /// " plus the response code instead of a token. The Java task reports to the listener given
+        /// to its constructor, so the task is made here with the wrapping listener.
         /// </summary>
-        public Task<string> Execute()
+        public static Task<string> Execute(Credential credential)
         {
             var tcs = new TaskCompletionSource<string>();
-            this.Execute(new ValridexTokenServiceListener(tcs));
+            new ValridexTokenService(credential, new ValridexTokenServiceListener(tcs)).Execute();
             return tcs.Task;
         }
     }
