@@ -132,7 +132,7 @@ namespace Com.Coremedia.Iso.Boxes {
 	#pragma warning restore 0169
 
 		/// <summary>
-		/// Setter ID is declared but the DataFormat property here exposes only a getter.
+		/// Method IDs of the DataFormat getter and setter, each looked up on first use.
 		/// </summary>
 		static IntPtr id_getDataFormat;
 		static IntPtr id_setDataFormat_Ljava_lang_String_;
