@@ -43,7 +43,7 @@ namespace RalvaRio.Core.PageComponents
             if (viewModel != null)
             {
                 if (viewModel.PaymentTypeChangedCommand != null)
-                    viewModel.PaymentTypeChangedCommand.Execute("test");
+                    viewModel.PaymentTypeChangedCommand.Execute(selectedPaymentType.BindingContext);
             }
         }
     }

@@ -77,6 +77,21 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
+        public void APaymentTypeTabRecalculatesTheQuoteAsThatType()
+        {
+            var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
+            {
+                "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Ames", "tap SearchButton", "wait", "tap Jordan Ames", "wait",
+            }).Concat(Quote).Concat(new[] { "tap Lease", "wait" }).ToArray());
+
+            Assert.Contains("QuoteCell: 48 0 986.16", After(screens, "tap Quote"));
+            // A lease asks for the annual mileage and its payments are lower.
+            var lease = After(screens, "tap Lease");
+            Assert.Contains("Picker AnnualMileagePicker: 12000 choices: 10000 | 12000 | 15000", lease);
+            Assert.Contains("QuoteCell: 48 0 596.45", lease);
+        }
+
+        [Fact]
         public async System.Threading.Tasks.Task ANegotiationMessageJoinsTheDealsChatAndTheSalespersonsAnswerComesBackOnThePoll()
         {
             // Sam Ortiz, on his own device, answers once Dana Morgan's message has reached the server; her chat polls every 15 s.
