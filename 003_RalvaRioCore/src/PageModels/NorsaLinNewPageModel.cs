@@ -1202,10 +1202,10 @@ namespace RalvaRio.Core.PageModels
                         Quote.CashDown3 = decimal.MinusOne;
                     }
 
-                    if (Quote.Cells != null)
+                    if (Quote.Cells != null && Quote.Cells.FirstOrDefault() != null)
                     {
-                        // The cash down type is taken from the first cell. An empty Cells list
-                        // makes FirstOrDefault return null and throws here.
+                        // The cash down type is taken from the first cell; an empty Cells list
+                        // (a cash quote has none) keeps the quote's own.
                         Quote.CashDownType = Quote.Cells.FirstOrDefault().CashDownType;
                     }
 

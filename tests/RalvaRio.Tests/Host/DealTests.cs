@@ -77,18 +77,21 @@ namespace RalvaRio.Tests.Host
         }
 
         [Fact]
-        public void APaymentTypeTabRecalculatesTheQuoteAsThatType()
+        public void APaymentTypeTabRecalculatesTheQuoteAsThatTypeAndACashQuoteWithoutAGridStillRecalculates()
         {
             var screens = fixture.Run(ServerFixture.Manager.Concat(new[]
             {
                 "menu", "tap SEARCH CUSTOMERS", "wait", "type SearchEntry Ames", "tap SearchButton", "wait", "tap Jordan Ames", "wait",
-            }).Concat(Quote).Concat(new[] { "tap Lease", "wait" }).ToArray());
+            }).Concat(Quote).Concat(new[] { "tap Lease", "wait", "tap Cash", "wait", "type PriceEntry 36000", "wait", "tap Loan", "wait" }).ToArray());
 
             Assert.Contains("QuoteCell: 48 0 986.16", After(screens, "tap Quote"));
             // A lease asks for the annual mileage and its payments are lower.
             var lease = After(screens, "tap Lease");
             Assert.Contains("Picker AnnualMileagePicker: 12000 choices: 10000 | 12000 | 15000", lease);
             Assert.Contains("QuoteCell: 48 0 596.45", lease);
+            // Cash has no payment grid; a price typed then still recalculates without an error, and the loan's grid comes back.
+            Assert.DoesNotContain("QuoteCell", After(screens, "type PriceEntry"));
+            Assert.Contains("QuoteCell: 48 0 986.16", After(screens, "tap Loan"));
         }
 
         [Fact]
