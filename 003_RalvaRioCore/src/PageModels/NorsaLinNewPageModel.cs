@@ -1253,10 +1253,9 @@ namespace RalvaRio.Core.PageModels
                         Quote.SelectedGridPosition = -1;
                     }
 
-                    // The index may equal Count here, which would pass the bound check but throw
-                    // ArgumentOutOfRangeException on the indexer. That exception is caught below
-                    // and pops the page.
-                    if (InitialLoadDone && SelectedMileageIndex > -1 && Quote.AnnualMileageList != null && SelectedMileageIndex <= Quote.AnnualMileageList.Count)
+                    // An index outside the mileage list (e.g. after the list got shorter) keeps the
+                    // quote's allowance.
+                    if (InitialLoadDone && SelectedMileageIndex > -1 && Quote.AnnualMileageList != null && SelectedMileageIndex < Quote.AnnualMileageList.Count)
                         Quote.AnnualMileageAllowance = Quote.AnnualMileageList[SelectedMileageIndex];
 
                     var versionChanged = quoteEffectiveDate.HasValue;

@@ -71,6 +71,31 @@ namespace RalvaRio.Tests.Core.Screens
             }
         }
 
+        /// <summary>The quote page's model on a deal, with the quotes it asks the server for recorded (the server answers none).</summary>
+        NorsaLinNewPageModel QuotePageModel(List<QuoteQuery> sent)
+        {
+            ServiceFake.Register<IEndpointStoreService>();
+            ServiceFake.Handlers["DefaultBaseUrl"] = args => "http://127.0.0.1/alnovia/api/";
+            ServiceFake.Handlers["PopPage"] = args => { calls.Add("PopPage"); return null; };
+            ServiceFake.Handlers["GetAsync"] = args => { sent.Add((QuoteQuery)args[1]); return null; };
+            return new NorsaLinNewPageModel(ServiceFake.Create<IAppService>(), ServiceFake.Create<IDarwinEndpointService>()) { Opportunity = new Opportunity { id = 7004 } };
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task ARecalculationWithTheMileageIndexPastAShorterListKeepsTheAllowanceAndStaysOnTheQuote()
+        {
+            var sent = new List<QuoteQuery>();
+            var pageModel = QuotePageModel(sent);
+            pageModel.Quote = new QuoteCalculator { PaymentType = 715, AnnualMileageList = new List<int> { 10000, 12000 }, AnnualMileageAllowance = 12000 };
+            pageModel.InitialLoadDone = true;
+            pageModel.SelectedMileageIndex = 2;
+
+            await pageModel.GetQuote();
+
+            Assert.Equal(12000, Assert.Single(sent).Quote.AnnualMileageAllowance);
+            Assert.DoesNotContain("PopPage", calls);
+        }
+
         [Fact]
         public void QuoteHistoryListsTheQuoteVersionsOrTellsThereAreNone()
         {
