@@ -1948,15 +1948,15 @@ namespace RalvaRio.Core.PageModels
                 if (!(LastFetchedQuote.Equals(Quote)) || (lastSelectedMileageIndex != SelectedMileageIndex))
                 {
                     bool updateStruckOut = false;
-                    // A changed credit score sets Changed and passes true as the save argument, so
-                    // this recalculation also saves.
+                    // A changed credit score sets Changed, which sends the new score with this
+                    // recalculation; like any other field it does not save the quote.
                     if (Quote.CreditScore != LastFetchedQuote.CreditScore)
                     {
                         Quote.CreditScoreOption = QuoteCalculatorParms.CreditScoreOptions.Changed;
                         updateStruckOut = true;
                     }
 
-                    await GetQuote(updateStruckOut);
+                    await GetQuote();
                 }
             }
         }

@@ -71,13 +71,19 @@ namespace RalvaRio.Tests.Core.Screens
             }
         }
 
-        /// <summary>The quote page's model on a deal, with the quotes it asks the server for recorded (the server answers none).</summary>
-        NorsaLinNewPageModel QuotePageModel(List<QuoteQuery> sent)
+        /// <summary>The quote page's model on a deal, with the quotes it asks the server for recorded; the server answers with answer's quote, else none.</summary>
+        NorsaLinNewPageModel QuotePageModel(List<QuoteQuery> sent, Func<QuoteCalculator> answer = null)
         {
             ServiceFake.Register<IEndpointStoreService>();
             ServiceFake.Handlers["DefaultBaseUrl"] = args => "http://127.0.0.1/alnovia/api/";
             ServiceFake.Handlers["PopPage"] = args => { calls.Add("PopPage"); return null; };
-            ServiceFake.Handlers["GetAsync"] = args => { sent.Add((QuoteQuery)args[1]); return null; };
+            ServiceFake.Handlers["GetAsync"] = args =>
+            {
+                if (args.Length < 2 || !(args[1] is QuoteQuery query))
+                    return null;
+                sent.Add(query);
+                return answer?.Invoke();
+            };
             return new NorsaLinNewPageModel(ServiceFake.Create<IAppService>(), ServiceFake.Create<IDarwinEndpointService>()) { Opportunity = new Opportunity { id = 7004 } };
         }
 
@@ -94,6 +100,24 @@ namespace RalvaRio.Tests.Core.Screens
 
             Assert.Equal(12000, Assert.Single(sent).Quote.AnnualMileageAllowance);
             Assert.DoesNotContain("PopPage", calls);
+        }
+
+        [Fact]
+        public void ACreditScoreEditedOnTheQuoteRecalculatesWithTheScoreWithoutSavingAVersion()
+        {
+            var sent = new List<QuoteQuery>();
+            var pageModel = QuotePageModel(sent, () => new QuoteCalculator { PaymentType = 713, StockNumber = "R1001", CreditScore = 720, Cells = new List<QuoteCalculator.GridCell>() });
+            pageModel.QuoteTypeHandler = new RalvaRio.Core.Models.Quote.DeskingQuote();
+            pageModel.Opportunity.SoughtVehicle = new SoughtVehicle { StockNumber = "R1001" };
+            pageModel.GetQuote(getLastestVersion: true).Wait();
+            pageModel.InitialLoadDone = true;
+
+            pageModel.Quote.CreditScore = 680;
+            pageModel.CompletedCommand.Execute(null);
+
+            Assert.Equal(2, sent.Count);
+            Assert.False(sent[1].IsSaving);
+            Assert.Equal(680, sent[1].Quote.CreditScoreParam);
         }
 
         [Fact]
