@@ -1202,10 +1202,10 @@ namespace RalvaRio.Core.PageModels
                         Quote.CashDown3 = decimal.MinusOne;
                     }
 
-                    if (Quote.Cells != null)
+                    if (Quote.Cells != null && Quote.Cells.FirstOrDefault() != null)
                     {
-                        // The cash down type is taken from the first cell. An empty Cells list
-                        // makes FirstOrDefault return null and throws here.
+                        // The cash down type is taken from the first cell; an empty Cells list
+                        // (a cash quote has none) keeps the quote's own.
                         Quote.CashDownType = Quote.Cells.FirstOrDefault().CashDownType;
                     }
 
@@ -1253,10 +1253,9 @@ namespace RalvaRio.Core.PageModels
                         Quote.SelectedGridPosition = -1;
                     }
 
-                    // The index may equal Count here, which would pass the bound check but throw
-                    // ArgumentOutOfRangeException on the indexer. That exception is caught below
-                    // and pops the page.
-                    if (InitialLoadDone && SelectedMileageIndex > -1 && Quote.AnnualMileageList != null && SelectedMileageIndex <= Quote.AnnualMileageList.Count)
+                    // An index outside the mileage list (e.g. after the list got shorter) keeps the
+                    // quote's allowance.
+                    if (InitialLoadDone && SelectedMileageIndex > -1 && Quote.AnnualMileageList != null && SelectedMileageIndex < Quote.AnnualMileageList.Count)
                         Quote.AnnualMileageAllowance = Quote.AnnualMileageList[SelectedMileageIndex];
 
                     var versionChanged = quoteEffectiveDate.HasValue;
@@ -1949,15 +1948,15 @@ namespace RalvaRio.Core.PageModels
                 if (!(LastFetchedQuote.Equals(Quote)) || (lastSelectedMileageIndex != SelectedMileageIndex))
                 {
                     bool updateStruckOut = false;
-                    // A changed credit score sets Changed and passes true as the save argument, so
-                    // this recalculation also saves.
+                    // A changed credit score sets Changed, which sends the new score with this
+                    // recalculation; like any other field it does not save the quote.
                     if (Quote.CreditScore != LastFetchedQuote.CreditScore)
                     {
                         Quote.CreditScoreOption = QuoteCalculatorParms.CreditScoreOptions.Changed;
                         updateStruckOut = true;
                     }
 
-                    await GetQuote(updateStruckOut);
+                    await GetQuote();
                 }
             }
         }
