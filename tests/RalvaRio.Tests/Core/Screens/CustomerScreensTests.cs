@@ -320,6 +320,34 @@ namespace RalvaRio.Tests.Core.Screens
         public void AnExistingCobuyerWithAPhoneAddedAndAnotherRemovedIsSavedWithBothAndClosedOnce()
         {
             var popped = new List<object>();
+            var sentNumbers = SaveExistingCobuyer(popped, pageModel =>
+            {
+                pageModel.AddPhoneClickCommand.Execute(null);
+                pageModel.Customer.Phones[1].FullNumber = "(555) 700-1000";
+                pageModel.Customer.Phones[1].PhoneType = "Cell";
+                pageModel.RemovePhoneClickedCommand.Execute(pageModel.Customer.Phones[0]);
+            }, new Phone { id = 4, FullNumber = "(555) 339-1200", PhoneType = "Cell" });
+
+            Assert.Contains("(555) 700-1000", sentNumbers);
+            Assert.Single(popped);
+        }
+
+        [Fact]
+        public void AnExistingCobuyerWithAPhoneRemovedAndAnotherEditedIsSavedWithTheEdit()
+        {
+            var sentNumbers = SaveExistingCobuyer(new List<object>(), pageModel =>
+            {
+                pageModel.RemovePhoneClickedCommand.Execute(pageModel.Customer.Phones[1]);
+                pageModel.Customer.Phones[0].FullNumber = "(555) 339-1201";
+            }, new Phone { id = 4, FullNumber = "(555) 339-1200", PhoneType = "Cell" }, new Phone { id = 5, FullNumber = "(555) 339-1300", PhoneType = "Work" });
+
+            Assert.Contains("(555) 339-1201", sentNumbers);
+        }
+
+        /// <summary>Opens the co-buyer Lee (id 43, with these phones) of customer 42, edits it and saves it; returns the
+        /// numbers of the phones sent with the customer, and adds each closed page's result to popped.</summary>
+        List<string> SaveExistingCobuyer(List<object> popped, Action<AddEditCobuyerPageModel> edit, params Phone[] phones)
+        {
             var sentNumbers = new List<string>();
             ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] switch
             {
@@ -347,67 +375,14 @@ namespace RalvaRio.Tests.Core.Screens
             MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, alert) => alert.SetResult(true));
             try
             {
-                var cobuyer = new ALNOVIACustomer { id = 43, LastName = "Lee", Phones = new List<Phone> { new Phone { id = 4, FullNumber = "(555) 339-1200", PhoneType = "Cell" } } };
+                var cobuyer = new ALNOVIACustomer { id = 43, LastName = "Lee", Phones = phones.ToList() };
                 var page = Resolve<AddEditCobuyerPageModel, AddEditCobuyerPage>(new CustomerRelationshipMessage { OpportunityId = 7001, CurrentCustomer = new ALNOVIACustomer { id = 42 },
                     CustomerRelationship = new CustomerRelationship { Customer = cobuyer, RelationshipTypeId = 2 } });
                 typeof(VisualElement).GetProperty("IsPlatformEnabled").SetValue(page, true);
                 var pageModel = (AddEditCobuyerPageModel)page.BindingContext;
-                pageModel.AddPhoneClickCommand.Execute(null);
-                pageModel.Customer.Phones[1].FullNumber = "(555) 700-1000";
-                pageModel.Customer.Phones[1].PhoneType = "Cell";
-                pageModel.RemovePhoneClickedCommand.Execute(pageModel.Customer.Phones[0]);
+                edit(pageModel);
                 pageModel.SaveCustomerClickCommand.Execute(null);
-
-                Assert.Contains("(555) 700-1000", sentNumbers);
-                Assert.Single(popped);
-            }
-            finally
-            {
-                MessagingCenter.Unsubscribe<Page, AlertArguments>(this, "Xamarin.SendAlert");
-            }
-        }
-
-        [Fact]
-        public void AnExistingCobuyerWithAPhoneRemovedAndAnotherEditedIsSavedWithTheEdit()
-        {
-            var sentNumbers = new List<string>();
-            ServiceFake.Handlers["AppEndpoint"] = args => (string)args[0] switch
-            {
-                "RelationshipTypes" => ServiceFake.Create<IEndpointService<RelationshipType>>(),
-                "CustomerRelationships" => ServiceFake.Create<IEndpointService<CustomerRelationship>>(),
-                "Customer" => ServiceFake.Create<IEndpointService<ALNOVIACustomer>>(),
-                "UpTypes" => ServiceFake.Create<IEndpointService<UpType>>(),
-                "Positions" => ServiceFake.Create<IEndpointService<Position>>(),
-                "Sources" => ServiceFake.Create<IEndpointService<Source>>(),
-                _ => null,
-            };
-            var gets = new Queue<object>(new object[] { new DefaultResponse<RelationshipType> { Results = new[] { new RelationshipType { Id = 2, Name = "Spouse" } } },
-                new DefaultResponse<UpType>(), new DefaultResponse<Position>(), new DefaultResponse<Source>() });
-            ServiceFake.Handlers["GetAsync"] = args => gets.Count > 0 ? gets.Dequeue() : null;
-            ServiceFake.Handlers["PutAsync"] = args =>
-            {
-                if (args[0] is ALNOVIACustomer customer)
-                {
-                    sentNumbers.AddRange(customer.Phones.Select(phone => phone.FullNumber));
-                    return new DefaultResponse<ALNOVIACustomer> { Result = customer };
-                }
-                return new DefaultResponse<CustomerRelationship> { Result = (CustomerRelationship)args[0] };
-            };
-            ServiceFake.Handlers["PopPage"] = args => null;
-            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (page, alert) => alert.SetResult(true));
-            try
-            {
-                var cobuyer = new ALNOVIACustomer { id = 43, LastName = "Lee", Phones = new List<Phone> { new Phone { id = 4, FullNumber = "(555) 339-1200", PhoneType = "Cell" },
-                    new Phone { id = 5, FullNumber = "(555) 339-1300", PhoneType = "Work" } } };
-                var page = Resolve<AddEditCobuyerPageModel, AddEditCobuyerPage>(new CustomerRelationshipMessage { OpportunityId = 7001, CurrentCustomer = new ALNOVIACustomer { id = 42 },
-                    CustomerRelationship = new CustomerRelationship { Customer = cobuyer, RelationshipTypeId = 2 } });
-                typeof(VisualElement).GetProperty("IsPlatformEnabled").SetValue(page, true);
-                var pageModel = (AddEditCobuyerPageModel)page.BindingContext;
-                pageModel.RemovePhoneClickedCommand.Execute(pageModel.Customer.Phones[1]);
-                pageModel.Customer.Phones[0].FullNumber = "(555) 339-1201";
-                pageModel.SaveCustomerClickCommand.Execute(null);
-
-                Assert.Contains("(555) 339-1201", sentNumbers);
+                return sentNumbers;
             }
             finally
             {
