@@ -120,7 +120,7 @@ namespace Com.Coremedia.Iso.Boxes.Fragment
 #pragma warning restore 0169
 
         /// <summary>
-        /// Setter callback delegate; the property below declares only a getter.
+        /// Setter callback delegate; the property below declares its setter.
         /// </summary>
         static Delegate cb_setBaseMediaDecodeTime_J;
 #pragma warning disable 0169
