@@ -144,7 +144,7 @@ namespace Com.Coremedia.Iso.Boxes
         static IntPtr id_getRecordingYear;
         static IntPtr id_setRecordingYear_I;
         /// <summary>
-        /// Only the getter is bound here. A Java call with a nonvirtual dispatch ignores any
+        /// Getter and setter are bound here. A Java call with a nonvirtual dispatch ignores any
         /// managed override of this property.
         /// </summary>
         public virtual unsafe int RecordingYear {
