@@ -130,8 +130,7 @@ namespace Com.Coremedia.Iso.Boxes.Vodafone
 
 		/// <summary>
 		/// Converts the Java string without taking ownership and assigns it to the managed
-		/// property. This only works where a subclass supplies a setter, because only a getter is
-		/// bound here.
+		/// property.
 		/// </summary>
 		static void n_SetCoverUri_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
@@ -144,8 +143,7 @@ namespace Com.Coremedia.Iso.Boxes.Vodafone
 		static IntPtr id_getCoverUri;
 		static IntPtr id_setCoverUri_Ljava_lang_String_;
 		/// <summary>
-		/// Only the getter is bound. The setter id and the setter handler exist, but this property
-		/// has no set accessor.
+		/// The getter and the setter are both bound.
 		/// </summary>
 		public virtual unsafe string CoverUri {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes.vodafone']/class[@name='CoverUriBox']/method[@name='getCoverUri' and count(parameter)=0]"
