@@ -132,7 +132,7 @@ namespace Com.Coremedia.Iso.Boxes.Vodafone
 
 		/// <summary>
 		/// The string is read without taking ownership of the Java reference and stored in the
-		/// property. It relies on a subclass providing a setter, since only get is bound.
+		/// property.
 		/// </summary>
 		static void n_SetLyricsUri_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
@@ -145,7 +145,7 @@ namespace Com.Coremedia.Iso.Boxes.Vodafone
 		static IntPtr id_getLyricsUri;
 		static IntPtr id_setLyricsUri_Ljava_lang_String_;
 		/// <summary>
-		/// Read-only as bound, even though setter registration fields are present.
+		/// The getter and the setter are both bound.
 		/// </summary>
 		public virtual unsafe string LyricsUri {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.coremedia.iso.boxes.vodafone']/class[@name='LyricsUriBox']/method[@name='getLyricsUri' and count(parameter)=0]"
