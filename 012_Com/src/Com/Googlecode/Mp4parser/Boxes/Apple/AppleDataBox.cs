@@ -101,7 +101,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 
 		/// <summary>
 		/// The setter bridge for DataCountry exists so that managed overrides can be called from
-		/// Java. The managed property shown has only a getter.
+		/// Java. The managed property below has a getter and a setter.
 		/// </summary>
 		static Delegate cb_setDataCountry_I;
 #pragma warning disable 0169
@@ -121,7 +121,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 
 		static IntPtr id_getDataCountry;
 		/// <summary>
-		/// This setter method ID is declared, but the property below has no setter that uses it.
+		/// This setter method ID is used by the setter of the property below.
 		/// </summary>
 		static IntPtr id_setDataCountry_I;
 		// Metadata.xml XPath property reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.apple']/class[@name='AppleDataBox']/property[@name='DataCountry']"
@@ -188,8 +188,7 @@ namespace Com.Googlecode.Mp4parser.Boxes.Apple
 
 		static IntPtr id_getDataLanguage;
 		/// <summary>
-		/// This setter method ID is declared, but the DataLanguage property has no setter that uses
-		/// it.
+		/// This setter method ID is used by the setter of the DataLanguage property.
 		/// </summary>
 		static IntPtr id_setDataLanguage_I;
 		// Metadata.xml XPath property reference: path="/api/package[@name='com.googlecode.mp4parser.boxes.apple']/class[@name='AppleDataBox']/property[@name='DataLanguage']"
