@@ -1947,13 +1947,11 @@ namespace RalvaRio.Core.PageModels
                 // compare equal.
                 if (!(LastFetchedQuote.Equals(Quote)) || (lastSelectedMileageIndex != SelectedMileageIndex))
                 {
-                    bool updateStruckOut = false;
                     // A changed credit score sets Changed, which sends the new score with this
                     // recalculation; like any other field it does not save the quote.
                     if (Quote.CreditScore != LastFetchedQuote.CreditScore)
                     {
                         Quote.CreditScoreOption = QuoteCalculatorParms.CreditScoreOptions.Changed;
-                        updateStruckOut = true;
                     }
 
                     await GetQuote();
